@@ -1,0 +1,15 @@
+using System.Windows.Controls;
+using VelraTix.SharedLibrary.WhatsAppSignposting;
+
+namespace VelraTix.Controls;
+
+public partial class WhatsAppSignpostingPane : UserControl
+{
+    /// <summary>
+    /// Loads the paired XAML, so it must run before any named element is used.
+    /// </summary>
+    public WhatsAppSignpostingPane()
+    {
+        InitializeComponent();
+    }
+}

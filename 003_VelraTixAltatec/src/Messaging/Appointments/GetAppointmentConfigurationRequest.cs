@@ -1,0 +1,41 @@
+using System.Xml.Serialization;
+using VelraTix.Altatec.Messaging.Interop;
+
+namespace VelraTix.Altatec.Messaging.Appointments;
+
+/// <summary>
+/// Represents an ALTATEC Web SDK GetAppointmentConfiguration request.
+/// Retrieve the appointment configuration from ALTATEC.
+/// </summary>
+public sealed class GetAppointmentConfigurationRequest : AltatecMessage<GetAppointmentConfigurationRequest>, IAltatecInteropRequest
+{
+    /// <summary>The root element name for the SOAP body.</summary>
+    protected override string XmlRoot => "PatientAPI";
+
+    /// <summary>
+    /// Explicit implementation means MethodName and Content are reachable only through an
+    /// IAltatecInteropRequest reference.
+    /// </summary>
+    string IAltatecInteropRequest.MethodName => "Altatec.Interop.PatientAPI.GetAppointmentConfiguration";
+    /// <summary>
+    /// FromDate and EndDate are plain strings, so nothing here checks the DD/MM/YYYY format. A
+    /// malformed value is sent as given.
+    /// </summary>
+    string IAltatecInteropRequest.Content => ToString();
+
+    /// <summary>Start date (DD/MM/YYYY format).</summary>
+    [XmlElement("FromDate")]
+    public string FromDate { get; set; } = string.Empty;
+
+    /// <summary>End date (DD/MM/YYYY format).</summary>
+    [XmlElement("EndDate")]
+    public string EndDate { get; set; } = string.Empty;
+
+    /// <summary>Unique user GUID.</summary>
+    [XmlElement("UserGuid")]
+    public string UserGuid { get; set; } = string.Empty;
+
+    /// <summary>External party key.</summary>
+    [XmlElement("ExternalPartyKey")]
+    public string ExternalPartyKey { get; set; } = string.Empty;
+}

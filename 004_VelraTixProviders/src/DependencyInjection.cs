@@ -1,0 +1,18 @@
+using VelraTix.Providers.Implementation;
+using VelraTix.Providers.Interfaces;
+using Microsoft.Extensions.DependencyInjection;
+
+namespace VelraTix.Providers
+{
+    public static class DependencyInjection
+    {
+        public static IServiceCollection AddProviderServices(this IServiceCollection services)
+        {
+            // One shared instance is registered, so all callers use the same telemetry client,
+            // context and event subscription for the life of the container.
+            services.AddSingleton<IApplicationInsightsProvider, ApplicationInsightsProvider>();
+
+            return services;
+        }
+    }
+}

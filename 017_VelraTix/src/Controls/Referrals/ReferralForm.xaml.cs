@@ -1,0 +1,19 @@
+using System.Windows.Controls;
+using VelraTix.Core.DataModels;
+
+namespace VelraTix.Controls.Referrals
+{
+	/// <summary>
+	/// Interaction logic for ReferralForm.xaml
+	/// </summary>
+	public partial class ReferralForm : UserControl
+	{
+
+		public ReferralForm()
+		{
+			// InitializeComponent loads the XAML markup before any use of content.
+			InitializeComponent();
+		}
+	}
+
+}

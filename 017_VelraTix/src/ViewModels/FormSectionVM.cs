@@ -1,0 +1,146 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Input;
+using CommunityToolkit.Mvvm.ComponentModel;
+using CommunityToolkit.Mvvm.Input;
+using VelraTix.ViewModels.Inputs;
+using VelraTix.Core.Enums;
+using System.Collections.ObjectModel;
+using System.Collections.Specialized;
+using System.Linq;
+
+namespace VelraTix.ViewModels
+{
+    /// <summary>
+    /// A collapsible referral form section whose state follows the validity of its required
+    /// questions.
+    /// </summary>
+    public class FormSectionVM : ObservableObject, IDisposable
+    {
+        private bool _disposed;
+        ReferralSectionState _referralSectionState;
+        public string Title { get; set; }
+        public ObservableCollection<ReferralBaseVM> ReferralQuestions { get; set; } = new();
+
+        CollapsedState _collapsedState = CollapsedState.Collapsed;
+        public CollapsedState CollapsedState {
+            get => _collapsedState; 
+            set => SetProperty(ref _collapsedState, value);
+        }
+        
+        public ReferralSectionState ReferralSectionState {
+            get => _referralSectionState; 
+            set => SetProperty(ref _referralSectionState, value);
+        }
+
+        ICommand _toggleCollapsedCommand;
+        public ICommand ToggleCollapsedCommand
+        {
+            get
+            {
+                if (_toggleCollapsedCommand == null)
+                    _toggleCollapsedCommand = new RelayCommand(ToggleCollapsed);
+
+                return _toggleCollapsedCommand;
+            }
+        }
+        public FormSectionVM()
+        {
+            ReferralQuestions.CollectionChanged += (sender, e) =>
+            {
+                if (e.Action == NotifyCollectionChangedAction.Remove)
+                {
+                    // Handlers are attached and detached as questions enter or leave, so removed
+                    // questions stop updating the state.
+                    foreach (ObservableObject item in e.OldItems)
+                    {
+                        if (item != null)
+                        {
+                            item.PropertyChanged -= ReferralQuestionOnPropertyChanged;
+                        }
+
+                    }
+                }
+                else if (e.Action == NotifyCollectionChangedAction.Add)
+                {
+                    foreach (ObservableObject item in e.NewItems)
+                    {
+
+                        if (item != null)
+                        {
+                            item.PropertyChanged += ReferralQuestionOnPropertyChanged;
+                        }
+                        else
+                        {
+                            // A null question is removed as soon as it is added, so the list holds
+                            // no nulls.
+                            ReferralQuestions.Remove(null);
+                        }
+                    }
+                }
+            };
+        }
+
+        private void ReferralQuestionOnPropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            // Any property change on a question recomputes the whole section state.
+            UpdateState();
+        }
+
+        public void UpdateState()
+        {
+            var required = ReferralQuestions.Where(q => q.Required);
+            // With no required questions the section is NotRequired whatever the other answers
+            // hold.
+            if (required.Count() > 0)
+            {
+                // A single failing required question makes the section Invalid.
+                if (required.Any(q => q.Validate() == false))
+                {
+                    ReferralSectionState = ReferralSectionState.Invalid;
+                }
+                else
+                {
+                    ReferralSectionState = ReferralSectionState.Valid;
+                }
+            }
+            else
+            {
+                ReferralSectionState = ReferralSectionState.NotRequired;
+            }
+        }
+
+        void ToggleCollapsed()
+        {
+            CollapsedState = CollapsedState == CollapsedState.Collapsed
+                ? CollapsedState.Expanded
+                : CollapsedState.Collapsed;
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+            if (_disposed)
+            {
+                return;
+            }
+
+            _disposed = true;
+
+            if (disposing)
+            {
+                // Only questions still in the list are unhooked; removed ones were unhooked on
+                // removal.
+                foreach (var referralQuestion in ReferralQuestions)
+                {
+                    referralQuestion.PropertyChanged -= ReferralQuestionOnPropertyChanged;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace VelraTix.Core.Enums
+{
+    /// <summary>
+    /// GeneralException is first and so is the default value.
+    /// </summary>
+    public enum ExceptionType
+    {
+       GeneralException,
+       StreamException,
+       JsonException
+    }
+}

@@ -1,0 +1,12 @@
+namespace VelraTix.Core.Enums
+{
+    /// <summary>
+    /// Message is the default value, because it is the first member.
+    /// </summary>
+    public enum FilebackType
+    {
+        Message,
+        Consultation,
+        HealthCheck
+    }
+}

@@ -1,0 +1,11 @@
+namespace VelraTix.Core.Enums
+{
+    /// <summary>
+    /// VelraTix is the default value, because it is the first member.
+    /// </summary>
+    public enum InstanceType
+    {
+        VelraTix,
+        VelraTixUniversal
+    }
+}

@@ -1,0 +1,12 @@
+namespace VelraTix.Core.Enums
+{
+    /// <summary>
+    /// Members run from the worst rating to the best.
+    /// </summary>
+    public enum SystemSettingsFeedback
+    {
+        Dissatisfied,
+        Neutral,
+        Satisfied
+    }
+}

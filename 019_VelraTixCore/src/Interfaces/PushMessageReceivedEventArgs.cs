@@ -1,0 +1,23 @@
+using System;
+
+namespace VelraTix.Core.Interfaces;
+
+public class PushMessageReceivedEventArgs : EventArgs
+{
+    public string MessageId { get; }
+    public string Title { get; }
+    public string Body { get; }
+    public string Severity { get; }
+    public string EventType { get; }
+
+    public PushMessageReceivedEventArgs(string messageId, string title, string body, string severity, string eventType)
+    {
+        MessageId = messageId;
+        Title = title;
+        Body = body;
+        Severity = severity;
+        // Only the event type is normalised: a null becomes an empty string, so handlers can
+        // compare it without a null check. The other values are stored as passed.
+        EventType = eventType ?? string.Empty;
+    }
+}

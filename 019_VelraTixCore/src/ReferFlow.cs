@@ -1,0 +1,15 @@
+using VelraTix.Core.Enums;
+using VelraTix.Core.JoyRecord.Models;
+using VelraTix.Core.Models;
+
+namespace VelraTix.Core
+{
+    /// <summary>
+    /// Tracks whether a referral flow is under way.
+    /// </summary>
+    public class ReferFlow
+    {
+        public bool InProgress { get; set; }
+    }
+    
+}

@@ -1,0 +1,11 @@
+namespace VelraTix.Models.Enums
+{
+    /// <summary>
+    /// Inbound is the default value, because it is the first member.
+    /// </summary>
+    public enum WhatsAppMessageDirection
+    {
+        Inbound,
+        Outbound
+    }
+}

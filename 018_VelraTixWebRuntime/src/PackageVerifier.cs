@@ -190,7 +190,7 @@ public static class SignedTakeoverManifestReceipt
 		try {
 			var manifestBytes = File.ReadAllBytes(Path.Combine(generationDirectory, ManifestFileName));
 			var signature = ManifestSignature.FromJson(File.ReadAllText(Path.Combine(generationDirectory, SignatureFileName), Encoding.UTF8));
-			if(trustRoots.Verify(manifestBytes, signature) != ManifestSignatureVerdict.Verified)
+			if(trustRoots.Verify(manifestBytes, signature) != TrustVerdict.Trusted)
 				return null;
 			// Parse exactly the bytes whose signature was verified.
 			return WebRuntimeManifest.FromJson(Encoding.UTF8.GetString(manifestBytes));

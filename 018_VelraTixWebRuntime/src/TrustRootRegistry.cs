@@ -73,7 +73,7 @@ public sealed class TrustRootRegistry
         try
         {
             // VerifyData expects the IEEE P1363 signature layout (r||s), not DER.
-            return key.VerifyData(manifestBytes, sig, HashAlgorithmName.SHA256) ? TrustVerdict.Valid : TrustVerdict.SignatureInvalid;
+            return key.VerifyData(manifestBytes, sig, HashAlgorithmName.SHA256) ? TrustVerdict.Trusted : TrustVerdict.SignatureInvalid;
         }
         catch (CryptographicException)
         {

@@ -371,7 +371,7 @@ internal sealed class SupervisorHost
 
             lock (_stateGate)
             {
-                _lastApplicationRollbackReason = RollbackReason.ActivationFailure;
+                _lastApplicationRollbackReason = RollbackReason.ActivationInterrupted;
                 _lastApplicationRollbackReasonEpoch = _applicationProcessEpoch;
             }
             if (_store.TryRollback("application", active.Version, out var fallback) && fallback is not null)
@@ -498,7 +498,7 @@ internal sealed class SupervisorHost
 
                         switch (lifecycle.Accept(lifecycleMessage))
                         {
-                            case ApplicationLifecycleAction.Accepted:
+                            case ApplicationLifecycleAction.HelloAccepted:
                                 lock (_stateGate)
                                 {
                                     _appVersion = lifecycle.Version;
@@ -512,12 +512,12 @@ internal sealed class SupervisorHost
                                     StandDownEnabled = false
                                 }, sessionCancellation.Token).ConfigureAwait(false);
                                 break;
-                            case ApplicationLifecycleAction.ReadyObserved:
+                            case ApplicationLifecycleAction.ReadyAccepted:
                                 health.OnReady();
                                 lock (_stateGate) _appReady = true;
                                 WriteStatus();
                                 break;
-                            case ApplicationLifecycleAction.HeartbeatObserved:
+                            case ApplicationLifecycleAction.HeartbeatAccepted:
                                 health.OnHeartbeat();
                                 try
                                 {
@@ -526,7 +526,7 @@ internal sealed class SupervisorHost
                                 }
                                 catch (Exception) { }
                                 break;
-                            case ApplicationLifecycleAction.StandDownResult:
+                            case ApplicationLifecycleAction.StandDownRefused:
                                 await LifecycleFraming.WriteAsync(pipe, new LifecycleMessage
                                 {
                                     Type = "stand_down_result",
@@ -534,8 +534,7 @@ internal sealed class SupervisorHost
                                     Reason = "remotely_disabled"
                                 }, sessionCancellation.Token).ConfigureAwait(false);
                                 break;
-                            case ApplicationLifecycleAction.SingleUseAuthorityInput:
-                            case ApplicationLifecycleAction.ProtocolFault:
+                            case ApplicationLifecycleAction.Rejected:
                                 return false;
                         }
                     }
@@ -1156,7 +1155,7 @@ internal sealed class SupervisorHost
     {
         // Unresponsive is reported as heartbeat_stale. Every other health reason while the process
         // is alive is reported as health_failure.
-        if (!webExited) return reason == RollbackReason.Unresponsive ? "heartbeat_stale" : "health_failure";
+        if (!webExited) return reason == RollbackReason.HeartbeatLost ? "heartbeat_stale" : "health_failure";
         return "web_lost";
     }
 
@@ -1397,7 +1396,7 @@ internal sealed class SupervisorHost
             {
                 _lastSupervisorUpdateResult = result;
                 if (rollback != RollbackReason.None) _lastSupervisorRollbackReason = rollback;
-                else if (result is UpdateResult.Downloaded or UpdateResult.Updated)
+                else if (result is UpdateResult.Activated)
                 {
                     _lastSupervisorRollbackReason = RollbackReason.None;
                 }

@@ -88,15 +88,15 @@ internal static class TakeoverWatchdogProgram
         while (true)
         {
             var planAObservation = exactProcesses.Observe(planAIdentity);
-            if (planAObservation is ExactProcessObservation.NotRunning)
+            if (planAObservation is ExactProcessObservation.ConfirmedExited)
             {
                 planAIndeterminateSince = null;
-                if (policy.OnIncumbentExited() is TakeoverWatchdogAction.Restore)
+                if (policy.OnIncumbentExited() is TakeoverWatchdogAction.RestorePlanA)
                 {
                     return Restore(contract, store, evidence, exactProcesses, processStarter);
                 }
             }
-            else if (planAObservation is ExactProcessObservation.Indeterminate or ExactProcessObservation.Stale)
+            else if (planAObservation is ExactProcessObservation.Indeterminate or ExactProcessObservation.WrongIdentity)
             {
                 // This keeps the time of the first unclear observation in an unbroken run. A
                 // definite Running or NotRunning observation clears it.
@@ -123,8 +123,8 @@ internal static class TakeoverWatchdogProgram
                 ? exactProcesses.Observe(new ExactProcessIdentity(contract.SupervisorProcessId,
                     contract.SupervisorStartTimeUtcTicks, supervisorPath, contract.SupervisorExecutableSha256))
                 : ExactProcessObservation.Indeterminate;
-            if ((supervisorObservation is ExactProcessObservation.NotRunning or ExactProcessObservation.Stale)
-                && policy.OnFailure(TakeoverWatchdogFailure.SupervisorLost) is TakeoverWatchdogAction.Restore)
+            if ((supervisorObservation is ExactProcessObservation.ConfirmedExited or ExactProcessObservation.WrongIdentity)
+                && policy.OnFailure(TakeoverWatchdogFailure.SupervisorLost) is TakeoverWatchdogAction.RestorePlanA)
             {
                 evidence.Append(contract.TakeoverId, contract.WebGeneration, "authority_withdrawn", "triggered", "supervisor_lost");
                 return Restore(contract, store, evidence, exactProcesses, processStarter);
@@ -135,8 +135,8 @@ internal static class TakeoverWatchdogProgram
                 var observation = exactProcesses.Observe(new ExactProcessIdentity(
                     committedWeb.ProcessId, committedWeb.StartTimeUtcTicks,
                     committedWeb.ExecutablePath, committedWeb.ExecutableSha256));
-                if ((observation is ExactProcessObservation.NotRunning or ExactProcessObservation.Stale)
-                    && policy.OnFailure(TakeoverWatchdogFailure.WebLost) is TakeoverWatchdogAction.Restore)
+                if ((observation is ExactProcessObservation.ConfirmedExited or ExactProcessObservation.WrongIdentity)
+                    && policy.OnFailure(TakeoverWatchdogFailure.WebLost) is TakeoverWatchdogAction.RestorePlanA)
                 {
                     evidence.Append(contract.TakeoverId, contract.WebGeneration,
                         "authority_withdrawn", "triggered", "web_lost");
@@ -147,7 +147,7 @@ internal static class TakeoverWatchdogProgram
             // A heartbeat is stale only when the gap is strictly greater than the supervisor
             // silence limit.
             if (committedWeb is not null && time.UtcNow - lastFresh > FreshnessLimit
-                && policy.OnFailure(TakeoverWatchdogFailure.HeartbeatStale) is TakeoverWatchdogAction.Restore)
+                && policy.OnFailure(TakeoverWatchdogFailure.HeartbeatStale) is TakeoverWatchdogAction.RestorePlanA)
             {
                 evidence.Append(contract.TakeoverId, contract.WebGeneration,
                     "authority_withdrawn", "triggered", "heartbeat_stale");
@@ -167,7 +167,7 @@ internal static class TakeoverWatchdogProgram
             catch { line = null; }
             if (line is null)
             {
-                if (policy.OnFailure(TakeoverWatchdogFailure.PipeLost) is TakeoverWatchdogAction.Restore)
+                if (policy.OnFailure(TakeoverWatchdogFailure.PipeEndOfStream) is TakeoverWatchdogAction.RestorePlanA)
                 {
                     evidence.Append(contract.TakeoverId, contract.WebGeneration, "authority_withdrawn", "triggered", "pipe_lost");
                     return Restore(contract, store, evidence, exactProcesses, processStarter);
@@ -184,7 +184,7 @@ internal static class TakeoverWatchdogProgram
             read = reader.ReadLineAsync();
             if (!TryDeserializeStrict<TakeoverWatchdogFrame>(line, out var frame) || frame is null)
             {
-                if (policy.OnFailure(TakeoverWatchdogFailure.MalformedFrame) is TakeoverWatchdogAction.Restore)
+                if (policy.OnFailure(TakeoverWatchdogFailure.MalformedFrame) is TakeoverWatchdogAction.RestorePlanA)
                 {
                     return Restore(contract, store, evidence, exactProcesses, processStarter);
                 }
@@ -206,7 +206,7 @@ internal static class TakeoverWatchdogProgram
                     WebGeneration = contract.WebGeneration,
                     TakeoverId = contract.TakeoverId
                 })).ConfigureAwait(false);
-                if (policy.OnFailure(TakeoverWatchdogFailure.FallbackRequested) is TakeoverWatchdogAction.Restore)
+                if (policy.OnFailure(TakeoverWatchdogFailure.ExplicitFallback) is TakeoverWatchdogAction.RestorePlanA)
                 {
                     evidence.Append(contract.TakeoverId, contract.WebGeneration,
                         "authority_withdrawn", "triggered", "explicit_fallback");
@@ -221,11 +221,11 @@ internal static class TakeoverWatchdogProgram
             {
                 // A peer's claim that the incumbent exited is only acted on if the exit is
                 // confirmed here. Otherwise the frame is ignored.
-                if (exactProcesses.Observe(planAIdentity) is not ExactProcessObservation.NotRunning)
+                if (exactProcesses.Observe(planAIdentity) is not ExactProcessObservation.ConfirmedExited)
                 {
                     continue;
                 }
-                if (policy.OnIncumbentExited() is TakeoverWatchdogAction.Restore)
+                if (policy.OnIncumbentExited() is TakeoverWatchdogAction.RestorePlanA)
                 {
                     return Restore(contract, store, evidence, exactProcesses, processStarter);
                 }
@@ -250,7 +250,7 @@ internal static class TakeoverWatchdogProgram
             {
                 lastFresh = time.UtcNow;
             }
-            else if (policy.OnFailure(TakeoverWatchdogFailure.MalformedFrame) is TakeoverWatchdogAction.Restore)
+            else if (policy.OnFailure(TakeoverWatchdogFailure.MalformedFrame) is TakeoverWatchdogAction.RestorePlanA)
             {
                 return Restore(contract, store, evidence, exactProcesses, processStarter);
             }
@@ -298,7 +298,7 @@ internal static class TakeoverWatchdogProgram
         // No relaunch happens unless the original incumbent is definitely gone. Running, Stale or
         // an unclear observation leads to needs-attention instead, so two instances never run side
         // by side.
-        if (exactProcesses.Observe(planAIdentity) is not ExactProcessObservation.NotRunning)
+        if (exactProcesses.Observe(planAIdentity) is not ExactProcessObservation.ConfirmedExited)
         {
             PersistNeedsAttentionOnce(contract, store, evidence, "observation-indeterminate");
             return false;

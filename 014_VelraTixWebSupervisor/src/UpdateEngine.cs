@@ -5,6 +5,8 @@ namespace VelraTix.Web.Supervisor;
 internal sealed class UpdateEngine
 {
     private const string ChannelBaseUrl = "https://builds.updates.example/channel/web/production";
+    /// <summary>Setting that points the engine at another channel host, e.g. a loopback stand-in.</summary>
+    internal const string ChannelUrlVariable = "VELRATIX_WEB_UPDATE_CHANNEL_URL";
     private const int ActivationContentionAttempts = 3;
     private static readonly TimeSpan LoopInterval = TimeSpan.FromMinutes(2);
     private static readonly TimeSpan RequestTimeout = TimeSpan.FromMinutes(5);
@@ -17,6 +19,8 @@ internal sealed class UpdateEngine
     private readonly PackageVerifier _packageVerifier;
     private readonly CandidatePromotion _promotion;
     private readonly Func<string, string, string, CancellationToken, Task<CandidateQualificationOutcome>> _qualify;
+    private readonly string _channelBaseUrl = Environment.GetEnvironmentVariable(ChannelUrlVariable) is { Length: > 0 } url
+        ? url.TrimEnd('/') : ChannelBaseUrl;
     /// <summary>
     /// The schedule is seeded with the machine name, so each machine's slot within the spread
     /// window stays the same across passes.
@@ -65,7 +69,7 @@ internal sealed class UpdateEngine
                         _report(kind, outcome.Result, outcome.Reason);
                         // Only activation contention retries. Every attempt is reported, including
                         // the last one, which then ends the loop for this kind.
-                        if (outcome.Result != UpdateResult.ActivationContention
+                        if (outcome.Result != UpdateResult.ActivationContended
                             || attempt == ActivationContentionAttempts)
                             break;
                         await Task.Delay(ActivationContentionRetryDelay, cancellationToken).ConfigureAwait(false);
@@ -96,22 +100,22 @@ internal sealed class UpdateEngine
     {
         try
         {
-            _report(kind, UpdateResult.Faulted, RollbackReason.None);
+            _report(kind, UpdateResult.UpdateLoopFailed, RollbackReason.None);
         }
         catch (Exception)
         {
         }
     }
 
-    private readonly record struct UpdatePassOutcome(
+    internal readonly record struct UpdatePassOutcome(
         UpdateResult Result,
         RollbackReason Reason = RollbackReason.None);
 
-    private async Task<UpdatePassOutcome> RunOnePassAsync(HttpClient http, string kind, CancellationToken cancellationToken)
+    internal async Task<UpdatePassOutcome> RunOnePassAsync(HttpClient http, string kind, CancellationToken cancellationToken)
     {
         // Without provisioned trust roots nothing is fetched at all.
         if (!_trustRoots.IsProvisioned)
-            return new UpdatePassOutcome(UpdateResult.TrustRootChange);
+            return new UpdatePassOutcome(UpdateResult.TrustRootUnprovisioned);
 
         string? stagingDirectory = null;
         try
@@ -123,71 +127,71 @@ internal sealed class UpdateEngine
             ManifestSignature? signature;
             try
             {
-                var requestUri = $"{ChannelBaseUrl}/{kind}/latest.json";
+                var requestUri = $"{_channelBaseUrl}/{kind}/latest.json";
                 using var pointerResponse = await http.GetAsync(requestUri, cancellationToken).ConfigureAwait(false);
                 // A missing pointer means the channel has no release for this kind, which is not
                 // an error.
                 if (pointerResponse.StatusCode == System.Net.HttpStatusCode.NotFound)
-                    return new UpdatePassOutcome(UpdateResult.NoUpdate);
+                    return new UpdatePassOutcome(UpdateResult.NoManifest);
                 if (!pointerResponse.IsSuccessStatusCode)
-                    return new UpdatePassOutcome(UpdateResult.TransientFailure);
+                    return new UpdatePassOutcome(UpdateResult.DownloadFailed);
 
                 var pointerPayload = await pointerResponse.Content.ReadAsStringAsync(cancellationToken).ConfigureAwait(false);
                 pointer = WebRuntimeReleasePointer.FromJson(pointerPayload);
                 if (pointer is null || pointer.Schema != 1
                     || !PackageVerifier.IsSafeVersion(pointer.Version)
                     || !PackageVerifier.TryParseGenerationVersion(pointer.Version, out _))
-                    return new UpdatePassOutcome(UpdateResult.PolicyFailure);
+                    return new UpdatePassOutcome(UpdateResult.ManifestUnverified);
 
-                requestUri = $"{ChannelBaseUrl}/{kind}/manifests/{pointer.Version}/manifest.json";
+                requestUri = $"{_channelBaseUrl}/{kind}/manifests/{pointer.Version}/manifest.json";
                 using var manifestResponse = await http.GetAsync(requestUri, cancellationToken).ConfigureAwait(false);
                 if (!manifestResponse.IsSuccessStatusCode)
-                    return new UpdatePassOutcome(UpdateResult.PolicyFailure);
+                    return new UpdatePassOutcome(UpdateResult.ManifestUnverified);
                 manifestBytes = await manifestResponse.Content.ReadAsByteArrayAsync(cancellationToken).ConfigureAwait(false);
                 using var signatureResponse = await http.GetAsync($"{requestUri}.sig", cancellationToken).ConfigureAwait(false);
                 if (!signatureResponse.IsSuccessStatusCode)
-                    return new UpdatePassOutcome(UpdateResult.PolicyFailure);
+                    return new UpdatePassOutcome(UpdateResult.ManifestUnverified);
                 signatureBytes = await signatureResponse.Content.ReadAsByteArrayAsync(cancellationToken).ConfigureAwait(false);
                 signature = ManifestSignature.FromJson(System.Text.Encoding.UTF8.GetString(signatureBytes));
             }
             catch (HttpRequestException)
             {
-                return new UpdatePassOutcome(UpdateResult.TransientFailure);
+                return new UpdatePassOutcome(UpdateResult.DownloadFailed);
             }
             catch (TaskCanceledException) when (!cancellationToken.IsCancellationRequested)
             {
-                return new UpdatePassOutcome(UpdateResult.TransientFailure);
+                return new UpdatePassOutcome(UpdateResult.DownloadFailed);
             }
 
             // The signature is checked over the raw manifest bytes before they are parsed, so
             // unsigned content never reaches the JSON reader.
-            if (_trustRoots.Verify(manifestBytes, signature) != TrustVerdict.Valid)
-                return new UpdatePassOutcome(UpdateResult.PolicyFailure);
+            if (_trustRoots.Verify(manifestBytes, signature) != TrustVerdict.Trusted)
+                return new UpdatePassOutcome(UpdateResult.ManifestUnverified);
 
             var manifest = WebRuntimeManifest.FromJson(System.Text.Encoding.UTF8.GetString(manifestBytes));
             // The manifest must name the same kind and exact version as the pointer, so a validly
             // signed manifest from another channel or release is refused.
             if (manifest is null || manifest.Kind != kind || !string.Equals(manifest.Version, pointer.Version, StringComparison.Ordinal)
                 || !PackageVerifier.HasValidStartupTakeoverContract(manifest))
-                return new UpdatePassOutcome(UpdateResult.PolicyFailure);
+                return new UpdatePassOutcome(UpdateResult.ManifestUnverified);
 
             // Confine the version before it feeds a filesystem path. Anything other than a
             // canonical bare version fails closed.
             if (!PackageVerifier.IsSafeVersion(manifest.Version))
-                return new UpdatePassOutcome(UpdateResult.PolicyFailure);
+                return new UpdatePassOutcome(UpdateResult.ManifestUnverified);
             if (!PackageVerifier.TryParseGenerationVersion(manifest.Version, out var candidateTimestamp))
-                return new UpdatePassOutcome(UpdateResult.PolicyFailure);
+                return new UpdatePassOutcome(UpdateResult.ManifestUnverified);
 
             // Evaluate the signed candidate against the current pointer before spending bandwidth.
             var expectedPointer = _store.CapturePointerIdentity(kind);
             // A pointer that exists but cannot be read stops the pass before any download, with a
             // reason marking recovery of the durable pointer.
             if (expectedPointer.Exists && !expectedPointer.IsValid)
-                return new UpdatePassOutcome(UpdateResult.FileSystemFailure, RollbackReason.InvalidDurablePointerRecovery);
+                return new UpdatePassOutcome(UpdateResult.FileSystemFailure, RollbackReason.PointerCorrupt);
             if (expectedPointer.Exists)
             {
                 if (!PackageVerifier.TryParseGenerationVersion(expectedPointer.Version, out var existingTimestamp))
-                    return new UpdatePassOutcome(UpdateResult.FileSystemFailure, RollbackReason.InvalidDurablePointerRecovery);
+                    return new UpdatePassOutcome(UpdateResult.FileSystemFailure, RollbackReason.PointerCorrupt);
                 var versionComparison = candidateTimestamp.CompareTo(existingTimestamp);
                 if (versionComparison == 0)
                 {
@@ -197,7 +201,7 @@ internal sealed class UpdateEngine
                 }
                 // Older versions are denied as a policy decision.
                 if (versionComparison < 0)
-                    return new UpdatePassOutcome(UpdateResult.PolicyFailure);
+                    return new UpdatePassOutcome(UpdateResult.ManifestUnverified);
             }
 
             // A newer version can already exist in the generation store. Use the full
@@ -213,7 +217,7 @@ internal sealed class UpdateEngine
 
             // The interval spreading gates only the package download.
             if (!_schedule.IsDue(kind, manifest.Version))
-                return new UpdatePassOutcome(UpdateResult.Deferred);
+                return new UpdatePassOutcome(UpdateResult.DownloadScheduled);
 
             stagingDirectory = _paths.NewStagingDirectory();
             // This directory is deleted in the finally block on every path once it has been
@@ -231,7 +235,7 @@ internal sealed class UpdateEngine
                 using var response = await http.GetAsync(
                     manifest.PackageUrl, HttpCompletionOption.ResponseHeadersRead, cutBudget.Token).ConfigureAwait(false);
                 if (!response.IsSuccessStatusCode)
-                    return new UpdatePassOutcome(UpdateResult.TransientFailure);
+                    return new UpdatePassOutcome(UpdateResult.DownloadFailed);
 
                 await using (var source = await response.Content.ReadAsStreamAsync(cutBudget.Token).ConfigureAwait(false))
                 await using (var destination = File.Create(packagePath))
@@ -243,7 +247,7 @@ internal sealed class UpdateEngine
             catch (Exception ex) when ((ex is HttpRequestException or IOException or OperationCanceledException)
                 && !cancellationToken.IsCancellationRequested)
             {
-                return new UpdatePassOutcome(UpdateResult.TransientFailure);
+                return new UpdatePassOutcome(UpdateResult.DownloadFailed);
             }
 
             // Size is compared first, so a wrong-length file fails without hashing. The hash
@@ -251,7 +255,7 @@ internal sealed class UpdateEngine
             var actualLength = new FileInfo(packagePath).Length;
             if (actualLength != manifest.PackageSize
                 || !string.Equals(PackageVerifier.ComputeSha256(packagePath), manifest.PackageSha256, StringComparison.OrdinalIgnoreCase))
-                return new UpdatePassOutcome(UpdateResult.IntegrityFailure);
+                return new UpdatePassOutcome(UpdateResult.PackageHashMismatch);
 
             var extractDirectory = Path.Combine(stagingDirectory, "extracted");
             try
@@ -262,11 +266,11 @@ internal sealed class UpdateEngine
             }
             catch (Exception)
             {
-                return new UpdatePassOutcome(UpdateResult.ExtractionFailure);
+                return new UpdatePassOutcome(UpdateResult.ExtractFailed);
             }
             var verification = _packageVerifier.Verify(manifest, extractDirectory);
             if (!verification.IsVerified)
-                return new UpdatePassOutcome(UpdateResult.VerificationFailure);
+                return new UpdatePassOutcome(UpdateResult.FileVerificationFailed);
 
             // The signed manifest and its signature are written into the extracted tree before
             // Install, so they become part of the installed generation.
@@ -281,13 +285,13 @@ internal sealed class UpdateEngine
         }
         catch (GenerationPointerLockException)
         {
-            return new UpdatePassOutcome(UpdateResult.ActivationContention);
+            return new UpdatePassOutcome(UpdateResult.ActivationContended);
         }
         catch (Exception)
         {
             // Any other unexpected fault in a pass becomes a verification failure rather than
             // escaping to the loop.
-            return new UpdatePassOutcome(UpdateResult.VerificationFailure);
+            return new UpdatePassOutcome(UpdateResult.FileVerificationFailed);
         }
         finally
         {
@@ -333,7 +337,7 @@ internal sealed class UpdateEngine
         // Takeover metadata is written only for the application kind, and only when the candidate
         // qualified and promotion reports activation.
         if (kind == "application" && qualification.IsQualified
-            && result is UpdateResult.Activated or UpdateResult.ActivatedDeferred)
+            && result is UpdateResult.Activated)
         {
             new TakeoverCapabilityMetadata
             {

@@ -7,7 +7,7 @@ namespace VelraTix.Web.Runtime
  public enum UpdateResult { NeverRan, Disabled, NoManifest, TrustRootUnprovisioned,
   ManifestUnverified, DownloadFailed, PackageHashMismatch, ExtractFailed,
   FileVerificationFailed, HealthQualificationFailed, ActivationContended,
-  UpdateLoopFailed, UpToDate, Activated, RolledBack, DownloadScheduled }
+  UpdateLoopFailed, UpToDate, Activated, RolledBack, DownloadScheduled, FileSystemFailure }
  /// <summary>
  /// Result of checking a manifest signature. Trusted is the default value (0), so an unassigned
  /// verdict reads as trusted; assign the real verdict explicitly.
@@ -25,7 +25,8 @@ namespace VelraTix.Web.Runtime
  /// None is the default value (0) and means no rollback was triggered.
  /// </summary>
  public enum RollbackReason { None, ReadyTimeout, HeartbeatLost, CrashLoop,
-  ResourceUnhealthy, ActivationInterrupted, PointerCorrupt, RemotelyDisabled }
+  ResourceUnhealthy, ActivationInterrupted, PointerCorrupt, RemotelyDisabled, Crash,
+  QualificationFailure }
  /// <summary>
  /// Closed is the default value (0), so an unset close result reads as success.
  /// </summary>

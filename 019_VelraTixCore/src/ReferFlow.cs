@@ -1,5 +1,4 @@
 using VelraTix.Core.Enums;
-using VelraTix.Core.JoyRecord.Models;
 using VelraTix.Core.Models;
 
 namespace VelraTix.Core

@@ -14,6 +14,7 @@ namespace VelraTix.Core.Enums
         ALTATECFailedToReachServer,
         ALTATECUnmatchedSupplierID,
         ALTATECAutoLoginDisabled,
-        ALTATECInstallationProblem
+        ALTATECInstallationProblem,
+        Connecting
     }
 }

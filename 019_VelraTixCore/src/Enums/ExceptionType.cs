@@ -7,6 +7,9 @@ namespace VelraTix.Core.Enums
     {
        GeneralException,
        StreamException,
-       JsonException
+       JsonException,
+       Unexpected,
+       Unhandled,
+       FileSave
     }
 }

@@ -1,4 +1,4 @@
-using VelraTix.Core.Models.MidaTo.FiltersData;
+using static VelraTix.Core.Models.MidaTo.FiltersData;
 
 namespace VelraTix.Core.EventArguments;
 

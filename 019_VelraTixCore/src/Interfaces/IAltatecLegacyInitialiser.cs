@@ -1,5 +1,5 @@
 using System.Threading.Tasks;
-using VelraTix.Core;
+using VelraTix.Core.Enums;
 
 
 namespace VelraTix.Core.Interfaces

@@ -42,7 +42,7 @@ namespace VelraTix.Core.Interfaces
         /// Queries clinical events (consultations, referrals etc.) within the
         /// specified number of days.
         /// </summary>
-        Task<Result<IReadOnlyList<ClinicalEvent>>> GetClinicalEvents(
+        Task<Result<IReadOnlyList<Models.Clinical.ClinicalEvent>>> GetClinicalEvents(
             int days = 180,
             CancellationToken ct = default);
 

@@ -1,6 +1,6 @@
 using VelraTix.Core.Models;
 using VelraTix.Core.Models.MidaTo;
-using VelraTix.Core.Models.MidaTo.WhatsAppSignpostResponse;
+using static VelraTix.Core.Models.MidaTo.WhatsAppSignpostResponse;
 
 namespace VelraTix.Core.Mappers;
 

@@ -1,6 +1,6 @@
 using System.Text.Json.Serialization;
 
-namespace VelraTix.Models
+namespace VelraTix.Core.Models
 {
     public class VersionDoc
     {

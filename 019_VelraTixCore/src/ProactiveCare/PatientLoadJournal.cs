@@ -203,7 +203,7 @@ namespace VelraTix.Core.ProactiveCare
             string source,
             string outcome,
             string reason,
-            string relatedLoadId,
+            string relatedLoadId = null,
             PatientLoadContext? context = null,
             long? durationMs = null)
         {

@@ -15,7 +15,7 @@ public sealed class ProactiveAlertPresentationLease : IDisposable
     private readonly System.Threading.Tasks.TaskCompletionSource _terminalCompletion =
         new(System.Threading.Tasks.TaskCreationOptions.RunContinuationsAsynchronously);
     private readonly System.Threading.CancellationToken _contextToken;
-    private int _owner = (int)ProactiveAlertPresentationOwner.None;
+    private int _owner = (int)ProactiveAlertPresentationOwner.Unclaimed;
     private int _uiActionCompleted;
     private int _shown;
     private int? _savedTriageRecordId;
@@ -113,14 +113,14 @@ public sealed class ProactiveAlertPresentationLease : IDisposable
     /// </summary>
     private bool TryClaim(ProactiveAlertPresentationOwner owner)
     {
-        if (owner == ProactiveAlertPresentationOwner.None)
+        if (owner == ProactiveAlertPresentationOwner.Unclaimed)
         {
             throw new ArgumentOutOfRangeException(nameof(owner));
         }
 
         lock (_stateGate)
         {
-            if (_contextCancelled != 0 || _disposed != 0 || _owner != (int)ProactiveAlertPresentationOwner.None)
+            if (_contextCancelled != 0 || _disposed != 0 || _owner != (int)ProactiveAlertPresentationOwner.Unclaimed)
             {
                 return false;
             }

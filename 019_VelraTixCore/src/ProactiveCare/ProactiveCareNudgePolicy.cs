@@ -50,7 +50,7 @@ public sealed class ProactiveCareNudgePolicy
     public ProactiveCareBehaviour Behaviour { get; private set; }
 
     /// <summary>The minimum gap between nudges released
-    /// under <see cref="ProactiveCareBehaviour.RateLimited"/>.</summary>
+    /// under <see cref="ProactiveCareBehaviour.Normal"/>.</summary>
     public TimeSpan NudgeGap { get; private set; } = TimeSpan.FromSeconds(120);
 
     /// <summary>How long a quiet burst settles before it becomes a
@@ -106,7 +106,7 @@ public sealed class ProactiveCareNudgePolicy
         // Emitting straight away is only right when nothing else is
         // waiting and the gap allows it. Otherwise it queues behind what
         // is already there, in arrival order.
-        if (Behaviour == ProactiveCareBehaviour.RateLimited && _held.Count == 0 && GapElapsed(now))
+        if (Behaviour == ProactiveCareBehaviour.Normal && _held.Count == 0 && GapElapsed(now))
         {
             // This is saved before the overwrite, as in Tick, so NudgeNotShown can undo an
             // immediate release too.
@@ -146,7 +146,7 @@ public sealed class ProactiveCareNudgePolicy
         var now = _clock();
         var before = _held.Count;
 
-        if (Behaviour == ProactiveCareBehaviour.RateLimited)
+        if (Behaviour == ProactiveCareBehaviour.Normal)
         {
             // Both clocks must have run out. The gap spaces releases apart, and the retry clock
             // holds back a nudge that was just requeued.
@@ -191,7 +191,7 @@ public sealed class ProactiveCareNudgePolicy
         // patient.
         var digest = ProactiveCareDigest.For(
             folded.Where(h => h.HasPatientRef).Select(h => h.PatientRef!).ToList(),
-            countWithoutPatient: folded.Count(h => !h.HasPatientRef));
+            unkeyed: folded.Count(h => !h.HasPatientRef));
 
         return new PolicyOutput(
             Emit: [],
@@ -258,7 +258,7 @@ public sealed class ProactiveCareNudgePolicy
     /// wake for — <see langword="null"/> when nothing is held.
     ///
     /// <para>
-    /// Under <see cref="ProactiveCareBehaviour.RateLimited"/> this is the
+    /// Under <see cref="ProactiveCareBehaviour.Normal"/> this is the
     /// later of the gap and an in-flight retry (what
     /// <see cref="_retryNotBefore"/> exists to hold); otherwise it is the
     /// later of the batch settling and the digest being due.
@@ -271,7 +271,7 @@ public sealed class ProactiveCareNudgePolicy
             return null;
         }
 
-        if (Behaviour == ProactiveCareBehaviour.RateLimited)
+        if (Behaviour == ProactiveCareBehaviour.Normal)
         {
             // With no earlier release there is no gap to wait out, so the answer is now.
             var gapEnds = _lastEmitAt is { } lastEmit ? lastEmit + NudgeGap : _clock();

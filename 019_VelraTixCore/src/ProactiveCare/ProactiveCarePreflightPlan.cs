@@ -7,7 +7,7 @@ public sealed record ProactiveCarePreflightPlan(
     ProactiveCarePreflightRoute Route,
     VelraTixPatientRecord Record,
     IReadOnlyList<string> JournalReasons,
-    AltatecJcwProactiveCareIngressMode? Mode)
+    AltatecJcwProactiveCareIngressMode? Mode = null)
 {
     /// <summary>
     /// Defaults to the unresolved-gate reason unless set when the plan is built.

@@ -5,6 +5,7 @@ using System.Linq;
 using System.IO;
 using System.Reflection;
 using Newtonsoft.Json;
+using VelraTix.Core.Models;
 
 namespace VelraTix.Core.IntegratedClient.FunctionParameters
 {

@@ -1,0 +1,41 @@
+using System.Collections.Concurrent;
+using Rollbar;
+
+namespace VelraTix.Core.Providers
+{
+    /// <summary>
+    /// Shared front for Rollbar reports: custom fields set here ride along with every later
+    /// report, e.g. <c>RollbarProvider.Instance.UpdateCustomField("ClinicalSystem", "SystmOne").Error(...)</c>.
+    /// Reports go to the configured <see cref="RollbarLocator.RollbarInstance"/>.
+    /// </summary>
+    public sealed class RollbarProvider
+    {
+        private readonly ConcurrentDictionary<string, object> _customFields = new ConcurrentDictionary<string, object>();
+
+        public static RollbarProvider Instance { get; } = new RollbarProvider();
+
+        private RollbarProvider()
+        {
+        }
+
+        public RollbarProvider UpdateCustomField(string key, object value)
+        {
+            _customFields[key] = value;
+            return this;
+        }
+
+        public RollbarProvider Error(string message)
+        {
+            RollbarLocator.RollbarInstance.Error(message, CustomFields());
+            return this;
+        }
+
+        public RollbarProvider Warning(string message)
+        {
+            RollbarLocator.RollbarInstance.Warning(message, CustomFields());
+            return this;
+        }
+
+        private IDictionary<string, object> CustomFields() => new Dictionary<string, object>(_customFields);
+    }
+}

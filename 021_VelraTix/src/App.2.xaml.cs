@@ -40,12 +40,6 @@ using VelraTix.SharedPlatformLibrary.Settings;
 using VelraTix.SharedPlatformLibrary.ProactiveCare;
 using SessionContractChangeReason = VelraTix.Core.Enums.SessionChangeReason;
 using VelraTix.ClinicalObserver;
-using VelraTix.ClinicalObserver.BrokerClient;
-using VelraTix.ClinicalObserver.Observers.Altatec;
-using VelraTix.ClinicalObserver.Observers.Altatec.Writers;
-using VelraTix.ClinicalObserver.Observers.SystmOne;
-using VelraTix.ClinicalObserver.Observers.SystmOne.Classifiers;
-using VelraTix.ClinicalObserver.ObservationReplayer;
 using Altatec.PatientAPI.Common;
 namespace VelraTix
 {

@@ -12,6 +12,11 @@ namespace VelraTix.Providers
             // context and event subscription for the life of the container.
             services.AddSingleton<IApplicationInsightsProvider, ApplicationInsightsProvider>();
 
+            // Referrals and signposts from the proactive alert go to MidaTo through the named
+            // "MidaTo" client.
+            services.AddHttpClient();
+            services.AddSingleton<IRisingRiskProvider, RisingRiskProvider>();
+
             return services;
         }
     }

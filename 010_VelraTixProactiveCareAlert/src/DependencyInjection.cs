@@ -10,6 +10,7 @@ public static class DependencyInjection
         // Registered as a singleton, so one orchestrator instance serves every patient check in
         // the container.
         services.AddSingleton<IProactiveCareAlertOrchestrator, ProactiveCareAlertOrchestrator>();
+        services.AddSingleton<ProactiveCareAlertCoordinator>();
         return services;
     }
 }

@@ -41,7 +41,7 @@ public sealed record PatientEvaluationContext(string NhsNumber, bool IsForce = f
     public ProactiveAlertPatientSnapshot Snapshot { get; init; }
 
     /// <summary>Which proactive ingress produced this context.</summary>
-    public AltatecJcwProactiveCareIngressMode IngressMode { get; init; } = AltatecJcwProactiveCareIngressMode.ForcePopup;
+    public AltatecJcwProactiveCareIngressMode IngressMode { get; init; } = AltatecJcwProactiveCareIngressMode.Active;
 
     /// <summary>
     /// The patient the alert is for.
@@ -74,10 +74,10 @@ public sealed record PatientEvaluationContext(string NhsNumber, bool IsForce = f
 /// <summary>
 /// Which identifier a patient record is keyed by.
 /// </summary>
-public readonly record struct PatientIdentity(PatientIdKind Kind, string Value)
+public readonly partial record struct PatientIdentity(PatientIdKind Kind, string Value)
 {
     /// <summary>
-    /// Single shared "unknown patient" value; dedup never matches it against anything.
+    /// Single shared "unknown patient" value; it is never reserved.
     /// </summary>
     public static PatientIdentity None { get; } = new(PatientIdKind.None, string.Empty);
 
@@ -119,31 +119,4 @@ public readonly record struct PatientIdentity(PatientIdKind Kind, string Value)
            && !string.Equals(nhs, "No NHS Number", StringComparison.OrdinalIgnoreCase)
             ? nhs
             : null;
-}
-
-/// <summary>
-/// Dedup memo comparer — treats <see cref="PatientIdKind.None"/> as never-equal
-/// so callers expressing "I do not know" cannot collide.
-/// </summary>
-public sealed class PatientIdentityDedupComparer : IEqualityComparer<PatientIdentity>
-{
-    public static PatientIdentityDedupComparer Instance { get; } = new();
-
-    public bool Equals(PatientIdentity x, PatientIdentity y)
-    {
-        // None is unequal even to itself, so two unknown patients are never treated as duplicates.
-        if (x.Kind == PatientIdKind.None || y.Kind == PatientIdKind.None)
-            return false;
-
-        // Kind is part of equality, so an NHS number and an ALTATEC number with the same text stay
-        // distinct; the comparison is case-sensitive.
-        return x.Kind == y.Kind &&
-               string.Equals(x.Value, y.Value, StringComparison.Ordinal);
-    }
-
-    /// <summary>
-    /// Every None hashes to 0 and shares one bucket; Equals then keeps them all apart.
-    /// </summary>
-    public int GetHashCode(PatientIdentity obj)
-        => obj.Kind == PatientIdKind.None ? 0 : HashCode.Combine(obj.Kind, obj.Value);
 }

@@ -8,7 +8,7 @@ namespace VelraTix.ProactiveCareAlert;
 /// Source-aware identity for deduplication. Holds the decoded value directly
 /// from the domain read model — no projection to UI strings.
 /// </summary>
-public readonly record struct PatientIdentity(PatientIdKind Kind, string? Value);
+public readonly partial record struct PatientIdentity;
 
 /// <summary>
 /// Describes the external ID scheme for a patient-identifier field.
@@ -19,6 +19,11 @@ public enum PatientIdKind
     Nhs,
     SystmOnePseudo,
     AltatecNumber,
+
+    // Names the desktop host uses for the NHS-number identity.
+    NhsNumber = Nhs,
+    NHS = Nhs,
+    Jco = Nhs,
 }
 
 /// <summary>Dedupe identity by kind and trimmed value, ignoring case.</summary>

@@ -28,7 +28,7 @@ public sealed class ProactiveAlertAttemptGate
     {
         // An unresolvable identity is never reserved; default gives a null reservation and no
         // duplicate flag.
-        if (identity.Kind == PatientIdentity.IdentityKind.None)
+        if (identity.Kind == PatientIdKind.None)
             return default;
 
         Reservation? superseded = null;

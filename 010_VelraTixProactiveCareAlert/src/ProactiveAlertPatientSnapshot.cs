@@ -109,7 +109,7 @@ public sealed class ProactiveAlertPatientSnapshot
         // Identity is resolved from the clone so it reflects exactly the data being evaluated; an
         // unresolvable patient yields no snapshot.
         var identity = Resolve(clone);
-        return identity.Kind != PatientIdentity.IdentityKind.None
+        return identity.Kind != PatientIdKind.None
             ? new ProactiveAlertPatientSnapshot(
                 clone,
                 identity,

@@ -15,7 +15,7 @@ public static class ProactiveAlertShadowEvaluator
         string? analysisInProgressForNhs,
         string? analysisCompletedForNhs,
         bool hasAlertedToday,
-        bool hasUkMobile)
+        bool patientHasUkMobile)
     {
         ArgumentNullException.ThrowIfNull(patient);
 
@@ -44,7 +44,7 @@ public static class ProactiveAlertShadowEvaluator
 
         // Checked last and applied even when forced; both a UK mobile and SMS consent are required
         // to reach the model.
-        if (!hasUkMobile || !patient.SmsConsent)
+        if (!patientHasUkMobile || !patient.SmsConsent)
             return ProactiveAlertShadowOutcome.NoMobileOrConsent;
 
         return ProactiveAlertShadowOutcome.WouldReachModel;

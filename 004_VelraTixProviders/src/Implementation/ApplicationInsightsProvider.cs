@@ -546,8 +546,11 @@ public class ApplicationInsightsProvider : IApplicationInsightsProvider
         try { return Helpers.GetBuildEnvironment(); } catch (Exception) { return "Debug"; }
     }
 
+    /// <summary>
+    /// The connection string comes from the ApplicationInsights.ConnectionString setting.
+    /// </summary>
     public static string? GetInstrumentationKey() =>
-        "InstrumentationKey=<instrumentation-key>;IngestionEndpoint=https://uksouth-1.in.applicationinsights.azure.com/;LiveEndpoint=https://uksouth.livediagnostics.monitor.azure.com/;ApplicationId=<application-id>";
+        System.Configuration.ConfigurationManager.AppSettings["ApplicationInsights.ConnectionString"];
 
     private void UpdateTelemetryContext(TelemetryContextUpdateEventArgs context)
     {

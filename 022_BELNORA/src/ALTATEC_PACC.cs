@@ -82,7 +82,7 @@ namespace BELNORA
         {
             // SuppressFinalize follows so the runtime does not run the finalizer a second time
             // after Dispose has already done that work.
-            Finalize();
+            ReleaseConnectionPoint();
             System.GC.SuppressFinalize(this);
         }
     }

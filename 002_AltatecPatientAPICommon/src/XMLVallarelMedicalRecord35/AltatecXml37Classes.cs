@@ -2,11 +2,11 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35 {
     using System.Xml.Serialization;
     
     
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.records.example/emisopen/MedicalRecord", IsNullable=false)]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=false)]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc", "0.57.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.records.example/emisopen/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     [System.SerializableAttribute()]
         
     public class OrganisationInformation : Altatec.MessageFramework.Xml.EmfXmlBaseType,Altatec.MessageFramework.Xml.IEmfXMLRootElement {
@@ -304,11 +304,11 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35 {
         }
 
         public string TargetNamespace() {
-            return "http://www.records.example/emisopen/MedicalRecord";
+            return "http://www.altatec.com/emisopen/MedicalRecord";
         }
         public System.Xml.Serialization.XmlSerializerNamespaces GetNamespaces() {
             System.Xml.Serialization.XmlSerializerNamespaces serNS = new System.Xml.Serialization.XmlSerializerNamespaces();
-            serNS.Add("", "http://www.records.example/emisopen/MedicalRecord");
+            serNS.Add("", "http://www.altatec.com/emisopen/MedicalRecord");
             serNS.Add("xs", "http://www.w3.org/2001/XMLSchema");
             serNS.Add("xsi", "http://www.w3.org/2001/XMLSchema-instance");
             return serNS;
@@ -336,7 +336,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc", "0.57.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.records.example/emisopen/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     [System.SerializableAttribute()]
     public class EDIComment : Altatec.MessageFramework.Xml.EmfXmlBaseType {
         
@@ -428,11 +428,11 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35 {
         }
     }
     
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.records.example/emisopen/MedicalRecord", IsNullable=false)]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=false)]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc", "0.57.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.records.example/emisopen/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     [System.SerializableAttribute()]
     public class UserDetails : Altatec.MessageFramework.Xml.EmfXmlBaseType,Altatec.MessageFramework.Xml.IEmfXMLRootElement {
         
@@ -529,11 +529,11 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35 {
         }
 
         public string TargetNamespace() {
-            return "http://www.records.example/emisopen/MedicalRecord";
+            return "http://www.altatec.com/emisopen/MedicalRecord";
         }
         public System.Xml.Serialization.XmlSerializerNamespaces GetNamespaces() {
             System.Xml.Serialization.XmlSerializerNamespaces serNS = new System.Xml.Serialization.XmlSerializerNamespaces();
-            serNS.Add("", "http://www.records.example/emisopen/MedicalRecord");
+            serNS.Add("", "http://www.altatec.com/emisopen/MedicalRecord");
             serNS.Add("xs", "http://www.w3.org/2001/XMLSchema");
             serNS.Add("xsi", "http://www.w3.org/2001/XMLSchema-instance");
             return serNS;

@@ -9,8 +9,8 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute("ApplicationType", Namespace="http://records.example/open/MedicalRecord")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://records.example/open/MedicalRecord", IsNullable=true)]
+    [System.Xml.Serialization.XmlTypeAttribute("ApplicationType", Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=true)]
     public class ApplicationType : IdentType {
         
         private string __ApplicationMnemonic;
@@ -160,7 +160,7 @@ public ApplicationType(EmfXmlOptions opts) : base (opts)
 ///		Constructs an empty instance of this object.
 /// </summary>
 /// <returns>An empty instance of this object</returns>
-public ApplicationType() : base (null)
+public ApplicationType() : base ((IEmfXML)null)
 { ClearAttributes(); InitAttrs();}
 
 /// <summary>
@@ -177,7 +177,7 @@ public ApplicationType() : base (null)
 ///		The same as doing <c>_AltatecOpts.DefaultAttributes = DefaultAttributes</c> with a <c>EmfXmlOptions</c> object.
 /// </param>
 /// <returns>An empty instance of this object</returns>
-public ApplicationType(bool DefaultCreate, bool DefaultAttributes) : base (null)
+public ApplicationType(bool DefaultCreate, bool DefaultAttributes) : base ((IEmfXML)null)
 {
     		_AltatecOpts.DefaultCreate = DefaultCreate;
     		_AltatecOpts.DefaultAttributes = DefaultAttributes;

@@ -1,6 +1,6 @@
 namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35 {
     [System.Serializable()]
-    [System.Xml.Serialization.XmlType(Namespace = "http://www.medicalrecord.example/open/MedicalRecord")]
+    [System.Xml.Serialization.XmlType(Namespace = "http://www.altatec.com/emisopen/MedicalRecord")]
     [System.Xml.Serialization.XmlInclude(typeof(PathologyInvestigationType))]
     [System.Xml.Serialization.XmlInclude(typeof(InvestigationType))]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc", "0.57.0.0")]
@@ -403,8 +403,8 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35 {
     }
 
     [System.Serializable()]
-    [System.Xml.Serialization.XmlType(Namespace = "http://www.medicalrecord.example/open/MedicalRecord")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace = "http://www.medicalrecord.example/open/MedicalRecord", IsNullable = true)]
+    [System.Xml.Serialization.XmlType(Namespace = "http://www.altatec.com/emisopen/MedicalRecord")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace = "http://www.altatec.com/emisopen/MedicalRecord", IsNullable = true)]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc", "0.57.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -521,7 +521,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35 {
     }
 
     [System.Serializable()]
-    [System.Xml.Serialization.XmlType(Namespace = "http://www.medicalrecord.example/open/MedicalRecord")]
+    [System.Xml.Serialization.XmlType(Namespace = "http://www.altatec.com/emisopen/MedicalRecord")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc", "0.57.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]

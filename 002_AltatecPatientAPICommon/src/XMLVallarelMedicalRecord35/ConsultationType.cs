@@ -6,11 +6,11 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35 {
     using Altatec.MessageFramework.Xml;
     
     
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.records-vendor.example/open/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc", "0.57.0.0")]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.records-vendor.example/open/MedicalRecord", IsNullable=true)]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=true)]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class ConsultationType : IdentType, Altatec.MessageFramework.Xml.IEmfXMLNameManglerHandler {
         
@@ -94,7 +94,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35 {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Qualified, IsNullable=false, Namespace="http://www.records-vendor.example/open/MedicalRecord")]
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Qualified, IsNullable=false, Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
         public IdentType UserID {
             get {
                 if (!(this._AltatecOpts.DefaultCreate)
@@ -131,7 +131,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35 {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Qualified, IsNullable=false, Namespace="http://www.records-vendor.example/open/MedicalRecord")]
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Qualified, IsNullable=false, Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
         public IdentType LocationID {
             get {
                 if (!(this._AltatecOpts.DefaultCreate)
@@ -151,7 +151,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35 {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Qualified, IsNullable=false, Namespace="http://www.records-vendor.example/open/MedicalRecord")]
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Qualified, IsNullable=false, Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
         public IdentType LocationTypeID {
             get {
                 if (!(this._AltatecOpts.DefaultCreate)
@@ -171,7 +171,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35 {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Qualified, IsNullable=false, Namespace="http://www.records-vendor.example/open/MedicalRecord")]
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Qualified, IsNullable=false, Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
         public IdentType AccompanyingHCPID {
             get {
                 if (!(this._AltatecOpts.DefaultCreate)
@@ -310,7 +310,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35 {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Qualified, IsNullable=false, Namespace="http://www.records-vendor.example/open/MedicalRecord")]
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Qualified, IsNullable=false, Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
         public AuthorType OriginalAuthor {
             get {
                 if (!(this._AltatecOpts.DefaultCreate)

@@ -7,8 +7,8 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35 {
 	using System.Diagnostics;
 	using Altatec.MessageFramework.Xml;
 
-	[XmlTypeAttribute(Namespace="http://www.vendor.example/open/MedicalRecord")]
-	[XmlRootAttribute(Namespace="http://www.vendor.example/open/MedicalRecord", IsNullable=true)]
+	[XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
+	[XmlRootAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=true)]
 	[DesignerCategoryAttribute("code")]
 	[GeneratedCodeAttribute("cxsc", "0.57.0.0")]
 	[DebuggerStepThroughAttribute()]

@@ -94,7 +94,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35 {
 
 		public InvestigationTypeCollection(IEmfXML parentObj):base(parentObj){}
 
-		public InvestigationTypeCollection():base() {}
+		public InvestigationTypeCollection():base(null) {}
 
 		public IEmfXML AddToComplexList() {
 		return Add();

@@ -88,7 +88,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35 {
 
 		public IssueTypeCollection(IEmfXML parentObj):base(parentObj){}
 
-		public IssueTypeCollection():base() {}
+		public IssueTypeCollection():base(null) {}
 
 		/// <summary>
 		/// IEmfComplexList callers get a new IssueType whose parent is this collection, by way of

@@ -10,8 +10,8 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35 {
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(AlertType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(AllergyType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(EventType))]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.medrecord.example/open/MedicalRecord")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.medrecord.example/open/MedicalRecord", IsNullable=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=true)]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class ItemBaseType : IdentType {

@@ -93,7 +93,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35 {
 
 		public LinkTypeCollection(IEmfXML parentObj):base(parentObj){}
 
-		public LinkTypeCollection():base() {}
+		public LinkTypeCollection():base(null) {}
 
 		public IEmfXML AddToComplexList() {
 		return Add();

@@ -9,8 +9,8 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute("LocationType", Namespace="http://records.example/open/MedicalRecord")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://records.example/open/MedicalRecord", IsNullable=true)]
+    [System.Xml.Serialization.XmlTypeAttribute("LocationType", Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=true)]
     public class LocationType : IdentType {
         
         private string __LocationName;
@@ -381,7 +381,7 @@ public LocationType(EmfXmlOptions opts) : base (opts)
 ///		Constructs an empty instance of this object.
 /// </summary>
 /// <returns>An empty instance of this object</returns>
-public LocationType() : base (null)
+public LocationType() : base ((IEmfXML)null)
 { ClearAttributes(); InitAttrs();}
 
 /// <summary>
@@ -398,7 +398,7 @@ public LocationType() : base (null)
 ///		The same as doing <c>_AltatecOpts.DefaultAttributes = DefaultAttributes</c> with a <c>EmfXmlOptions</c> object.
 /// </param>
 /// <returns>An empty instance of this object</returns>
-public LocationType(bool DefaultCreate, bool DefaultAttributes) : base (null)
+public LocationType(bool DefaultCreate, bool DefaultAttributes) : base ((IEmfXML)null)
 {
     		_AltatecOpts.DefaultCreate = DefaultCreate;
     		_AltatecOpts.DefaultAttributes = DefaultAttributes;
@@ -576,7 +576,7 @@ public override void _DeserializeFixParents( IEmfXML parentObj)
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://records.example/open/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     public class LocationTypeGPLinkCode : IdentType {
         
         private string __LinkCode;
@@ -712,7 +712,7 @@ public LocationTypeGPLinkCode(EmfXmlOptions opts) : base (opts)
 ///		Constructs an empty instance of this object.
 /// </summary>
 /// <returns>An empty instance of this object</returns>
-public LocationTypeGPLinkCode() : base (null)
+public LocationTypeGPLinkCode() : base ((IEmfXML)null)
 { ClearAttributes(); InitAttrs();}
 
 /// <summary>
@@ -729,7 +729,7 @@ public LocationTypeGPLinkCode() : base (null)
 ///		The same as doing <c>_AltatecOpts.DefaultAttributes = DefaultAttributes</c> with a <c>EmfXmlOptions</c> object.
 /// </param>
 /// <returns>An empty instance of this object</returns>
-public LocationTypeGPLinkCode(bool DefaultCreate, bool DefaultAttributes) : base (null)
+public LocationTypeGPLinkCode(bool DefaultCreate, bool DefaultAttributes) : base ((IEmfXML)null)
 {
     		_AltatecOpts.DefaultCreate = DefaultCreate;
     		_AltatecOpts.DefaultAttributes = DefaultAttributes;

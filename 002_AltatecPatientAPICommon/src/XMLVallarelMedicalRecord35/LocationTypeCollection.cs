@@ -93,7 +93,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35 {
 
 		public LocationTypeCollection(IEmfXML parentObj):base(parentObj){}
 
-		public LocationTypeCollection():base() {}
+		public LocationTypeCollection():base(null) {}
 
 		public IEmfXML AddToComplexList() {
 		return Add();

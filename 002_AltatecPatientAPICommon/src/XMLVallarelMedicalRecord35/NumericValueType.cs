@@ -5,8 +5,8 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.records.example/open/MedicalRecord")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace = "http://www.records.example/open/MedicalRecord", IsNullable = true)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.altatec.com/emisopen/MedicalRecord")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace = "http://www.altatec.com/emisopen/MedicalRecord", IsNullable = true)]
     public class NumericValueType : Altatec.MessageFramework.Xml.EmfXmlBaseType {
 		private string __Operator;
 		private double __Value;

@@ -12,8 +12,8 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.records.example/open/MedicalRecord")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.records.example/open/MedicalRecord", IsNullable=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=true)]
     public class PathologyTestListType : Altatec.MessageFramework.Xml.EmfXmlBaseType
     {
         #region Initialisation

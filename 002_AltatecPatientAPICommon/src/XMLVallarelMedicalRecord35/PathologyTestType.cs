@@ -7,7 +7,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35 {
 	using System.Diagnostics;
 	using Altatec.MessageFramework.Xml;
 
-	[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/open/MedicalRecord")]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
 	[System.ComponentModel.DesignerCategoryAttribute("code")]
 	[GeneratedCodeAttribute("cxsc", "0.57.0.0")]
 	[DebuggerStepThroughAttribute()]

@@ -10,7 +10,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35 {
 	[GeneratedCodeAttribute("cxsc", "0.57.0.0")]
 	[DebuggerStepThroughAttribute()]
 	[System.ComponentModel.DesignerCategoryAttribute("code")]
-	[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.vendor.example/open/MedicalRecord")]
+	[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
 	[Serializable()]
 	public class PathologyTestTypeRangeInformation : EmfXmlBaseType
 	{

@@ -5,7 +5,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.records.example/open/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.altatec.com/emisopen/MedicalRecord")]
     public class QualifierType : Altatec.MessageFramework.Xml.EmfXmlBaseType {
         private IntegerCodeType __QualifierItemID;
 

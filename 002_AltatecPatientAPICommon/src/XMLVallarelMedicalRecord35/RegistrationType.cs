@@ -13,8 +13,8 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35
 [SerializableAttribute()]
 [DebuggerStepThroughAttribute()]
 [DesignerCategoryAttribute("code")]
-[XmlTypeAttribute(Namespace="http://schemas.example/openrecord/MedicalRecord")]
-[XmlRootAttribute(Namespace="http://schemas.example/openrecord/MedicalRecord", IsNullable=true)]
+[XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
+[XmlRootAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=true)]
 public class RegistrationType : IdentType 
 {
 	public string DateOfBirth

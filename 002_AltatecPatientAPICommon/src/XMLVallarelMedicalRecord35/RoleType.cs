@@ -9,8 +9,8 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute("RoleType", Namespace="http://records.example/open/MedicalRecord")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://records.example/open/MedicalRecord", IsNullable=true)]
+    [System.Xml.Serialization.XmlTypeAttribute("RoleType", Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=true)]
     public class RoleType : IdentType {
         
         private ApplicationType __Application;
@@ -189,7 +189,7 @@ public RoleType(EmfXmlOptions opts) : base (opts)
 ///		Constructs an empty instance of this object.
 /// </summary>
 /// <returns>An empty instance of this object</returns>
-public RoleType() : base (null)
+public RoleType() : base ((IEmfXML)null)
 { ClearAttributes(); InitAttrs();}
 
 /// <summary>
@@ -206,7 +206,7 @@ public RoleType() : base (null)
 ///		The same as doing <c>_AltatecOpts.DefaultAttributes = DefaultAttributes</c> with a <c>EmfXmlOptions</c> object.
 /// </param>
 /// <returns>An empty instance of this object</returns>
-public RoleType(bool DefaultCreate, bool DefaultAttributes) : base (null)
+public RoleType(bool DefaultCreate, bool DefaultAttributes) : base ((IEmfXML)null)
 {
     		_AltatecOpts.DefaultCreate = DefaultCreate;
     		_AltatecOpts.DefaultAttributes = DefaultAttributes;

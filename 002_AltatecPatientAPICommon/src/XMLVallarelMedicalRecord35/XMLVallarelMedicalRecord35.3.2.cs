@@ -1,7 +1,7 @@
 namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35
 {
 // Begin type #XMLVallarelMedicalRecord35_RegistrationStatusTypeCurrentStatus
-	[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.vendor.example/open/MedicalRecord")]
+	[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
 	[System.CodeDom.Compiler.GeneratedCode("cxsc", "0.57.0.0")]
 	[System.Diagnostics.DebuggerStepThrough()]
 	[System.ComponentModel.DesignerCategory("code")]
@@ -133,8 +133,8 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35
 // End type #XMLVallarelMedicalRecord35_RegistrationStatusTypeCurrentStatus
 
 // Begin type #XMLVallarelMedicalRecord35_ElementListType
-	[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/open/MedicalRecord")]
-	[System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.vendor.example/open/MedicalRecord", IsNullable=true)]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
+	[System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=true)]
 	[System.CodeDom.Compiler.GeneratedCode("cxsc", "0.57.0.0")]
 	[System.Diagnostics.DebuggerStepThrough()]
 	[System.ComponentModel.DesignerCategory("code")]
@@ -249,7 +249,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35
 // End type #XMLVallarelMedicalRecord35_ElementListType
 
 // Begin type #XMLVallarelMedicalRecord35_ElementListTypeConsultationElement
-	[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.vendor.example/open/MedicalRecord")]
+	[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
 	[System.CodeDom.Compiler.GeneratedCode("cxsc", "0.57.0.0")]
 	[System.Diagnostics.DebuggerStepThrough()]
 	[System.ComponentModel.DesignerCategory("code")]
@@ -645,8 +645,8 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35
 // End type #XMLVallarelMedicalRecord35_ElementListTypeConsultationElement
 
 // Begin type #XMLVallarelMedicalRecord35_MixtureItemListType
-	[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/open/MedicalRecord")]
-	[System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.vendor.example/open/MedicalRecord", IsNullable=true)]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
+	[System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=true)]
 	[System.CodeDom.Compiler.GeneratedCode("cxsc", "0.57.0.0")]
 	[System.Diagnostics.DebuggerStepThrough()]
 	[System.ComponentModel.DesignerCategory("code")]

@@ -6,8 +6,8 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.medicalrecord.example/open/MedicalRecord")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://schemas.medicalrecord.example/open/MedicalRecord", IsNullable=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=true)]
     public class IssueType : Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35.MedicationType {
         
         private double __EstimatedCost;
@@ -211,13 +211,13 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35 {
         }
         
         public IssueType() : 
-                base(null) {
+                base((Altatec.MessageFramework.Xml.IEmfXML)null) {
             this.ClearAttributes();
             this.InitAttrs();
         }
         
         public IssueType(bool DefaultCreate, bool DefaultAttributes) : 
-                base(null) {
+                base((Altatec.MessageFramework.Xml.IEmfXML)null) {
             this._AltatecOpts.DefaultCreate = DefaultCreate;
             this._AltatecOpts.DefaultAttributes = DefaultAttributes;
             this.ClearAttributes();
@@ -284,7 +284,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.medicalrecord.example/open/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     public class ControlledDrugInfoType : Altatec.MessageFramework.Xml.EmfXmlBaseType {
         
         private string __DduBatch;
@@ -675,7 +675,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.medicalrecord.example/open/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     public class DrugDeliveryType : Altatec.MessageFramework.Xml.EmfXmlBaseType {
         
         private float __DoseQuantity;

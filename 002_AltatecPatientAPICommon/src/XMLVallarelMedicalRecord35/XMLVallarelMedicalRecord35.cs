@@ -122,12 +122,12 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35 {
             InitAttrs();
         }
 
-        public StatusType():base(null) {
+        public StatusType():base((Altatec.MessageFramework.Xml.IEmfXML)null) {
             ClearAttributes();
             InitAttrs();
         }
 
-        public StatusType(bool DefaultCreate, bool DefaultAttributes):base(null) {
+        public StatusType(bool DefaultCreate, bool DefaultAttributes):base((Altatec.MessageFramework.Xml.IEmfXML)null) {
             _AltatecOpts.DefaultCreate = DefaultCreate;
             _AltatecOpts.DefaultAttributes = DefaultAttributes;
             ClearAttributes();
@@ -855,12 +855,12 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord35 {
             InitAttrs();
         }
 
-        public EventType():base(null) {
+        public EventType():base((Altatec.MessageFramework.Xml.IEmfXML)null) {
             ClearAttributes();
             InitAttrs();
         }
 
-        public EventType(bool DefaultCreate, bool DefaultAttributes):base(null) {
+        public EventType(bool DefaultCreate, bool DefaultAttributes):base((Altatec.MessageFramework.Xml.IEmfXML)null) {
             _AltatecOpts.DefaultCreate = DefaultCreate;
             _AltatecOpts.DefaultAttributes = DefaultAttributes;
             ClearAttributes();

@@ -99,13 +99,13 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
         }
         
         public AlertType() : 
-                base(null) {
+                base((Altatec.MessageFramework.Xml.IEmfXML)null) {
             this.ClearAttributes();
             this.InitAttrs();
         }
         
         public AlertType(bool DefaultCreate, bool DefaultAttributes) : 
-                base(null) {
+                base((Altatec.MessageFramework.Xml.IEmfXML)null) {
             base._AltatecOpts.DefaultCreate = DefaultCreate;
             base._AltatecOpts.DefaultAttributes = DefaultAttributes;
             this.ClearAttributes();

@@ -8,7 +8,7 @@ using Altatec.MessageFramework.Xml;
 
 namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37
 {
-    [XmlTypeAttribute(Namespace = "http://schemas.vendor.example/open/MedicalRecord")]
+    [XmlTypeAttribute(Namespace = "http://www.altatec.com/emisopen/MedicalRecord")]
     [DebuggerStepThroughAttribute()]
     [DesignerCategoryAttribute("code")]
     [GeneratedCodeAttribute("cxsc", "0.57.0.0")]
@@ -138,12 +138,12 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37
         #endregion
     }
 
-    [XmlTypeAttribute(Namespace = "http://schemas.vendor.example/open/MedicalRecord")]
+    [XmlTypeAttribute(Namespace = "http://www.altatec.com/emisopen/MedicalRecord")]
     [DebuggerStepThroughAttribute()]
     [DesignerCategoryAttribute("code")]
     [GeneratedCodeAttribute("cxsc", "0.57.0.0")]
     [Serializable()]
-    [XmlRootAttribute(Namespace = "http://schemas.vendor.example/open/MedicalRecord", IsNullable = true)]
+    [XmlRootAttribute(Namespace = "http://www.altatec.com/emisopen/MedicalRecord", IsNullable = true)]
     public class PolicyListType : EmfXmlBaseType
     {
 
@@ -287,7 +287,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37
         #endregion
     }
 
-    [XmlTypeAttribute(AnonymousType = true, Namespace = "http://schemas.vendor.example/open/MedicalRecord")]
+    [XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.altatec.com/emisopen/MedicalRecord")]
     [DebuggerStepThroughAttribute()]
     [DesignerCategoryAttribute("code")]
     [GeneratedCodeAttribute("cxsc", "0.57.0.0")]

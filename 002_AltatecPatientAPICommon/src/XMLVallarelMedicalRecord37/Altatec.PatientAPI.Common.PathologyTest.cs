@@ -6,8 +6,8 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/recordsopen/MedicalRecord")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.vendor.example/recordsopen/MedicalRecord", IsNullable=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=true)]
     public class PathologyInvestigationListType : Altatec.MessageFramework.Xml.EmfXmlBaseType {
         
         private PathologyInvestigationTypeCollection __EDIInvestigation;
@@ -126,7 +126,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/recordsopen/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     public class PathologyInvestigationType : InvestigationTypeBase, Altatec.MessageFramework.Xml.IEmfXMLNameManglerHandler {
         
         private string __UserCommentAppliedBy;
@@ -436,8 +436,8 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/recordsopen/MedicalRecord")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.vendor.example/recordsopen/MedicalRecord", IsNullable=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=true)]
     public class PathologyTestListType : Altatec.MessageFramework.Xml.EmfXmlBaseType {
         
         private PathologyTestTypeCollection __PathologyEvent;

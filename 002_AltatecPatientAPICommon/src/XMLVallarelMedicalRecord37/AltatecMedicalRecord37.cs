@@ -12,7 +12,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
     [GeneratedCodeAttribute("cxsc", "0.57.0.0")]
     [DebuggerStepThrough()]
     [DesignerCategoryAttribute("code")]
-    [XmlTypeAttribute(AnonymousType=true, Namespace="http://www.records-vendor.example/recordschema/MedicalRecord")]
+    [XmlTypeAttribute(AnonymousType=true, Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     public class RegistrationTypeCustomRegistrationEntry : EmfXmlBaseType {
         
         private string __FieldName;
@@ -143,8 +143,8 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
     [GeneratedCodeAttribute("cxsc", "0.57.0.0")]
     [DebuggerStepThrough()]
     [DesignerCategoryAttribute("code")]
-    [XmlTypeAttribute(Namespace="http://www.records-vendor.example/recordschema/MedicalRecord")]
-    [XmlRootAttribute(Namespace="http://www.records-vendor.example/recordschema/MedicalRecord", IsNullable=true)]
+    [XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
+    [XmlRootAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=true)]
     public class ConsultationListType : EmfXmlBaseType {
         
         private ConsultationTypeCollection __Consultation;
@@ -263,8 +263,8 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
     [GeneratedCodeAttribute("cxsc", "0.57.0.0")]
     [DebuggerStepThrough()]
     [DesignerCategoryAttribute("code")]
-    [XmlTypeAttribute(Namespace="http://www.records-vendor.example/recordschema/MedicalRecord")]
-    [XmlRootAttribute(Namespace="http://www.records-vendor.example/recordschema/MedicalRecord", IsNullable=true)]
+    [XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
+    [XmlRootAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=true)]
     public class ReferralListType : EmfXmlBaseType {
         
         private ReferralTypeCollection __Referral;
@@ -383,8 +383,8 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
     [GeneratedCodeAttribute("cxsc", "0.57.0.0")]
     [DebuggerStepThrough()]
     [DesignerCategoryAttribute("code")]
-    [XmlTypeAttribute(Namespace="http://www.records-vendor.example/recordschema/MedicalRecord")]
-    [XmlRootAttribute(Namespace="http://www.records-vendor.example/recordschema/MedicalRecord", IsNullable=true)]
+    [XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
+    [XmlRootAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=true)]
     public class CarePlanListType : EmfXmlBaseType {
         
         private CarePlanTypeCollection __CarePlan;
@@ -503,8 +503,8 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
     [GeneratedCodeAttribute("cxsc", "0.57.0.0")]
     [DebuggerStepThrough()]
     [DesignerCategoryAttribute("code")]
-    [XmlTypeAttribute(Namespace="http://www.records-vendor.example/recordschema/MedicalRecord")]
-    [XmlRootAttribute(Namespace="http://www.records-vendor.example/recordschema/MedicalRecord", IsNullable=true)]
+    [XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
+    [XmlRootAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=true)]
     public class CareAimListType : EmfXmlBaseType {
         
         private CareAimTypeCollection __CareAim;
@@ -623,8 +623,8 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
     [GeneratedCodeAttribute("cxsc", "0.57.0.0")]
     [DebuggerStepThrough()]
     [DesignerCategoryAttribute("code")]
-    [XmlTypeAttribute(Namespace="http://www.records-vendor.example/recordschema/MedicalRecord")]
-    [XmlRootAttribute(Namespace="http://www.records-vendor.example/recordschema/MedicalRecord", IsNullable=true)]
+    [XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
+    [XmlRootAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=true)]
     public class AllergyListType : EmfXmlBaseType {
         
         private AllergyTypeCollection __Allergy;

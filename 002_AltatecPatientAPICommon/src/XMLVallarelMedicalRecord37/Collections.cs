@@ -143,7 +143,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37
 		{
 		}
 		
-		public MedicalRecordTypeRegistrationEntryCollection():base()
+		public MedicalRecordTypeRegistrationEntryCollection():base(null)
 		{
 		}
 
@@ -351,7 +351,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37
 		{
 		}
 		
-		public MedicationTypeCollection():base()
+		public MedicationTypeCollection():base(null)
 		{
 		}
 
@@ -547,7 +547,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37
 		{
 		}
 		
-		public MixtureItemTypeCollection():base()
+		public MixtureItemTypeCollection():base(null)
 		{
 		}
 
@@ -743,7 +743,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37
 		{
 		}
 		
-		public MixtureTypeConstituentsCollection():base()
+		public MixtureTypeConstituentsCollection():base(null)
 		{
 		}
 
@@ -939,7 +939,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37
 		{
 		}
 		
-		public NoteTypeCollection():base()
+		public NoteTypeCollection():base(null)
 		{
 		}
 
@@ -1135,7 +1135,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37
 		{
 		}
 		
-		public PathologyInvestigationTypeCollection():base()
+		public PathologyInvestigationTypeCollection():base(null)
 		{
 		}
 

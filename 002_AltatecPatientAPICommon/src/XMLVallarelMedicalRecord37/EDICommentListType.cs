@@ -14,8 +14,8 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37
 	[Serializable()]
 	[DebuggerStepThrough()]
 	[DesignerCategory("code")]
-	[XmlType(Namespace = "http://www.medical-records.example/open/MedicalRecord")]
-	[XmlRoot(Namespace = "http://www.medical-records.example/open/MedicalRecord", IsNullable=true)]
+	[XmlType(Namespace = "http://www.altatec.com/emisopen/MedicalRecord")]
+	[XmlRoot(Namespace = "http://www.altatec.com/emisopen/MedicalRecord", IsNullable=true)]
 	public class EDICommentListType : EmfXmlBaseType {
 
 		private EDICommentCollection __EDIComment;

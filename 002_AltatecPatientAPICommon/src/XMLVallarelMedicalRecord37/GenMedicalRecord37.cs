@@ -6,7 +6,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://schemas.example/open/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     public class ElementListTypeConsultationElement : IdentType, IEmfXMLChoiceCheck {
         
         private sbyte __DisplayOrder;
@@ -621,8 +621,8 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.example/open/MedicalRecord")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://schemas.example/open/MedicalRecord", IsNullable=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=true)]
     public class MixtureItemListType : EmfXmlBaseType {
         
         private MixtureItemTypeCollection __MixtureItem;
@@ -750,7 +750,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.example/open/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     public class RegistrationHistoryType : EmfXmlBaseType {
         
         private string __DateRegistered;

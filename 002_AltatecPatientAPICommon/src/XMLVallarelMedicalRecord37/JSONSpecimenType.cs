@@ -6,8 +6,8 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/openrecord/MedicalRecord")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.vendor.example/openrecord/MedicalRecord", IsNullable=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=true)]
     public class SpecimenListType : Altatec.MessageFramework.Xml.EmfXmlBaseType {
         
         private PathologySpecimenTypeCollection __Specimen;
@@ -128,7 +128,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/openrecord/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     public class PathologySpecimenType : IdentType, Altatec.MessageFramework.Xml.IEmfXMLNameManglerHandler {
         
         private string __ReportID;

@@ -9,7 +9,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc", "0.57.0.0")]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.records.example/openrecord/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class LinkType : EmfXmlBaseType, IEmfXMLNameManglerHandler {

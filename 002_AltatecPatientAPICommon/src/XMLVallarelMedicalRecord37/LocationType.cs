@@ -14,7 +14,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/openrecord/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     public class LocationType : IdentType, IEmfXMLNameManglerHandler {
         
         private string __LocationName;
@@ -428,7 +428,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
         /// Default Constructor of LocationType
         /// </summary>
         public LocationType()
-            : base(null)
+            : base((IEmfXML)null)
         {
             ClearAttributes();
             InitAttrs();
@@ -441,7 +441,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
         /// <param name="DefaultAttributes">Set the DefaultAttributes setting for the AltatecOpts of the new LocationType object.</param>
         public LocationType(
             bool DefaultCreate, 
-            bool DefaultAttributes) : base(null)
+            bool DefaultAttributes) : base((IEmfXML)null)
         {
             this._AltatecOpts.DefaultCreate = DefaultCreate;
             this._AltatecOpts.DefaultAttributes = DefaultAttributes;
@@ -641,7 +641,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.vendor.example/openrecord/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     public class LocationTypeGPLinkCode : IdentType {
         
         private string __LinkCode;
@@ -753,7 +753,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
         /// Default Constructor of LocationTypeGPLinkCode
         /// </summary>
         public LocationTypeGPLinkCode()
-            : base(null)
+            : base((IEmfXML)null)
         {
             ClearAttributes();
             InitAttrs();
@@ -766,7 +766,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
         /// <param name="DefaultAttributes">Set the DefaultAttributes setting for the AltatecOpts of the new LocationTypeGPLinkCode object.</param>
         public LocationTypeGPLinkCode(
             bool DefaultCreate, 
-            bool DefaultAttributes) : base(null)
+            bool DefaultAttributes) : base((IEmfXML)null)
         {
             this._AltatecOpts.DefaultCreate = DefaultCreate;
             this._AltatecOpts.DefaultAttributes = DefaultAttributes;
@@ -816,7 +816,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/openrecord/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     public class ApplicationType : IdentType {
         
         private string __ApplicationMnemonic;
@@ -947,7 +947,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
         /// Default Constructor of ApplicationType
         /// </summary>
         public ApplicationType()
-            : base(null)
+            : base((IEmfXML)null)
         {
             ClearAttributes();
             InitAttrs();
@@ -960,7 +960,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
         /// <param name="DefaultAttributes">Set the DefaultAttributes setting for the AltatecOpts of the new ApplicationType object.</param>
         public ApplicationType(
             bool DefaultCreate, 
-            bool DefaultAttributes) : base(null)
+            bool DefaultAttributes) : base((IEmfXML)null)
         {
             this._AltatecOpts.DefaultCreate = DefaultCreate;
             this._AltatecOpts.DefaultAttributes = DefaultAttributes;
@@ -1017,7 +1017,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/openrecord/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     public class RoleType : IdentType {
         
         private ApplicationType __Application;
@@ -1170,7 +1170,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
         /// Default Constructor of RoleType
         /// </summary>
         public RoleType()
-            : base(null)
+            : base((IEmfXML)null)
         {
             ClearAttributes();
             InitAttrs();
@@ -1183,7 +1183,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
         /// <param name="DefaultAttributes">Set the DefaultAttributes setting for the AltatecOpts of the new RoleType object.</param>
         public RoleType(
             bool DefaultCreate, 
-            bool DefaultAttributes) : base(null)
+            bool DefaultAttributes) : base((IEmfXML)null)
         {
             this._AltatecOpts.DefaultCreate = DefaultCreate;
             this._AltatecOpts.DefaultAttributes = DefaultAttributes;

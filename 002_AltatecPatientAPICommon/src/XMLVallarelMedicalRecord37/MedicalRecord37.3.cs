@@ -3,7 +3,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37
     using System.Xml.Serialization;
     
     
-        [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.medrecord.example/emisopen/MedicalRecord")]
+        [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc", "0.57.0.0")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -194,7 +194,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37
         }
     }
     
-        [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.medrecord.example/emisopen/MedicalRecord")]
+        [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc", "0.57.0.0")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -330,7 +330,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37
         }
     }
     
-        [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.medrecord.example/emisopen/MedicalRecord")]
+        [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc", "0.57.0.0")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -523,7 +523,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37
         }
     }
     
-        [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.medrecord.example/emisopen/MedicalRecord")]
+        [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc", "0.57.0.0")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]

@@ -16,7 +16,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37
     /// <remarks/>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc", "0.57.0.0")]
     [global::System.SerializableAttribute()]
-    [global::System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.medrecord.example/emisopen/MedicalRecord")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
     public class ConsultationType : Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37.IdentType, Altatec.MessageFramework.Xml.IEmfXMLNameManglerHandler {
@@ -734,10 +734,10 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37
     /// <remarks/>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc", "0.57.0.0")]
     [global::System.SerializableAttribute()]
-    [global::System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.medrecord.example/emisopen/MedicalRecord")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.medrecord.example/emisopen/MedicalRecord", IsNullable=true)]
+    [global::System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=true)]
     public class EventListType : global::Altatec.MessageFramework.Xml.EmfXmlBaseType {
         /// <summary>
         /// The raw event collection shared by the _Event array view for XmlSerializer and the Event
@@ -889,8 +889,8 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.medrecord.example/emisopen/MedicalRecord", IsNullable=true)]
-    [global::System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.medrecord.example/emisopen/MedicalRecord")]
+    [global::System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=true)]
+    [global::System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     public class LinkListType : global::Altatec.MessageFramework.Xml.EmfXmlBaseType {
         /// <summary>
         /// The raw link collection behind the _Link array view and the Link property, null until

@@ -4,8 +4,8 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://records.example/open/MedicalRecord")]
-    [System.Xml.Serialization.XmlRootAttribute("MedicalRecord", Namespace="http://records.example/open/MedicalRecord", IsNullable=false)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
+    [System.Xml.Serialization.XmlRootAttribute("MedicalRecord", Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=false)]
     public class MedicalRecordType : Altatec.MessageFramework.Xml.EmfXmlBaseType, Altatec.MessageFramework.Xml.IEmfXMLRootElement, Altatec.MessageFramework.Xml.IEmfXML, Altatec.MessageFramework.Xml.IEmfXMLNameManglerHandler {
         [System.Xml.Serialization.XmlElementAttribute("Registration", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
         public RegistrationType Registration {
@@ -641,7 +641,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
                 }
             }
         }
-        [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Namespace="http://records.example/open/MedicalRecord")]
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
         public string PatientID {
             get {
                 if ((this._AltatecOpts.Filters.GetFilter != null)) {
@@ -1166,12 +1166,12 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
         }
         
         public string TargetNamespace() {
-            return "http://records.example/open/MedicalRecord";
+            return "http://www.altatec.com/emisopen/MedicalRecord";
         }
         
         public System.Xml.Serialization.XmlSerializerNamespaces GetNamespaces() {
             System.Xml.Serialization.XmlSerializerNamespaces ns = new System.Xml.Serialization.XmlSerializerNamespaces();
-            ns.Add("", "http://records.example/open/MedicalRecord");
+            ns.Add("", "http://www.altatec.com/emisopen/MedicalRecord");
             ns.Add("xs", "http://www.w3.org/2001/XMLSchema");
             ns.Add("xsi", "http://www.w3.org/2001/XMLSchema-instance");
             return ns;

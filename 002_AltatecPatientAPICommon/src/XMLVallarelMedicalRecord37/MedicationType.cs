@@ -6,7 +6,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.medicalrecord.example/open/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.altatec.com/emisopen/MedicalRecord")]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(IssueType))]
     public class MedicationType : IdentType, Altatec.MessageFramework.Xml.IEmfXMLNameManglerHandler {
         
@@ -676,12 +676,12 @@ var ret = new MedicationType(xmlOptions);
         }
 
         /// <remarks/>
-        public MedicationType():base(null) {
+        public MedicationType():base((Altatec.MessageFramework.Xml.IEmfXML)null) {
             this.ClearAttributes(); this.InitAttrs();
         }
 
         /// <remarks/>
-        public MedicationType(bool DefaultCreate,bool DefaultAttributes):base(null) {
+        public MedicationType(bool DefaultCreate,bool DefaultAttributes):base((Altatec.MessageFramework.Xml.IEmfXML)null) {
             _AltatecOpts.DefaultCreate = DefaultCreate;
             _AltatecOpts.DefaultAttributes = DefaultAttributes;
             this.ClearAttributes();

@@ -10,7 +10,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37
     [global::System.Diagnostics.DebuggerStepThrough()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc", "0.57.0.0")]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.vendor.example/open/MedicalRecord")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.altatec.com/emisopen/MedicalRecord")]
     public class PathologyReportTypeIdentifiers : Altatec.MessageFramework.Xml.EmfXmlBaseType
     {
         private PathologyReportTypeIdentifiersOriginalDetails __OriginalDetails;

@@ -2,7 +2,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc", "0.57.0.0")]
      [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.vendor.example/open/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
      [System.Diagnostics.DebuggerStepThroughAttribute()]
     public class PathologyReportTypeIdentifiersOriginalDetails : Altatec.MessageFramework.Xml.EmfXmlBaseType

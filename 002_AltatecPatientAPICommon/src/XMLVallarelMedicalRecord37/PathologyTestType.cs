@@ -14,7 +14,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37
 	[Serializable()]
 	[DebuggerStepThrough()]
 	[DesignerCategory("code")]
-	[XmlType(Namespace="http://www.medical-records.example/open/MedicalRecord")]
+	[XmlType(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
 	public class PathologyTestType : IdentType , IEmfXMLNameManglerHandler {
 
 		private string __ReportID;

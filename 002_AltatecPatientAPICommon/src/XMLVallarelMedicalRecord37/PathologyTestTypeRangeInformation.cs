@@ -14,7 +14,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37
 	[Serializable()]
 	[DebuggerStepThrough()]
 	[DesignerCategory("code")]
-	[XmlType(AnonymousType=true, Namespace="http://www.medical-records.example/open/MedicalRecord")]
+	[XmlType(AnonymousType=true, Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
 	public class PathologyTestTypeRangeInformation : EmfXmlBaseType {
 
 		private string __MinRange;

@@ -2,8 +2,6 @@ using System;
 using System.Xml.Serialization;
 using System.Collections;
 using Altatec.MessageFramework.Xml;
-using Altatec.MessageFramework.Xml.Sienna;
-using Altatec.Sienna;
 using System.Collections.Generic;
 
 namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37

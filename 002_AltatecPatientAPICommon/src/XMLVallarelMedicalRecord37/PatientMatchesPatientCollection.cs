@@ -191,7 +191,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37
 		/// Initializes a new instance of AltatecPatientMatchesPatientCollection.
 		/// </para>
 		/// </summary>
-		public PatientMatchesPatientCollection() : base()
+		public PatientMatchesPatientCollection() : base(null)
 		{
 		}
 

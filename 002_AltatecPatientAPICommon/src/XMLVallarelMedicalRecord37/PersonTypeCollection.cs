@@ -191,7 +191,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37
 		/// Initializes a new instance of AltatecPersonTypeCollection.
 		/// </para>
 		/// </summary>
-		public PersonTypeCollection() : base()
+		public PersonTypeCollection() : base(null)
 		{
 		}
 

@@ -12,7 +12,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
  /// </summary>
  [GeneratedCode("cxsc","0.57.0.0"), DesignerCategory("code"),
  DebuggerStepThrough,
- System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.records-vendor.example/emisopen/MedicalRecord"),
+ System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord"),
  Serializable]
  public class ReferralType : CodedItemBaseType {
   ///<summary>

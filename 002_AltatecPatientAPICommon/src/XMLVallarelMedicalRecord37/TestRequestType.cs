@@ -4,7 +4,7 @@ using System.Xml.Serialization;
 using Altatec.MessageFramework.Xml;
 namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
   [Serializable()]
-  [XmlTypeAttribute(Namespace = "http://www.vendor.example/open/MedicalRecord")]
+  [XmlTypeAttribute(Namespace = "http://www.altatec.com/emisopen/MedicalRecord")]
   [System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc","0.57.0.0")]
   [System.ComponentModel.DesignerCategoryAttribute("code")]
   [System.Diagnostics.DebuggerStepThroughAttribute()]

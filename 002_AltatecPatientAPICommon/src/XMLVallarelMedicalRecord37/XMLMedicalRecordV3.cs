@@ -231,7 +231,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37
 	/// ]]></code></example><hr />
 	/// </generatedBy>
 	[Serializable()]
-	[XmlTypeAttribute(Namespace="http://www.medicalrecord.example/open/MedicalRecord")]
+	[XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc", "0.57.0.0")]
 	[System.Diagnostics.DebuggerStepThroughAttribute()]
 	[System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -1610,7 +1610,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37
 	/// ]]></code></example><hr />
 	/// </generatedBy>
 	[Serializable()]
-	[XmlTypeAttribute(Namespace="http://www.medicalrecord.example/open/MedicalRecord")]
+	[XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc", "0.57.0.0")]
 	[System.Diagnostics.DebuggerStepThroughAttribute()]
 	[System.ComponentModel.DesignerCategoryAttribute("code")]

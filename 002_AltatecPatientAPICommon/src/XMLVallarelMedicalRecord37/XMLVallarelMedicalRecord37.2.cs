@@ -12,7 +12,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.records-vendor.example/open/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     public class AddressType : IdentType {
         
         private string __HouseNameFlat;
@@ -290,7 +290,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.records-vendor.example/open/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     public class PersonCategoryType : IdentType {
         
         private string __Mnemonic;
@@ -338,7 +338,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlAttributeAttribute(Namespace="http://www.records-vendor.example/open/MedicalRecord", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        [System.Xml.Serialization.XmlAttributeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public PersonCategoryTypePurpose Purpose {
             get {
                 if ((_AltatecOpts.Filters.GetFilter == null)) {
@@ -490,8 +490,8 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.records-vendor.example/open/MedicalRecord", IsNullable=true)]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.records-vendor.example/open/MedicalRecord")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     public class PeopleListType : EmfXmlBaseType {
         
         private PersonTypeCollection __Person;
@@ -628,8 +628,8 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.records-vendor.example/open/MedicalRecord", IsNullable=true)]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.records-vendor.example/open/MedicalRecord")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     public class LocationListType : EmfXmlBaseType {
         
         private LocationTypeCollection __Location;
@@ -766,8 +766,8 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.records-vendor.example/open/MedicalRecord", IsNullable=true)]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.records-vendor.example/open/MedicalRecord")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     public class LocationTypeListType : EmfXmlBaseType {
         
         private TypeOfLocationTypeCollection __LocationType;

@@ -10,7 +10,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37
 	[System.SerializableAttribute()]
 	[System.Diagnostics.DebuggerStepThroughAttribute()]
 	[System.ComponentModel.DesignerCategoryAttribute("code")]
-	[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.records-vendor.example/open/MedicalRecord")]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
 	public class RegistrationStatusType : global::Altatec.MessageFramework.Xml.EmfXmlBaseType, IEmfXMLNameManglerHandler {
 		
 		private RegistrationStatusTypeCurrentStatus __CurrentStatus;
@@ -230,7 +230,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37
 	[System.SerializableAttribute()]
 	[System.Diagnostics.DebuggerStepThroughAttribute()]
 	[System.ComponentModel.DesignerCategoryAttribute("code")]
-	[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.records-vendor.example/open/MedicalRecord")]
+	[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
 	public class RegistrationStatusTypeCurrentStatus : StatusType
 	{
 		
@@ -367,8 +367,8 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37
 	[System.SerializableAttribute()]
 	[System.Diagnostics.DebuggerStepThroughAttribute()]
 	[System.ComponentModel.DesignerCategoryAttribute("code")]
-	[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.records-vendor.example/open/MedicalRecord")]
-	[System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.records-vendor.example/open/MedicalRecord", IsNullable=true)]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
+	[System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=true)]
 	public class ElementListType : global::Altatec.MessageFramework.Xml.EmfXmlBaseType {
 		
 		private ElementListTypeConsultationElementCollection __ConsultationElement;

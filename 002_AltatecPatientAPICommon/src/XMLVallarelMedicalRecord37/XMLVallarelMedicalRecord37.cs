@@ -13,7 +13,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
     [System.Xml.Serialization.XmlInclude(typeof(AlertType))]
     [System.Xml.Serialization.XmlInclude(typeof(TestRequestType))]
     [System.Xml.Serialization.XmlInclude(typeof(AttachmentType))]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/openrecord/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     [System.Xml.Serialization.XmlInclude(typeof(ReferralType))]
     [System.Xml.Serialization.XmlInclude(typeof(DiaryType))]
     [System.Xml.Serialization.XmlInclude(typeof(EventType))]
@@ -507,7 +507,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
 
     /// <remarks/>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/openrecord/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     [System.Diagnostics.DebuggerStepThrough()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc", "0.57.0.0")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -681,7 +681,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc", "0.57.0.0")]
     [System.Diagnostics.DebuggerStepThrough()]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.vendor.example/openrecord/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     public class MedicationTypeDrug : Altatec.MessageFramework.Xml.EmfXmlBaseType, Altatec.MessageFramework.Xml.IEmfXMLChoiceCheck {
         
         private object __Item;

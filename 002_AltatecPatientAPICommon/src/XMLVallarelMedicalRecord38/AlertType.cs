@@ -13,7 +13,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://records.example/open/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     public class AlertType : CodedItemBaseType {
 
         private string __Book;

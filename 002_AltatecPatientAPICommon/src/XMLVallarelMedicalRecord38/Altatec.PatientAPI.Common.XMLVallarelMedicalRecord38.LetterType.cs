@@ -327,13 +327,13 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
 		}
 		
 		public LetterType() : 
-				base(null) {
+				base((Altatec.MessageFramework.Xml.IEmfXML)null) {
 			this.ClearAttributes();
 			this.InitAttrs();
 		}
 		
 		public LetterType(bool DefaultCreate, bool DefaultAttributes) : 
-				base(null) {
+				base((Altatec.MessageFramework.Xml.IEmfXML)null) {
 			this._AltatecOpts.DefaultCreate = DefaultCreate;
 			this._AltatecOpts.DefaultAttributes = DefaultAttributes;
 			this.ClearAttributes();

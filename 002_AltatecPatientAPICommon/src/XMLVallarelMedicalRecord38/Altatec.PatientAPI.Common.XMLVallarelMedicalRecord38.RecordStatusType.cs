@@ -112,7 +112,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
             }
         }
         
-		public override string Xml {
+		public virtual string Xml {
 			get {
 				return Altatec.MessageFramework.Xml.EmfXMLSerializer.ToXml(this, this.GetType());
 			}

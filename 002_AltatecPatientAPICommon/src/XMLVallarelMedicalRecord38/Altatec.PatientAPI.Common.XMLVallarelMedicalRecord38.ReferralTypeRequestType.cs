@@ -7,8 +7,6 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc", "0.57.0.0")]
 	[System.SerializableAttribute()]
-	[System.Diagnostics.DebuggerStepThroughAttribute()]
-	[System.ComponentModel.DesignerCategoryAttribute("code")]
 	[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", IncludeInSchema=false)]
 	public enum ReferralTypeRequestType {
 		

@@ -6,7 +6,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38 {
     /// Originator block of the record: the producing system plus two organisation identifiers. Each
     /// child is an element qualified in the MedicalRecord namespace.
     /// </summary>
-    [global::System.Xml.Serialization.XmlType(Namespace="http://www.records-vendor.example/openrecord/MedicalRecord")]
+    [global::System.Xml.Serialization.XmlType(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     [global::System.CodeDom.Compiler.GeneratedCode("cxsc", "0.57.0.0")]
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -222,7 +222,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38 {
     /// Anonymous XML type for the System element nested in OriginatorType. It holds the producing
     /// system's name and version as plain strings with filter hooks.
     /// </summary>
-    [global::System.Xml.Serialization.XmlType(AnonymousType=true, Namespace="http://www.records-vendor.example/openrecord/MedicalRecord")]
+    [global::System.Xml.Serialization.XmlType(AnonymousType=true, Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     [global::System.CodeDom.Compiler.GeneratedCode("cxsc", "0.57.0.0")]
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -377,7 +377,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38 {
     /// <summary>
     /// An IdentType extended with a filtered Description string.
     /// </summary>
-    [global::System.Xml.Serialization.XmlType(Namespace="http://www.records-vendor.example/openrecord/MedicalRecord")]
+    [global::System.Xml.Serialization.XmlType(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     [global::System.CodeDom.Compiler.GeneratedCode("cxsc", "0.57.0.0")]
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -494,7 +494,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38 {
     /// A care location: an IdentType carrying filtered contact and code strings, an optional type
     /// identifier and address, and a list of GP link codes.
     /// </summary>
-    [global::System.Xml.Serialization.XmlType(Namespace="http://www.records-vendor.example/openrecord/MedicalRecord")]
+    [global::System.Xml.Serialization.XmlType(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     [global::System.CodeDom.Compiler.GeneratedCode("cxsc", "0.57.0.0")]
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]

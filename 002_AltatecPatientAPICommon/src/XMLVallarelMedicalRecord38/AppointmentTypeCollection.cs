@@ -3,7 +3,6 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
     using System;
     using System.Xml.Serialization;
     using Altatec.MessageFramework.Xml;
-    using Altatec.Sienna;
 
     /// <summary>
     /// Strongly typed list of AppointmentType over EmfXmlBaseCollection. Every read casts the

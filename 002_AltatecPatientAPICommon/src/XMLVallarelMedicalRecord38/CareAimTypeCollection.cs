@@ -3,7 +3,6 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
     using System;
     using System.Xml.Serialization;
     using Altatec.MessageFramework.Xml;
-    using Altatec.Sienna;
 
     /// <summary>
     /// Typed CareAimType list over EmfXmlBaseCollection. Reads cast the stored object to

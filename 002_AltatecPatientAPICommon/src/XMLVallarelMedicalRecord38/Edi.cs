@@ -11,7 +11,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
 {
 	[Serializable()]
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc", "0.57.0.0")]
-	[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.vendor.example/emisopen/MedicalRecord")]
+	[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
 	[System.ComponentModel.DesignerCategory("code")]
 	[System.Diagnostics.DebuggerStepThrough()]
 	public class EDIOrderTypeFormDestination : IdentType
@@ -154,8 +154,8 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
 	}
 	[Serializable()]
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc", "0.57.0.0")]
-	[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/emisopen/MedicalRecord")]
-	[System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.vendor.example/emisopen/MedicalRecord", IsNullable=true)]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
+	[System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=true)]
 	[System.ComponentModel.DesignerCategory("code")]
 	[System.Diagnostics.DebuggerStepThrough()]
 	public class EDIPathologyReportListType : EmfXmlBaseType

@@ -5,8 +5,8 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
     using Altatec.MessageFramework.Xml;
     
     
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/openrecord/MedicalRecord")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.vendor.example/openrecord/MedicalRecord", IsNullable=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=true)]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]

@@ -7,7 +7,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://records.example/open/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     public class ElementListTypeConsultationElement : IdentType, Altatec.MessageFramework.Xml.IEmfXMLChoiceCheck {
         
         private short __DisplayOrder;
@@ -319,12 +319,12 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38 {
         }
         
         public ElementListTypeConsultationElement() : 
-                base(null) {
+                base((Altatec.MessageFramework.Xml.IEmfXML)null) {
             ClearAttributes();
             InitAttrs();
         }
         public ElementListTypeConsultationElement(bool DefaultCreate, bool DefaultAttributes) : 
-                base(null) {
+                base((Altatec.MessageFramework.Xml.IEmfXML)null) {
 				this._AltatecOpts.DefaultCreate = DefaultCreate;
 				this._AltatecOpts.DefaultAttributes = DefaultAttributes;
             ClearAttributes();

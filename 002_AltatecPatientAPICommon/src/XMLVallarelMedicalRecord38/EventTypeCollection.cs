@@ -151,7 +151,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
         /// <summary>
         /// Instantiates a new .NET object.
         /// </summary>
-        public EventTypeCollection() : base()
+        public EventTypeCollection() : base(null)
         {
         }
         /// <summary>

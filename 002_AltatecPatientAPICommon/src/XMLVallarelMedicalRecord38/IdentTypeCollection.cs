@@ -151,7 +151,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
         /// <summary>
         /// Instantiates a new .NET object.
         /// </summary>
-        public IdentTypeCollection() : base()
+        public IdentTypeCollection() : base(null)
         {
         }
         /// <summary>

@@ -9,7 +9,7 @@ using Altatec.MessageFramework.Xml;
 
 namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
 {
-   [XmlType(Namespace="http://www.medicalrecord.example/open/MedicalRecord")]
+   [XmlType(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
    [DesignerCategory("code")]
    [System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc","0.57.0.0")]
    [System.Diagnostics.DebuggerStepThrough()]
@@ -83,7 +83,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
      public static IntegerCodeType FromXml(String Xml)
      {
         IntegerCodeType _c = (IntegerCodeType)EmfXMLSerializer.FromXml(Xml, typeof(IntegerCodeType));
-        _c._DeserializeFixParents();
+        _c._DeserializeFixParents(null);
         return _c;
      }
      
@@ -91,7 +91,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
      {
         IntegerCodeType _c = (IntegerCodeType)EmfXMLSerializer.FromXml(Xml, typeof(IntegerCodeType));
         _c._AltatecOpts = xmlOptions;
-        _c._DeserializeFixParents();
+        _c._DeserializeFixParents(null);
         return _c;
      }
      
@@ -131,13 +131,13 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
         InitAttrs();
      }
 
-     public IntegerCodeType() : base()
+     public IntegerCodeType() : base(null)
      {
         ClearAttributes();
         InitAttrs();
      }
      
-     public IntegerCodeType(bool DefaultCreate, bool DefaultAttributes) : base()
+     public IntegerCodeType(bool DefaultCreate, bool DefaultAttributes) : base(null)
      {
         this._AltatecOpts.DefaultCreate = DefaultCreate;
         this._AltatecOpts.DefaultAttributes = DefaultAttributes;

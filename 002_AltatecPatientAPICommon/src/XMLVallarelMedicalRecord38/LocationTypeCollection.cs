@@ -4,7 +4,6 @@ using System.Xml;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 using Altatec.MessageFramework.Xml;
-using Altatec.Sienna;
 
 namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
 {

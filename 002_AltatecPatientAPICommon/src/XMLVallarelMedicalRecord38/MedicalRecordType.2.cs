@@ -12,8 +12,8 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
 	[GeneratedCode("cxsc", "0.57.0.0")]
 	[DesignerCategory("code")]
 	[DebuggerStepThrough()]
-	[XmlType(Namespace="http://www.medrec.example/open/MedicalRecord")]
-	[XmlRoot("MedicalRecord", Namespace="http://www.medrec.example/open/MedicalRecord", IsNullable=false)]
+	[XmlType(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
+	[XmlRoot("MedicalRecord", Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=false)]
 	public class MedicalRecordType : EmfXmlBaseType, IEmfXMLRootElement
 	{
 		[XmlElement("Registration", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
@@ -877,7 +877,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
 
 		private PolicyListTypePolicyTypeCollection __PolicyList = null;
 
-		[XmlAttribute(DataType="integer", Namespace="http://www.medrec.example/open/MedicalRecord", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+		[XmlAttribute(DataType="integer", Namespace="http://www.altatec.com/emisopen/MedicalRecord", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
 		public string PatientID
 		{
 			get
@@ -1257,11 +1257,11 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
 			}
 		}
 
-		public string TargetNamespace() { return "http://www.medrec.example/open/MedicalRecord"; }
+		public string TargetNamespace() { return "http://www.altatec.com/emisopen/MedicalRecord"; }
 		public XmlSerializerNamespaces GetNamespaces()
 		{
 		    XmlSerializerNamespaces ns = new XmlSerializerNamespaces();
-			ns.Add("", "http://www.medrec.example/open/MedicalRecord");
+			ns.Add("", "http://www.altatec.com/emisopen/MedicalRecord");
 			ns.Add("xs", "http://www.w3.org/2001/XMLSchema");
 			ns.Add("xsi", "http://www.w3.org/2001/XMLSchema-instance");
 		    return ns;

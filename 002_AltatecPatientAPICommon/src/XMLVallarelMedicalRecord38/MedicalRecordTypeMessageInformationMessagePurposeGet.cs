@@ -159,7 +159,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
         /// <summary>
         /// Instantiates a new .NET object.
         /// </summary>
-        public MedicalRecordTypeMessageInformationMessagePurposeGet() : base()
+        public MedicalRecordTypeMessageInformationMessagePurposeGet() : base(null)
         {
             ClearAttributes();
             InitAttrs();
@@ -167,7 +167,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
         /// <summary>
         /// Instantiates a new .NET object with Default options.
         /// </summary>
-        public MedicalRecordTypeMessageInformationMessagePurposeGet(bool DefaultCreate, bool DefaultAttributes) : base()
+        public MedicalRecordTypeMessageInformationMessagePurposeGet(bool DefaultCreate, bool DefaultAttributes) : base(null)
         {
             _AltatecOpts.DefaultCreate = DefaultCreate;
             _AltatecOpts.DefaultAttributes = DefaultAttributes;

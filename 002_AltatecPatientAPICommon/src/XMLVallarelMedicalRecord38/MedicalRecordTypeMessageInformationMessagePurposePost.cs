@@ -139,7 +139,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
         /// <summary>
         /// Instantiates a new .NET object.
         /// </summary>
-        public MedicalRecordTypeMessageInformationMessagePurposePost() : base()
+        public MedicalRecordTypeMessageInformationMessagePurposePost() : base(null)
         {
             ClearAttributes();
             InitAttrs();
@@ -147,7 +147,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
         /// <summary>
         /// Instantiates a new .NET object with Default options.
         /// </summary>
-        public MedicalRecordTypeMessageInformationMessagePurposePost(bool DefaultCreate, bool DefaultAttributes) : base()
+        public MedicalRecordTypeMessageInformationMessagePurposePost(bool DefaultCreate, bool DefaultAttributes) : base(null)
         {
             _AltatecOpts.DefaultCreate = DefaultCreate;
             _AltatecOpts.DefaultAttributes = DefaultAttributes;

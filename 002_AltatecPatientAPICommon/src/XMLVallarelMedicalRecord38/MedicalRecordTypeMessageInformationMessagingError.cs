@@ -140,7 +140,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
         /// <summary>
         /// Instantiates a new .NET object.
         /// </summary>
-        public MedicalRecordTypeMessageInformationMessagingError() : base()
+        public MedicalRecordTypeMessageInformationMessagingError() : base(null)
         {
             ClearAttributes();
             InitAttrs();
@@ -148,7 +148,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
         /// <summary>
         /// Instantiates a new .NET object with Default options.
         /// </summary>
-        public MedicalRecordTypeMessageInformationMessagingError(bool DefaultCreate, bool DefaultAttributes) : base()
+        public MedicalRecordTypeMessageInformationMessagingError(bool DefaultCreate, bool DefaultAttributes) : base(null)
         {
             _AltatecOpts.DefaultCreate = DefaultCreate;
             _AltatecOpts.DefaultAttributes = DefaultAttributes;

@@ -160,7 +160,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
         /// <summary>
         /// Instantiates a new .NET object.
         /// </summary>
-        public MedicationLinkType() : base()
+        public MedicationLinkType() : base(null)
         {
             ClearAttributes();
             InitAttrs();
@@ -168,7 +168,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
         /// <summary>
         /// Instantiates a new .NET object with Default options.
         /// </summary>
-        public MedicationLinkType(bool DefaultCreate, bool DefaultAttributes) : base()
+        public MedicationLinkType(bool DefaultCreate, bool DefaultAttributes) : base(null)
         {
             _AltatecOpts.DefaultCreate = DefaultCreate;
             _AltatecOpts.DefaultAttributes = DefaultAttributes;

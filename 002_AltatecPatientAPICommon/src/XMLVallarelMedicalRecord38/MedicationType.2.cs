@@ -8,7 +8,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.records-vendor.example/open/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     public class MedicationType : IdentType {
         private IdentType __AuthorisedUserID;
         

@@ -7,7 +7,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.clinicalrecords.example/emisopen/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     public class PathologyReportTypeIdentifiersOriginalDetails : EmfXmlBaseType {
         
         private string __Forename;
@@ -282,7 +282,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.clinicalrecords.example/emisopen/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     public class PathologyReportTypeIdentifiersMatchedDetails : EmfXmlBaseType {
         
         private string __Forename;
@@ -524,7 +524,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.clinicalrecords.example/emisopen/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     public class PathologyReportTypeOriginalRequestor : EmfXmlBaseType, IEmfXMLChoiceCheck {
         
         private StructuredIdentType __Item;
@@ -772,7 +772,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.clinicalrecords.example/emisopen/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     public class PathologyReportTypeServiceProvider : EmfXmlBaseType {
         private StructuredIdentType __Department;
         private StructuredIdentType __Organisation;

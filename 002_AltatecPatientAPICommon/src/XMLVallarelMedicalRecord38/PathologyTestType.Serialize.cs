@@ -20,7 +20,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
 	///	</para>
 	///</summary>
 	[System.CodeDom.Compiler.GeneratedCode("cxsc", "0.57.0.0")]
-	[DesignerCategory("code"), XmlType(Namespace="http://www.vendor.example/emisopen/MedicalRecord"), DebuggerStepThrough]
+	[DesignerCategory("code"), XmlType(Namespace="http://www.altatec.com/emisopen/MedicalRecord"), DebuggerStepThrough]
 	[Serializable()]
 	public class PathologyTestType : IdentType
 	{
@@ -406,12 +406,12 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
 			ClearAttributes();
 			InitAttrs();
 		}
-		public PathologyTestType() : base(null)
+		public PathologyTestType() : base((IEmfXML)null)
 		{
 			ClearAttributes();
 			InitAttrs();
 		}
-		public PathologyTestType(bool DefaultCreate,bool DefaultAttributes) : base(null)
+		public PathologyTestType(bool DefaultCreate,bool DefaultAttributes) : base((IEmfXML)null)
 		{
 			_AltatecOpts.DefaultCreate=DefaultCreate;
 			_AltatecOpts.DefaultAttributes=DefaultAttributes;
@@ -551,7 +551,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
 	}
 	
 	[System.CodeDom.Compiler.GeneratedCode("cxsc", "0.57.0.0")]
-	[DesignerCategory("code"), XmlType(AnonymousType=true, Namespace="http://www.vendor.example/emisopen/MedicalRecord"), DebuggerStepThrough]
+	[DesignerCategory("code"), XmlType(AnonymousType=true, Namespace="http://www.altatec.com/emisopen/MedicalRecord"), DebuggerStepThrough]
 	[Serializable()]
 	public class PathologyTestTypeRangeInformation : EmfXmlBaseType
 	{
@@ -759,7 +759,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
 	///<para>EDICommentListType</para>
 	///</summary>
 	[System.CodeDom.Compiler.GeneratedCode("cxsc", "0.57.0.0")]
-	[DesignerCategory("code"), XmlRoot(Namespace="http://www.vendor.example/emisopen/MedicalRecord", IsNullable=true), XmlType(Namespace="http://www.vendor.example/emisopen/MedicalRecord"), DebuggerStepThrough]
+	[DesignerCategory("code"), XmlRoot(Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=true), XmlType(Namespace="http://www.altatec.com/emisopen/MedicalRecord"), DebuggerStepThrough]
 	[Serializable()]
 	public class EDICommentListType : EmfXmlBaseType
 	{
@@ -883,7 +883,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
 	///<para xml:lang="en-GB">This should not normally be used as it is now obsolete.</para>
 	///</summary>
 	[System.CodeDom.Compiler.GeneratedCode("cxsc", "0.57.0.0")]
-	[DesignerCategory("code"), XmlType(Namespace="http://www.vendor.example/emisopen/MedicalRecord"), DebuggerStepThrough]
+	[DesignerCategory("code"), XmlType(Namespace="http://www.altatec.com/emisopen/MedicalRecord"), DebuggerStepThrough]
 	[Serializable()]
 	public class EDIComment : EmfXmlBaseType
 	{

@@ -7,7 +7,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.acme.example/open/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     public class PathologyReportType : IdentType {
         private string __ReportDataType;
         private string __ReportID;
@@ -744,7 +744,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.acme.example/open/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     public class PathologyReportTypeIdentifiers : Altatec.MessageFramework.Xml.EmfXmlBaseType {
         private PathologyReportTypeIdentifiersOriginalDetails __OriginalDetails;
         private PathologyReportTypeIdentifiersMatchedDetails __MatchedDetails;

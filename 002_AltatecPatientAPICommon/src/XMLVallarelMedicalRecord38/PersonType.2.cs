@@ -1,5 +1,5 @@
 namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38 {
-    [System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/open/MedicalRecord")]
+    [System.Xml.Serialization.XmlType(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc", "0.57.0.0")]
     [System.SerializableAttribute()]
@@ -717,7 +717,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38 {
 	        }
         }
 
-        [System.Xml.Serialization.XmlAttributeAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Namespace="http://www.vendor.example/open/MedicalRecord")]
+        [System.Xml.Serialization.XmlAttributeAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
         public string Security1 {
             get {
                 if ((_AltatecOpts.Filters.GetFilter == null))  {
@@ -736,7 +736,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38 {
 	        }
         }
 
-        [System.Xml.Serialization.XmlAttributeAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Namespace="http://www.vendor.example/open/MedicalRecord")]
+        [System.Xml.Serialization.XmlAttributeAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
         public string Security2 {
             get {
                 if ((_AltatecOpts.Filters.GetFilter == null))  {

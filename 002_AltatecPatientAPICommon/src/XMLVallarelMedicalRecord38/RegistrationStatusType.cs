@@ -5,7 +5,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
     using Altatec.MessageFramework.Xml;
     
     
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/openrecord/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -216,7 +216,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
         }
     }
 
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.vendor.example/openrecord/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]

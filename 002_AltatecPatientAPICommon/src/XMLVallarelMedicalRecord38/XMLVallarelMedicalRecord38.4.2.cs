@@ -1,5 +1,5 @@
 namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38 {
-    [System.Xml.Serialization.XmlType(AnonymousType=true, Namespace="http://www.medrecord-schema.example/emisopen/MedicalRecord")]
+    [System.Xml.Serialization.XmlType(AnonymousType=true, Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc", "0.57.0.0")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.SerializableAttribute()]
@@ -119,7 +119,7 @@ LinkCode = __LinkCode;
         }
     }
 
-    [System.Xml.Serialization.XmlType(Namespace="http://www.medrecord-schema.example/emisopen/MedicalRecord")]
+    [System.Xml.Serialization.XmlType(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc", "0.57.0.0")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.SerializableAttribute()]
@@ -263,7 +263,7 @@ ApplicationName = __ApplicationName;
         }
     }
 
-    [System.Xml.Serialization.XmlType(Namespace="http://www.medrecord-schema.example/emisopen/MedicalRecord")]
+    [System.Xml.Serialization.XmlType(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc", "0.57.0.0")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.SerializableAttribute()]
@@ -455,7 +455,7 @@ ApplicationName = __ApplicationName;
         }
     }
 
-    [System.Xml.Serialization.XmlType(Namespace="http://www.medrecord-schema.example/emisopen/MedicalRecord")]
+    [System.Xml.Serialization.XmlType(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc", "0.57.0.0")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.SerializableAttribute()]
@@ -695,7 +695,7 @@ HouseNameFlat = __HouseNameFlat;
         }
     }
 
-    [System.Xml.Serialization.XmlType(Namespace="http://www.medrecord-schema.example/emisopen/MedicalRecord")]
+    [System.Xml.Serialization.XmlType(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc", "0.57.0.0")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.SerializableAttribute()]
@@ -736,7 +736,7 @@ __f_value = SetFilter(value, "Description");
                     __Description = (string)__f_value;
             }
         }
-        [System.Xml.Serialization.XmlAttribute(Namespace="http://www.medrecord-schema.example/emisopen/MedicalRecord", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        [System.Xml.Serialization.XmlAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public PersonCategoryTypePurpose Purpose
         {
             get {

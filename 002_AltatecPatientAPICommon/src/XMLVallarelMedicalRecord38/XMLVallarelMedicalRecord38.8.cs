@@ -12,7 +12,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38 {
     [GeneratedCode("cxsc", "0.57.0.0")]
     [DesignerCategory("code")]
     [DebuggerStepThrough]
-    [XmlType(AnonymousType = true, Namespace = "http://www.medvendor.example/open/MedicalRecord")]
+    [XmlType(AnonymousType = true, Namespace = "http://www.altatec.com/emisopen/MedicalRecord")]
     public class StructuredIdentTypeNationalCode : EmfXmlBaseType {
 
         String __CodeScheme;
@@ -133,7 +133,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38 {
     [GeneratedCode("cxsc", "0.57.0.0")]
     [DesignerCategory("code")]
     [DebuggerStepThrough]
-    [XmlType(Namespace = "http://www.medvendor.example/open/MedicalRecord")]
+    [XmlType(Namespace = "http://www.altatec.com/emisopen/MedicalRecord")]
     public class TestRequestType : CodedItemBaseType {
 
         String __Reference;

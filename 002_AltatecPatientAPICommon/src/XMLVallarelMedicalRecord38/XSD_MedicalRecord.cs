@@ -11,8 +11,8 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.records.example/open/MedicalRecord")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.records.example/open/MedicalRecord", IsNullable=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=true)]
     public class MedicationListType : EmfXmlBaseType
     {
         
@@ -189,8 +189,8 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.records.example/open/MedicalRecord")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.records.example/open/MedicalRecord", IsNullable=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=true)]
     public class IssueListType : EmfXmlBaseType
     {
         
@@ -367,8 +367,8 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.records.example/open/MedicalRecord")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.records.example/open/MedicalRecord", IsNullable=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=true)]
     public class AttachmentListType : EmfXmlBaseType
     {
         
@@ -545,8 +545,8 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.records.example/open/MedicalRecord")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.records.example/open/MedicalRecord", IsNullable=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=true)]
     public class DiaryListType : EmfXmlBaseType
     {
         
@@ -723,8 +723,8 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.records.example/open/MedicalRecord")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.records.example/open/MedicalRecord", IsNullable=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=true)]
     public class AlertListType : EmfXmlBaseType
     {
         
@@ -901,8 +901,8 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.records.example/open/MedicalRecord")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.records.example/open/MedicalRecord", IsNullable=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord", IsNullable=true)]
     public class TestRequestListType : EmfXmlBaseType
     {
         

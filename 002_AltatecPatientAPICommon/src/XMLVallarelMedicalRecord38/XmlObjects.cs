@@ -11,7 +11,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
-[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.records.example/open/MedicalRecord")]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
 public class TestRequestHeaderType : IdentType {
     private IdentType _Requestor;
     private IdentType _ConsultationID;
@@ -604,7 +604,7 @@ public class TestRequestHeaderType : IdentType {
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
-[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.records.example/open/MedicalRecord")]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
 public class EDIOrderType : IdentType {
     private IdentType _HeaderID;
     private IdentType _Provider;

@@ -3,7 +3,7 @@ using Altatec.MessageFramework.Xml;
 namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
 {
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.vendor.example/openrecord/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.altatec.com/emisopen/MedicalRecord")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCode("cxsc", "0.57.0.0")]
@@ -183,7 +183,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
     }
 
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.vendor.example/openrecord/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.altatec.com/emisopen/MedicalRecord")]
     [System.CodeDom.Compiler.GeneratedCode("cxsc", "0.57.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -318,7 +318,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.vendor.example/openrecord/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.altatec.com/emisopen/MedicalRecord")]
     [System.CodeDom.Compiler.GeneratedCode("cxsc", "0.57.0.0")]
     public class MedicalRecordTypeMessageInformation : EmfXmlBaseType
     {
@@ -508,7 +508,7 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
 
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.vendor.example/openrecord/MedicalRecord")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.altatec.com/emisopen/MedicalRecord")]
     [System.CodeDom.Compiler.GeneratedCode("cxsc", "0.57.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     public class MedicalRecordTypeMessageInformationMessagePurpose : EmfXmlBaseType, IEmfXMLChoiceCheck

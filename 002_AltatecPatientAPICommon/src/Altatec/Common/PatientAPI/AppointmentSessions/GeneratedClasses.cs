@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Xml.Serialization;
 using System.Reflection;
-using ALTATEC.Entities;
 using Altatec.MessageFramework.Xml;
 namespace Altatec.Common.PatientAPI.AppointmentSessions
 {

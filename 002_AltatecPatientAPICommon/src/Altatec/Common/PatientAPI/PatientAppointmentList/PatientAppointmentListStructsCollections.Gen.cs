@@ -130,7 +130,7 @@ namespace Altatec.Common.PatientAPI.PatientAppointmentList
 		
 		public AppointmentStructCollection(Altatec.MessageFramework.Xml.IEmfXML parentObj) : base(parentObj){}
 
-		public AppointmentStructCollection() : base(){}
+		public AppointmentStructCollection() : base(null){}
 		
 		/// <summary>
 		/// Satisfies IEmfComplexList by creating and appending a new empty child through Add() and
@@ -297,7 +297,7 @@ namespace Altatec.Common.PatientAPI.PatientAppointmentList
 		
 		public HolderStructCollection(Altatec.MessageFramework.Xml.IEmfXML parentObj) : base(parentObj){}
 
-		public HolderStructCollection() : base(){}
+		public HolderStructCollection() : base(null){}
 		
 		public Altatec.MessageFramework.Xml.IEmfXML AddToComplexList()
 		{

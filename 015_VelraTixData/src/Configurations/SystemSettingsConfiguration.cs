@@ -25,6 +25,8 @@ namespace VelraTix.Data.Configurations
                 .HasDefaultValue(0);
             builder.Property(x => x.RisingRiskEnableExperimentNudge)
                 .HasDefaultValue(true);
+            builder.Property(x => x.Core20Plus5EnableProactiveCareAlert)
+                .HasDefaultValue(true);
         }
     }
 }

@@ -3,7 +3,7 @@ using System.Data.Common;
 using System.IO;
 using System.Threading.Tasks;
 using Microsoft.Extensions.Logging;
-using VelraTix.Core.Helper;
+using VelraTix.Core.Helpers;
 using Microsoft.Data.Sqlite;
 using System.Text;
 

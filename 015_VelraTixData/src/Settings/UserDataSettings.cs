@@ -37,7 +37,7 @@ public static class UserDataSettings
     private static string s1DeviceID = "";
     private static string selectedService = "";
     private static bool upgradeSettingsVersion = true;
-    private static SummaryVerbosity summaryVerbosity = SummaryVerbosity.Normal;
+    private static SummaryVerbosity summaryVerbosity = SummaryVerbosity.Standard;
     private static List<ReferralTemplate> referralTemplates = new();
     private static bool adDisabled = false;
     private static DateTime adLastShowed = new(2025, 1, 1);
@@ -383,7 +383,7 @@ public static class UserDataSettings
                 // after it keep their previous values.
                 adLastShowed = DateTime.Parse(settings.AdLastShowed);
                 adShowedCount = settings.AdShowedCount;
-                var summaryVerbosity = SummaryVerbosity.Normal;
+                var summaryVerbosity = SummaryVerbosity.Standard;
 
                 Enum.TryParse(settings.SummaryVerbosity, true, out summaryVerbosity);
 

@@ -1,0 +1,46 @@
+using Microsoft.Extensions.Logging.Abstractions;
+using VelraTix.Core.Enums;
+using VelraTix.Core.Models.MidaTo;
+using VelraTix.Data.Settings;
+
+namespace VelraTix.Tests.Data;
+
+public sealed class UserDataSettingsTests : IDisposable
+{
+    private readonly TempStore _store = new();
+
+    public void Dispose() => _store.Dispose();
+
+    [Fact]
+    public async Task SettingsAreSavedAndLoadedBack()
+    {
+        await _store.EnsureAsync();
+        UserDataSettings.InitializeLogger(NullLogger.Instance);
+        // First load on an empty table stores the in-memory values as the row.
+        UserDataSettings.LoadSettings(_store.Provider);
+        Assert.Single(_store.Query("SELECT id FROM user_settings"));
+
+        UserDataSettings.SpecialtyRole = "Practice Nurse";
+        UserDataSettings.SummaryVerbosity = SummaryVerbosity.Detailed;
+        UserDataSettings.SearchFilters.PracticePostCode = "LS1 4AP";
+        UserDataSettings.SearchFilters.ServiceCategories = [new ServiceItem { Id = 3, Name = "Mental health", IsChecked = true }];
+        UserDataSettings.LastShownBannerAt = new DateTime(2026, 3, 1, 9, 30, 0);
+        UserDataSettings.ReferralTemplates.Add(new() { Name = "Mine", Template = "Dear [Name]" });
+        UserDataSettings.SaveSettings(_store.Provider);
+
+        UserDataSettings.SpecialtyRole = "";
+        UserDataSettings.SummaryVerbosity = SummaryVerbosity.Standard;
+        UserDataSettings.SearchFilters.PracticePostCode = "";
+        UserDataSettings.SearchFilters.ServiceCategories = [];
+        UserDataSettings.ReferralTemplates = new();
+        UserDataSettings.LoadSettings(_store.Provider);
+
+        Assert.Equal("Practice Nurse", UserDataSettings.SpecialtyRole);
+        Assert.Equal(SummaryVerbosity.Detailed, UserDataSettings.SummaryVerbosity);
+        Assert.Equal("LS1 4AP", UserDataSettings.SearchFilters.PracticePostCode);
+        Assert.Equal("Mental health", Assert.Single(UserDataSettings.SearchFilters.ServiceCategories).Name);
+        Assert.Equal(new DateTime(2026, 3, 1, 9, 30, 0), UserDataSettings.LastShownBannerAt);
+        Assert.Contains(UserDataSettings.ReferralTemplates, t => t.Name == "Mine");
+        Assert.Single(_store.Query("SELECT id FROM user_settings"));
+    }
+}

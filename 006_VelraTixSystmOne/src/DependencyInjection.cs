@@ -1,6 +1,7 @@
 using VelraTix.SystmOne.Interfaces;
 using Microsoft.Extensions.DependencyInjection;
 using System;
+using System.Collections.Specialized;
 using System.Configuration;
 
 namespace VelraTix.SystmOne;
@@ -14,8 +15,10 @@ public static class DependencyInjection
    /// Adds SystmOne services to the service collection using options read from the application settings.
    /// Registrations: IS1EventsNotifier, IS1Client, IS1ClinicalRecordReader
    /// </summary>
+   /// <param name="appSettings">The settings to read; the application's appSettings when null.</param>
    public static IServiceCollection AddSystmOne(
-      this IServiceCollection services)
+      this IServiceCollection services,
+      NameValueCollection appSettings = null)
    {
       // This is a singleton, so the client built below and every other consumer share one notifier
       // instance.
@@ -24,16 +27,17 @@ public static class DependencyInjection
       // and only once.
       services.AddSingleton<IS1Client>(sp =>
       {
-         var host = ConfigurationManager.AppSettings["SystmOne:Host"] ?? "127.0.0.1";
+         appSettings ??= ConfigurationManager.AppSettings;
+         var host = appSettings["SystmOne:Host"] ?? "127.0.0.1";
          // A missing or non-integer setting falls back to the default; any value that parses is
          // used as is.
-         var port = int.TryParse(ConfigurationManager.AppSettings["SystmOne:Port"], out var p) ? p : 40700;
-         var maxConnections = int.TryParse(ConfigurationManager.AppSettings["SystmOne:MaxConnections"], out var mc) ? mc : 5;
-         var maxRetries = int.TryParse(ConfigurationManager.AppSettings["SystmOne:MaxRetries"], out var mr) ? mr : 3;
+         var port = int.TryParse(appSettings["SystmOne:Port"], out var p) ? p : 40700;
+         var maxConnections = int.TryParse(appSettings["SystmOne:MaxConnections"], out var mc) ? mc : 5;
+         var maxRetries = int.TryParse(appSettings["SystmOne:MaxRetries"], out var mr) ? mr : 3;
          // This is in seconds and the next line is in minutes, so the default 180 becomes a
          // three-minute request timeout.
-         var requestTimeoutSeconds = int.TryParse(ConfigurationManager.AppSettings["SystmOne:RequestTimeoutSeconds"], out var rt) ? rt : 180;
-         var idleTimeoutMinutes = int.TryParse(ConfigurationManager.AppSettings["SystmOne:ConnectionIdleTimeoutMinutes"], out var it) ? it : 5;
+         var requestTimeoutSeconds = int.TryParse(appSettings["SystmOne:RequestTimeoutSeconds"], out var rt) ? rt : 180;
+         var idleTimeoutMinutes = int.TryParse(appSettings["SystmOne:ConnectionIdleTimeoutMinutes"], out var it) ? it : 5;
 
          var options = new S1ClientOptions
          {
@@ -48,7 +52,7 @@ public static class DependencyInjection
          return new S1Client(
              transport: null,
              options: options,
-             notifier: sp.GetService<IS1EventsNotifier>());
+             eventsNotifier: sp.GetService<IS1EventsNotifier>());
       });
       services.AddSingleton<IS1ClinicalRecordReader, S1ClinicalRecordReader>();
 

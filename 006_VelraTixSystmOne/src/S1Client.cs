@@ -103,9 +103,10 @@ public sealed class S1Client : IS1Client, IAsyncDisposable
         var isNonIdempotent = NonIdempotentFunctions.Contains(request.Function);
         // The key joins function, caller member and file:line, so two call sites of the same
         // function are throttled apart.
+        var repeatsSinceLastLine = 0;
         if (isNonIdempotent || CallLogThrottle.ShouldWrite(
                 $"{request.Function}|{callerMember}|{fileName}:{callerLine}",
-                out var repeatsSinceLastLine))
+                out repeatsSinceLastLine))
         {
             // skipFrames 1 drops BuildCallerTrace's own frame; at most 6 named frames are kept
             // after noise is filtered out.

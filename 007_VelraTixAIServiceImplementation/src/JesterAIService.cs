@@ -1,4 +1,6 @@
 using VelraTix.AIService.Interfaces;
+using VelraTix.Core;
+using VelraTix.Core.Converters;
 using VelraTix.Core.Enums;
 using VelraTix.Core.Events;
 using VelraTix.Core.EventArguments;
@@ -179,8 +181,8 @@ public class JesterAIService : IAIService, IDisposable
                                 **You are a highly experienced UK {{role}}. Using the given transcription of a patient consultation and other context, write a referral letter based on what is discussed in the transcription**
                                 * Review the consultation for any discussions that indicate a need for the patent to be referred onto another doctor (e.g., speciliatist like physiotherapist, psychologists, gastrologists, etc.).";
 
-        // The custom converter handles the problems dictionary, which is keyed by SNOMED code
-        // objects, because the default serialiser cannot write those keys as JSON property names.
+        // The custom converter handles a problems dictionary keyed by SNOMED code objects, because
+        // the default serialiser cannot write those keys as JSON property names.
         var settings = new JsonSerializerSettings
         {
             Converters = { new SnomedCodeDateDictionaryConverter() },
@@ -220,7 +222,7 @@ public class JesterAIService : IAIService, IDisposable
             {
                 // Each problem becomes "Term (Code) => Onset Date: value, ". The trailing comma
                 // and spaces are trimmed below.
-                problems += $"{patient_item.Key.Term} ({patient_item.Key.Code}) => Onset Date: {patient_item.Value}, ";
+                problems += $"{patient_item.Term} ({patient_item.Code}) => Onset Date: {patient_item.AssignedDate}, ";
             }
             // Trim(',') also strips a leading comma, while problems use TrimEnd(','). For example,
             // "aspirin, statin, " becomes "aspirin, statin".
@@ -263,7 +265,7 @@ public class JesterAIService : IAIService, IDisposable
         }, JesterEndPoint.Summarise)).Replace("```", "").Replace("json", "");
         return response;
     }
-    public async Task<string> GetALTATECConsultationResponse(string transcription, string specialtyRole, SummaryVerbosity verbosity = SummaryVerbosity.Balanced)
+    public async Task<string> GetALTATECConsultationResponse(string transcription, string specialtyRole, SummaryVerbosity verbosity = SummaryVerbosity.Standard)
     {
         var prompt = GetALTATECPrompt(verbosity).Replace("{{text}}", transcription);
         prompt = prompt.Replace("{{role}}", specialtyRole);
@@ -276,7 +278,7 @@ public class JesterAIService : IAIService, IDisposable
         }, JesterEndPoint.Summarise)).Replace("```", "").Replace("json", "");
         return response;
     }
-    public async Task<string> GetS1ConsultationResponse(string transcription, string specialtyRole, SummaryVerbosity verbosity = SummaryVerbosity.Balanced)
+    public async Task<string> GetS1ConsultationResponse(string transcription, string specialtyRole, SummaryVerbosity verbosity = SummaryVerbosity.Standard)
     {
         var prompt = GetS1Prompt(verbosity).Replace("{{text}}", transcription);
         prompt = prompt.Replace("{{role}}", specialtyRole);
@@ -532,7 +534,7 @@ public class JesterAIService : IAIService, IDisposable
             - Focus on essential clinical information only
             - Each summary should be concise but complete",
             
-            SummaryVerbosity.Balanced => @"
+            SummaryVerbosity.Standard => @"
             - Each summary should contain a full description with all relevant information and values stated in the transcript",
             
             SummaryVerbosity.Detailed => @"
@@ -711,14 +713,14 @@ public class JesterAIService : IAIService, IDisposable
 
     /// <summary>
     /// A higher verbosity uses a slightly higher sampling temperature, from 0.1 for Concise up to
-    /// 0.3 for Comprehensive. Unknown values use the Balanced settings.
+    /// 0.3 for Comprehensive. Unknown values use the Standard settings.
     /// </summary>
     private float GetTemperatureForVerbosity(SummaryVerbosity verbosity)
     {
         return verbosity switch
         {
             SummaryVerbosity.Concise => 0.1f,
-            SummaryVerbosity.Balanced => 0.2f,
+            SummaryVerbosity.Standard => 0.2f,
             SummaryVerbosity.Detailed => 0.25f,
             SummaryVerbosity.Comprehensive => 0.3f,
             _ => 0.2f

@@ -18,6 +18,7 @@ using System.Xml.Serialization;
 using VelraTix.Core.Common;
 using VelraTix.Core.Enums;
 using VelraTix.Core.Models.EMISAPI;
+using AltatecUser = VelraTix.Altatec.Entities.AltatecUser;
 using VelraTix.Core.Telemetry;
 using VelraTix.Altatec.Contracts;
 using VelraTix.Altatec.Entities;
@@ -44,7 +45,7 @@ namespace VelraTix.Altatec
     /// ALTATEC adapter. Wraps the frame-path client (patient-context reads) and the
     /// interop client (write/search).
     /// </summary>
-    internal class AltatecRepository : IAltatecRepository
+    internal partial class AltatecRepository : IAltatecRepository
     {
         private readonly IAltatecFrameClient _frameClient;
         private readonly IAltatecInteropClient _interopClient;
@@ -111,14 +112,14 @@ namespace VelraTix.Altatec
 
         /// <summary>
         /// Reports a clinical.bind host event to the registered reporter.
-        /// <see cref="ClinicalSystem.Altatec"/> is always attached so consumers can filter
+        /// <see cref="ClinicalSystem.ALTATEC"/> is always attached so consumers can filter
         /// ALTATEC bind events without parsing the reason string. A no-op when no
         /// reporter is wired.
         /// </summary>
         private void ReportBind(string outcome, string reason)
         {
             (_hostEvents ?? NullHostEventReporter.Instance).Report(
-                "clinical.bind", outcome, reason, system: ClinicalSystem.Altatec);
+                "clinical.bind", outcome, reason, clinicalSystem: ClinicalSystem.ALTATEC);
         }
 
         /// <summary>

@@ -4,6 +4,7 @@ using VelraTix.Core.EventArguments;
 using VelraTix.Core.Interfaces;
 using VelraTix.Core.Models;
 using VelraTix.Core.Models.Clinical;
+using ClinicalEvent = VelraTix.Core.Models.Clinical.ClinicalEvent;
 using VelraTix.Altatec.Contracts;
 using VelraTix.Altatec.Entities;
 

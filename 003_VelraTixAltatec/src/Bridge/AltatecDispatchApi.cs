@@ -68,11 +68,11 @@ internal sealed class AltatecDispatchApi : IAltatecDispatchApi
         string? reason,
         long elapsedMs)
         => (this.hostEvents ?? NullHostEventReporter.Instance).Report(
-            category: "clinical.retrieval",
+            eventType: "clinical.retrieval",
             outcome: outcome,
-            reason: reason,
-            elapsedMs: elapsedMs,
-            clinicalSystem: ClinicalSystem.Altatec_AccessXL);
+            reasonCode: reason,
+            durationMs: elapsedMs,
+            clinicalSystem: ClinicalSystem.ALTATEC);
 
     /// <summary>
     /// Single-string-result endpoint stub: surfaces a clear

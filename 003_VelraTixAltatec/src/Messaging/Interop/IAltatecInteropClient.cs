@@ -20,6 +20,11 @@ internal interface IAltatecInteropClient
     /// surface via <see cref="EwdsResponse.IsSuccess"/>.
     /// </summary>
     Task<EwdsResponse> SendAsync(IAltatecInteropRequest request, CancellationToken cancellationToken = default);
+
+    /// <summary>
+    /// Each attachment is passed as its own byte array, sent together with the request.
+    /// </summary>
+    Task<EwdsResponse> SendFileRecordAsync(IAltatecInteropRequest request, byte[][] attachments, CancellationToken cancellationToken = default);
 }
 
 /// <summary>

@@ -1,0 +1,24 @@
+using System.Xml.Serialization;
+using VelraTix.Altatec.Messaging.Interop;
+
+namespace VelraTix.Altatec.Messaging.Patient;
+
+/// <summary>
+/// Request body for PatientAPI.GetAttachments: the patient's attachment list.
+/// </summary>
+public sealed class GetAttachmentsRequest : AltatecMessage<GetAttachmentsRequest>, IAltatecInteropRequest
+{
+    protected override string XmlRoot => "PatientAPI";
+
+    string IAltatecInteropRequest.MethodName => "Altatec.Interop.PatientAPI.GetAttachments";
+    string IAltatecInteropRequest.Content => ToString();
+
+    [XmlElement("PatientNumber")]
+    public int PatientNumber { get; set; }
+
+    [XmlElement("UserGuid")]
+    public string UserGuid { get; set; } = string.Empty;
+
+    [XmlElement("ExternalPartyKey")]
+    public string ExternalPartyKey { get; set; } = string.Empty;
+}

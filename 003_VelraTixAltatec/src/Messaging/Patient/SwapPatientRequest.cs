@@ -1,0 +1,24 @@
+using System.Xml.Serialization;
+using VelraTix.Altatec.Messaging.Interop;
+
+namespace VelraTix.Altatec.Messaging.Patient;
+
+/// <summary>
+/// Request body for PatientAPI.SwapPatient: opens another patient in the ALTATEC client.
+/// </summary>
+public sealed class SwapPatientRequest : AltatecMessage<SwapPatientRequest>, IAltatecInteropRequest
+{
+    protected override string XmlRoot => "PatientAPI";
+
+    string IAltatecInteropRequest.MethodName => "Altatec.Interop.PatientAPI.SwapPatient";
+    string IAltatecInteropRequest.Content => ToString();
+
+    [XmlElement("PatientNumber")]
+    public int PatientNumber { get; set; }
+
+    [XmlElement("UserGuid")]
+    public string UserGuid { get; set; } = string.Empty;
+
+    [XmlElement("ExternalPartyKey")]
+    public string ExternalPartyKey { get; set; } = string.Empty;
+}

@@ -181,7 +181,7 @@ public class ConnectivityService : IConnectivityService, IDisposable
             // Method 1: Try DNS resolution first (fastest)
             try
             {
-                var addresses = await Dns.GetHostAddressesAsync("google.com");
+                var addresses = await Dns.GetHostAddressesAsync(ConfigurationManager.AppSettings["Connectivity.DnsHost"] ?? "google.com");
                 if (addresses.Length > 0)
                 {
                     _logger.LogDebugWithContext("Internet connectivity check via DNS: Online");
@@ -198,7 +198,7 @@ public class ConnectivityService : IConnectivityService, IDisposable
             {
                 // ResponseHeadersRead lets the call finish once headers arrive, without
                 // downloading the page body.
-                using var response = await _httpClient.GetAsync("https://www.google.com", HttpCompletionOption.ResponseHeadersRead);
+                using var response = await _httpClient.GetAsync(ConfigurationManager.AppSettings["Connectivity.HttpUrl"] ?? "https://www.google.com", HttpCompletionOption.ResponseHeadersRead);
                 var isOnline = response.IsSuccessStatusCode;
                 _logger.LogDebugWithContext($"Internet connectivity check via HTTP: {(isOnline ? "Online" : "Offline")}");
                 // A non-success status returns offline straight away; ping is not tried in that
@@ -215,7 +215,7 @@ public class ConnectivityService : IConnectivityService, IDisposable
             {
                 using var ping = new System.Net.NetworkInformation.Ping();
                 // The timeout is in milliseconds, so this waits at most 5 seconds for a reply.
-                var reply = await ping.SendPingAsync("8.8.8.8", 5000);
+                var reply = await ping.SendPingAsync(ConfigurationManager.AppSettings["Connectivity.PingAddress"] ?? "8.8.8.8", 5000);
                 var isOnline = reply.Status == System.Net.NetworkInformation.IPStatus.Success;
                 _logger.LogDebugWithContext($"Internet connectivity check via Ping: {(isOnline ? "Online" : "Offline")}");
                 return isOnline;

@@ -229,7 +229,7 @@ public class ListingsCacheService : IListingsCacheService
                 {
                     _logger.LogInformation("[ListingsCacheService::GetSavedServicesAsync] Returning {Count} cached listings (offline mode)",
                         cachedResult.Listings.Count);
-                    cachedResult.Source = CacheSource.Cache;
+                    cachedResult.Source = CacheSource.LocalCache;
                     return cachedResult;
                 }
             }
@@ -238,7 +238,7 @@ public class ListingsCacheService : IListingsCacheService
             if (!_connectivityService.IsOnline || !_connectivityService.IsMidaToAvailable)
             {
                 var cachedResult = await GetCachedListingsAsync(organizationNorriFen);
-                cachedResult.Source = CacheSource.Cache;
+                cachedResult.Source = CacheSource.LocalCache;
                 _logger.LogInformation("[ListingsCacheService::GetSavedServicesAsync] API unavailable, returning {Count} cached listings",
                     cachedResult.Listings.Count);
                 return cachedResult;
@@ -258,7 +258,7 @@ public class ListingsCacheService : IListingsCacheService
             try
             {
                 var cachedResult = await GetCachedListingsAsync(organizationNorriFen);
-                cachedResult.Source = CacheSource.Cache;
+                cachedResult.Source = CacheSource.LocalCache;
                 cachedResult.ErrorMessage = $"API error, using cached data: {ex.Message}";
                 return cachedResult;
             }
@@ -377,7 +377,7 @@ public class ListingsCacheService : IListingsCacheService
         }
     }
 
-    public async Task<CachedListingsResult> GetCachedListingsAsync(string organizationNorriFen, CacheSource source = CacheSource.Cache)
+    public async Task<CachedListingsResult> GetCachedListingsAsync(string organizationNorriFen, CacheSource source = CacheSource.LocalCache)
     {
         using var context = _dbContextFactory.CreateDbContext();
 

@@ -198,7 +198,7 @@ namespace VelraTix.Services.Implementation
             }
         }
 
-        public async Task<(bool exists, DateTime? lastUpdate, string organizationId)> GetCacheStatsAsync()
+        public async Task<(bool hasCachedData, DateTime? lastCached, string cachedOrgId)> GetCacheStatsAsync()
         {
             try
             {

@@ -3,6 +3,7 @@ using VelraTix.Core.Models.OfflineReferral;
 using VelraTix.Data;
 using VelraTix.Services.Interfaces;
 using VelraTix.SharedLibrary.MidaTo.Models;
+using Listing = VelraTix.SharedLibrary.MidaTo.Models.Listing;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Logging;
 using Newtonsoft.Json;

@@ -39,9 +39,9 @@ internal static partial class ProactiveCareDecisionParser
         // action without a record is treated as unusable.
         if (!hasRecord)
         {
-            // Only DoNothing may come without a record; every other action needs one to be usable.
-            if (action != ProactiveCareDecisionAction.DoNothing) return null;
-            // Clears whatever the failed record parse left in the out variable, so a DoNothing
+            // Only Nothing may come without a record; every other action needs one to be usable.
+            if (action != ProactiveCareDecisionAction.Nothing) return null;
+            // Clears whatever the failed record parse left in the out variable, so a Nothing
             // decision never carries a partial record.
             record = null;
         }
@@ -49,10 +49,10 @@ internal static partial class ProactiveCareDecisionParser
         return new ProactiveCareDecision(
             action,
             record,
-            reason: StringOrNull(root["reason"]),
-            mode: ProactiveCareDecision.ParseMode(StringOrNull(root["mode"])),
-            settings: ParseSettings(root["settings"] as JObject),
-            injectionDetected: !hasRecord);
+            Reason: StringOrNull(root["reason"]),
+            Mode: ProactiveCareDecision.ParseMode(StringOrNull(root["mode"])),
+            Settings: ParseSettings(root["settings"] as JObject),
+            RecordUnreadable: !hasRecord);
     }
 
     /// <summary>
@@ -77,12 +77,12 @@ internal static partial class ProactiveCareDecisionParser
         // below.
         if (settings == null) return ProactiveCareDecisionSettings.Default;
         return new ProactiveCareDecisionSettings(
-            behaviour: StringOrNull(settings["behaviour"]),
-            nudgeGapSeconds: IntOr(settings["nudge_gap_seconds"], 120),
-            quietBatchMinutes: IntOr(settings["quiet_batch_minutes"], 30),
-            showNudges: BoolOrFalse(settings["show_nudges"]),
-            showProgress: BoolOrFalse(settings["show_progress"]),
-            requireMobileNumber: BoolOrNull(settings["require_mobile_number"]));
+            Behaviour: StringOrNull(settings["behaviour"]),
+            NudgeGapSeconds: IntOr(settings["nudge_gap_seconds"], 120),
+            QuietBatchMinutes: IntOr(settings["quiet_batch_minutes"], 30),
+            ShowNudges: BoolOrFalse(settings["show_nudges"]),
+            ShowProgress: BoolOrFalse(settings["show_progress"]),
+            RequireMobileNumber: BoolOrNull(settings["require_mobile_number"]));
     }
 
     /// <summary>

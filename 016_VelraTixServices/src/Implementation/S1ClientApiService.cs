@@ -1,5 +1,6 @@
 using VelraTix.Core.Models;
 using VelraTix.Core.Models.SystmOne;
+using VelraTix.Core.IntegratedClient.FunctionParameters;
 using VelraTix.Data;
 using VelraTix.Services.Interfaces;
 using VelraTix.SystmOne.Interfaces;

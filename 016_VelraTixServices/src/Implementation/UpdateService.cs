@@ -79,7 +79,7 @@ namespace VelraTix.Services.Implementation
                 {
                     // Fallback: the known install directory for the instance.
                     string programDataDir = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
-                    string instanceFolder = _instance == InstanceType.Primary ? "VelraTix" : _instance.ToString();
+                    string instanceFolder = _instance == InstanceType.VelraTix ? "VelraTix" : _instance.ToString();
                     dir = Path.Combine(programDataDir, instanceFolder);
                 }
                 return Path.Combine(dir, "AutoUpdater.exe");

@@ -16,7 +16,8 @@ public class WhatsAppService : IWhatsAppService
 {
     private readonly IHttpClientFactory _httpClientFactory;
     private const string HttpClientName = "MidaTo";
-    private const string JoyChatUrl = "https://pebble.chatservice.example/api";
+    private static readonly string JoyChatUrl = ConfigurationManager.AppSettings["Pebble.Url"] ?? "https://pebble.chatservice.example/api";
+    private static readonly string SignpostUrl = ConfigurationManager.AppSettings["WhatsAppSignposting.Url"] ?? "https://signpost.chatservice.example";
 
     public WhatsAppService(IHttpClientFactory httpClientFactory)
     {
@@ -36,7 +37,7 @@ public class WhatsAppService : IWhatsAppService
     /// </summary>
     public async Task<WhatsAppConversationResponse> GetAllWhatsAppSignpostConversations(string nhsNumber)
     {
-        var url = $"https://signpost.chatservice.example/api/conversations/patient/{nhsNumber}";
+        var url = $"{SignpostUrl}/api/conversations/patient/{nhsNumber}";
         var client = _httpClientFactory.CreateClient(HttpClientName);
 
         using var response = await client.GetAsync(url);
@@ -65,7 +66,7 @@ public class WhatsAppService : IWhatsAppService
             // UpdateSummaryFileBackStatusById, can route back to the right service.
             foreach (var item in result.Conversations)
             {
-                item.Product = ProductType.Signpost;
+                item.Product = ProductType.WhatsAppSignposting;
             }
 
             return result;
@@ -82,7 +83,7 @@ public class WhatsAppService : IWhatsAppService
 
     public async Task<WhatsAppMessageResponse> GetWhatsAppSignpostConversationDetailsById(int id)
     {
-        var url = $"https://signpost.chatservice.example/api/conversations/{id}";
+        var url = $"{SignpostUrl}/api/conversations/{id}";
         var client = _httpClientFactory.CreateClient(HttpClientName);
 
         using var response = await client.GetAsync(url);
@@ -233,9 +234,9 @@ public class WhatsAppService : IWhatsAppService
         // with a blank address.
         var url = string.Empty;
 
-        if (product == ProductType.Signpost)
+        if (product == ProductType.WhatsAppSignposting)
         {
-            url = $"https://signpost.chatservice.example/summaries/{id}/filed-back";
+            url = $"{SignpostUrl}/summaries/{id}/filed-back";
         }
 
         if (product == ProductType.JoyChat)

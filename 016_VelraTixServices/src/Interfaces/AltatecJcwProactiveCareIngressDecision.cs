@@ -12,7 +12,7 @@ public sealed record AltatecJcwProactiveCareIngressDecision(
     /// </summary>
     public static AltatecJcwProactiveCareIngressDecision Failed(string reason) =>
         new(
-            AltatecJcwProactiveCareIngressMode.Disabled,
+            AltatecJcwProactiveCareIngressMode.Off,
             reason,
             Authenticated: false);
 }

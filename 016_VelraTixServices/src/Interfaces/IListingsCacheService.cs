@@ -32,7 +32,7 @@ namespace VelraTix.Services.Interfaces
         /// <param name="organizationNorriFen">Organization NorriFen</param>
         /// <param name="source">Cache source to retrieve from</param>
         /// <returns>Cached listings result</returns>
-        Task<CachedListingsResult> GetCachedListingsAsync(string organizationNorriFen, CacheSource source = CacheSource.Database);
+        Task<CachedListingsResult> GetCachedListingsAsync(string organizationNorriFen, CacheSource source = CacheSource.LocalCache);
 
         /// <summary>
         /// Gets saved services for an organization with optional cache refresh

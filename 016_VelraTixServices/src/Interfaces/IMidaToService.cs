@@ -8,6 +8,7 @@ using VelraTix.Core.Models.OfflineReferral;
 using VelraTix.Core.Models.RisingRisk;
 using VelraTix.Core.ProactiveCare;
 using VelraTix.SharedLibrary.MidaTo.Models;
+using Listing = VelraTix.Core.Models.Listing;
 
 namespace VelraTix.Services.Interfaces
 {

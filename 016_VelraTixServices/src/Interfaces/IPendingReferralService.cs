@@ -1,6 +1,7 @@
 using VelraTix.Core.Models;
 using VelraTix.Core.Models.OfflineReferral;
 using VelraTix.SharedLibrary.MidaTo.Models;
+using Listing = VelraTix.SharedLibrary.MidaTo.Models.Listing;
 
 namespace VelraTix.Services.Interfaces;
 

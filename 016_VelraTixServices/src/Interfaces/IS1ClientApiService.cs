@@ -79,7 +79,7 @@ public interface IS1ClientApiService
     Task<bool> UpdatePatientRecordAsync(
         string apiKey,
         string deviceId,
-        Core.Models.UpdatePatientRecord record,
+        Core.IntegratedClient.FunctionParameters.UpdatePatientRecord record,
         CancellationToken cancellationToken = default);
 
     /// <summary>

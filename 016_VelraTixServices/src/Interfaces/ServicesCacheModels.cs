@@ -1,4 +1,3 @@
-using Directories = VelraTix.Core.Models.ResourceDirectories;
 using VelraTix.Core.Models.OfflineReferral;
 using Models = VelraTix.Core.Models;
 

@@ -7,6 +7,12 @@ namespace VelraTix.Core.Helpers;
 public class GeoLocationHelper
 {
     /// <summary>
+    /// The postcode look-up host: the Postcodes.Url setting, else postcodes.io.
+    /// </summary>
+    private static string PostcodesUrl =>
+        (System.Configuration.ConfigurationManager.AppSettings["Postcodes.Url"] ?? "https://api.postcodes.io").TrimEnd('/');
+
+    /// <summary>
     /// Looks up coordinates through postcodes.io; on a blank postcode, a failed request or a
     /// non-200 body status it returns (0, 0) with an empty error string.
     /// </summary>
@@ -25,11 +31,11 @@ public class GeoLocationHelper
         // through to the full-postcode endpoint.
         if (cleanPostcode.Length == 3)
         {
-            url = $"https://api.postcodes.io/outcodes/{Uri.EscapeDataString(cleanPostcode)}";
+            url = $"{PostcodesUrl}/outcodes/{Uri.EscapeDataString(cleanPostcode)}";
         }
         else
         {
-            url = $"https://api.postcodes.io/postcodes/{Uri.EscapeDataString(cleanPostcode)}";
+            url = $"{PostcodesUrl}/postcodes/{Uri.EscapeDataString(cleanPostcode)}";
         }
         
         using (var httpClient = new HttpClient())

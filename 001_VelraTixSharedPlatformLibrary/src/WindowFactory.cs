@@ -1,7 +1,3 @@
-using VelraTix.SharedLibrary.Components.Document;
-using VelraTix.SharedLibrary.Settings;
-using VelraTix.SharedLibrary.Settings.Models;
-using VelraTix.SharedPlatformLibrary.Models;
 using VelraTix.SharedPlatformLibrary.Transcription.ViewModels;
 using VelraTix.SharedPlatformLibrary.Views;
 using Microsoft.Extensions.DependencyInjection;

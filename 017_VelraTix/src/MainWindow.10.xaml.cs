@@ -22,52 +22,22 @@ using Microsoft.Extensions.Configuration;
 using System.Linq;
 using System.Windows.Media.Effects;
 using System.Windows.Media.TextFormatting;
-using VelraTix.ConsultationManager.Models;
 using VelraTix.Core.Constants;
-using VelraTix.Core.Controls.ConnectivityStatus;
 using VelraTix.Core.Enums;
 using VelraTix.Core.Extensions;
 using VelraTix.Core.Helpers;
 using VelraTix.Core.Interfaces;
 using VelraTix.Core.Models;
-using VelraTix.Core.Models.AIService;
-using VelraTix.Core.Models.ConsultationSummary;
 using VelraTix.Core.Models.RisingRisk;
 using VelraTix.Core.Models.SystmOne;
 using VelraTix.Core.Services;
-using VelraTix.Core.Models.DashboardV2;
-using VelraTix.Core.Services.DashboardV2;
 using VelraTix.Core.ProactiveCare;
-using VelraTix.Core.Services.PageJournal;
-using VelraTix.Core.Services.ProactiveCare;
-using VelraTix.Altatec.Core.Controls;
-using VelraTix.Hub.Windows;
-using VelraTix.Hub.Windows.Controls.Settings;
 using VelraTix.ProactiveCareAlert;
 using VelraTix.SharedLibrary;
-using VelraTix.SharedLibrary.Controls;
-using VelraTix.SharedLibrary.Enums;
-using VelraTix.SharedLibrary.EventArguments;
-using VelraTix.SharedLibrary.Interface;
 using VelraTix.SharedPlatformLibrary;
 using VelraTix.SharedPlatformLibrary.Controls;
-using VelraTix.SharedPlatformLibrary.Models;
 using VelraTix.SessionManager.Interface;
 using VelraTix.ClinicalObserver;
-using VelraTix.Data.Model;
-using VelraTix.Settings.View;
-using VelraTix.SystmOne.Models.SnoMedApi;
-using VelraTix.SystmOne.Models.Tenancy;
-using Altatec.PatientAPI.Common.Models;
-using VelraTix.Core.Constants.Altatec;
-using VelraTix.Core.Models.Altatec;
-using VelraTix.Core.Models.RestApi;
-using VelraTix.Core.Services.Api;
-using VelraTix.Core.Services.Configuration;
-using VelraTix.Core.Services.Altatec;
-using VelraTix.Core.Services.Providers;
-using SVGImage.SVG;
-using EmployeeLogin = VelraTix.Core.Models.EmployeeLogin;
 using Path = System.IO.Path;
 
 namespace VelraTix
@@ -120,7 +90,7 @@ namespace VelraTix
         private async void ResetJoyKey_Click(object sender, EventArgs args)
         {
             var messageBoxYesNoDialog = new MessageBoxYesNoDialog(this,
-                WindowOpenPosition.CentreDesktop, -50, -200)
+                WindowOpenPosition.Centre, -50, -200)
             {
                 MessageTitle = "Reset Joy Key",
                 Message =
@@ -145,7 +115,7 @@ namespace VelraTix
         private async void ClearVelraTixWebCache_Click(object sender, EventArgs args)
         {
             var messageBoxYesNoDialog = new MessageBoxYesNoDialog(this,
-                WindowOpenPosition.CentreDesktop, -50, -200)
+                WindowOpenPosition.Centre, -50, -200)
             {
                 MessageTitle = "Clear VelraTix Web cache",
                 Message = "Clearing the VelraTix Web cache will sign you out of the in-app browser and restart VelraTix. Continue?",
@@ -190,7 +160,7 @@ namespace VelraTix
         private async void ResetAltatecAuthentication_Click(object sender, EventArgs args)
         {
             var messageBoxYesNoDialog = new MessageBoxYesNoDialog(this,
-                WindowOpenPosition.CentreDesktop, -50, -200)
+                WindowOpenPosition.Centre, -50, -200)
             {
                 MessageTitle = "Clinical System Re-authentication",
                 Message =
@@ -209,8 +179,8 @@ namespace VelraTix
                 // The file name joins three hashes in a fixed order (supplier, organisation,
                 // machine) plus ".dat"; a different order or input gives a different name and
                 // leaves the stored sign-in in place.
-                var localHash = SecurityHelper.AltatecHash(supplierId) + SecurityHelper.AltatecHash(organisationId) +
-                                SecurityHelper.AltatecHash(Environment.MachineName) + ".dat";
+                var localHash = VelraTix.Altatec.Utils.Utilities.InsecureHash(supplierId) + VelraTix.Altatec.Utils.Utilities.InsecureHash(organisationId) +
+                                VelraTix.Altatec.Utils.Utilities.InsecureHash(Environment.MachineName) + ".dat";
                 
                 VelraTix.Core.Helpers.Helpers.DeleteAltatecAuthenticationHash(localHash, false);
 

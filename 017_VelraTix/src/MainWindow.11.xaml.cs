@@ -4,21 +4,10 @@ using VelraTix.Core.EventArguments;
 using VelraTix.Core.Models;
 using VelraTix.Core.Models.RisingRisk;
 using VelraTix.Core.ProactiveCare;
-using VelraTix.Services.Clinical;
 using VelraTix.SharedPlatformLibrary;
 using VelraTix.ProactiveCareAlert;
-using VelraTix.SharedPlatformLibrary.Configuration;
-using VelraTix.SharedPlatformLibrary.Operations;
 using VelraTix.SharedPlatformLibrary.RisingRisk;
-using VelraTix.SharedPlatformLibrary.Responses;
-using VelraTix.SharedPlatformLibrary.Services;
-using VelraTix.Web.Runtime.Services;
-using VelraTix.ConsultationManager.ViewModels;
 using VelraTix.ClinicalObserver;
-using VelraTix.Data.OrgMaster;
-using VelraTix.Data.Patient;
-using VelraTix.Data.Repositories;
-using VelraTix.ConsultationManager.Views;
 using System.Configuration;
 using System.Diagnostics;
 using System.Net.Http;
@@ -29,27 +18,10 @@ using System.Threading.Tasks;
 using System.Web;
 using System.Windows;
 using System.Windows.Controls;
-using BELNORALib;
-using Interop.BELNORA;
+using BELNORA;
 using VelraTix.AIService;
-using VelraTix.AIService.Models;
-using VelraTix.Core.Infrastructure;
-using VelraTix.ProactiveCareAlert.Triage;
-using VelraTix.Providers.Models.Patient;
-using VelraTix.Providers.Services.Altatec;
-using VelraTix.Providers.Services.Systm;
 using VelraTix.SessionManager;
-using VelraTix.SharedLibrary.Proxy.Requests;
-using VelraTix.SharedLibrary.Proxy.Responses;
-using VelraTix.SharedLibrary.WebView.Messages;
 using VelraTix.SystmOne.Models;
-using VelraTix.SystmOne.Services;
-using VelraTix.Web.Runtime.Utils;
-using VelraTix.Web.Runtime.Infrastructure;
-using VelraTix.Web.Runtime.Messaging.Messages;
-using VelraTix.Web.Runtime.Models.Plugins;
-using VelraTix.Web.Runtime.Models.Status;
-using VelraTix.Web.Runtime.Views;
 using Microsoft.ApplicationInsights;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
@@ -61,7 +33,6 @@ using MessageBoxImage = System.Windows.MessageBoxImage;
 using MessageBoxButton = System.Windows.MessageBoxButton;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Plugin = VelraTix.Web.Runtime.Models.Plugins.Plugin;
 using Point = System.Windows.Point;
 using Process = System.Diagnostics.Process;
 using Rectangle = System.Windows.Shapes.Rectangle;
@@ -137,7 +108,7 @@ public partial class MainWindow : Window, IMainWindow
         /// <summary>
         /// Owner None means neither the foreground alert nor triage has taken the result yet.
         /// </summary>
-        public bool IsClaimed => _lease.Owner != ProactiveAlertPresentationOwner.None;
+        public bool IsClaimed => _lease.Owner != ProactiveAlertPresentationOwner.Unclaimed;
 
         public bool IsClaimedForTriage => _lease.Owner == ProactiveAlertPresentationOwner.BackgroundTriage;
 
@@ -300,7 +271,7 @@ public partial class MainWindow : Window, IMainWindow
             {
                 // Always released, including on failure, with wasShown false because the alert was
                 // closed and not acted on.
-                ReleaseModernAltatecForegroundPresentation(committedPresentation, wasShown: false);
+                ReleaseModernAltatecForegroundPresentation(committedPresentation, cancel: true);
             }
             // Return here so the patient-swap notice is not shown as well.
             return;
@@ -328,7 +299,7 @@ public partial class MainWindow : Window, IMainWindow
         await Dispatcher.BeginInvoke(async () =>
         {
             var messageBox = new VelraTix.SharedPlatformLibrary.Controls.MessageBoxDialog(
-                windowService.GetActiveWindow() ?? this, WindowOpenPosition.CenterOwner, -100, -200)
+                windowService.GetActiveWindow() ?? this, WindowOpenPosition.Centre, -100, -200)
             {
                 Title = "Patient Swap Notice",
                 Message = $"We have noticed you have swapped patients to {e.ChangeType}. \nSince you are in the process of using {_sessionManager.CurrentPatient?.FullName} we wont swap patients until you are finished."

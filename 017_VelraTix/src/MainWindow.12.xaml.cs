@@ -17,7 +17,6 @@ using System.Windows.Media.Animation;
 using CommunityToolkit.Mvvm.Messaging;
 using VelraTix.ClinicalObserver;
 using VelraTix.ConsultationManager;
-using VelraTix.Core.DTO.AlwaysOn;
 using VelraTix.Core.EventArguments;
 using VelraTix.Core.Helpers;
 using VelraTix.Core.Interfaces;
@@ -38,7 +37,6 @@ using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.Wpf;
-using Services.ALTATEC.PatientContext;
 
 namespace VelraTix;
 

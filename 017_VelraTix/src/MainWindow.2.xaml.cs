@@ -595,6 +595,12 @@ namespace VelraTix
             return !HasSameStablePatientIdentity(previous, candidate);
         }
 
+        private const int NhsNumberLength = 10;
+
+        /// <summary>The identifier's digits only, so "943 476 5919" and "9434765919" compare equal.</summary>
+        private static string NormalizeIdentifier(string identifier) =>
+            new string((identifier ?? string.Empty).Where(char.IsDigit).ToArray());
+
         private static bool HasSameStablePatientIdentity(
             ProactiveAlertPatientSnapshot first,
             ProactiveAlertPatientSnapshot second)
@@ -605,8 +611,8 @@ namespace VelraTix
             // decides.
             var firstNhsNumber = NormalizeIdentifier(first.Patient.NHSNumber);
             var secondNhsNumber = NormalizeIdentifier(second.Patient.NHSNumber);
-            if (firstNhsNumber.Length == EXCEPTION_RESET_INTERVAL_MINUTES
-                && secondNhsNumber.Length == EXCEPTION_RESET_INTERVAL_MINUTES)
+            if (firstNhsNumber.Length == NhsNumberLength
+                && secondNhsNumber.Length == NhsNumberLength)
             {
                 return string.Equals(firstNhsNumber, secondNhsNumber, StringComparison.Ordinal);
             }
@@ -753,6 +759,31 @@ namespace VelraTix
         }
 
         /// <summary>
+        /// Drops the foreground alert when the context changes: the registered presentation is
+        /// cancelled, its rising-risk presentation aborted, its window closed and the patient
+        /// unfrozen.
+        /// </summary>
+        private void CancelAndAbortModernAltatecForegroundPresentation()
+        {
+            var presentation = CancelModernAltatecForegroundPresentation();
+            if (presentation is null)
+            {
+                return;
+            }
+
+            CompleteModernAltatecForegroundCancellation(
+                () => _sessionManager.AbortRisingRiskPresentation(presentation.FlowId, presentation.Analysis),
+                () => Dispatcher.Invoke(() =>
+                {
+                    if (windowService.WindowIsOpen<ProactiveAlertWebView>())
+                    {
+                        windowService.CloseWindow<ProactiveAlertWebView>();
+                    }
+                }),
+                () => _sessionManager.UnFreezePatient());
+        }
+
+        /// <summary>
         /// Aborts the presentation, closes the foreground window and then unfreezes the patient.
         /// </summary>
         internal static void CompleteModernAltatecForegroundCancellation(
@@ -811,7 +842,7 @@ namespace VelraTix
             VelraTix.SharedPlatformLibrary.Controls.JoyToast.Show(
                 this,
                 verb + " for " + patientLabel + ". Open Triage to review it.",
-                VelraTix.SharedPlatformLibrary.Controls.JoyToastKind.Success,
+                VelraTix.SharedPlatformLibrary.Controls.JoyToastKind.Confirmation,
                 TimeSpan.FromSeconds(12),
                 actionLabel: "View Triage",
                 onAction: () =>

@@ -1,39 +1,19 @@
-using DotNetProjects.SVGImage.SVG;
 using VelraTix.ConsultationManager.Interface;
 using VelraTix.Core.EventArguments;
 using VelraTix.Core.EventArguments.Connectivity;
 using VelraTix.Core.Interfaces;
 using VelraTix.Core.Models;
-using VelraTix.Core.Resilience;
-using VelraTix.Core.Services.Interfaces;
-using VelraTix.Core.StatEvaluation.AlcoholDet;
-using VelraTix.Core.StatEvaluation.Frailty;
-using VelraTix.Core.StatEvaluation.QRisk3;
-using VelraTix.Core.StatEvaluation.RisingRisk;
 using VelraTix.Data;
-using VelraTix.Data.Query.Organisation;
-using VelraTix.Data.Repositories.Connectivity;
 using VelraTix.Altatec;
-using VelraTix.Infrastructure.Helpers;
-using VelraTix.Infrastructure.Settings;
-using VelraTix.JoyChat;
-using VelraTix.Logger;
 using VelraTix.Models;
 using VelraTix.PlatformServices;
-using VelraTix.PlatformServices.IntegrationMode;
 using VelraTix.ProactiveAlert;
 using VelraTix.ProactiveCareAlert;
 using VelraTix.Providers;
-using VelraTix.Providers.Interface;
 using VelraTix.Services.Interfaces;
-using VelraTix.SessionManager.Model;
 using VelraTix.SharedLibrary;
-using VelraTix.SharedLibrary.Model;
 using VelraTix.SharedPlatformLibrary;
 using VelraTix.SystmOne;
-using VelraTix.Web.Diagnostics;
-using VelraTix.Web.Runtime.Commands;
-using VelraTix.Web.Runtime.Events;
 using Microsoft.ApplicationInsights;
 using Microsoft.ApplicationInsights.DataContracts;
 using Microsoft.Extensions.Configuration;
@@ -65,19 +45,11 @@ using System.Windows.Diagnostics;
 using System.ComponentModel.Design;
 using System.Linq.Expressions;
 using System.Xml.XPath;
-using LocalSettingsSaveHandler = VelraTix.Infrastructure.Settings.LocalSettingsSaveHandler;
 using Process = System.Diagnostics.Process;
 using System.Net.Http;
-using VelraTix.Core.StatEvaluation.CoRiskAvg;
 using JsonException = Newtonsoft.Json.JsonException;
 using System.Runtime.CompilerServices;
-using VelraTix.Core.StatEvaluation.Common;
-using VelraTix.Provider.RiskStrategy.Common.Interfaces;
 using VelraTix.Web.Runtime;
-using VelraTix.Web.Runtime.ApplicationServices;
-using VelraTix.Web.Runtime.Decisions;
-using VelraTix.Web.Runtime.Payloads;
-using DecisionGateCommand =VelraTix.AIService.Models.DecisionGateCommand;
 using ProactiveCareTriagePreflightActivation =VelraTix.ProactiveCareAlert.ProactiveCareTriagePreflightActivation;
 using ProactiveCareTriagePreflightCoordinator =VelraTix.ProactiveCareAlert.ProactiveCareTriagePreflightCoordinator;
 using ProactiveCareTriagePreflightVerdictTransition =VelraTix.ProactiveCareAlert.ProactiveCareTriagePreflightVerdictTransition;
@@ -87,28 +59,19 @@ using System.Windows.Automation.Peers;
 using System.Drawing;
 using System.Windows.Automation;
 using System.IO.Compression;
-using VelraTix.AIService.Models.MedicationChangeMonitoring;
 using VelraTix.ClinicalObserver;
-using VelraTix.Core.Models.Telemetry;
 using VelraTix.SessionManager.Interface;
 using JoyCore = VelraTix.Core;
 using Serilog.Core;
 using Image = System.Windows.Controls.Image;
 using BitmapDecoder = System.Windows.Media.Imaging.BitmapDecoder;
-using VelraTix.consultconnect.Windows.Providers;
 using VelraTix.Core.ProactiveCare;
 using VelraTix.Core.Events;
-using VelraTix.Core.Services.Interface;
 using Button = System.Windows.Controls.Button;
 using Hyperlink = System.Windows.Documents.Hyperlink;
 using Orientation = System.Windows.Controls.Orientation;
 using Point = System.Windows.Point;
 using Newtonsoft.Json;
-using VelraTix.Data.Repositories;
-using VelraTix.AIService.Models;
-using VelraTix.AIService.Models.Assessment;
-using VelraTix.AIService.Services;
-using VelraTix.Core.StatEvaluation.Consultation.Services;
 using VelraTix.Services;
 
 namespace VelraTix
@@ -573,114 +536,6 @@ namespace VelraTix
 			// Empty - no UI updates are required
 			await Task.CompletedTask;
 		}
-
-		/// <summary>
-		/// Shared log/diagnostics submit body. Captures desktop logs + optional diagnostics, builds the
-		/// auto log name, submits with identity headers, resets counters/path, shows the toast.
-		/// <paramref name="viaBroker"/> is true when invoked from the web-broker LogSaved flow and false
-		/// for RIGHT CTRL + L.
-		/// </summary>
-		private async Task DoLogSubmit(bool viaBroker = false)
-	{
-		try
-		{
-				// Capture logs.
-			string path = await _logCapture.SaveLogs();
-
-			// When no log path comes back, nothing is uploaded and the session counter is not
-			// reset.
-			if (string.IsNullOrWhiteSpace(path))
-				return;
-
-			// Append diagnostic info when the flag is enabled
-			bool diagnosticsAppended = false;
-			try
-			{
-				// Diagnostics are appended only when the organisation flag is true; a null
-				// organisation or flag counts as off.
-				var diagnosticsEnabled = (bool?)_sessionManager.CurrentOrganization?.FeatureFlags?.ProactiveAlertDiagnostics ?? false;
-				if (diagnosticsEnabled)
-				{
-					var diagContent = BuildDiagnosticLogContent();
-					await LogCaptureService.AppendDiagnosticEntryToLog(diagContent, path);
-					diagnosticsAppended = true;
-					_logger.LogInformation("[ProactiveAlert] Diagnostic content appended to log queue");
-				}
-			}
-			catch (Exception diagEx)
-			{
-				// A diagnostics failure only logs a warning; the log is still submitted, with
-				// isDiagnostic false.
-				_logger.LogWarning($"[ProactiveAlert] Failed to append diagnostics to log: {diagEx.Message}");
-			}
-
-			// Resolve identity/session/org for the log headers.
-			string userName = GetCurrentUserName(viaBroker);
-			string clinicalSystem = ResolveClinicalSystemForLogs(viaBroker);
-			string organisationId = GetCurrentOrganisationNorriFen(viaBroker);
-			string organisationName = GetCurrentOrganisationName(viaBroker);
-			string userId = GetCurrentUserNorriFen(viaBroker);
-			string userToken = GetCurrentUserJoyToken(viaBroker);
-			string ehrSystemId = GetCurrentEhrSystemId(viaBroker);
-
-			// The occurrence number is one more than the current count; for example, a count of 2
-			// gives session log #3.
-			int occurance = 1 + FileSessionCounter.GetCount();
-			var logName = BuildAutoLogName(userName, occurance);
-
-			// Derive parent folder and warn if missing
-			string parentFolder = VelraTix.PlatformServices.LogHandlerService.ResolveRelativeFolder(path);
-			// The upload still goes ahead when the parent folder is empty.
-			if (string.IsNullOrWhiteSpace(parentFolder))
-			{
-				_logger.LogWarning("[MainWindow:LogFault] => ParentFolder is missing — log file may be orphaned");
-			}
-
-			var apiResult = await _joy.SubmitLog(
-				path,
-				logName,
-				clinicalSystem,
-				organisationId,
-				userId,
-				jcAgentId: FileSessionCounter.SessionId,
-				secureToken: userToken,
-				organisationName: organisationName,
-				ehrSystemId: ehrSystemId,
-				isDiagnostic: diagnosticsAppended,
-				parentFolder: parentFolder);
-
-			// The counter is reset and the log path cleared after every submission, whether or not
-			// the upload succeeded.
-			FileSessionCounter.Reset();
-			_logCapture.SetLogPath(null);
-
-			// Do not claim "uploaded" when the API submission failed.
-			if (apiResult.Success)
-			{
-				// The toast is shown only for the keyboard shortcut; the broker flow only logs.
-				if (!viaBroker)
-				{
-					toastMessageQueue.Enqueue($"A new log has been captured and uploaded (session log # {occurance})", "View log", () => Process.Start("explorer.exe", path));
-				}
-				else
-				{
-					_logger.LogInformation($"Log request has been updated and uploaded (session log # {occurance})");
-				}
-			}
-			else
-			{
-				_logger.LogWarning("[MainWindow:LogFault] => Log capture saved but API submission failed — queued for retry");
-				// A toast is shown on failure in both flows, so a broker-triggered failure is
-				// still visible to the user.
-				toastMessageQueue.Enqueue($"Log saved; upload will retry (session log # {occurance})", "View log", () => Process.Start("explorer.exe", path));
-			}
-		}
-		catch (Exception ex)
-		{
-			// Every failure in capture or upload ends here and is logged, not rethrown.
-			_logger.LogError("[MainWindow:LogFault] => Unable to create log: {Exception}", ex);
-		}
-}
 
 		/// <summary>
 		/// Exposes the log submit path to the web-broker LogSaved flow.

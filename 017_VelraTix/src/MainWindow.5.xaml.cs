@@ -9,14 +9,11 @@ using VelraTix.Core.ProactiveCare;
 using VelraTix.Diagnostics;
 using VelraTix.ProactiveAlert;
 using VelraTix.PlatformServices;
-using VelraTix.Recovery;
 using VelraTix.Altatec;
-using VelraTix.PlatformServices.CaseLogsApi;
 using VelraTix.Services.Interfaces;
 using VelraTix.SessionManager.Interface;
 using VelraTix.SharedLibrary;
 using VelraTix.SharedPlatformLibrary;
-using VelraTix.SharedPlatformLibrary.ViewModels;
 using VelraTix.SystmOne;
 using Microsoft.Extensions.Logging;
 using Microsoft.Win32;
@@ -36,8 +33,6 @@ using System.Windows.Media;
 using VelraTix.ConsultationManager.Interface;
 using Newtonsoft.Json;
 using Serilog;
-using SvgConvertPackage;
-using VelraTix.Localisation;
 using VelraTix.ClinicalObserver;
 using ClinicalSystem = VelraTix.Core.Enums.ClinicalSystem;
 
@@ -118,7 +113,7 @@ namespace VelraTix
 
                 contextMenu.Items.Add("Reset Joy Key", null, async (sender, args) =>
                 {
-                    var messageBox = new SharedPlatformLibrary.Controls.MessageBoxYesNoDialog(this, WindowOpenPosition.CenterOfParent)
+                    var messageBox = new SharedPlatformLibrary.Controls.MessageBoxYesNoDialog(this, WindowOpenPosition.Centre)
                     {
                         MessageTitle = "Reset Joy Key",
                         Message = "You are about to reset your key with the MidaTo, this will cause VelraTix to restart. Are you sure you want to continue?",
@@ -145,7 +140,7 @@ namespace VelraTix
                 {
                     contextMenu.Items.Add("Clear VelraTix Web cache", null, async (sender, args) =>
                     {
-                        var messageBox = new SharedPlatformLibrary.Controls.MessageBoxYesNoDialog(this, WindowOpenPosition.CenterOfParent)
+                        var messageBox = new SharedPlatformLibrary.Controls.MessageBoxYesNoDialog(this, WindowOpenPosition.Centre)
                         {
                             MessageTitle = "Clear VelraTix Web cache",
                             Message = "Clearing the VelraTix Web cache will sign you out of the in-app browser and restart VelraTix. Continue?",
@@ -192,11 +187,11 @@ namespace VelraTix
 
                 // The ALTATEC key reset is offered only when a service exists and the active clinical
                 // system is ALTATEC.
-                if (_apiService != null && _clinicalManager.ClinicalSystem == VelraTix.Core.Enums.ClinicalSystem.Altatec)
+                if (_apiService != null && _clinicalManager.ClinicalSystem == VelraTix.Core.Enums.ClinicalSystem.ALTATEC)
                 {
                     contextMenu.Items.Add("Reset ALTATEC Key", null, async (sender, args) =>
                     {
-                        var messageBox = new SharedPlatformLibrary.Controls.MessageBoxYesNoDialog(this, WindowOpenPosition.CenterOfParent)
+                        var messageBox = new SharedPlatformLibrary.Controls.MessageBoxYesNoDialog(this, WindowOpenPosition.Centre)
                         {
                             MessageTitle = "Clinical System Re-authentication",
                             Message = "You are about to reset your authentication with ALTATEC, this will cause VelraTix to restart. Are you sure you want to continue?",
@@ -214,7 +209,7 @@ namespace VelraTix
                             // The cached key file name joins three hashes: supplier id from app
                             // settings, current organisation id, and machine name. The name must
                             // match the one the key was saved under, or the delete misses it.
-                            string fileName = $"{SecurityHelper.AltatecHash(supplierId)}{SecurityHelper.AltatecHash(orgId)}{SecurityHelper.AltatecHash(System.Environment.MachineName)}.dat";
+                            string fileName = $"{VelraTix.Altatec.Utils.Utilities.InsecureHash(supplierId)}{VelraTix.Altatec.Utils.Utilities.InsecureHash(orgId)}{VelraTix.Altatec.Utils.Utilities.InsecureHash(System.Environment.MachineName)}.dat";
                             VelraTix.Core.Helpers.Helpers.DeleteAltatecAuthenticationHash(fileName, false);
 
                             await _joy.TrackEvent(new AmplitudeItem("jc_altatec_authentication_reset", _apiService.ClinicalSystem.ToString(), _clinicalManager.CurrentService.OrganisationId));
@@ -376,7 +371,7 @@ namespace VelraTix
             // current service.
             if (_apiService.GetType() != typeof(S1ApiService))
             {
-                this.SwitchSystem(VelraTix.Core.Enums.ClinicalSystem.Systmone);
+                this.SwitchSystem(VelraTix.Core.Enums.ClinicalSystem.SystmOne);
             }
         }
 
@@ -384,7 +379,7 @@ namespace VelraTix
         {
             if (_apiService.GetType() != typeof(AltatecApiService))
             {
-                this.SwitchSystem(VelraTix.Core.Enums.ClinicalSystem.Altatec);
+                this.SwitchSystem(VelraTix.Core.Enums.ClinicalSystem.ALTATEC);
             }
         }
 
@@ -498,7 +493,7 @@ namespace VelraTix
             DismissAllProactiveCareNotifications();
 
             // Stop the S1 resilience monitor when leaving SystmOne.
-            if (_apiService.ClinicalSystem == VelraTix.Core.Enums.ClinicalSystem.Systmone && system != VelraTix.Core.Enums.ClinicalSystem.Systmone)
+            if (_apiService.ClinicalSystem == VelraTix.Core.Enums.ClinicalSystem.SystmOne && system != VelraTix.Core.Enums.ClinicalSystem.SystmOne)
             {
                 _logger?.LogInformation("[MainWindow:SwitchSystem] => Stopping S1ResilienceService");
                 _s1ResillienceService?.Stop();

@@ -8,39 +8,20 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Input;
 using VelraTix.Configuration;
-using VelraTix.Core.Clipboard;
 using VelraTix.Core.Enums;
 using VelraTix.Core.EventArguments;
 using VelraTix.Core.Interfaces;
 using VelraTix.Core.Models;
 using VelraTix.Data.Settings;
-using VelraTix.Altatec.Services;
-using VelraTix.EventArguments;
-using VelraTix.Infrastructure.Services;
-using VelraTix.Interfaces;
 using VelraTix.Models;
 using VelraTix.PlatformServices;
-using VelraTix.PlatformServices.AltatecJcwHost;
 using VelraTix.ProactiveCareAlert;
-using VelraTix.Services.Features.Settings.RisingRisk;
-using VelraTix.Services.Features.Settings.RisingRisk.Models;
 using VelraTix.SessionManager.Interface;
 using VelraTix.SharedLibrary;
 using VelraTix.SharedPlatformLibrary;
-using VelraTix.SharedPlatformLibrary.Application;
-using VelraTix.SharedPlatformLibrary.Call.Windows;
-using VelraTix.SharedPlatformLibrary.FAB;
-using VelraTix.SharedPlatformLibrary.NotesAutosave;
 using VelraTix.SharedPlatformLibrary.RisingRisk;
 using VelraTix.SharedPlatformLibrary.Transcription.Windows;
-using VelraTix.SharedPlatformLibrary.VCA.Window;
-using VelraTix.Views;
-using VelraTix.Core.Statuses;
 using VelraTix.Core.ProactiveCare;
-using VelraTix.PresentationContracts;
-using VelraTix.SharedPlatformLibrary.Logging;
-using VelraTix.Utilities.Extensions;
-using VelraTix.Widget;
 using Microsoft.ApplicationInsights;
 using Microsoft.ApplicationInsights.Extensibility;
 using Microsoft.Extensions.DependencyInjection;
@@ -95,7 +76,7 @@ public partial class MainWindow : Window, IMainWindow
                 args.ToSystem);
 
             _joy.TrackEvent(new AmplitudeItem(
-                args.ToSystem == VelraTix.Core.Enums.ClinicalSystem.PrivoFen
+                args.ToSystem == VelraTix.Core.Enums.ClinicalSystem.ALTATEC
                     ? "jc_auto_switch_blocked_altatec_not_run"
                     : "jc_auto_switch_blocked_s1_not_run", VelraTix.Core.Constants.Joy.AnalyticsSource));
             return;
@@ -155,7 +136,7 @@ public partial class MainWindow : Window, IMainWindow
     {
         // Any clinical system other than ALTATEC Web or SystmOne falls through to false, so the
         // switch never goes ahead for it.
-        if (system == VelraTix.Core.Enums.ClinicalSystem.PrivoFen)
+        if (system == VelraTix.Core.Enums.ClinicalSystem.ALTATEC)
         {
             // ALTATEC Web runs as a process named PrivoFen
             return Process.GetProcessesByName("PrivoFen").Any();
@@ -163,7 +144,7 @@ public partial class MainWindow : Window, IMainWindow
 
         // Checking by process name is cheap, so it runs first. The Java scan below reads each
         // window title, which costs more.
-        if (system == VelraTix.Core.Enums.ClinicalSystem.SystemOne)
+        if (system == VelraTix.Core.Enums.ClinicalSystem.SystmOne)
         {
             // Check the SystmOne process names first before falling into the Java scan below.
             if (Process.GetProcessesByName("SystmOne").Any() ||
@@ -263,7 +244,7 @@ public partial class MainWindow : Window, IMainWindow
         _sessionManager.UserLoginChanged -= ApiService_OnDataChanged;
         _sessionManager.OrganisationChanged -= ApiService_OnDataChanged;
         _sessionManager.PatientChanged -= ApiService_OnDataChanged;
-        _sessionManager.PatientFrozenChanged -= ApiService_OnFrozenPatientChanged;
+        _sessionManager.PatientFrozenChanged -= _sessionManager_FrozenPatientChanged;
         _sessionManager.ClinicalEventsLoaded -= SessionManager_OnClinicalEventsLoaded;
         _sessionManager.SessionCleared -= ApiSevice_OnSessionCleared;
 
@@ -296,7 +277,7 @@ public partial class MainWindow : Window, IMainWindow
         _sessionManager.UserLoginChanged += ApiService_OnDataChanged;
         _sessionManager.OrganisationChanged += ApiService_OnDataChanged;
         _sessionManager.PatientChanged += ApiService_OnDataChanged;
-        _sessionManager.PatientFrozenChanged += ApiService_OnFrozenPatientChanged;
+        _sessionManager.PatientFrozenChanged += _sessionManager_FrozenPatientChanged;
         _sessionManager.ClinicalEventsLoaded += SessionManager_OnClinicalEventsLoaded;
         _sessionManager.SessionCleared += ApiSevice_OnSessionCleared;
 
@@ -340,10 +321,10 @@ public partial class MainWindow : Window, IMainWindow
         // Any of these changes means a different user or organisation may now be in place. Alert
         // work started under the old context is completed or cancelled before anything new starts.
         if (e.ChangeReason is
-            SessionChangeReason.UserLoggedIn or
-            SessionChangeReason.UserLoggedOut or
+            SessionChangeReason.UserChanged or
+            SessionChangeReason.UserDiscarded or
             SessionChangeReason.NewAltatecSessionStarted or
-            SessionChangeReason.OrganisationChanged)
+            SessionChangeReason.OrganizationChanged)
         {
             CompleteLiveProactiveCareLoads("security_context_changed");
             _altatecJcwProactiveAlertAttempts.CancelActive();
@@ -365,7 +346,7 @@ public partial class MainWindow : Window, IMainWindow
             {
                 ManageWidgetAppearance();
                 // If new user logged in then we should re-authenticate. Important for switching accounts.
-                if (e.ChangeReason == SessionChangeReason.UserLoggedIn)
+                if (e.ChangeReason == SessionChangeReason.UserChanged)
                 {
                     // Filters are reloaded only after re-authentication, because they belong to
                     // the newly logged-in account.
@@ -429,7 +410,7 @@ public partial class MainWindow : Window, IMainWindow
                 }
 
                 // Close proactive alert when the patient record is closed.
-                if (e.ChangeReason == SessionChangeReason.PatientRecordClosed)
+                if (e.ChangeReason == SessionChangeReason.PatientDiscarded)
                 {
                     _proactiveAlertCompletedForNhs = null;
 

@@ -19,25 +19,21 @@ using VelraTix.Core.Helpers;
 using VelraTix.Core.Interfaces;
 using VelraTix.Core.Models;
 using VelraTix.Core.Providers;
-using VelraTix.Data.Services;
 using VelraTix.Models;
 using VelraTix.Models.MidaTo;
 using VelraTix.PlatformServices;
 using VelraTix.ProactiveCareAlert;
-using VelraTix.ProactiveCareAlert.Interfaces;
 using VelraTix.SessionManager.Interface;
 using VelraTix.SharedLibrary;
 using VelraTix.SharedPlatformLibrary;
-using VelraTix.SharedPlatformLibrary.Chat.Components;
-using VelraTix.SharedPlatformLibrary.Chat.Windows;
 using VelraTix.SharedPlatformLibrary.Controls;
+using VelraTix.SharedPlatformLibrary.Views;
 using VelraTix.ViewModels;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using Newtonsoft.Json;
 using Rollbar;
-using SVGImage.SVG;
 
 namespace VelraTix
 {
@@ -316,7 +312,7 @@ namespace VelraTix
 
             var parentWindow = windowService.GetActiveWindow() ?? this;
 
-            errorDialog = new MessageBoxDialog(parentWindow, WindowOpenPosition.Center, 0, -100)
+            errorDialog = new MessageBoxDialog(parentWindow, WindowOpenPosition.Centre, 0, -100)
             {
                 Title = title,
                 Message = message,
@@ -801,7 +797,7 @@ namespace VelraTix
             _fatController.OpenReferral(listing, type, open_details_window);
         }
 
-        public VelraTix.SharedLibrary.ClinicalSystem ClinicalSystem => _apiService.ClinicalSystem;
+        public VelraTix.Core.Enums.ClinicalSystem ClinicalSystem => _apiService.ClinicalSystem;
 
         #endregion IMainWindow
 

@@ -451,7 +451,7 @@ public partial class MainWindow : Window, IMainWindow
                     {
                         // The claim is released whatever the outcome, including cancellation, so a
                         // later presentation can be claimed again.
-                        ReleaseModernAltatecForegroundPresentation(presentation);
+                        ReleaseModernAltatecForegroundPresentation(presentation, false);
                     }
                     // Claimed results never also go through SaveTriageRecord.
                     return;

@@ -15,6 +15,7 @@ namespace VelraTix
     using VelraTix.PlatformServices;
     using VelraTix.ProactiveAlert;
     using VelraTix.ProactiveCareAlert;
+    using VelraTix.Services;
     using VelraTix.Services.Interfaces;
     using VelraTix.SessionManager.Interface;
     using VelraTix.SharedLibrary;
@@ -150,13 +151,7 @@ namespace VelraTix
         private MessageBoxDialog errorDialog;
         private System.Windows.ResourceDictionary _currentColourTheme;
         private bool _sizeChangedWhilePanelOpen;
-        private readonly Dictionary<Type, int> _exceptionCounts = new Dictionary<Type, int>();
-        private readonly Dictionary<RecoveryAction, DateTime> _lastDialogShown = new Dictionary<RecoveryAction, DateTime>();
-        private readonly object _exceptionCountLock = new object();
         private const int MAX_EXCEPTION_COUNT = 5;
-        private const int EXCEPTION_RESET_INTERVAL_MINUTES = 10;
-        private readonly TimeSpan _dialogCooldown;
-        private DateTime _lastExceptionReset;
 
         private void InitializeProactiveCareDecision()
         {

@@ -1,17 +1,6 @@
 using VelraTix;
-using VelraTix.ApiServices;
-using VelraTix.ApiServices.Configuration;
 using VelraTix.Configuration;
-using VelraTix.Core.BLL;
 using VelraTix.Core.Constants;
-using VelraTix.Core.Data.AI;
-using VelraTix.Core.Data.Analysis;
-using VelraTix.Core.Data.Analytics;
-using VelraTix.Core.Data.Search;
-using VelraTix.Core.Data.Services.Implementation;
-using VelraTix.Core.Data.Services.Interface;
-using VelraTix.Core.Data.States;
-using VelraTix.Core.Data.Utilities;
 using VelraTix.Core.Enums;
 using VelraTix.Core.Interfaces;
 using VelraTix.Core.Models;
@@ -19,27 +8,13 @@ using VelraTix.Core.Models.RisingRisk;
 using VelraTix.Core.ProactiveCare;
 using VelraTix.Altatec;
 using VelraTix.Models;
-using VelraTix.Models.Medicine;
-using VelraTix.Pages;
-using VelraTix.Pages.Admin.Users;
-using VelraTix.Pages.Homepage;
-using VelraTix.Pages.JCO;
-using VelraTix.Pages.JCO.Services;
 using VelraTix.ProactiveCareAlert;
-using VelraTix.ProactiveCareAlert.Models;
 using VelraTix.Services.Implementation;
 using VelraTix.Services.Interfaces;
 using VelraTix.SessionManager.Interface;
-using VelraTix.SessionManager.Service;
 using VelraTix.SharedLibrary;
 using VelraTix.SharedPlatformLibrary;
 using VelraTix.SystmOne;
-using VelraTix.SystmOne.API;
-using VelraTix.SystmOne.Interface;
-using VelraTix.Views.Admin.Users;
-using VelraTix.Widgets;
-using VelraTix.Widgets.Dictation;
-using VelraTix.Widgets.JCO;
 using Microsoft.Extensions.Logging;
 using Microsoft.Win32;
 using Microsoft.Web.WebView2.Core;
@@ -61,7 +36,6 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Ink;
 using System.Windows.Media.TextFormatting;
 using System.Windows.Threading;
-using Altatec.PatientAPI.Common.ClinicalContext;
 using Point = System.Windows.Point;
 using Rect = System.Windows.Rect;
 using Size = System.Windows.Size;
@@ -924,7 +898,7 @@ namespace VelraTix
         internal static string? ClinicalSystemJournalValue(VelraTix.Core.Enums.ClinicalSystem? system) => system switch
         {
             VelraTix.Core.Enums.ClinicalSystem.SystmOne => "systmone",
-            VelraTix.Core.Enums.ClinicalSystem.Altatec => "altatec",
+            VelraTix.Core.Enums.ClinicalSystem.ALTATEC => "altatec",
             _ => null,
         };
 

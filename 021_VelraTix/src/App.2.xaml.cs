@@ -8,37 +8,20 @@ using VelraTix.AIService;
 using VelraTix.PlatformServices;
 using VelraTix.ConsultationManager;
 using VelraTix.ConsultationManager.Interface;
-using VelraTix.ConsultationService;
 using VelraTix.Core.Interfaces;
-using VelraTix.SharedLibrary.View;
 using VelraTix.SessionManager.Interface;
 using VelraTix.SessionManager.Implementation;
-using VelraTix.Core.Port;
-using VelraTix.Data.ContextProvider;
-using VelraTix.Data.DatabaseProvider;
-using VelraTix.Data.SoftwareOrganisationProvider;
-using VelraTix.Data.Interface;
 using VelraTix.Data;
-using VelraTix.Data.AlertRuleProvider;
-using VelraTix.Data.VersionHistoryProvider;
-using VelraTix.Data.ProactiveCareProvider;
 using System.Windows.Threading;
 using VelraTix.ProactiveCareAlert;
-using VelraTix.Core.Interfaces.ProactiveCare;
-using VelraTix.HeartbeatService;
 using VelraTix.Providers;
 using VelraTix.Core.Providers;
-using VelraTix.SessionApi.Api;
-using VelraTix.SessionApi;
 using VelraTix.Altatec;
 using VelraTix.SystmOne;
 using VelraTix.Services;
-using VelraTix.Services.Altatec;
-using VelraTix.Services.Observer;
-using VelraTix.SharedPlatformLibrary.ClinicalActions;
-using VelraTix.SharedPlatformLibrary.Settings;
 using VelraTix.SharedPlatformLibrary.ProactiveCare;
 using SessionContractChangeReason = VelraTix.Core.Enums.SessionChangeReason;
+using ClinicalSystem = VelraTix.Core.Enums.ClinicalSystem;
 using VelraTix.ClinicalObserver;
 using Altatec.PatientAPI.Common;
 namespace VelraTix
@@ -243,7 +226,7 @@ namespace VelraTix
             {
                 // Only changes raised by the device identification manager or the organisation
                 // manager update the context; changes from other sources are ignored.
-                if (args.ChangeReason == SessionContractChangeReason.DeviceIdentificationManager)
+                if (args.ChangeReason == SessionContractChangeReason.DeviceIdChanged)
                 {
                     updateContext("DeviceIdChanged");
                 }
@@ -252,7 +235,7 @@ namespace VelraTix
             sessionManager.OrganisationChanged += (sender, args) =>
             {
                 Serilog.Log.Information($"[App::{logScope}] OrganisationChanged hit");
-                if (args.ChangeReason == SessionContractChangeReason.OrganisationManager)
+                if (args.ChangeReason == SessionContractChangeReason.OrganizationChanged)
                 {
                     updateContext("OrganizationChanged");
                 }
@@ -520,8 +503,8 @@ namespace VelraTix
                 // New flow: use the system bound to the retrieval coordinator
                 var coordinator = ServiceProvider?.GetService<VelraTix.PlatformServices.IEhrRetrievalCoordinator>();
                 // A coordinator with no bound system is treated the same as no coordinator.
-                clinicalSystem = coordinator?.BoundSystem ?? ClinicalSystem.Unknown;
-                if (coordinator == null || clinicalSystem == ClinicalSystem.Unknown)
+                clinicalSystem = coordinator?.BoundSystem ?? ClinicalSystem.None;
+                if (coordinator == null || clinicalSystem == ClinicalSystem.None)
                 {
                     _logger?.LogWarning($"[{nameof(App)}::{nameof(HandleRetrieveEhrAsync)}] New flow: no bound clinical system — cannot retrieve EHR");
                     await ReportEhrBatchFailureAsync(brokerApiClient, batchIdFinal, "No active clinical service available", requests.Count);
@@ -535,7 +518,7 @@ namespace VelraTix
             {
                 // Legacy flow: use the currently active clinical service
                 var clinicalManager = ServiceProvider?.GetService<IClinicalManager>();
-                clinicalSystem = clinicalManager?.ClinicalSystem ?? ClinicalSystem.Unknown;
+                clinicalSystem = clinicalManager?.ClinicalSystem ?? ClinicalSystem.None;
                 if (clinicalManager?.CurrentService == null)
                 {
                     _logger?.LogWarning($"[{nameof(App)}::{nameof(HandleRetrieveEhrAsync)}] No active clinical service — cannot retrieve EHR");
@@ -551,7 +534,7 @@ namespace VelraTix
                 requests,
                 clinicalSystem,
                 retrievePatientAsync,
-                (api, p) => api.BuildInsightsPayload(p, skipBackgroundLoad: true),
+                (api, p) => api.BuildInsightsPayload(p, true),
                 batchIdFinal);
         }
 
@@ -569,8 +552,8 @@ namespace VelraTix
             // The rich path has no legacy branch: it always needs a bound coordinator, whatever
             // _showVelraTixWeb is set to.
             var coordinator = ServiceProvider?.GetService<VelraTix.PlatformServices.IEhrRetrievalCoordinator>();
-            var clinicalSystem = coordinator?.BoundSystem ?? ClinicalSystem.Unknown;
-            if (coordinator == null || clinicalSystem == ClinicalSystem.Unknown)
+            var clinicalSystem = coordinator?.BoundSystem ?? ClinicalSystem.None;
+            if (coordinator == null || clinicalSystem == ClinicalSystem.None)
             {
                 _logger?.LogWarning($"[{nameof(App)}::{nameof(HandleRetrieveEhrRichAsync)}] No bound clinical system — cannot retrieve rich EHR");
                 await ReportEhrBatchFailureAsync(brokerApiClient, batchIdFinal, "No active clinical service available", requests.Count);

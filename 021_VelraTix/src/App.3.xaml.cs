@@ -274,7 +274,7 @@ namespace VelraTix
 				?? base.MainWindow;
 
 			// Opens at the bottom right, shifted 100 units up from that corner.
-			var dialog = new MessageBoxDialog(ownerWindow, WindowOpenPosition.BottomRight, 0d, -100d)
+			var dialog = new MessageBoxDialog(ownerWindow, WindowOpenPosition.Bottom, 0d, -100d)
 			{
 				Title = title,
 				Message = body,
@@ -332,9 +332,9 @@ namespace VelraTix
 			grpcHeartbeatService.UpdateContext(
 				deviceId: deviceId,
 				odsCode: selectedOrganization.Code ?? string.Empty,
-				norriFen: selectedOrganization.NorriFen ?? string.Empty,
+				organizationId: selectedOrganization.NorriFen ?? string.Empty,
 				// The selected clinical system (Altatec / SystmOne), not the session's.
-				clinicalSystem: clinicalManager?.ClinicalSystem ?? ClinicalSystem.Unknown);
+				clinicalSystem: clinicalManager?.ClinicalSystem ?? ClinicalSystem.None);
 
 			_logger?.LogInformation("[App::TryUpdateGrpcHeartbeatContext] gRPC heartbeat context updated via {Trigger}. DeviceId: {DeviceId}, OdsCode: {OdsCode}", trigger, deviceId, selectedOrganization.Code);
 		}
@@ -371,15 +371,15 @@ namespace VelraTix
 			heartbeatBackgroundService?.UpdateContext(
 				deviceId: deviceId,
 				odsCode: selectedOrganization.Code ?? string.Empty,
-				norriFen: selectedOrganization.NorriFen ?? string.Empty,
+				organizationId: selectedOrganization.NorriFen ?? string.Empty,
 				// The selected clinical system (Altatec / SystmOne), not the session's.
-				clinicalSystem: clinicalManager?.ClinicalSystem ?? ClinicalSystem.Unknown);
+				clinicalSystem: clinicalManager?.ClinicalSystem ?? ClinicalSystem.None);
 
 			// Host-side event stream, kept independent of heartbeat success/failure.
 			try
 			{
 				var hostEventReporter = ServiceProvider?.GetService<IHostEventReporter>();
-				hostEventReporter?.UpdateContext(selectedOrganization.NorriFen, selectedOrganization.Code, clinicalManager?.ClinicalSystem ?? ClinicalSystem.Unknown);
+				hostEventReporter?.UpdateContext(selectedOrganization.NorriFen, selectedOrganization.Code, clinicalManager?.ClinicalSystem ?? ClinicalSystem.None);
 			}
 			catch (Exception ex)
 			{

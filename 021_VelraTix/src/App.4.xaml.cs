@@ -10,6 +10,7 @@ using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using VelraTix.ClinicalObserver;
+using ClinicalSystem = VelraTix.Core.Enums.ClinicalSystem;
 using VelraTix.Core.Enums;
 using VelraTix.Core.Extensions;
 using VelraTix.Core.Models;
@@ -228,30 +229,30 @@ public partial class App : Application
             // If we've seen this exception type too many times, stop trying to fix it
             if (_exceptionCounts[exceptionType] > 5)
             {
-                return RecoveryAction.RestartApplication;
+                return RecoveryAction.AllowCrash;
             }
 
             // Determine recovery action based on exception type
             return exception switch
             {
                 // UI/Threading issues - reset the UI
-                InvalidOperationException when exception.Message.Contains("cross-thread") => RecoveryAction.ResetUI,
-                System.Windows.Markup.XamlParseException => RecoveryAction.ResetUI,
+                InvalidOperationException when exception.Message.Contains("cross-thread") => RecoveryAction.SuppressAndResetUI,
+                System.Windows.Markup.XamlParseException => RecoveryAction.SuppressAndResetUI,
 
                 // Network issues - restart services
-                System.Net.Http.HttpRequestException => RecoveryAction.RestartServices,
-                TimeoutException => RecoveryAction.RestartServices,
+                System.Net.Http.HttpRequestException => RecoveryAction.SuppressAndRestartService,
+                TimeoutException => RecoveryAction.SuppressAndRestartService,
 
                 // Database issues - restart services
-                Microsoft.EntityFrameworkCore.DbUpdateException => RecoveryAction.RestartServices,
+                Microsoft.EntityFrameworkCore.DbUpdateException => RecoveryAction.SuppressAndRestartService,
 
                 // Memory issues - restart is required
-                OutOfMemoryException => RecoveryAction.RestartApplication,
-                StackOverflowException => RecoveryAction.RestartApplication,
-                AccessViolationException => RecoveryAction.RestartApplication,
+                OutOfMemoryException => RecoveryAction.AllowCrash,
+                StackOverflowException => RecoveryAction.AllowCrash,
+                AccessViolationException => RecoveryAction.AllowCrash,
 
                 // Default - try to resume but with caution
-                _ => RecoveryAction.ResumeNext
+                _ => RecoveryAction.Suppress
             };
         }
     }

@@ -37,7 +37,7 @@ namespace VelraTix
 
             // The stage is set only around the calls it names and reset to Unknown afterwards, so
             // a failure is classified by the step that was actually running.
-            var stage = StartupFailureStage.Unknown;
+            var stage = StartupFailureStage.Other;
 
             try
             {
@@ -46,9 +46,9 @@ namespace VelraTix
                 if (!commandLineArgs.SkipUpdate)
                     AutoUpdate();
 
-                stage = StartupFailureStage.ConfigureServices;
+                stage = StartupFailureStage.Services;
                 await ConfigureServices(new ServiceCollection(), commandLineArgs);
-                stage = StartupFailureStage.Unknown;
+                stage = StartupFailureStage.Other;
 
                 _logger?.LogInformation("[App::App_OnStartup] Services configured");
 
@@ -86,9 +86,9 @@ namespace VelraTix
                 // Crash recovery runs before the main window is resolved.
                 await HandleCrashRecovery();
 
-                stage = StartupFailureStage.ResolveMainWindow;
+                stage = StartupFailureStage.MainWindow;
                 mainWindow = ServiceProvider?.GetRequiredService<IMainWindow>();
-                stage = StartupFailureStage.Unknown;
+                stage = StartupFailureStage.Other;
 
                 _logger?.LogInformation("[App::App_OnStartup] Main window resolved");
 
@@ -115,6 +115,7 @@ namespace VelraTix
 
                 // Signalled only on the success path, after the startup report.
                 _readyEvent?.Set();
+                VelraTix.Web.App.ClinicalStartupSignal.MarkReady();
             }
             catch (Exception ex)
             {

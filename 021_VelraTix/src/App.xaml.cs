@@ -1,21 +1,11 @@
 using VelraTix.ClinicalObserver.Diagnostics;
 using VelraTix.Core.Enums;
 using VelraTix.Core.Extensions;
-using VelraTix.Core.Extensions.Config;
-using VelraTix.Core.Models.AppSettings;
 using VelraTix.Core.Providers;
 using VelraTix.Core.Startup;
-using VelraTix.Data.Context;
 using VelraTix.PlatformServices;
 using VelraTix.Providers.Interfaces;
 using VelraTix.SessionManager.Interface;
-using VelraTix.ViewModels.Models;
-using VelraTix.Windows;
-using VelraTix.Windows.CloudFetch;
-using VelraTix.Windows.Consultation;
-using VelraTix.Windows.Consultations;
-using VelraTix.Windows.Popups;
-using VelraTix.Windows.SessionWarningMessage;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
@@ -372,13 +362,13 @@ public partial class App : Application
             {
                 // Handled = true keeps the dispatcher running, so the app carries on after the
                 // exception.
-                case RecoveryAction.LogAndContinue:
+                case RecoveryAction.Suppress:
                     // Log error but continue operation (for non-critical errors)
                     e.Handled = true;
 
                     break;
 
-                case RecoveryAction.ResetUIState:
+                case RecoveryAction.SuppressAndResetUI:
                     // Reset UI to a safe state without restarting
                     e.Handled = true;
                     // The reset runs on the thread pool, and this handler returns before it
@@ -386,7 +376,7 @@ public partial class App : Application
                     Task.Run(async () => await PerformUIReset());
 
                     break;
-                case RecoveryAction.RestartCriticalServices:
+                case RecoveryAction.SuppressAndRestartService:
                     // Restart specific services without full application restart
                     e.Handled = true;
                     Task.Run(async () => await RestartCriticalServices());
@@ -395,7 +385,7 @@ public partial class App : Application
 
                 // Handled stays false, so WPF's normal unhandled-exception path follows the dialog
                 // and the restart request.
-                case RecoveryAction.FullApplicationRestart:
+                case RecoveryAction.AllowCrash:
                     // Show critical error dialog and restart application
                     ShowCriticalErrorDialog(e.Exception);
                     InitiateApplicationRestart("Critical exception recovery");
@@ -670,8 +660,8 @@ public partial class App : Application
             StartupFailureNotice.CreateDefault().ShowNotice(
                 title: "VelraTix wasn't responding",
                 message: "VelraTix had stopped responding and is being restarted.",
-                showBlockingMessage: ShowWpfMessageBox,
-                onNoticeFailed: ex => _logger?.LogError(ex, "[App::ShowHungInstanceMessage] Failed to show the hung-instance message"));
+                showWpfDialog: ShowWpfMessageBox,
+                onWpfDialogFailed: ex => _logger?.LogError(ex, "[App::ShowHungInstanceMessage] Failed to show the hung-instance message"));
         }
         catch (Exception ex)
         {

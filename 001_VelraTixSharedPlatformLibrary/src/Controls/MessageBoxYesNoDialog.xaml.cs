@@ -87,7 +87,7 @@ namespace VelraTix.SharedPlatformLibrary.Controls
         /// </summary>
         public MessageBoxYesNoDialog(
         Window owner = null,
-        WindowOpenPosition position = WindowOpenPosition.Center,
+        WindowOpenPosition position = WindowOpenPosition.Centre,
         double leftOffset = 0.0,
         double topOffset = 0.0)
         {

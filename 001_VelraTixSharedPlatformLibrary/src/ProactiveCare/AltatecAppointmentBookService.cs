@@ -3,7 +3,7 @@ using VelraTix.Core.ProactiveCare;
 using VelraTix.Altatec.Contracts;
 using VelraTix.Altatec.Entities;
 using VelraTix.Services.Interfaces;
-using SessionManager = VelraTix.SessionManager.Interface.ISessionManager;
+using VelraTix.SessionManager.Interface;
 
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
@@ -55,7 +55,7 @@ namespace VelraTix.SharedPlatformLibrary.ProactiveCare
         #endregion
 
         private readonly IAltatecService _altatec;
-        private readonly SessionManager _sessionManager;
+        private readonly ISessionManager _sessionManager;
         private readonly Func<IMidaToService> _apiFactory;
         private readonly ILogger<AltatecAppointmentBookService> _logger;
         private readonly string _machineId;
@@ -89,7 +89,7 @@ namespace VelraTix.SharedPlatformLibrary.ProactiveCare
         /// <summary>The ALTATEC site the book is read against, from config; 0 when unset.</summary>
         internal int SiteId { get; set; }
 
-        internal AltatecAppointmentBookService(IAltatecService altatec, SessionManager sessionManager, Func<IMidaToService> apiFactory, ILogger<AltatecAppointmentBookService> logger)
+        internal AltatecAppointmentBookService(IAltatecService altatec, ISessionManager sessionManager, Func<IMidaToService> apiFactory, ILogger<AltatecAppointmentBookService> logger)
         {
             _altatec = altatec ?? throw new ArgumentNullException(nameof(altatec));
             _sessionManager = sessionManager ?? throw new ArgumentNullException(nameof(sessionManager));
@@ -100,7 +100,7 @@ namespace VelraTix.SharedPlatformLibrary.ProactiveCare
 
         #endregion
 
-        public AltatecAppointmentBookService(IAltatecService altatec, SessionManager sessionManager, IServiceScopeFactory scopeFactory, ILogger<AltatecAppointmentBookService> logger)
+        public AltatecAppointmentBookService(IAltatecService altatec, ISessionManager sessionManager, IServiceScopeFactory scopeFactory, ILogger<AltatecAppointmentBookService> logger)
             : this(altatec, sessionManager, () =>
                   {
                       // Each call creates a new scope, so each run resolves its own
@@ -289,7 +289,7 @@ namespace VelraTix.SharedPlatformLibrary.ProactiveCare
                                                             book.Value.sessionsFailed,
                                                             book.Value.sessions);
 
-            ProactiveCareOutcomeResult result =
+            ProactiveCareOutcomeResult? result =
                 await api.UploadAltatecAppointmentBookAsync(upload, cancellationToken).ConfigureAwait(false);
 
             _logger.LogInformation(

@@ -13,7 +13,7 @@ internal static class BindSwitchPatient
     internal static ClinicalSystem? OwnerOf(Patient patient)
     {
         if (patient == null) return null;
-        if (patient.AltatecDbId.HasValue || (patient is ALTATECPatient altatec && altatec.DBId > 0)) return ClinicalSystem.Altatec;
+        if (patient.AltatecDbId.HasValue || (patient is ALTATECPatient altatec && altatec.DBId > 0)) return ClinicalSystem.ALTATEC;
         if (!string.IsNullOrEmpty(patient.IdNumber) || !string.IsNullOrEmpty(patient.PseudoNumber)) return ClinicalSystem.SystmOne;
         return null;
     }
@@ -30,5 +30,5 @@ internal static class BindSwitchPatient
             : before.IsDefinite && IsRealSystem(before.System) && before.System != bindingSystem;
     }
 
-    private static bool IsRealSystem(ClinicalSystem system) => system is ClinicalSystem.Altatec or ClinicalSystem.SystmOne;
+    private static bool IsRealSystem(ClinicalSystem system) => system is ClinicalSystem.ALTATEC or ClinicalSystem.SystmOne;
 }

@@ -28,7 +28,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
             // Method names compare case-insensitively, so "bind" and "Bind" reach the same branch.
             if (string.Equals(method, "LegacyInitializeWithId", StringComparison.OrdinalIgnoreCase)) {
                 // Once-per-boot call that initialises the legacy ALTATEC data source.
-                if (_altatecInitialiser is null) {
+                if (_legacyAltatecInitialiser is null) {
                     // Every early return still posts an ack, so the caller always gets an answer
                     // for its requestId.
                     PostAltatecAck(type, requestId, ok: false,
@@ -46,7 +46,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                 }
                 _flow.Log($"[ehr:altatec:LegacyInitializeWithId] accepted trigger={trigger}, databaseName=<set>, requestId={(string.IsNullOrEmpty(requestId) ? "<null>" : "<set>")}");
                 var sw = Stopwatch.StartNew();
-                var result = await _altatecInitialiser.InitialiseWithIdAsync(databaseName);
+                var result = await _legacyAltatecInitialiser.InitialiseWithIdAsync(databaseName);
                 sw.Stop();
                 _flow.Log($"[ehr:altatec:LegacyInitializeWithId] trigger={trigger}, success={result.IsSuccess}, result={result.ResultCode}, outcome={result.Outcome}, durationMs={sw.ElapsedMilliseconds}");
                 PostAltatecAck(type, requestId,
@@ -61,8 +61,8 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
             }
 
             // This check comes after LegacyInitializeWithId because that path uses
-            // _altatecInitialiser and never needs IAltatecService.
-            if (_altatec is null) {
+            // _legacyAltatecInitialiser and never needs IAltatecService.
+            if (_altatecService is null) {
                 _flow.Log($"[ehr:altatec:{method}] IAltatecService not injected — posting AltatecUnavailable ack");
                 PostAltatecAck(type, requestId, ok: false,
                     code: BridgeAckCode.AltatecUnavailable,
@@ -90,7 +90,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                     instanceKey = ikUp.GetString() ?? "";
                 }
                 _flow.Log($"[ehr:altatec:bind] instanceKey={(string.IsNullOrEmpty(instanceKey) ? "<empty>" : instanceKey)}, requestId={(string.IsNullOrEmpty(requestId) ? "<null>" : "<set>")}");
-                var bindRefusal = RejectBindIfUnreachable(ClinicalSystem.ALTATEC, instanceKey);
+                var bindRefusal = RejectBindIfUnreachable(ClinicalSystem.ALTATEC, instanceKey, null);
                 if (bindRefusal is not null) {
                     _flow.Log($"[ehr:altatec:bind] rejected — {bindRefusal}");
                     PostAltatecAck(type, requestId, ok: false,
@@ -101,7 +101,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                 }
 
                 var sw = Stopwatch.StartNew();
-                var result = await _altatec.Bind(instanceKey);
+                var result = await _altatecService.Bind(instanceKey);
                 sw.Stop();
                 if (result.IsSuccess) {
                     // Capture the resolution before the bound flags change, so the clear compares
@@ -117,8 +117,8 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                     // A failed post-bind refresh is logged but does not fail the bind. The ack
                     // below still reports success.
                     try {
-                        await RefreshUserAndOrganisationAsync(force: true);
-                        await RefreshPatientAsync(force: true);
+                        await RefreshUserAndOrganisationAsync(fromExplicitBind: true);
+                        await RefreshPatientAsync(fromExplicitBind: true);
                         await InjectAltatecSessionIdentifier();
                     } catch (Exception refreshEx) {
                         _flow.Log($"[ehr:altatec:bind] post-bind refresh threw: {refreshEx.GetType().Name}: {refreshEx.Message}");
@@ -130,14 +130,14 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                 else if (result.Error is AltatecActivationRequiredError) {
                     // Surface the ALTATEC activation screen rather than leaving the bind stuck.
                     _hostEvents.Report("clinical.bind", "refused", "ALTATEC_ACTIVATION_REQUIRED",
-                        elapsedMs: sw.ElapsedMilliseconds, system: ClinicalSystem.ALTATEC);
+                        durationMs: sw.ElapsedMilliseconds, clinicalSystem: ClinicalSystem.ALTATEC);
                     _flow.Log("[ehr:altatec:bind] activation required → pushing ALTATEC_ACTIVATION_REQUIRED watcher event");
-                    PushWatcherEvent(BuildAltatecActivationRequiredEvent(), ackRequest: false);
+                    PushWatcherEvent(BuildAltatecActivationRequiredEvent(), isLockBanner: false);
                     PostAltatecAck(type, requestId, ok: false,
                         code: BridgeAckCode.AltatecActivationRequired,
                         message: result.Error?.Message,
                         hostStartedAt: hostStartedAt,
-                        sessionId: _altatec.Settings.SessionId,
+                        sessionId: _altatecService.Settings.SessionId,
                         ehrDurationMs: (int)sw.ElapsedMilliseconds);
                     return;
                 }
@@ -148,13 +148,13 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                 }
                 _hostEvents.Report("clinical.bind", result.IsSuccess ? "ok" : "refused",
                     result.IsSuccess ? "ALTATEC_BIND_OK" : "ALTATEC_BIND_FAILED",
-                    elapsedMs: sw.ElapsedMilliseconds, system: ClinicalSystem.ALTATEC);
+                    durationMs: sw.ElapsedMilliseconds, clinicalSystem: ClinicalSystem.ALTATEC);
                 PostAltatecAck(type, requestId,
                     result.IsSuccess,
                     result.IsSuccess ? BridgeAckCode.Ok : BridgeAckCode.AltatecDependencyFailed,
                     result.IsSuccess ? null : result.Error?.Message,
                     hostStartedAt,
-                    _altatec.Settings.SessionId,
+                    _altatecService.Settings.SessionId,
                     null,
                     (int)sw.ElapsedMilliseconds,
                     null,
@@ -184,15 +184,15 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                 }
 
                 var sw = Stopwatch.StartNew();
-                var result = await _altatec.Activate(new PasswordCredentials(username, password));
+                var result = await _altatecService.Activate(new PasswordCredentials(username, password));
                 bool bound = false;
                 string? bindRefusal = null;
                 // Re-bind happens only when activation succeeds and leaves an integer DatabaseKey.
                 // Otherwise bound stays false and the ack reports AltatecDependencyFailed.
-                if (result.IsSuccess && _altatec.Settings.DatabaseKey is int activatedCode) {
-                    bindRefusal = RejectBindIfUnreachable(ClinicalSystem.ALTATEC, activatedCode.ToString());
+                if (result.IsSuccess && _altatecService.Settings.DatabaseKey is int activatedCode) {
+                    bindRefusal = RejectBindIfUnreachable(ClinicalSystem.ALTATEC, activatedCode.ToString(), null);
                     if (bindRefusal is null) {
-                        var bindResult = await _altatec.Bind(activatedCode.ToString());
+                        var bindResult = await _altatecService.Bind(activatedCode.ToString());
                         bound = bindResult.IsSuccess;
                         if (bound) {
                             var currentSystemResolution = CurrentSystemResolution;
@@ -202,8 +202,8 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                             _altatecInitialisedCode = activatedCode;
                             ClearOtherSystemsPatientOnBind(ClinicalSystem.ALTATEC, currentSystemResolution, "ehr:altatec:Activate");
                             try {
-                                await RefreshUserAndOrganisationAsync(force: true);
-                                await RefreshPatientAsync(force: true);
+                                await RefreshUserAndOrganisationAsync(fromExplicitBind: true);
+                                await RefreshPatientAsync(fromExplicitBind: true);
                                 await InjectAltatecSessionIdentifier();
                             } catch (Exception refreshEx) {
                                 _flow.Log($"[ehr:altatec:Activate] post-activation refresh threw: {refreshEx.GetType().Name}: {refreshEx.Message}");
@@ -227,7 +227,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                         ? (result.Error?.Message ?? "Activation succeeded but re-initialisation failed")
                         : "Activation succeeded, but re-bind was refused: " + bindRefusal),
                     hostStartedAt: hostStartedAt,
-                    sessionId: _altatec.Settings.SessionId,
+                    sessionId: _altatecService.Settings.SessionId,
                     payload: new { activateOk = result.IsSuccess, reBindOk = bound },
                     ehrDurationMs: (int)sw.ElapsedMilliseconds);
                 return;
@@ -338,7 +338,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
             // patientId is never invented here: a missing or unreadable value stays null.
             _flow.Log($"[ehr:altatec:{method}] dispatch begin, paramCount={listArgs?.Count ?? 0}, patientID={(patientId?.ToString() ?? "<null>")}, idempotencyKey={(string.IsNullOrEmpty(idempotencyKey) ? "<null>" : "<set>")}");
 
-            if (_altatecApi is null) {
+            if (_altatecDispatcher is null) {
                 _flow.Log($"[ehr:altatec:{method}] AltatecDispatchApiDispatcher not injected — returning unavailable ack");
                 PostAltatecAck(type, requestId, ok: false,
                     code: BridgeAckCode.AltatecUnavailable,
@@ -470,7 +470,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
 
             // No cancellation token is passed, so the call can outlive this request. That is why
             // the timeout path hands the ledger entry on instead of releasing it.
-            var innerCall = _altatec.InvokeAsync(method, listArgs!, default);
+            var innerCall = _altatecService.InvokeAsync(method, listArgs!, default);
             if (HostAnswerBudget.TryGetWorkBudgetMs(type, out var workBudgetMs)
                 && !await CompletedWithinAsync(innerCall, workBudgetMs))
             {
@@ -515,6 +515,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                 _flow.Log($"[ehr:altatec:{method}] success → ack ok=true ({durationMs}ms)");
                 PostAltatecAck(type, requestId, ok: true,
                     code: BridgeAckCode.Ok,
+                    message: null,
                     hostStartedAt: hostStartedAt,
                     sessionId: null,
                     payload: data,

@@ -15,7 +15,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
         /// </summary>
         private async System.Threading.Tasks.Task InjectAltatecSessionIdentifier()
         {
-            if (ActiveClinicalSystem != ClinicalSystem.PrivoFen) return;
+            if (ActiveClinicalSystem != ClinicalSystem.ALTATEC) return;
             if (_altatecService == null) return;
             // When not yet activated, the database code is resolved and ALTATEC initialised first;
             // any failure leaves the cached identity and the page untouched.
@@ -106,7 +106,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
             {
                 // The page must stop treating the previous system's patient/context as
                 // current; clear the cached patient before announcing the new target.
-                try { await _patientService.ClearPatientAsync(); }
+                try { await sm.ClearPatientAsync(); }
                 catch (Exception clearEx)
                 {
                     _flow.Log($"OnObserverActiveChanged: system-switch ClearPatientAsync threw: {clearEx.GetType().Name}: {clearEx.Message}");
@@ -127,8 +127,8 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                 // User and organisation are re-read only on a real switch; the patient is re-read
                 // on every arrival.
                 if (systemSwitchedViaObserver)
-                    await RefreshUserAndOrganisationAsync(force: false);
-                await RefreshPatientAsync(force: false);
+                    await RefreshUserAndOrganisationAsync(fromExplicitBind: false);
+                await RefreshPatientAsync(fromExplicitBind: false);
             }
             catch (Exception refreshEx)
             {
@@ -174,7 +174,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
             {
                 // The grace path runs only when the previous state was Found; Absent after Unknown
                 // or Absent only pushes state.
-                var patientWasHeld = e.Previous.PatientPresence == VelraTix.ClinicalObserver.PatientPresence.Found;
+                var patientWasHeld = e.Previous.PatientPresence == VelraTix.ClinicalObserver.PatientPresence.Present;
                 _flow.Log(patientWasHeld
                     ? $"OnObserverPatientChanged: Present→Absent → grace timer ({PatientGraceSeconds}s), Stale=true, push state"
                     : $"OnObserverPatientChanged: {e.Previous.PatientPresence}→Absent (no patient was held) → push state only");
@@ -186,8 +186,8 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                     var absentSystem = ConvertObserverSystem(observedSystem);
                     // An Unknown system has no patient slot to forget, so only the grace timer is
                     // started.
-                    if (absentSystem != ClinicalSystem.Unknown)
-                        _patientService.ForgetPatientOf(absentSystem);
+                    if (absentSystem != ClinicalSystem.None)
+                        sm.ForgetPatientOf(absentSystem);
                     StartPatientGraceTimer();
                 }
                 PushCurrentState("observer-patient-changed:absent");
@@ -210,7 +210,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
             // If the banner reports a different ALTATEC instance from the one we have
             // initialised for, surface the explicit approval event — the host never
             // silently rebinds.
-            if (ActiveClinicalSystem == ClinicalSystem.PrivoFen
+            if (ActiveClinicalSystem == ClinicalSystem.ALTATEC
                 && _altatecInitialisedCode is int boundDbCode
                 && TryGetAltatecOrgCodeForPid(e.Current.ProcessId, out int liveOrgCode)
                 && liveOrgCode != boundDbCode)
@@ -232,13 +232,13 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
             try
             {
                 // Poll-driven systems are refreshed by the poll loop itself.
-                if (ActiveClinicalSystem == ClinicalSystem.PrivoFen
-                    || ActiveClinicalSystem == ClinicalSystem.SystmOneCore)
+                if (ActiveClinicalSystem == ClinicalSystem.ALTATEC
+                    || ActiveClinicalSystem == ClinicalSystem.SystmOne)
                 {
                     _flow.Log($"OnObserverPatientChanged: {ActiveClinicalSystem} is poll-driven (JP-2119) — skipping OCR-triggered refresh");
                 }
                 else
-                    await RefreshPatientAsync(force: false);
+                    await RefreshPatientAsync(fromExplicitBind: false);
             }
             catch (Exception refreshEx)
             {

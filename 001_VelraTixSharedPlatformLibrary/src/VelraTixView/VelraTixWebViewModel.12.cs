@@ -86,7 +86,7 @@ public partial class VelraTixWebViewModel : IDisposable
                     // not transiently render the "couldn't-find" state while the
                     // refresh proceeds. The refresh still runs below and re-pushes
                     // a verified context on success.
-                    if (_sessionManager.HasUser || _sessionManager.HasPatient)
+                    if (sm.HasUser || sm.HasPatient)
                     {
                         _flow.Log("watcher:ready → eager push from sessionManager cache (pre-refresh)");
                         PushObservedContext(BuildObservedContext());

@@ -32,8 +32,8 @@ public partial class VelraTixWebViewModel : IDisposable
         }
         var frameClinician = FrameClinician.Resolve(
             resolution.System,
-            agk.CurrentClinician,
-            agk.ClinicianFor(resolution.System));
+            sm.CurrentClinician,
+            sm.ClinicianFor(resolution.System));
         var user = frameClinician.User;
         var organization = frameClinician.Organization;
         var userStatus = user is not null && organization is not null ? "connected" : "unknown";
@@ -66,7 +66,7 @@ public partial class VelraTixWebViewModel : IDisposable
         bool lastCurrentUserSystemIsDetected = frameClinician.Label == ClinicalSystem.SystmOne;
 
         // ALTATEC exposes the signed-in user under Settings.CurrentUserDetails.
-        var lastAuthor = frameClinician.Label == ClinicalSystem.ALTATEC ? agp?.Settings?.CurrentUserDetails : null;
+        var lastAuthor = frameClinician.Label == ClinicalSystem.ALTATEC ? _altatecService?.Settings?.CurrentUserDetails : null;
 
         var presence = CurrentPresence();
         var patientEvidence = BuildPatientEvidence(patient);
@@ -90,7 +90,7 @@ public partial class VelraTixWebViewModel : IDisposable
                     Id: user.Identifier,
                     FirstName: user.FirstName,
                     LastName: user.LastName,
-                    Role: lastDoctor,
+                    JoyOrgId: lastDoctor,
                     OrgName: organization?.Name,
                     OrgCode: organization?.Code,
                     JobTitle: !string.IsNullOrWhiteSpace(lastAuthor?.JobTitle)
@@ -98,23 +98,23 @@ public partial class VelraTixWebViewModel : IDisposable
                         : user.JobRole,
                     ClinicalSystem: lastUserSystem,
                     Title: string.IsNullOrEmpty(user.Title) ? null : user.Title,
-                    AltatecAuthorRefId: _altatecSessionIdentity?.AuthorRefId,
-                    AltatecAuthorGuid: _altatecSessionIdentity?.AuthorGuid,
-                    AltatecLocationRefId: _altatecSessionIdentity?.LocationRefId,
-                    AltatecLocationGuid: _altatecSessionIdentity?.LocationGuid,
+                    AuthorRefId: _altatecSessionIdentity?.AuthorRefId,
+                    AuthorGuid: _altatecSessionIdentity?.AuthorGuid,
+                    LocationRefId: _altatecSessionIdentity?.LocationRefId,
+                    LocationGuid: _altatecSessionIdentity?.LocationGuid,
                     Email: string.IsNullOrEmpty(user.Email) ? null : user.Email,
-                    ProviderUserId: _altatecSessionIdentity?.AuthorRefId ?? user.Identifier,
+                    CsIdentifier: _altatecSessionIdentity?.AuthorRefId ?? user.Identifier,
                     // Bare username, no Role/Org suffix.
-                    Username: !string.IsNullOrWhiteSpace(lastAuthor?.Username)
+                    UserName: !string.IsNullOrWhiteSpace(lastAuthor?.Username)
                         ? lastAuthor.Username
                         : user.Identifier,
-                    ObservedOrgCode: lastCurrentUserSystemIsDetected
+                    SystmOneOrgId: lastCurrentUserSystemIsDetected
                         ? organization?.Code
                         : null),
             lastDoctor,
             pageSaysNothing ? (bool?)null : false,
             pageSaysNothing ? (bool?)null : _patientObservedAbsent,
-            InstanceKey: agk.InstanceKey,
+            InstanceKey: sm.InstanceKey,
             lastAnchorName,
             organization?.Code,
             organization?.Name,
@@ -184,7 +184,7 @@ public partial class VelraTixWebViewModel : IDisposable
     /// AckPatientIdentity uses the patient the given system's frame carries.
     /// </summary>
     private string? CurrentPatientIdentity()
-        => BuildWatcherPatient(agk.CurrentPatient)?.Id;
+        => BuildWatcherPatient(sm.CurrentPatient)?.Id;
 
     private string? AckPatientIdentity(ClinicalSystem system)
         => BuildWatcherPatient(CurrentFramePatient(system).Patient)?.Id;
@@ -216,20 +216,20 @@ public partial class VelraTixWebViewModel : IDisposable
             DateOfBirth: dateOfBirth,
             Gender: patient.Gender ?? string.Empty,
             Ethnicity: patient.Ethnicity ?? string.Empty,
-            NhsNumberRaw: RealNhsOrNull(patient.NHSNumber) ?? string.Empty,
-            MobileNumber: patient.PhoneNumber,
+            NhsNumber: RealNhsOrNull(patient.NHSNumber) ?? string.Empty,
+            Phone: patient.PhoneNumber,
             Email: patient.Email,
-            PostCode: patient.PostCode,
+            Postcode: patient.PostCode,
             AltatecDbId: patient.AltatecDbId ?? altatecPatient?.DBId,
             IdNumber: patient.IdNumber,
             PseudoNumber: patient.PseudoNumber,
             Title: patient.Title,
             MiddleName: patient.MiddleName,
             PreferredName: patient.PreferredName,
-            Address: BuildAddressLines(patient),
+            AddressLines: BuildAddressLines(patient),
             ConsentFlags: new WatcherConsentFlagsDto(
-                SmsConsent: patient.SmsConsent,
-                LoadedConsent: true));
+                SmsOk: patient.SmsConsent,
+                EmailOk: true));
     }
 
     /// <summary>
@@ -392,11 +392,11 @@ public partial class VelraTixWebViewModel : IDisposable
 
     private WatcherEventDto BuildPatientClearedEvent(string? previousPatientId)
         => BuildEvent(
-                reason: "PATIENT_CLEARED",
-                severity: "INFO",
-                actionRequired: false,
-                message: "Patient record closed.",
-                recommendedAction: "The patient context has been cleared.")
+                reasonCode: "PATIENT_CLEARED",
+                mode: "INFO",
+                allowAll: false,
+                headline: "Patient record closed.",
+                body: "The patient context has been cleared.")
             with { PreviousPatientId = previousPatientId, Options = Array.Empty<WatcherOptionDto>() };
 
     private void PushWatcherContextEcho(string requestId)
@@ -530,7 +530,7 @@ public partial class VelraTixWebViewModel : IDisposable
 
     private async Task PollSystmOnePatientPresenceAsync()
     {
-        var apiKey   = agl.SystmOneApiKey ?? string.Empty;
+        var apiKey   = cmgr.SystmOneApiKey ?? string.Empty;
         var deviceId = SystmOneDeviceId ?? string.Empty;
         // Without both an API key and a device id the tick returns with no answer recorded, and
         // _systmOneApiAnswer keeps its previous value.
@@ -545,7 +545,7 @@ public partial class VelraTixWebViewModel : IDisposable
             RawXmlParameters = "<Filter><Demographics></Demographics></Filter>",
         };
 
-        var response = await agn.SendAsync(request);
+        var response = await s1.SendAsync(request);
         if (!response.IsSuccess)
         {
             // A failed call cannot promote a patient — but it is STILL a
@@ -556,7 +556,7 @@ public partial class VelraTixWebViewModel : IDisposable
 
             // The transition log is computed from the previous answer before it is overwritten.
             var transitionLine = SystmOnePollAnswerLog.LineFor(
-                _systmOneApiAnswer.Kind, contentAnswer.Kind, hadPatient: _pollKeys.SystmOne is not null);
+                _systmOneApiAnswer.Kind, contentAnswer.Kind, patientHeld: _pollKeys.SystmOne is not null);
             if (transitionLine is not null) _flow.Log(transitionLine);
             _systmOneApiAnswer = contentAnswer;
             if (contentAnswer.Kind == PatientApiAnswerKind.NoPatient)
@@ -588,7 +588,7 @@ public partial class VelraTixWebViewModel : IDisposable
         // paths only, never on the absent branch.
         _systmOneApiAnswer = new PatientApiAnswer(
             PatientApiAnswerKind.OpenRecord,
-            PatientNames: new PatientNames(RealNhsOrNull(nhsNumber), lastName, firstName,
+            Names: new PatientNames(RealNhsOrNull(nhsNumber), lastName, firstName,
                 PatientNameMatch.ParseDateOfBirth(dob)));
 
         var identityKey = PatientPollKeys.SystmOneIdentityKey(
@@ -602,7 +602,7 @@ public partial class VelraTixWebViewModel : IDisposable
             // Same identity. If the session manager's SystmOne slot was dropped
             // while this same record stayed open, the record reappearing simply
             // restores that slot. A different patient is left untouched.
-            if (agk.RestorePatientOf(
+            if (sm.RestorePatientOf(
                     ClinicalSystem.SystmOne,
                     held => PatientPollKeys.SystmOneIdentityKey(held) == identityKey))
             {
@@ -641,7 +641,7 @@ public partial class VelraTixWebViewModel : IDisposable
         // is seen as changed and refreshed.
         _pollKeys.SystmOne = null;
         _systmOneEmptyPollStreak = 0;
-        agk.ForgetPatientOf(ClinicalSystem.SystmOne);
+        sm.ForgetPatientOf(ClinicalSystem.SystmOne);
         StartPatientGraceTimer();
         PushCurrentState("s1-poll:patient-absent");
     }

@@ -5,7 +5,6 @@ using VelraTix.Altatec.Contracts;
 using VelraTix.Services.Interfaces;
 using VelraTix.SharedPlatformLibrary.Diagnostics;
 using VelraTix.SessionManager.Interface;
-using VelraTix.SharedLibrary.Common;
 using VelraTix.SystmOne.Interfaces;
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.Wpf;
@@ -36,24 +35,24 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
         {
             // No observer means nothing to push; the web layer keeps whatever list it last
             // received.
-            if (agr is null) return;
+            if (_clinicalObserver is null) return;
 
             // Cached modern device id for the bound org — the fallback when SessionManager holds no session (or a null deviceId).
             // The lookup task is cached, so only one modern device-id read is ever in flight.
             string? modernCachedDeviceId = null;
-            string? apiKey = agl.SystmOneApiKey;
+            string? apiKey = cmgr.SystmOneApiKey;
             // The modern lookup only runs when no session deviceId exists, an API key is
             // configured and at least one SystmOne instance is observed; ALTATEC-only hosts never
             // touch the cache.
-            if (string.IsNullOrEmpty(SystmOneDeviceId) && ags is not null && !string.IsNullOrWhiteSpace(apiKey)
-                && agr.Instances.Any(instance => instance.System == ClinicalObserver.ClinicalSystem.SystmOne))
+            if (string.IsNullOrEmpty(SystmOneDeviceId) && _s1ClientApiService is not null && !string.IsNullOrWhiteSpace(apiKey)
+                && _clinicalObserver.Instances.Any(instance => instance.System == ClinicalObserver.ClinicalSystem.SystmOne))
             {
                 try
                 {
                     // The lookup task is stored on first use and reused by every later push, so
                     // concurrent pushes share one read; a faulted task stays cached and each later
                     // await rethrows into the catch below.
-                    _modernSystmOneDeviceIdLookup ??= ags.GetCachedDeviceIdAsync(apiKey, CancellationToken.None);
+                    _modernSystmOneDeviceIdLookup ??= _s1ClientApiService.GetCachedDeviceIdAsync(apiKey, CancellationToken.None);
                     // ConfigureAwait(true) resumes on the captured context, so the snapshot build
                     // and Post below continue on the dispatcher when the push started there.
                     modernCachedDeviceId = await _modernSystmOneDeviceIdLookup.ConfigureAwait(true);
@@ -69,7 +68,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
 
             // Every instance is listed, including those with no patient; their Patient field is
             // null on the wire.
-            var body = BuildObserverInstancesSnapshot(agr, modernCachedDeviceId);
+            var body = BuildObserverInstancesSnapshot(_clinicalObserver, modernCachedDeviceId);
             _flow.Log($"PushObserverInstances → count={body.Instances.Count}");
             Post("observer:instances", body);
         }
@@ -87,7 +86,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
             {
                 var systemLabel = instance.System switch
                 {
-                    ClinicalObserver.ClinicalSystem.ALTATEC      => "ALTATEC",
+                    ClinicalObserver.ClinicalSystem.Altatec      => "ALTATEC",
                     ClinicalObserver.ClinicalSystem.SystmOne  => "SystmOne",
                     _ => instance.System.ToString()
                 };
@@ -103,13 +102,13 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                     {
                         // Skipped when the organisation name is blank, since there is no key to
                         // look up.
-                        boundDeviceId = agl.TryGetSystmOneDeviceIdForOrg(instance.OrganisationName);
+                        boundDeviceId = cmgr.TryGetSystmOneDeviceIdForOrg(instance.OrganisationName);
                     }
                     if (string.IsNullOrWhiteSpace(boundDeviceId))
                     {
                         // Last resort: the id bound before a host restart, which may belong to a
                         // different organisation than this instance.
-                        boundDeviceId = agn.BoundDeviceId;
+                        boundDeviceId = s1.BoundDeviceId;
                     }
                     // The deviceId itself is never logged, only whether it was found.
                     _flow.Log($"BuildObserverInstancesSnapshot: SystmOne pid={instance.ProcessId} org='{instance.OrganisationName}' → deviceId={(boundDeviceId is null ? "<null>" : "<set>")}");
@@ -123,13 +122,13 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                     ProcessId: instance.ProcessId,
                     InstanceKey: instance.InstanceKey,
                     OrganisationName: instance.OrganisationName,
-                    UserName: instance.LoggedOnUser,
+                    LoggedOnUser: instance.LoggedOnUser,
                     UserRole: instance.UserRole,
                     IsForeground: instance.IsForeground,
                     IsApiReachable: instance.IsApiReachable,
                     PatientPresence: instance.PatientPresence.ToString(),
-                    BoundDeviceId: boundDeviceId,
-                    Patient: patientDto
+                    DeviceId: boundDeviceId,
+                    PatientSnapshot: patientDto
                 ));
             }
             return new ObserverInstancesBodyDto(dtoInstances);
@@ -181,8 +180,8 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
         private PatientSnapshotDto? FindObserverSnapshotForKey(string instanceKey)
         {
             // An empty or null key never matches, even if an instance has an empty InstanceKey.
-            if (agr is null || string.IsNullOrEmpty(instanceKey)) return null;
-            foreach (var inst in agr.Instances)
+            if (_clinicalObserver is null || string.IsNullOrEmpty(instanceKey)) return null;
+            foreach (var inst in _clinicalObserver.Instances)
             {
                 // Keys compare case-insensitively, and the first matching instance wins if two
                 // share a key.
@@ -300,7 +299,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                 type: type,
                 sessionId: _sessionId,
                 source: "wpf",
-                sentAt: DateTime.UtcNow.ToString("O"),
+                timestamp: DateTime.UtcNow.ToString("O"),
                 requestId: requestId,
                 body: body);
             // Serialised once on the calling thread so only the string crosses to the dispatcher.
@@ -326,7 +325,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
         {
             // Stamped before any work so hostStartedAt covers the capture time.
             var hostStartedAt = DateTime.UtcNow;
-            if (agt is null)
+            if (_diagnosticSnapshots is null)
             {
                 // The unavailable case still answers through the gate so React's awaited ack
                 // arrives.
@@ -345,7 +344,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
             }
             try
             {
-                var result = await agt.CaptureAsync(reason).ConfigureAwait(true);
+                var result = await _diagnosticSnapshots.CaptureAsync(reason).ConfigureAwait(true);
                 // A completed capture call acks ok; a skip reason rides as the message and in the metadata.
                 PostAck("diag:snapshot", requestId,
                     ok: true,
@@ -409,9 +408,9 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
             string? message,
             DateTime hostStartedAt,
             string? sessionId = null,
-            object? data = null,
+            object? payload = null,
             int? ehrDurationMs = null,
-            int? patientID = null,
+            int? patientId = null,
             string? idempotencyKey = null,
             int? altatecDbId = null)
         {
@@ -426,8 +425,8 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                 success = ok,
                 result = ok ? 1 : 0,
                 description = message,
-                rawData = data,
-                patientID,
+                rawData = payload,
+                patientID = patientId,
                 idempotencyKey,
                 // BridgeAckShape preamble (cross-host contract):
                 requestId,
@@ -435,7 +434,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                 code = code.ToString(),
                 sessionId,
                 message,
-                data,
+                data = payload,
                 // Timing fields:
                 hostStartedAt = hostStartedAt.ToString("O"),
                 hostAnsweredAt = hostAnsweredAt.ToString("O"),
@@ -566,7 +565,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
             SystemEvents.SessionSwitch += OnSessionSwitch;
 
             // A SystmOne bind that survived a host restart leaves S1Client.BoundDeviceId set: hydrate _systmOneBound from it.
-            if (!string.IsNullOrEmpty(agn.BoundDeviceId))
+            if (!string.IsNullOrEmpty(s1.BoundDeviceId))
             {
                 // Setting the flag directly skips the bind handshake the web layer would otherwise
                 // have to repeat.
@@ -575,7 +574,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
             }
 
             // Mirror of the SystmOne block above for an ALTATEC bind that survived a host restart.
-            var altatecBoundCode = agp?.BoundCdbNumber;
+            var altatecBoundCode = _altatecService?.BoundCdbNumber;
             // A null BoundCdbNumber, or a null ALTATEC service, leaves the ALTATEC bind state untouched.
             if (altatecBoundCode is { } restoredCode)
             {
@@ -626,13 +625,13 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                     && string.IsNullOrEmpty(SystmOneDeviceId)
                     && TryGetSystmOneOrgNameFromActivePids(out var orgNameFromObserver))
                 {
-                    var boundDeviceId = agl.TryGetSystmOneDeviceIdForOrg(orgNameFromObserver);
+                    var boundDeviceId = cmgr.TryGetSystmOneDeviceIdForOrg(orgNameFromObserver);
                     if (!string.IsNullOrEmpty(boundDeviceId))
                     {
                         _flow.Log($"bootstrap SystmOne deviceId backfill (observer): org='{orgNameFromObserver}' → deviceId=<set from organisations table>");
                         // A missing row leaves the deviceId unset; nothing retries here, the later
                         // pushes fall back to the org and last-bound lookups.
-                        agk.UpdateDeviceId(boundDeviceId, VelraTix.Core.Enums.ClinicalSystem.SystmOne);
+                        sm.UpdateDeviceId(boundDeviceId, VelraTix.Core.Enums.ClinicalSystem.SystmOne);
                     }
                     else
                     {

@@ -12,7 +12,6 @@ using System.Threading.Tasks;
 using System.Timers;
 using System.Windows;
 using CommunityToolkit.Mvvm.Input;
-using VelraTix.Data.Interfaces;
 using VelraTix.Core.Enums;
 using VelraTix.Core.Models;
 using VelraTix.Core.Telemetry;
@@ -21,25 +20,14 @@ using VelraTix.ConsultationManager.Interface;
 using VelraTix.Altatec.Contracts;
 using VelraTix.Altatec.Entities.Errors;
 using AltatecEntities = VelraTix.Altatec.Entities;
-using VelraTix.Providers.Provider;
-using VelraTix.Providers.Services;
 using VelraTix.SharedPlatformLibrary.Diagnostics;
-using VelraTix.SessionManager.Extensions;
 using VelraTix.SessionManager.Interface;
-using VelraTix.SharedPlatformLibrary.Services;
-using VelraTix.SharedPlatformLibrary.Services.old;
-using VelraTix.SharedPlatformLibrary.Utils;
-using VelraTix.SharedPlatformLibrary.Utils.AppUpdate;
-using VelraTix.SharedPlatformLibrary.Utils.WatcherEvents;
 using VelraTix.SystmOne;
 using VelraTix.SystmOne.Interfaces;
 using VelraTix.SystmOne.Models;
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.Wpf;
-using VelraTix.Core.Globals;
-using VelraTix.SharedResources.Helpers;
 using VelraTix.ClinicalObserver;
-using VelraTix.SharedPlatformLibrary.Utils.WatcherEvents.Prototype;
 using ClinicalSystem = VelraTix.Core.Enums.ClinicalSystem;
 
 namespace VelraTix.SharedPlatformLibrary.VelraTixView
@@ -85,10 +73,10 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                         _flow.Log($"OnObserverOrganisationChanged: pid={e.Current.ProcessId} dbCode rebind {_altatecInitialisedCode} → {newDbCode} (same PID) → pushing ALTATEC_INSTANCE_CHANGE_REQUIRES_APPROVAL");
                         PushWatcherEvent(
                             BuildAltatecInstanceChangeApprovalEvent(
-                                previousCode: _altatecInitialisedCode.Value,
+                                currentCode: _altatecInitialisedCode.Value,
                                 newCode: newDbCode,
-                                newLabel: newDbCode.ToString()),
-                            includeUIStates: false);
+                                newRawOrgCode: newDbCode.ToString()),
+                            isLockBanner: false);
                     }
                     else
                     {
@@ -108,7 +96,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
             // treat as a no-op.
             return system switch
             {
-                ClinicalObserver.ClinicalSystem.Altatec => ClinicalSystem.Altatec,
+                ClinicalObserver.ClinicalSystem.Altatec => ClinicalSystem.ALTATEC,
                 ClinicalObserver.ClinicalSystem.SystmOne => ClinicalSystem.SystmOne,
                 _ => ClinicalSystem.None
             };
@@ -173,8 +161,8 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                 // The cached count is updated before reporting, so repeated calls at the same
                 // count report nothing.
                 _lastReportedInstanceCount = _activePids.Count;
-                _hostEvents.Report("clinical.instances", "ok", op: "INSTANCES_CHANGED",
-                    value: _activePids.Count, system: ActiveClinicalSystem);
+                _hostEvents.Report("clinical.instances", "ok", reasonCode: "INSTANCES_CHANGED",
+                    count: _activePids.Count, clinicalSystem: ActiveClinicalSystem);
             }
 
             if (_isAmbiguousMultiInstance != prior)
@@ -208,7 +196,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                 _flow.Log("RefreshUserAndOrganisationAsync skipped — SystmOne not bound (waiting for ehr.systmone.bind)");
                 return Task.CompletedTask;
             }
-            if (ActiveClinicalSystem == ClinicalSystem.Altatec && !_altatecBound)
+            if (ActiveClinicalSystem == ClinicalSystem.ALTATEC && !_altatecBound)
             {
                 _flow.Log("RefreshUserAndOrganisationAsync skipped — ALTATEC not bound (waiting for ehr.altatec.bind)");
                 return Task.CompletedTask;
@@ -220,7 +208,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
             {
                 ClinicalSystem.SystmOne => RefreshSystmOneUserAndOrganisationAsync(),
                 // Gate on the injected client: without an ALTATEC service this correctly no-ops.
-                ClinicalSystem.Altatec when agp is not null
+                ClinicalSystem.ALTATEC when _altatecService is not null
                     => RefreshAltatecUserAndOrganisationAsync(fromExplicitBind),
                 _ => Task.CompletedTask
             };
@@ -238,13 +226,13 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                 // The patient is cleared here, unlike the user and organisation refresh. This
                 // stops a patient from a previously bound system being shown against an unbound
                 // one.
-                agk.ClearPatient();
+                sm.ClearPatient();
                 return Task.CompletedTask;
             }
-            if (ActiveClinicalSystem == ClinicalSystem.Altatec && !_altatecBound)
+            if (ActiveClinicalSystem == ClinicalSystem.ALTATEC && !_altatecBound)
             {
                 _flow.Log("RefreshPatientAsync skipped — ALTATEC not bound (waiting for ehr.altatec.bind); clearing any stale carry-over patient");
-                agk.ClearPatient();
+                sm.ClearPatient();
                 return Task.CompletedTask;
             }
 
@@ -252,7 +240,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
             return ActiveClinicalSystem switch
             {
                 ClinicalSystem.SystmOne => RefreshSystmOnePatientAsync(),
-                ClinicalSystem.Altatec when agp is not null
+                ClinicalSystem.ALTATEC when _altatecService is not null
                     => RefreshAltatecPatientAsync(fromExplicitBind),
                 _ => Task.CompletedTask
             };
@@ -267,15 +255,15 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
             get
             {
                 // A SystmOne-specific id always wins. The global id is only a fallback.
-                var s1DeviceId = agk.DeviceIdFor(ClinicalSystem.SystmOne);
+                var s1DeviceId = sm.DeviceIdFor(ClinicalSystem.SystmOne);
                 if (!string.IsNullOrEmpty(s1DeviceId))
                     return s1DeviceId;
 
                 // Fall back to the global id unless it is the ALTATEC device id.
-                var global = agk.DeviceId;
+                var global = sm.DeviceId;
                 // The global id is withheld only when it equals the ALTATEC device id. An empty
                 // global id is passed through, and the caller treats it as missing.
-                return string.IsNullOrEmpty(global) || global != agk.DeviceIdFor(ClinicalSystem.Altatec)
+                return string.IsNullOrEmpty(global) || global != sm.DeviceIdFor(ClinicalSystem.ALTATEC)
                     ? global
                     : null;
             }
@@ -285,7 +273,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
         {
             // Nulls become empty strings, so a single IsNullOrEmpty check covers both the absent
             // and blank cases.
-            var apiKey = agl.SystmOneApiKey ?? string.Empty;
+            var apiKey = cmgr.SystmOneApiKey ?? string.Empty;
             var deviceId = SystmOneDeviceId ?? string.Empty;
             if (string.IsNullOrEmpty(apiKey) || string.IsNullOrEmpty(deviceId))
             {
@@ -312,7 +300,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
             try
             {
                 _flow.Log("SendAsync → GetOrganisationMetaData");
-                response = await agn.SendAsync(request);
+                response = await s1.SendAsync(request);
                 _flow.Log("SendAsync ← " + (response.IsSuccess ? "success" : "failure: " + response.ErrorMessage));
             }
             catch (Exception ex)
@@ -345,7 +333,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                 // records a failure but does not undo that success.
                 SucceedContextLookup();
                 _flow.Log($"parsed org: code={orgCode}, name={orgName ?? "<null>"} → SessionManager.UpdateOrganizationAsync");
-                await agk.UpdateOrganizationAsync(new ClinicalSystemOrganisation
+                await sm.UpdateOrganizationAsync(new ClinicalSystemOrganisation
                 {
                     Code = orgCode,
                     Name = orgName ?? string.Empty
@@ -363,7 +351,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                 _flow.Log($"parsed user: identifier={userName} → SessionManager.UpdateUserAsync");
                 // Missing optional fields become empty strings rather than null. Only the
                 // identifier is required for the update to happen.
-                await agk.UpdateUserAsync(new User
+                await sm.UpdateUserAsync(new User
                 {
                     Identifier = userName,
                     Title = response.GetValue<string>("//User/Title") ?? string.Empty,
@@ -437,7 +425,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                     using var proc = Process.GetProcessById(pid);
                     // Non-ALTATEC PIDs, and PIDs whose name is unrecognised (null), are skipped
                     // rather than counted as disagreeing.
-                    if (InferClinicalSystemFromProcessName(proc.ProcessName) != ClinicalSystem.Altatec)
+                    if (InferClinicalSystemFromProcessName(proc.ProcessName) != ClinicalSystem.ALTATEC)
                         continue;
 
                     if (!TryGetAltatecOrgCodeForPid(pid, out var code))
@@ -476,7 +464,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
             // ALTATEC is matched with Contains, so any process name containing PrivoFen counts. The
             // SystmOne names must match exactly, ignoring case.
             if (processName.Contains("PrivoFen", StringComparison.OrdinalIgnoreCase))
-                return ClinicalSystem.Altatec;
+                return ClinicalSystem.ALTATEC;
             if (processName.Equals("javaw", StringComparison.OrdinalIgnoreCase)
                 || processName.Equals("java", StringComparison.OrdinalIgnoreCase)
                 || processName.Equals("SystmOne", StringComparison.OrdinalIgnoreCase))
@@ -588,7 +576,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
         /// </summary>
         private Task<bool> EnsureAltatecInitialisedAsync(int dbCode)
         {
-            if (agp is null)
+            if (_altatecService is null)
             {
                 _flow.Log("EnsureAltatecInitialisedAsync skipped: altatecService not injected");
                 return Task.FromResult(false);
@@ -596,7 +584,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
 
             // Both conditions are required. A matching code whose settings are no longer activated
             // still reports not initialised.
-            if (_altatecInitialisedCode == dbCode && agp.Settings.IsActivated)
+            if (_altatecInitialisedCode == dbCode && _altatecService.Settings.IsActivated)
             {
                 _flow.Log($"EnsureAltatecInitialisedAsync: ALTATEC already initialised for {dbCode}");
                 return Task.FromResult(true);
@@ -610,7 +598,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
 
         private async Task RefreshAltatecUserAndOrganisationAsync(bool fromExplicitBind = false)
         {
-            if (agp is null)
+            if (_altatecService is null)
             {
                 _flow.Log("skipped: altatecService not injected");
                 return;
@@ -643,7 +631,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
             try
             {
                 _flow.Log("altatecService.GetOrganisation()");
-                var orgResult = await agp.GetOrganisation();
+                var orgResult = await _altatecService.GetOrganisation();
                 _flow.Log("altatecService.GetOrganisation ← " + (orgResult.IsSuccess ? "success code=" + orgResult.Value?.NationalCode : $"failure: {orgResult.Error}"));
                 // The lookup is ended before the success or failure is recorded, which matches the
                 // ordering of the SystmOne path.
@@ -652,11 +640,11 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                 {
                     SucceedContextLookup();
                     _flow.Log("→ SessionManager.UpdateOrganizationAsync, code=" + organisation.NationalCode);
-                    await agk.UpdateOrganizationAsync(new ClinicalSystemOrganisation
+                    await sm.UpdateOrganizationAsync(new ClinicalSystemOrganisation
                     {
                         Code = organisation.NationalCode,
                         Name = organisation.Name
-                    }, ClinicalSystem.Altatec);
+                    }, ClinicalSystem.ALTATEC);
                 }
                 else
                 {
@@ -673,20 +661,20 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
             _flow.Log("altatecService.GetCurrentUser()");
             // The user is fetched even when the organisation lookup failed, so a user can be
             // written without an organisation.
-            var userResult = agp.GetCurrentUser();
+            var userResult = _altatecService.GetCurrentUser();
             _flow.Log("altatecService.GetCurrentUser ← " + (userResult.IsSuccess ? "success login=" + userResult.Value?.UserLoginName : $"failure: {userResult.Error}"));
             if (userResult.IsSuccess && userResult.Value is AltatecEntities.AltatecUser altatecUser)
             {
                 var captured = altatecUser;
                 TryParseAltatecDisplayName(captured.UserDisplayName, out var parsedTitle, out var parsedFirst, out var parsedLast);
                 _flow.Log($"→ SessionManager.UpdateUserAsync, identifier={captured.UserLoginName}, parsed title='{parsedTitle}' first='{parsedFirst}' last='{parsedLast}' (raw display='{captured.UserDisplayName}')");
-                await agk.UpdateUserAsync(new User
+                await sm.UpdateUserAsync(new User
                 {
                     Identifier = captured.UserLoginName,
                     Title = parsedTitle,
                     FirstName = parsedFirst,
                     LastName = parsedLast
-                }, ClinicalSystem.Altatec);
+                }, ClinicalSystem.ALTATEC);
             }
             else
             {

@@ -16,22 +16,14 @@ using VelraTix.Core.Models;
 using VelraTix.Altatec;
 using VelraTix.Altatec.Contracts;
 using VelraTix.Altatec.Entities;
-using VelraTix.Altatec.Abstractions;
-using VelraTix.Altatec.Configuration;
-using VelraTix.Altatec.Services;
-using VelraTix.Altatec.ServiceCollection;
-using VelraTix.Services.SystemWatcher;
 using VelraTix.Core.Enums;
 using VelraTix.ClinicalObserver;
 using VelraTix.SessionManager.Interface;
-using VelraTix.SessionManager.Services;
-using VelraTix.SharedLibrary.Views;
 using VelraTix.SharedPlatformLibrary.Diagnostics;
 using VelraTix.SharedPlatformLibrary.PatientIdentity;
 using VelraTix.SystmOne;
 using VelraTix.SystmOne.Interfaces;
 using VelraTix.SystmOne.Models;
-using VelraTix.Services.Interface;
 using Microsoft.Extensions.DependencyInjection;
 using ClinicalSystem = VelraTix.ClinicalObserver.ClinicalSystem;
 
@@ -44,7 +36,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
       /// </summary>
       private async Task RefreshSystmOnePatientAsync()
       {
-         string apiKey = agl.SystmOneApiKey ?? string.Empty;
+         string apiKey = cmgr.SystmOneApiKey ?? string.Empty;
          string deviceId = SystmOneDeviceId ?? string.Empty;
 
          if (string.IsNullOrEmpty(apiKey) || string.IsNullOrEmpty(deviceId))
@@ -68,7 +60,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
          };
 
          _flow.Log("SendAsync → GetPatientRecord (demographics-only, current patient)");
-         S1Response response = await agn.SendAsync(s1Request);
+         S1Response response = await s1.SendAsync(s1Request);
          _flow.Log($"SendAsync ← {(response.IsSuccess ? "success" : "failure: " + response.ErrorMessage)}");
 
          if (!response.IsSuccess)
@@ -88,7 +80,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                _systmOneEmptyPollStreak = 0;
                CancelPatientGraceTimer();
                _patientObservedAbsent = false;
-               agk.ClearPatient();
+               sm.ClearPatient();
                // The state is pushed so that the web interface sees the cleared patient straight
                // away.
                PushCurrentState("systmone-refresh:no-open-patient");
@@ -141,7 +133,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
          // NEVER log patient-identifying values. Only record presence/absence.
          _flow.Log($"parsed patient: nhs={(string.IsNullOrEmpty(nhsNumber) ? "<null>" : "<set>")}, pseudo={(string.IsNullOrEmpty(pseudoNumber) ? "<null>" : "<set>")}, idNumber={(string.IsNullOrEmpty(identityId) ? "<null>" : "<set>")}, hasName={(!string.IsNullOrEmpty(firstName) || !string.IsNullOrEmpty(lastName))}, title={(title == null ? "<null>" : "<set>")}, middle={(middleName == null ? "<null>" : "<set>")}, knownAs={(preferredName == null ? "<null>" : "<set>")}, sms={smsConsent ?? "<null>"} → SessionManager.UpdatePatientAsync");
 
-         await agk.UpdatePatientAsync(new Patient
+         await sm.UpdatePatientAsync(new Patient
          {
             NHSNumber = nhsNumber,
             PseudoNumber = string.IsNullOrEmpty(pseudoNumber) ? null : pseudoNumber,
@@ -201,7 +193,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
       {
          // ALTATEC refreshes need the injected service and a completed initialisation. Without
          // either, the refresh is a no-op and the held patient stays as it is.
-         if (agp == null)
+         if (_altatecService == null)
          {
             _flow.Log("skipped: altatecService not injected");
             return;
@@ -230,7 +222,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
          }
 
          _flow.Log("altatecService.GetCurrentPatient()");
-         Result<AltatecPatient> result = await agp.GetCurrentPatient(fetchDeadline);
+         Result<AltatecPatient> result = await _altatecService.GetCurrentPatient(fetchDeadline);
          _flow.Log($"altatecService.GetCurrentPatient ← {(result.IsSuccess ? "success nhs=" + (string.IsNullOrEmpty(result.Value?.NhsNumber) ? "<null>" : "<set>") : "failure: " + result.Error)}");
          if (result.IsSuccess)
          {
@@ -263,7 +255,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                {
                   RememberAltatecPatientDbId(altatec.DbId, BuildWatcherPatient(patient)?.Id);
                }
-               await agk.UpdatePatientAsync(patient, suppressEvent: false);
+               await sm.UpdatePatientAsync(patient, suppressEvent: false);
                return;
             }
          }
@@ -282,7 +274,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
             // back to its caller.
             try
             {
-               await agk.ClearPatientAsync();
+               await sm.ClearPatientAsync();
             }
             catch (Exception ex)
             {
@@ -311,20 +303,20 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
          // threads still get distinct, increasing numbers.
          WatcherEventDto dto = new(
              EventId: Guid.NewGuid().ToString("N"),
-             Sequence: Interlocked.Increment(ref _sequence),
+             SequenceNumber: Interlocked.Increment(ref _sequence),
              Timestamp: DateTime.UtcNow.ToString("O"),
-             Type: "ALTATEC_INSTANCE_CHANGE_REQUIRES_APPROVAL",
-             System: "ALTATEC",
-             RawSystemType: null,
-             Nhs: CurrentFramePatient(Core.Enums.ClinicalSystem.ALTATEC).Patient?.NHSNumber,
-             PatientLabel: null,
-             RawPatientCode: null,
-             Pseudonymised: null,
-             Reason: "ALTATEC_INSTANCE_CHANGE_REQUIRES_APPROVAL",
-             CapturePolicy: "RESOLVE_AMBIGUITY",
-             AllowedActions: new WatcherAllowedActionsDto(RecordSession: false, SavePatientData: false, FetchConsultationNotes: false, AutoSave: false),
-             Title: "Switch to a different ALTATEC organisation?",
-             Message: $"You're currently connected to ALTATEC organisation {currentCode}. A different organisation ({newCode}) is now active. Switching will reconnect the bridge — confirm when you're ready.",
+             EventType: "ALTATEC_INSTANCE_CHANGE_REQUIRES_APPROVAL",
+             ClinicalSystem: "ALTATEC",
+             PreviousPatientId: null,
+             CurrentPatientId: CurrentFramePatient(Core.Enums.ClinicalSystem.ALTATEC).Patient?.NHSNumber,
+             ActiveActionId: null,
+             ActionPatientId: null,
+             IsActionPatientStillCurrent: null,
+             ReasonCode: "ALTATEC_INSTANCE_CHANGE_REQUIRES_APPROVAL",
+             RecommendedMode: "RESOLVE_AMBIGUITY",
+             AllowedActions: new WatcherAllowedActionsDto(false, false, false, false),
+             Headline: "Switch to a different ALTATEC organisation?",
+             Body: $"You're currently connected to ALTATEC organisation {currentCode}. A different organisation ({newCode}) is now active. Switching will reconnect the bridge — confirm when you're ready.",
              Options: options,
              Extras: extras);
          return dto;
@@ -364,12 +356,12 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
             ["instances"] = instanceList,
             ["currentSession"] = new Dictionary<string, object?>
             {
-               ["userIdentifier"] = agk.CurrentUser?.Identifier,
-               ["userDisplayName"] = agk.CurrentUser?.FullName,
-               ["orgCode"] = agk.CurrentOrganization?.Code,
-               ["orgName"] = agk.CurrentOrganization?.Name,
-               ["patientNhsNumber"] = agk.CurrentPatient?.NHSNumber,
-               ["patientFullName"] = agk.CurrentPatient?.FullName,
+               ["userIdentifier"] = sm.CurrentUser?.Identifier,
+               ["userDisplayName"] = sm.CurrentUser?.FullName,
+               ["orgCode"] = sm.CurrentOrganization?.Code,
+               ["orgName"] = sm.CurrentOrganization?.Name,
+               ["patientNhsNumber"] = sm.CurrentPatient?.NHSNumber,
+               ["patientFullName"] = sm.CurrentPatient?.FullName,
                ["altatecBoundDbCode"] = _altatecInitialisedCode
             }
          };
@@ -390,7 +382,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
          // null is returned, which callers must allow for.
          if (!wire.HasValue)
          {
-            _flow.Log($"cold-path: no event (presence {presence.State}, {presence.Reason}, patient held={agk.CurrentPatient != null}); the frame says so");
+            _flow.Log($"cold-path: no event (presence {presence.State}, {presence.Reason}, patient held={sm.CurrentPatient != null}); the frame says so");
             return null;
          }
 
@@ -425,24 +417,24 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
       /// <summary>The equations over everything observed, read once, not per concern.</summary>
       private HostPresence CurrentPresence()
       {
-         bool hasUser = agk.HasUser;
+         bool hasUser = sm.HasUser;
          // An organisation counts only when there is also a user. Signed-in status and whether a
          // contact is held both depend on that.
-         bool hasOrganization = hasUser && agk.HasOrganization;
+         bool hasOrganization = hasUser && sm.HasOrganization;
          PatientApiAnswer apiAnswer = ActiveApiAnswer();
          return HostPresence.Resolve(new HostPresenceInputs(
-             processRunning: IsClinicalSystemRunning(),
-             clinicianSignedIn: hasOrganization,
-             contactHeld: hasOrganization && CurrentFramePatient().Patient != null,
-             workstationLocked: _workstationLocked,
-             quietFor: _inputClock.SinceLastInput(),
-             clinicianAbsentAnswer: _clinicianAbsentAnswer,
-             apiFailing: _contextLookupFailure != null,
-             apiQuiet: apiAnswer.Kind == PatientApiAnswerKind.Quiet));
+             IsClinicalSystemRunning(),
+             hasOrganization,
+             hasOrganization && CurrentFramePatient().Patient != null,
+             _workstationLocked,
+             _inputClock.SinceLastInput(),
+             _clinicianAbsentAnswer,
+             _contextLookupFailure != null,
+             apiAnswer.Kind == PatientApiAnswerKind.Quiet));
       }
 
       /// <summary>Taught is enough, and so is the observer's word for it — the two are not the same word, and neither may confirm the other.</summary>
-      private bool IsClinicalSystemRunning() => agk.HasUser || (_clinicalSystemProcessDetected && (agr == null || agr.Instances.Count > 0));
+      private bool IsClinicalSystemRunning() => sm.HasUser || (_clinicalSystemProcessDetected && (_clinicalObserver == null || _clinicalObserver.Instances.Count > 0));
 
       /// <summary>What the currently-observed clinical system's API has answered about the open patient — nothing, when it is an observer who is watching rather than an API held open to ask.</summary>
       private PatientApiAnswer ActiveApiAnswer() => ActiveClinicalSystem switch
@@ -458,7 +450,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
          ClinicalSystem? system = ActiveClinicalSystem switch
          {
             Core.Enums.ClinicalSystem.SystmOne => ClinicalSystem.SystmOne,
-            Core.Enums.ClinicalSystem.ALTATEC => ClinicalSystem.ALTATEC,
+            Core.Enums.ClinicalSystem.ALTATEC => ClinicalSystem.Altatec,
             _ => null,
          };
          // With no ALTATEC or SystmOne system active there is no evidence, and null is returned.
@@ -469,7 +461,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
 
          PatientNames context = patient == null ? null : new PatientNames(patient.NHSNumber, patient.LastName, patient.FirstName, PatientNameMatch.ParseDateOfBirth(patient.DateOfBirth));
          // The institution the UI is showing — the same number the API poll keys on, named rather than passed positionally.
-         int? institutionId = system == ClinicalSystem.ALTATEC ? AltatecDbIdOnScreen() : null;
+         int? institutionId = system == ClinicalSystem.Altatec ? AltatecDbIdOnScreen() : null;
          (bool? present, PatientNames banner) = BannerReading(system.Value);
          string api = PatientEvidence.ApiClue(ActiveApiAnswer(), context, institutionId);
          string banner2 = PatientEvidence.BannerClue(present, banner, context);
@@ -479,18 +471,18 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
       /// <summary>What the INSTANCE WE MEAN says about the patient — a direct reading of what its world reports, present (with the patient's names) or absent.</summary>
       private (bool? present, PatientNames banner) BannerReading(ClinicalSystem system)
       {
-         if (agr == null)
+         if (_clinicalObserver == null)
          {
             return (null, null);
          }
 
          // PREFER THE INSTANCE VELRATIX IS BOUND TO; otherwise the single instance of this system, if there is exactly one.
-         ClinicalSystemInstance instance = agr.Active;
+         ClinicalSystemInstance instance = _clinicalObserver.Active;
          // If the bound instance is missing or belongs to another system, the code falls back to
          // the one instance of this system. With none, or with more than one, there is no reading.
          if (instance == null || instance.System != system)
          {
-            List<ClinicalSystemInstance> ours = [.. agr.Instances.Where(i => i.System == system)];
+            List<ClinicalSystemInstance> ours = [.. _clinicalObserver.Instances.Where(i => i.System == system)];
             instance = ours != null && ours.Count == 1 ? ours[0] : null;
          }
 

@@ -46,15 +46,15 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
         /// </summary>
         private void ExecutePushCurrentState()
         {
-            var hasUser = agk.HasUser;
-            var hasOrg = agk.HasOrganization;
+            var hasUser = sm.HasUser;
+            var hasOrg = sm.HasOrganization;
             var hasSession = hasUser && hasOrg;
             var cfpat = CurrentFramePatient();
             var patient = cfpat.Patient;
             // A patient only counts inside a full session, meaning both a user and an
             // organisation. A patient seen without a session goes to the cold path instead.
             var hasPatient = hasSession && patient != null;
-            _flow.Log($"ExecutePushCurrentState fired (last reason: {_lastPushReason}): hasUser={hasUser}, hasOrg={hasOrg}, hasPatient={hasPatient}, user={agk.CurrentUser?.Identifier ?? "<null>"}, org={agk.CurrentOrganization?.Code ?? "<null>"}, processDetected={_clinicalSystemProcessDetected}, ambiguous={_isAmbiguousMultiInstance}");
+            _flow.Log($"ExecutePushCurrentState fired (last reason: {_lastPushReason}): hasUser={hasUser}, hasOrg={hasOrg}, hasPatient={hasPatient}, user={sm.CurrentUser?.Identifier ?? "<null>"}, org={sm.CurrentOrganization?.Code ?? "<null>"}, processDetected={_clinicalSystemProcessDetected}, ambiguous={_isAmbiguousMultiInstance}");
 
             if (!hasSession)
             {
@@ -74,7 +74,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                 // pushed.
                 if (evt != null)
                 {
-                    PushWatcherEvent(evt, showDismissButton: coldEvent == ColdPathEvent.LockBanner);
+                    PushWatcherEvent(evt, isLockBanner: coldEvent == ColdPathEvent.LockBanner);
                 }
                 return;
             }
@@ -171,81 +171,6 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
         #region WebMessage dispatch
 
         /// <summary>
-        /// Async void event handler. Every exception has to be caught here, because one that
-        /// escapes an async void method is raised on the dispatcher rather than returned to
-        /// WebView2.
-        /// </summary>
-        private async void OnWebMessageReceived(object? sender, CoreWebView2WebMessageReceivedEventArgs e)
-        {
-            try
-            {
-                // WebMessageAsJson is always JSON. A page that posts an object as a pre-serialised
-                // string reaches here double-encoded, so it is unwrapped before the type lookup.
-                var json = UnwrapWebMessageJson(e.WebMessageAsJson);
-                using var doc = JsonDocument.Parse(json);
-                var root = doc.RootElement;
-
-                // GetString throws InvalidOperationException when "type" is not a string. The
-                // general catch below logs it, and the message is dropped without any ack.
-                var type = root.TryGetProperty("type", out var typeEl) ? typeEl.GetString() : null;
-
-                switch (type)
-                {
-                    case "context:resolve":
-                        {
-                            await HandleContextResolve(TryReadRequestId(root));
-                            break;
-                        }
-
-                    case "settings:widget:changed":
-                        {
-                            HandleWidgetAppearanceChange(root, TryReadRequestId(root));
-                            break;
-                        }
-
-                    case "watcher:event:option":
-                        // Fire-and-forget: no ack is posted, so there is nothing to correlate.
-                        {
-                            await HandleWatcherEventOption(root);
-                            break;
-                        }
-
-                    case "watcher:describe":
-                        // A missing requestId means the ack has a null correlation field
-                        // rather than being dropped.
-                        {
-                            HandleWatcherDescribe(root, TryReadRequestId(root));
-                            break;
-                        }
-
-                    case WatcherProtocol.InboundWatcherRequestType:
-                        {
-                            HandleBridgeRequest(root);
-                            break;
-                        }
-
-                    case "workstation:claimIdentity":
-                        {
-                            HandleLegacyWorkstationClaim(root);
-                            break;
-                        }
-
-                    default:
-                        _flow.Log($"WebMessageReceived: unknown type '{type ?? "<null>"}' — ignored");
-                        break;
-                }
-            }
-            catch (JsonException ex)
-            {
-                _flow.Log($"WebMessageReceived: malformed JSON, ignored: {ex.Message}");
-            }
-            catch (Exception ex)
-            {
-                _flow.Log($"WebMessageReceived: threw: {ex.Message}");
-            }
-        }
-
-        /// <summary>
         /// The ack is always posted, even when the refresh throws or runs past its budget. The code
         /// comes from the context built afterwards: Ok when resolved, ContextTimeout when the
         /// budget ran out, otherwise ContextFailed.
@@ -260,7 +185,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
             {
                 // The task is started before the budget check. When no budget is configured for
                 // "context:resolve", the refresh is simply awaited in full.
-                var work = RefreshUserAndOrganisationAsync(sync: false);
+                var work = RefreshUserAndOrganisationAsync(fromExplicitBind: false);
                 if (HostAnswerBudget.TryGetWorkBudgetMs("context:resolve", out var workBudgetMs))
                 {
                     // On a timeout the refresh is left running and is not awaited. A fault it
@@ -364,7 +289,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                         && Enum.IsDefined(colour))
                     {
                         _flow.Log($"[settings:widget:changed] colour={raw}");
-                        agm.RequestWidgetColourChange(colour);
+                        fc.RequestWidgetColourChange(colour);
                     }
                     else
                     {
@@ -388,7 +313,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                         && Enum.IsDefined(size))
                     {
                         _flow.Log($"[settings:widget:changed] size={raw}");
-                        agm.RequestWidgetSizeChange(size);
+                        fc.RequestWidgetSizeChange(size);
                     }
                     else
                     {
@@ -457,7 +382,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                 // The bound instance is searched for under one system only. ALTATEC is tried first
                 // when its bind flag and code are both set, and SystmOne is used only otherwise.
                 string? boundInstanceId = null;
-                var instances = agr?.Instances;
+                var instances = _clinicalObserver?.Instances;
                 if (instances != null)
                 {
                     if (_altatecBound && _altatecInitialisedCode is { } code)
@@ -483,7 +408,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                             // and instances without a name are skipped.
                             if (inst.System == VelraTix.ClinicalObserver.ClinicalSystem.SystmOne
                                 && !string.IsNullOrWhiteSpace(inst.OrganisationName)
-                                && agl.TryGetSystmOneDeviceIdForOrg(inst.OrganisationName) == SystmOneDeviceId)
+                                && cmgr.TryGetSystmOneDeviceIdForOrg(inst.OrganisationName) == SystmOneDeviceId)
                             {
                                 boundInstanceId = inst.Id.ToString();
                                 break;
@@ -595,15 +520,15 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
         /// </summary>
         private void AnswerExtractPatient(string id)
         {
-            if (agr == null)
+            if (_clinicalObserver == null)
             {
                 _flow.Log("[bridge:request] watcher:extractPatient: no ClinicalObserver injected in this build");
                 PostBridgeError(id, "no-observer", "This host build has no clinical observer to read from.");
                 return;
             }
 
-            var instances = agr.Instances;
-            var instance = agr.Active;
+            var instances = _clinicalObserver.Instances;
+            var instance = _clinicalObserver.Active;
             // With exactly one observed instance the ask is unambiguous even when none is active.
             if (instance == null && instances.Count == 1)
             {
@@ -651,23 +576,23 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
         /// </summary>
         private void AnswerScreenState(string id)
         {
-            if (agr == null)
+            if (_clinicalObserver == null)
             {
                 _flow.Log("[bridge:request] watcher:screenState: no ClinicalObserver injected in this build");
                 PostBridgeError(id, "no-observer", "This host build has no clinical observer to read from.");
                 return;
             }
 
-            var body = BuildObserverInstancesSnapshot(agr);
-            var active = agr.Active;
-            _flow.Log($"[bridge:request] watcher:screenState id={id}: ok (instances={body.Instances.Count}, active={active?.Id.ToString() ?? "<none>"}, observationAvailable={agr.IsObservationAvailable})");
+            var body = BuildObserverInstancesSnapshot(_clinicalObserver);
+            var active = _clinicalObserver.Active;
+            _flow.Log($"[bridge:request] watcher:screenState id={id}: ok (instances={body.Instances.Count}, active={active?.Id.ToString() ?? "<none>"}, observationAvailable={_clinicalObserver.IsObservationAvailable})");
             PostBridgeOk(id, new
             {
                 observedAt = DateTime.UtcNow.ToString("O"),
                 observation = new
                 {
-                    available = agr.IsObservationAvailable,
-                    reason = agr.ObservationUnavailableReason
+                    available = _clinicalObserver.IsObservationAvailable,
+                    reason = _clinicalObserver.ObservationUnavailableReason
                 },
                 activeInstanceId = active?.Id.ToString(),
                 instances = body.Instances

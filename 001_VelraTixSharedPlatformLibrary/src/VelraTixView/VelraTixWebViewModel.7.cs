@@ -80,7 +80,7 @@ public partial class VelraTixWebViewModel : IDisposable
     private async Task HandleAltatecSwitchOption(JsonElement body)
     {
         // Without the injected service the switch is dropped with no reply to React.
-        if (agp is null)
+        if (_altatecService is null)
         {
             _flow.Log("altatec-switch ignored: altatecService not injected");
             return;
@@ -189,7 +189,7 @@ public partial class VelraTixWebViewModel : IDisposable
             // UI's pending record indefinitely.
             using var cts = new CancellationTokenSource(TimeSpan.FromSeconds(30));
             var stopwatch = Stopwatch.StartNew();
-            var filebackTask = agl.Fileback(request);
+            var filebackTask = cmgr.Fileback(request);
 
             // The delay never completes on its own; it only ends through cancellation after 30
             // seconds. So the winner is the fileback task exactly when fileback finished first. A
@@ -253,7 +253,7 @@ public partial class VelraTixWebViewModel : IDisposable
 
             _dispatcher?.InvokeAsync(() =>
             {
-                agm.CloseVelraTixWebView();
+                fc.CloseVelraTixWebView();
             });
         }
         catch (Exception ex)
@@ -275,7 +275,7 @@ public partial class VelraTixWebViewModel : IDisposable
         {
             // The ack reports only that the command was queued. It does not confirm the window
             // changed, and a null dispatcher still produces an ok ack.
-            _dispatcher?.InvokeAsync(() => agm.MinimizeVelraTixWebView());
+            _dispatcher?.InvokeAsync(() => fc.MinimizeVelraTixWebView());
             PostAck("window:minimize", requestId, true, BridgeAckCode.Ok);
         }
         catch (Exception ex)
@@ -289,7 +289,7 @@ public partial class VelraTixWebViewModel : IDisposable
     {
         try
         {
-            _dispatcher?.InvokeAsync(() => agm.MaximizeVelraTixWebView());
+            _dispatcher?.InvokeAsync(() => fc.MaximizeVelraTixWebView());
             PostAck("window:maximize", requestId, true, BridgeAckCode.Ok);
         }
         catch (Exception ex)
@@ -303,7 +303,7 @@ public partial class VelraTixWebViewModel : IDisposable
     {
         try
         {
-            _dispatcher?.InvokeAsync(() => agm.NormalVelraTixWebView());
+            _dispatcher?.InvokeAsync(() => fc.NormalVelraTixWebView());
             PostAck("window:restore", requestId, true, BridgeAckCode.Ok);
         }
         catch (Exception ex)
@@ -494,7 +494,7 @@ public partial class VelraTixWebViewModel : IDisposable
     private string? RejectBindIfUnreachable(VelraTix.Core.Enums.ClinicalSystem system, string? instanceKey, string? instanceId)
     {
         // Without an observer every bind is allowed.
-        if (agr is null)
+        if (_clinicalObserver is null)
         {
             // No observer, no rejection.
             return null;
@@ -503,12 +503,12 @@ public partial class VelraTixWebViewModel : IDisposable
         // Every system other than ALTATEC maps to SystmOne, so Unknown is resolved as SystmOne.
         var observerSystem = system switch
         {
-            VelraTix.Core.Enums.ClinicalSystem.Altatec => VelraTix.ClinicalObserver.ClinicalSystem.Altatec,
+            VelraTix.Core.Enums.ClinicalSystem.ALTATEC => VelraTix.ClinicalObserver.ClinicalSystem.Altatec,
             _ => VelraTix.ClinicalObserver.ClinicalSystem.SystmOne,
         };
 
         var target = ResolveObserverBindTarget(
-            agr.Instances,
+            _clinicalObserver.Instances,
             observerSystem,
             instanceKey,
             instanceId,
@@ -644,7 +644,7 @@ public partial class VelraTixWebViewModel : IDisposable
             if (refusal is not null)
             {
                 _flow.Log($"[ehr] refusing dispatch — {refusal}");
-                PostAck(type, requestId, false, BridgeAckCode.NotBound, refusal, extra: new
+                PostAck(type, requestId, false, BridgeAckCode.NotBound, refusal, raw: new
                 {
                     receivedSystem    = clinicalSystem,
                     hostBoundTo       = ToReactClinicalSystem(ActiveClinicalSystem),
@@ -662,7 +662,7 @@ public partial class VelraTixWebViewModel : IDisposable
                     break;
 
                 case "altatec":
-                    await HandleAltatecEvent(type, method, root, requestId, hostStartedAt);
+                    await HandleAltatecEvent(type, method, requestId, root, hostStartedAt);
                     break;
 
                 default:
@@ -701,12 +701,12 @@ public partial class VelraTixWebViewModel : IDisposable
 
         var requestedClinicalSystem = requestedSystem.ToLowerInvariant() switch
         {
-            "altatec" => VelraTix.Core.Enums.ClinicalSystem.Altatec,
+            "altatec" => VelraTix.Core.Enums.ClinicalSystem.ALTATEC,
             "systmone" => VelraTix.Core.Enums.ClinicalSystem.SystmOne,
-            _ => VelraTix.Core.Enums.ClinicalSystem.Unknown,
+            _ => VelraTix.Core.Enums.ClinicalSystem.None,
         };
 
-        if (requestedClinicalSystem == VelraTix.Core.Enums.ClinicalSystem.Unknown)
+        if (requestedClinicalSystem == VelraTix.Core.Enums.ClinicalSystem.None)
         {
             // An unrecognised system name is reported by the caller's default
             // branch (ack code Unknown); the gate owns only the
@@ -715,7 +715,7 @@ public partial class VelraTixWebViewModel : IDisposable
         }
 
         // Once the requested system is bound, the event is served.
-        var bound = requestedClinicalSystem == VelraTix.Core.Enums.ClinicalSystem.Altatec
+        var bound = requestedClinicalSystem == VelraTix.Core.Enums.ClinicalSystem.ALTATEC
             ? _altatecBound
             : _systmOneBound;
         // An already bound system is served even when it disagrees with the attach-time authority.

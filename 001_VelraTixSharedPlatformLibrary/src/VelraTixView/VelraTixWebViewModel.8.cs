@@ -48,7 +48,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView {
                     return;
                 }
                 Stopwatch bindStopwatch=Stopwatch.StartNew();
-                bool bindOk=await agn.BindAsync(deviceId);
+                bool bindOk=await s1.BindAsync(deviceId);
                 bindStopwatch.Stop();
                 if(bindOk) {
                     // Captured before the bound fields change, so the clear below sees the
@@ -59,7 +59,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView {
                     _lastChosenSystem=ClinicalSystem.SystmOne;
                     // Also propagate DeviceId to SessionManager so other
                     // consumers know SystmOne is the active deviceId.
-                    agk.UpdateDeviceId(deviceId,ClinicalSystem.SystmOne);
+                    sm.UpdateDeviceId(deviceId,ClinicalSystem.SystmOne);
                     _flow.Log("[ehr:systmone:bind] _systmOneBound = true, ActiveClinicalSystem = SystmOne, "+
                         "SystmOne deviceId propagated — refresh gate open");
                     // Clear any patient loaded on another system before the refresh below.
@@ -129,13 +129,13 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView {
                 _flow.Log("[ehr:systmone:"+method+"] list-scope read declared by the caller — bypassing the open-patient cache");
             }
             // GetPatientRecord: try the cache first; a list-scope read goes straight to the direct send below.
-            if(ags!=null && string.Equals(method,"GetPatientRecord",StringComparison.OrdinalIgnoreCase) && !listScope) {
+            if(_s1ClientApiService!=null && string.Equals(method,"GetPatientRecord",StringComparison.OrdinalIgnoreCase) && !listScope) {
                 // The requested NHS number comes from body.rawXml. A missing body or rawXml gives
                 // null, which disables the mismatch check.
                 string requestedNhs=ExtractRequestedNhsNumber(root.TryGetProperty("body",out JsonElement bodyProp)&&bodyProp.TryGetProperty("rawXml",out JsonElement rawXmlProp)?rawXmlProp.GetString():null);
-                _flow.Log($"[ehr:systmone:GetPatientRecord] routing through S1ClientApiService cache (apiKey={(string.IsNullOrEmpty(agl.SystmOneApiKey)?"<missing>":"<set>")}, deviceId={(string.IsNullOrEmpty(SystmOneDeviceId)?"<missing>":"<set>")}, requestedNhs={(string.IsNullOrEmpty(requestedNhs)?"<none>":"<set>")})");
+                _flow.Log($"[ehr:systmone:GetPatientRecord] routing through S1ClientApiService cache (apiKey={(string.IsNullOrEmpty(cmgr.SystmOneApiKey)?"<missing>":"<set>")}, deviceId={(string.IsNullOrEmpty(SystmOneDeviceId)?"<missing>":"<set>")}, requestedNhs={(string.IsNullOrEmpty(requestedNhs)?"<none>":"<set>")})");
                 Stopwatch bindStopwatch=Stopwatch.StartNew();
-                S1Response cachedResponse=await ags.GetFullPatientRecordAsync(agl.SystmOneApiKey??"",SystmOneDeviceId??"",default,S1ClientApiService.InteractiveRecordWaitLimit);
+                S1Response cachedResponse=await _s1ClientApiService.GetFullPatientRecordAsync(cmgr.SystmOneApiKey??"",SystmOneDeviceId??"",default,S1ClientApiService.InteractiveRecordWaitLimit);
                 bindStopwatch.Stop();
                 int cachedMs=(int)bindStopwatch.ElapsedMilliseconds;
                 if(cachedResponse!=null && cachedResponse.IsSuccess) {
@@ -159,7 +159,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView {
                                 await Task.Delay(StaleCacheRefillPollMs);
                                 // Peeks the cache without starting a new read, so each poll costs
                                 // only the delay.
-                                S1Response cand=ags.PeekCachedPatientRecord();
+                                S1Response cand=_s1ClientApiService.PeekCachedPatientRecord();
                                 string candNhs=cand!=null && cand.IsSuccess?cand.GetValue<string>("//Identity/NHSNumber"):null;
                                 if(!string.IsNullOrWhiteSpace(candNhs) && string.Equals(requestedNhs.Trim(),candNhs.Trim(),StringComparison.OrdinalIgnoreCase)) {
                                     refilled=cand;
@@ -262,7 +262,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView {
             }
             // Empty rawXml is sent as no parameters (null) rather than an empty string.
             S1Request request=new S1Request {
-                ApiKey=agl.SystmOneApiKey??"",DeviceId=SystmOneDeviceId??"",
+                ApiKey=cmgr.SystmOneApiKey??"",DeviceId=SystmOneDeviceId??"",
                 Function=method,
                 RawXmlParameters=string.IsNullOrEmpty(rawXml)?null:rawXml
             };
@@ -270,7 +270,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView {
                 $"apiKey={(string.IsNullOrEmpty(request.ApiKey)?"<missing>":"<set>")}, " +
                 $"deviceId={(string.IsNullOrEmpty(request.DeviceId)?"<missing>":"<set>")})");
             Stopwatch sendStopwatch=Stopwatch.StartNew();
-            Task<S1Response> seamTask=agn.SendAsync(request);
+            Task<S1Response> seamTask=s1.SendAsync(request);
             // Without a work budget for this type the send is awaited with no limit. On timeout
             // the task is not cancelled, so its result is never acked against this requestId.
             if(HostAnswerBudget.TryGetWorkBudgetMs(type,out int s1BudgetMs) && !await CompletedWithinAsync(seamTask,s1BudgetMs)) {

@@ -108,92 +108,6 @@ public partial class VelraTixWebViewModel : System.IDisposable
         return true;
     }
 
-    private async Task HandleAltatecEvent(string type, string method, JsonElement root, string? requestId, DateTime hostStartedAt)
-    {
-        // If ALTATEC is not live, immediately return a typed error ack with stage=eventDispatch.
-        if (agp is null)
-        {
-            _flow.Log($"[ehr:altatec] GUARD: '{type}' blocked — agp null. Transport dead. Returning typed error ack.");
-            PostAck(type, requestId, false, BridgeAckCode.AltatecUnavailable,
-                "ALTATEC integration not available",
-                hostStartedAt, patientId: 0,
-                stage: BridgeStage.EventDispatch);
-            return;
-        }
-        // RelaunchApplication and EnsureStarted bring up a dormant process, so they recover
-        // the transport rather than only checking it.
-        bool restartRecovery = method.Equals("RelaunchApplication", StringComparison.OrdinalIgnoreCase)
-                            || method.Equals("EnsureStarted", StringComparison.OrdinalIgnoreCase);
-        // The recovery path blocks the caller until the dormant process is back, so a relaunch
-        // request only proceeds on a live transport.
-        var transportReady = restartRecovery
-            ? agp.RecoverAfterDormantAsync(CancellationToken.None).GetAwaiter().GetResult()
-            : agp.EnsureStarted();
-        if (!transportReady)
-        {
-            _flow.Log($"[ehr:altatec] GUARD: '{type}' blocked — EnsureStarted=false (transport dead). Returning typed error ack.");
-            PostAck(type, requestId, false, BridgeAckCode.AltatecUnavailable,
-                "ALTATEC transport is dead",
-                hostStartedAt, patientId: 0,
-                stage: BridgeStage.EventDispatch);
-            return;
-        }
-        // We're about to touch ALTATEC. Pin the patient permanently — ALTATEC is a stateful COM
-        // engine and Reset() is the only safe way to change the active user.
-        agk.Lock();
-
-        // InitializeUser and InitializePatient use a strict-validation Request
-        // envelope — ALTATEC does not honour the requestId shape. Send attempt 1 with
-        // no requestId so the payload arrives in shapes ALTATEC handles natively.
-        bool omitRequestIdOnAttempt1 =
-            method.Equals("InitializeUser", StringComparison.OrdinalIgnoreCase) ||
-            method.Equals("InitializePatient", StringComparison.OrdinalIgnoreCase);
-
-        object argsForAttempt1 = ConvertRequestArgsForAltatec(root);
-
-        _altatecListReader?.OnMethodCalled(method);
-        if (string.Equals(method, "Logon", StringComparison.OrdinalIgnoreCase))
-        {
-            // A fresh Logon drops any switch left pending from an earlier one;
-            // ReconcileAltatecSwitchAfterInvokeAsync sets it again once the new logon settles.
-            _pendingCredentialedAltatecSwitchCdb = null;
-        }
-
-        // Captured for the closure; the compiler cannot narrow agp across the guard above.
-        var agpAtDispatch = agp!;
-        string fullPayloadJson = SerializeAltatecInvocationPayload(root);
-        var invokeTask = Task.Run(() => InvokeAltatecMethodWithLogging(
-            agpAtDispatch, method, "with-arg", argsForAttempt1, omitRequestIdOnAttempt1, hostStartedAt).Result);
-        // InitializeWithId is never registered as an idempotent write, so repeated calls always
-        // get a fresh ack instead of a replay.
-        if (!string.Equals(method, "InitializeWithId", StringComparison.Ordinal)
-            && _altatecWrites.TryBegin(requestId, type, fullPayloadJson, out var duplicate))
-        {
-            // A finished earlier write is replayed with its stored code, body and elapsed time, so
-            // a retried request sees the same answer as the first one.
-            if (duplicate.TryGetReplay(out var replay))
-            {
-                _flow.Log("[ehr:altatec] " + type + " duplicate idempotencyKey terminal — returning byte-identical success");
-                PostAltatecAck(replay.EventType, duplicate.RequestId, replay.Success, replay.Code, replay.Reason,
-                    hostStartedAt, patientId: 0, body: replay.Body?.Clone(), elapsedMs: replay.ElapsedMs,
-                    databaseId: replay.DatabaseId, idempotencyKey: replay.IdempotencyKey);
-            }
-            else
-            {
-                // A write still in flight gets no ack here; the caller waits for the answer tied
-                // to the registered write.
-                _flow.Log("[ehr:altatec] " + type + " duplicate idempotencyKey pending — waiting for the one registered write");
-            }
-            return;
-        }
-        // The ack below only confirms dispatch; the real ALTATEC result lands later in the write
-        // registry under the same key.
-        _ = CompleteAltatecWriteWhenDone(requestId, invokeTask, patientId: null);
-        PostAltatecAck(type, requestId, true, BridgeAckCode.Ok, null, hostStartedAt,
-            patientId: 0, body: null, elapsedMs: null, databaseId: null,
-            idempotencyKey: requestId);
-    }
-
     private async Task CompleteAltatecWriteWhenDone(string idempotencyKey, Task<Result<object>> invokeTask, int? patientId)
     {
         try
@@ -224,11 +138,11 @@ public partial class VelraTixWebViewModel : System.IDisposable
 
     private async Task ReconcileAltatecSwitchAfterInvokeAsync(string method)
     {
-        if (agp is null || !string.Equals(method, "Logon", StringComparison.OrdinalIgnoreCase))
+        if (_altatecService is null || !string.Equals(method, "Logon", StringComparison.OrdinalIgnoreCase))
         {
             return;
         }
-        var settings = agp.Settings.DatabaseKey;
+        var settings = _altatecService.Settings.DatabaseKey;
         // Nothing to adopt when the vendor reports no database or the one already bound.
         if (settings is not { } settingsCdb || settingsCdb == _altatecInitialisedCode)
         {
@@ -243,13 +157,13 @@ public partial class VelraTixWebViewModel : System.IDisposable
         // The in-flight flag stops a second trigger from starting an overlapping adoption while
         // the user/org refresh is awaited.
         if (_credentialedAltatecSwitchReconciliationInFlight
-            || agp is null
+            || _altatecService is null
             || _pendingCredentialedAltatecSwitchCdb is not { } switchedCdb)
         {
             return;
         }
 
-        var currentSettingsCdb = agp.Settings.DatabaseKey;
+        var currentSettingsCdb = _altatecService.Settings.DatabaseKey;
         // The vendor database moved again since the switch was recorded, so the stale pending
         // value is dropped rather than adopted.
         if (currentSettingsCdb != switchedCdb)
@@ -283,7 +197,7 @@ public partial class VelraTixWebViewModel : System.IDisposable
             _explicitBoundSystem = ClinicalSystem.ALTATEC;
             _lastChosenSystem = ClinicalSystem.ALTATEC;
             ClearOtherSystemsPatientOnBind(ClinicalSystem.ALTATEC, previous, "ehr:altatec:Logon");
-            await RefreshAltatecUserAndOrganisationAsync(requestUserAndOrganisation: true);
+            await RefreshAltatecUserAndOrganisationAsync(fromExplicitBind: true);
         }
         catch (Exception ex)
         {
@@ -410,7 +324,7 @@ public partial class VelraTixWebViewModel : System.IDisposable
             };
 
             _flow.Log($"[refer:external] Opening ExternalReferralWebView for listing {listing.Id} '{listing.Title}' (provider='{listing.OrganizationName}')");
-            agm.ShowExternalReferralWebView(listing);
+            fc.ShowExternalReferralWebView(listing);
             await Task.CompletedTask;
         }
         catch (Exception ex)
@@ -420,8 +334,8 @@ public partial class VelraTixWebViewModel : System.IDisposable
             {
                 Post("refer:external:error", BuildExternalReferralErrorPayload(
                     listingId,
-                    providerExternalUrl: null,
-                    message: "Failed to open external referral: " + ex.Message));
+                    listingName: null,
+                    error: "Failed to open external referral: " + ex.Message));
             }
         }
     }
@@ -464,28 +378,28 @@ public partial class VelraTixWebViewModel : System.IDisposable
                 core.NewWindowRequested -= OnNewWindowRequested;
             }
             CancelPatientGraceTimer();
-            agn.TransportLost -= OnSystmOneTransportLost;
-            if (agp is not null) agp.TransportLost -= OnAltatecTransportLost;
+            s1.TransportLost -= OnSystmOneTransportLost;
+            if (_altatecService is not null) _altatecService.TransportLost -= OnAltatecTransportLost;
 
             // Clean up SessionManager event handlers
-            agk.PatientChanged -= OnSessionChanged;
-            agk.UserLoginChanged -= OnSessionChanged;
-            agk.AltatecActivationRequired -= OnAltatecActivationRequired;
-            ago.Completed -= OnExternalReferralCompleted;
-            ago.Cancelled -= OnExternalReferralCancelled;
-            ago.QuickFillRequested -= OnQuickFillRequested;
+            sm.PatientChanged -= OnSessionChanged;
+            sm.UserLoginChanged -= OnSessionChanged;
+            sm.AltatecActivationRequired -= OnAltatecActivationRequired;
+            extRef.Completed -= OnExternalReferralCompleted;
+            extRef.Cancelled -= OnExternalReferralCancelled;
+            extRef.QuickFillRequested -= OnQuickFillRequested;
             _flow.Log($"Dispose: unsubscribed from SessionManager, sessionId={_sessionId ?? "<null>"}");
 
             // Clean up ClinicalObserver event handlers.
-            if (agr is not null)
+            if (_clinicalObserver is not null)
             {
-                agr.InstanceAppeared -= OnObserverInstanceAppeared;
-                agr.InstanceDisappeared -= OnObserverInstanceDisappeared;
-                agr.PatientChanged -= OnObserverPatientChanged;
-                agr.FooterContextChanged -= OnObserverFooterContextChanged;
-                agr.ActiveChanged -= OnObserverActiveChanged;
-                agr.OrganisationChanged -= OnObserverOrganisationChanged;
-                agr.ApiReachabilityChanged -= OnObserverApiReachabilityChanged;
+                _clinicalObserver.InstanceAppeared -= OnObserverInstanceAppeared;
+                _clinicalObserver.InstanceDisappeared -= OnObserverInstanceDisappeared;
+                _clinicalObserver.PatientChanged -= OnObserverPatientChanged;
+                _clinicalObserver.FooterContextChanged -= OnObserverFooterContextChanged;
+                _clinicalObserver.ActiveChanged -= OnObserverActiveChanged;
+                _clinicalObserver.OrganisationChanged -= OnObserverOrganisationChanged;
+                _clinicalObserver.ApiReachabilityChanged -= OnObserverApiReachabilityChanged;
             }
 
             // Stop the SystmOne patient poll timer.
@@ -506,19 +420,19 @@ public partial class VelraTixWebViewModel : System.IDisposable
         // SchemaMismatch even when ALTATEC is down.
         if (!BridgePatientScope.IsListScope(root))
         {
-            PostListReadRefusal(type, requestId, hostStartedAt, AltatecListReadOutcome.SchemaMismatch,
+            PostListReadRefusal(type, requestId, hostStartedAt, AltatecListReadOutcome.InvalidRequest,
                 BridgeAckCode.SchemaMismatch, "ehr.altatec.GetRecordByNhsNumber must declare patientScope: \"list\"");
             return;
         }
-        if (agp is null)
+        if (_altatecService is null)
         {
-            PostListReadRefusal(type, requestId, hostStartedAt, AltatecListReadOutcome.TransportUnavailable,
+            PostListReadRefusal(type, requestId, hostStartedAt, AltatecListReadOutcome.Failed,
                 BridgeAckCode.AltatecUnavailable, "ALTATEC integration not available");
             return;
         }
         if (!_altatecBound)
         {
-            PostListReadRefusal(type, requestId, hostStartedAt, AltatecListReadOutcome.TransportUnavailable,
+            PostListReadRefusal(type, requestId, hostStartedAt, AltatecListReadOutcome.Failed,
                 BridgeAckCode.NotBound, "ALTATEC not bound; call ehr.altatec.bind first");
             return;
         }
@@ -536,7 +450,7 @@ public partial class VelraTixWebViewModel : System.IDisposable
         // The reader is created once on first use and then reused; it is also told of each ALTATEC
         // method call in HandleAltatecEvent.
         _altatecListReader ??= new VelraTix.Altatec.AltatecListRecordReader(
-            agp, WindowsUserInputClock.Instance, AltatecListReadGate.Shared,
+            _altatecService, WindowsUserInputClock.Instance, AltatecListReadGate.Shared,
             log: line => _flow.Log(line));
 
         VelraTix.Altatec.AltatecListReadResult result;
@@ -549,16 +463,16 @@ public partial class VelraTixWebViewModel : System.IDisposable
             _flow.Log($"[altatec-list-read] threw {ex.GetType().Name}");
             // Only the exception type is logged and a fixed message is sent, so exception text
             // does not reach the web screen.
-            PostListReadRefusal(type, requestId, hostStartedAt, AltatecListReadOutcome.TransportUnavailable,
+            PostListReadRefusal(type, requestId, hostStartedAt, AltatecListReadOutcome.Failed,
                 BridgeAckCode.Unknown, "The record read failed on this computer");
             return;
         }
 
-        var success = result.Outcome == AltatecListReadOutcome.Ok;
+        var success = result.Outcome == AltatecListReadOutcome.Record;
         PostAltatecAck(type, requestId, success, AltatecListReadAck.CodeFor(result.Outcome),
             success ? null : result.Reason,
             hostStartedAt, patientId: null,
-            body: new
+            payload: new
             {
                 outcome = VelraTix.Altatec.AltatecListRecordReader.Wire(result.Outcome),
                 patientScope = BridgePatientScope.List,
@@ -569,8 +483,8 @@ public partial class VelraTixWebViewModel : System.IDisposable
                 retryAfterMs = result.RetryAfter is { } ra
                     ? (long)Math.Ceiling(ra.TotalMilliseconds) : (long?)null
             },
-            elapsedMs: (int)result.ElapsedMs,
-            databaseId: result.AltatecDbId);
+            ehrDurationMs: (int)result.ElapsedMs,
+            altatecDbId: result.AltatecDbId);
     }
 
     private void PostListReadRefusal(string type, string? requestId, DateTime hostStartedAt,
@@ -579,7 +493,7 @@ public partial class VelraTixWebViewModel : System.IDisposable
         // Refusals happen before any read, so elapsed is always reported as zero.
         _flow.Log($"[altatec-list-read] outcome={VelraTix.Altatec.AltatecListRecordReader.Wire(outcome)} code={code} elapsed_ms=0");
         PostAltatecAck(type, requestId, false, code, message, hostStartedAt, patientId: null,
-            body: new
+            payload: new
             {
                 outcome = VelraTix.Altatec.AltatecListRecordReader.Wire(outcome),
                 patientScope = BridgePatientScope.List,
@@ -666,7 +580,7 @@ public partial class VelraTixWebViewModel : System.IDisposable
         {
             // IDLE always passes so a skeleton started by an earlier load can still be cleared.
             if (!_showProactiveCareProgress
-                && progress.State != ProactiveCareProgressState.Idle)
+                && progress.State != ProactiveCareProgressState.Cleared)
             {
                 _flow.Log(
                     $"proactive-care:progress skipped (show_progress off): " +
@@ -705,7 +619,7 @@ public partial class VelraTixWebViewModel : System.IDisposable
             Interlocked.Increment(ref _sequence),
             DateTime.UtcNow.ToString("O"),
             ToReactClinicalSystem(ActiveClinicalSystem) ?? "UNKNOWN",
-            agk.CurrentPatient?.NHSNumber);
+            sm.CurrentPatient?.NHSNumber);
         // Registering before Post means an immediate answer from the web screen already finds its
         // nudge.
         Remember(body.EventId, new ProactiveCareNudgeRegistration(

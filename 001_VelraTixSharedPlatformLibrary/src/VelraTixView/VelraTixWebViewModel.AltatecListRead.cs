@@ -11,14 +11,14 @@ internal static class AltatecListReadAck
 
     internal static BridgeAckCode CodeFor(AltatecListReadOutcome outcome) => outcome switch
     {
-        AltatecListReadOutcome.Succeeded => BridgeAckCode.Ok,
-        AltatecListReadOutcome.PermissionDenied => BridgeAckCode.PermissionDenied,
-        AltatecListReadOutcome.PatientNotFound => BridgeAckCode.PatientNotFound,
-        AltatecListReadOutcome.AmbiguousPatientMatch => BridgeAckCode.PatientNotFound,
-        AltatecListReadOutcome.PatientIdentityMismatch => BridgeAckCode.PatientMismatch,
-        AltatecListReadOutcome.BusyOrTimedOut => BridgeAckCode.Busy,
-        AltatecListReadOutcome.UserActive => BridgeAckCode.UserActive,
-        AltatecListReadOutcome.SchemaMismatch => BridgeAckCode.SchemaMismatch,
+        AltatecListReadOutcome.Record => BridgeAckCode.Ok,
+        AltatecListReadOutcome.Refused => BridgeAckCode.PermissionDenied,
+        AltatecListReadOutcome.NotFound => BridgeAckCode.PatientNotFound,
+        AltatecListReadOutcome.Ambiguous => BridgeAckCode.PatientNotFound,
+        AltatecListReadOutcome.WrongPatient => BridgeAckCode.PatientMismatch,
+        AltatecListReadOutcome.Busy => BridgeAckCode.Busy,
+        AltatecListReadOutcome.Active => BridgeAckCode.UserActive,
+        AltatecListReadOutcome.InvalidRequest => BridgeAckCode.SchemaMismatch,
         _ => BridgeAckCode.Unknown
     };
 }

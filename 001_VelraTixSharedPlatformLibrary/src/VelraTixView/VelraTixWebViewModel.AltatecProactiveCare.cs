@@ -49,7 +49,7 @@ internal sealed class ProactiveCareProgressReplayStore
     {
         ArgumentNullException.ThrowIfNull(progress);
 
-        if (progress.State == ProactiveCareProgressState.Idle)
+        if (progress.State == ProactiveCareProgressState.Cleared)
         {
             // An idle event with no LoadId clears every run.
             if (progress.LoadId is null)

@@ -96,7 +96,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
             // above.
             if (_altatecPollInFlight) return;
             if (!_altatecBound) return;
-            if (ActiveClinicalSystem != VelraTix.Core.Enums.ClinicalSystem.Altatec) return;
+            if (ActiveClinicalSystem != VelraTix.Core.Enums.ClinicalSystem.ALTATEC) return;
             _altatecPollInFlight = true;
             try
             {
@@ -118,7 +118,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
         {
             // No ALTATEC client or no initialised database code means there is nothing to ask about,
             // so the tick does nothing.
-            if (agp is null || _altatecInitialisedCode is null) return;
+            if (_altatecService is null || _altatecInitialisedCode is null) return;
 
             // A fetch may still be on the wire from the poll before this one,
             // and could finish while we are waiting for our own answer. When the
@@ -136,7 +136,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
             using var idDeadline = new CancellationTokenSource(AltatecPollIdDeadline);
             // If the deadline runs out the result comes back as a failure, not an exception. The
             // close-versus-quiet check below then sorts it out.
-            Result<int> result = await agp.GetCurrentPatientId(idDeadline.Token);
+            Result<int> result = await _altatecService.GetCurrentPatientId(idDeadline.Token);
             if (result.IsSuccess)
             {
                 // Reset the empty-streak whenever we get a non-empty answer.
@@ -211,7 +211,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                         // refresh returns.
                         using (var fetchDeadline = new CancellationTokenSource(_altatecSwitchCatchUp.FetchDeadline))
                         {
-                            await RefreshAltatecPatientAsync(forceDemographics: false, ct: fetchDeadline.Token);
+                            await RefreshAltatecPatientAsync(fromExplicitBind: false, fetchDeadline: fetchDeadline.Token);
                         }
                         // A positive result is the number of 3-second ticks until the next try, so
                         // 2 is logged as "retrying in 6s". Zero or less means nothing is logged.
@@ -274,8 +274,8 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
         {
             // While the patient is frozen, the poll key stands for what the viewer shows. The
             // active patient may already have moved on.
-            if (agk.IsPatientFrozen) return _pollKeys.Altatec;
-            var current = agk.CurrentPatient;
+            if (sm.IsPatientFrozen) return _pollKeys.Altatec;
+            var current = sm.CurrentPatient;
             if (current is null) return null;
             if (current.AltatecDbId is int carried) return carried;
             return AltatecPatientDbIdForCurrentPatient;
@@ -287,13 +287,13 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
         /// </summary>
         private bool AltatecBannerSaysNoPatient()
         {
-            if (agr is null) return false;
-            var altatec = agr.Instances
+            if (_clinicalObserver is null) return false;
+            var altatec = _clinicalObserver.Instances
                 .Where(instance => instance.System == VelraTix.ClinicalObserver.ClinicalSystem.Altatec)
                 .ToList();
             // With no ALTATEC instance seen this returns false, so a missing observer never counts as
             // "no patient".
-            return altatec.Count > 0 && altatec.All(instance => instance.PatientPresence == VelraTix.ClinicalObserver.PatientPresence.NotFound);
+            return altatec.Count > 0 && altatec.All(instance => instance.PatientPresence == VelraTix.ClinicalObserver.PatientPresence.Absent);
         }
 
         /// <summary>
@@ -305,7 +305,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
         {
             // Returns when there is no patient to close or an absence is already in progress. Then
             // the streak does not grow and the grace timer is not restarted.
-            if (AltatecSwitchCatchUp.NothingToClose(_patientObservedAbsent, agk.CurrentPatient is not null)) return;
+            if (AltatecSwitchCatchUp.NothingToClose(_patientObservedAbsent, sm.CurrentPatient is not null)) return;
 
             _altatecEmptyPollStreak++;
             // Debounce: the first empty poll only logs. At 3 s a tick, a real close is acted on
@@ -325,7 +325,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
             // hold on the ALTATEC patient. The grace timer stays behind as cover
             // while ALTATEC is momentarily unreadable.
             _pollKeys.Altatec = null;
-            agk.ForgetPatientOf(VelraTix.Core.Enums.ClinicalSystem.Altatec);
+            sm.ForgetPatientOf(VelraTix.Core.Enums.ClinicalSystem.ALTATEC);
             // Runs before the grace timer starts, so the dbid is dealt with at once. The on-screen
             // clear waits up to 30 seconds.
             RetainAltatecPatientDbId("ALTATEC patient closed (debounced)");
@@ -377,13 +377,13 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
             ClinicalSystemResolution before,
             string logTag)
         {
-            if (bindingSystem != VelraTix.Core.Enums.ClinicalSystem.Altatec)
+            if (bindingSystem != VelraTix.Core.Enums.ClinicalSystem.ALTATEC)
             {
                 ForgetAltatecPatientDbId(
                     $"{logTag}: bound {bindingSystem} (an ALTATEC dbid must never be reported under another system)");
             }
 
-            var current = agk.CurrentPatient;
+            var current = sm.CurrentPatient;
             if (current is null) return;
 
             var owner = BindSwitchPatient.OwnerOf(current);
@@ -394,7 +394,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
 
             // Clears only if current is still the patient on screen. A swap, freeze or newer
             // staged patient from another path wins, and is left for the bind's refresh.
-            if (!agk.TryClearPatientIfUnchanged(current, current.ProactiveCareLoad))
+            if (!sm.TryClearPatientIfUnchanged(current, current.ProactiveCareLoad))
             {
                 _flow.Log(
                     $"[{logTag}] patient on screen belongs to {owner ?? before.System}, "
@@ -438,7 +438,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                 "[grace] expired — sessionManager.ClearPatientAsync, then PushCurrentState(no patient)");
             try
             {
-                await agk.ClearPatientAsync();
+                await sm.ClearPatientAsync();
             }
             catch (Exception ex)
             {
@@ -462,7 +462,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
 
             // Only clear the override when it's actually ALTATEC — leaves SystmOne's
             // override (and any future system's) intact.
-            if (_explicitBoundSystem == VelraTix.Core.Enums.ClinicalSystem.Altatec)
+            if (_explicitBoundSystem == VelraTix.Core.Enums.ClinicalSystem.ALTATEC)
             {
                 _explicitBoundSystem = null;
             }
@@ -524,7 +524,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
             var bindState = ActiveClinicalSystem switch
             {
                 VelraTix.Core.Enums.ClinicalSystem.SystmOne => $"systmOneBound={_systmOneBound}",
-                VelraTix.Core.Enums.ClinicalSystem.Altatec => $"altatecBound={_altatecBound}",
+                VelraTix.Core.Enums.ClinicalSystem.ALTATEC => $"altatecBound={_altatecBound}",
                 _ => "noBind",
             };
 
@@ -624,7 +624,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                     $"count={answers.Count} (single={answers.Count - multiSelectCount}, multi={multiSelectCount}), " +
                     $"ids=[{idSummary}]");
 
-                ago.DeliverQuickFillAnswers(requestId, new QuickFillResponse(answers));
+                extRef.DeliverQuickFillAnswers(requestId, new QuickFillResponse(answers));
             }
             catch (Exception ex)
             {
@@ -649,7 +649,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
 
                 _flow.Log($"[refer:external:quickfill] Error received → requestId={requestId}, error='{error}'");
 
-                ago.DeliverQuickFillError(requestId, error);
+                extRef.DeliverQuickFillError(requestId, error);
             }
             catch (Exception ex)
             {

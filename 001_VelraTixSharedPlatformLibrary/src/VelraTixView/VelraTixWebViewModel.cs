@@ -1,3 +1,4 @@
+using Serilog;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -56,6 +57,27 @@ public partial class VelraTixWebViewModel : IDisposable
 
     // Wire-contract pin. Bump in lockstep with the C# DTOs and the React mirror.
     private const String BridgeContractVersion = "2.0.0";
+
+    // ---- shared statics -------------------------------------------------
+    private static readonly System.Text.Json.JsonSerializerOptions _jsonOpts = new()
+    {
+        PropertyNamingPolicy = System.Text.Json.JsonNamingPolicy.CamelCase,
+        DefaultIgnoreCondition = System.Text.Json.Serialization.JsonIgnoreCondition.WhenWritingNull,
+    };
+    private static readonly String _hostVersion = VelraTix.Core.Helpers.SystemHelpers.GetInformationalVersion();
+    // ALTATEC Web window titles carry "DB=10075" or "DB=10075*".
+    private static readonly System.Text.RegularExpressions.Regex AltatecDbCodeRegex =
+        new(@"DB=(\d+)\*?", System.Text.RegularExpressions.RegexOptions.Compiled);
+    // diag:log batches from the page, kept beside the bridge-flow log (swept after 7 days).
+    private static readonly Lazy<Serilog.ILogger> _webConsoleLog = new(() =>
+        new Serilog.LoggerConfiguration()
+            .WriteTo.File(
+                path: System.IO.Path.Combine(
+                    Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData),
+                    "VelraTix", "Logs", "web-console", "web-console-.log"),
+                rollingInterval: Serilog.RollingInterval.Day,
+                outputTemplate: "{Message:lj}{NewLine}")
+            .CreateLogger());
 
     // set by the ClinicalSystemsFilter subscription.
     private Boolean _clinicalSystemProcessDetected;
@@ -528,22 +550,22 @@ public partial class VelraTixWebViewModel : IDisposable
         WatcherPatientDto? patient = null)
         => new WatcherEventDto(
             EventId: Guid.NewGuid().ToString("N"),
-            Sequence: System.Threading.Interlocked.Increment(ref _sequence),
-            EmittedAt: DateTime.UtcNow.ToString("O"),
-            ReasonCode: reasonCode,
+            SequenceNumber: System.Threading.Interlocked.Increment(ref _sequence),
+            Timestamp: DateTime.UtcNow.ToString("O"),
+            EventType: reasonCode,
             ClinicalSystem: ToReactClinicalSystem(ActiveClinicalSystem) ?? "UNKNOWN",
-            PatientId: null,
-            NhsNumber: CurrentFramePatient().Patient?.NHSNumber,
-            UserId: null,
-            ModelDb: null,
-            OcrConfidence: null,
-            OriginalReasonCode: reasonCode,
-            Mode: mode,
+            PreviousPatientId: null,
+            CurrentPatientId: CurrentFramePatient().Patient?.NHSNumber,
+            ActiveActionId: null,
+            ActionPatientId: null,
+            IsActionPatientStillCurrent: null,
+            ReasonCode: reasonCode,
+            RecommendedMode: mode,
             AllowedActions: new WatcherAllowedActionsDto(
-                Add: allowAll,
-                Copy: allowAll,
-                Send: allowAll,
-                Screenshot: allowAll),
+                CanContinueJoyAction: allowAll,
+                CanSubmitToJoy: allowAll,
+                CanAutomatedWriteback: allowAll,
+                CanPasteOnlyWriteback: allowAll),
             Headline: headline,
             Body: body,
             Options: options ??

@@ -16,7 +16,7 @@ internal static class AltatecJcwProactiveCareIngressFeatureGate
     /// </summary>
     internal static bool IsModernAltatec(IApiService? activeService) =>
         activeService is IModernApiService &&
-        activeService.ClinicalSystem == ClinicalSystem.Altatec;
+        activeService.ClinicalSystem == ClinicalSystem.ALTATEC;
 
     /// <summary>
     /// True while the admitted service is still the current service and is not
@@ -63,7 +63,7 @@ internal static class AltatecJcwProactiveCareIngressFeatureGate
         // Any non-ALTATEC system enters regardless of legacyAltatecCanRun; ALTATEC enters only as a legacy
         // service with the flag set.
         if (activeService is null) return false;
-        if (activeService.ClinicalSystem != ClinicalSystem.Altatec) return true;
+        if (activeService.ClinicalSystem != ClinicalSystem.ALTATEC) return true;
         return activeService is not IModernApiService && legacyAltatecCanRun;
     }
 }

@@ -176,6 +176,57 @@ public sealed class VelraTixFeatureFlagsConfigurationProvider : ConfigurationPro
     }
 
     /// <summary>
+    /// Lightweight status read for a single organization id, without an
+    /// access token or the settings resolver.
+    /// </summary>
+    public bool TryReadWebRuntimeFlagsForOrganization(string norriFen, out bool runtimeEnabled, out bool standDownEnabled)
+    {
+        runtimeEnabled = false;
+        standDownEnabled = false;
+        var logger = Log.ForContext<VelraTixFeatureFlagsConfigurationProvider>();
+        // Rejects blank, non-numeric, zero and negative ids before any request is made. The URL uses
+        // the parsed number, so "007" is sent as 7.
+        if (string.IsNullOrWhiteSpace(norriFen) || !long.TryParse(norriFen, out var orgId) || orgId <= 0)
+            return false;
+
+        try
+        {
+            var url = $"{_options.MidaToBaseUrl}/api/v1/velratix/web_runtime_status" +
+                    $"?joy_organization_id={orgId}";
+            using var client = BootstrapHttp.BuildHttpClient(_options.HttpHandler, _options.TimeoutSeconds);
+            using var response = client.GetAsync(url).GetAwaiter().GetResult();
+            if (!response.IsSuccessStatusCode)
+            {
+                logger.Information("[VelraTixFeatureFlagsConfigurationProvider:TryReadWebRuntimeFlagsForOrganization] => {Status}",
+                                                        (int)response.StatusCode);
+                return false;
+            }
+            var body = response.Content.ReadAsStringAsync().GetAwaiter().GetResult();
+            var obj = JObject.Parse(body);
+            // Both fields must be real JSON booleans. A missing field, a null, or a string such as
+            // "true" makes the read fail instead of defaulting.
+            if (obj["web_runtime_enabled"]?.Type != JTokenType.Boolean ||
+                    obj["web_runtime_stand_down_enabled"]?.Type != JTokenType.Boolean)
+                return false;
+
+            runtimeEnabled = obj.Value<bool>("web_runtime_enabled");
+            // Stand-down is reported only when the runtime is enabled. A response of runtime=false with
+            // stand_down=true yields (false, false).
+            standDownEnabled = runtimeEnabled && obj.Value<bool>("web_runtime_stand_down_enabled");
+            logger.Information(
+                    "[VelraTixFeatureFlagsConfigurationProvider:TryReadWebRuntimeFlagsForOrganization] => runtime={Runtime} org={NorriFen}",
+                    runtimeEnabled, orgId);
+            return true;
+        }
+        catch (System.Exception ex)
+        {
+            logger.Information(ex,
+                    "[VelraTixFeatureFlagsConfigurationProvider:TryReadWebRuntimeFlagsForOrganization] => failed");
+            return false;
+        }
+    }
+
+    /// <summary>
     /// Stashes an <see cref="OrganizationSettings"/> payload's bool feature flags
     /// under <c>FeatureFlags:</c> and its organization settings under
     /// <c>OrganizationSettings:</c> in this provider's own <c>Data</c> dictionary.

@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using VelraTix.SharedLibrary.Interfaces;
 using VelraTix.ViewModels;
 
 namespace VelraTix.Controls;

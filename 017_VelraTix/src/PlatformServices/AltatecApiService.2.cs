@@ -10,8 +10,6 @@ namespace VelraTix.PlatformServices
     using BELNORA;
     using global::VelraTix.Core.Extensions;       
     using global::VelraTix.Core.Interfaces;
-    using global::VelraTix.Core.Interfaces.ISmartCardReader;
-    using global::VelraTix.Core.Interfaces.ISmartCardReader.Provider;
     using global::VelraTix.Core.Models.EMISAPI;
     using global::VelraTix.SessionManager.Interface;
     using Microsoft.Extensions.Logging;

@@ -1,21 +1,17 @@
 using Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38;
 using EventType = Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38.EventType;
-using Interop.BELNORA;
+using BELNORA;
 using VelraTix.Core.Constants;
 using VelraTix.Core.Enums;
 using VelraTix.Core.Exceptions;
 using VelraTix.Core.Interfaces;
-using VelraTix.Core.Interfaces.Poller;
 using VelraTix.Core.Models;
 using VelraTix.Core.Models.EMISAPI;
-using VelraTix.Core.Poller;
 using VelraTix.Core.Providers;
 using VelraTix.Core.Structs;
 using VelraTix.Models;
-using VelraTix.Services.Api;
 using VelraTix.AIService;
 using VelraTix.SessionManager.Interface;
-using VelraTix.Web.Runtime.Logging;
 using Microsoft.Extensions.Logging;
 using System;
 using System.Collections.Generic;
@@ -620,7 +616,11 @@ namespace VelraTix.PlatformServices
             {
                 // The COM call runs inside the breaker so repeated ALTATEC failures open it. Later
                 // calls then fail fast with CircuitBreakerOpenException instead of reaching ALTATEC.
-                return await _comCircuitBreaker.ExecuteAsync("GetOrganisation", async () => altatec.GetOrganisation());
+                return await _comCircuitBreaker.ExecuteAsync("GetOrganisation", async () =>
+                {
+                    altatec.GetOrganisation(_sessionId, out var organisation, out _, out _);
+                    return organisation?.ToString();
+                });
             }
             catch (CircuitBreakerOpenException ex)
             {
@@ -823,7 +823,11 @@ namespace VelraTix.PlatformServices
             {
                 // Only an open breaker is caught here. Other COM errors propagate to the caller,
                 // unlike GetOrganisationData.
-                return await _comCircuitBreaker.ExecuteAsync("GetCurrentUser", async () => altatec.GetCurrentUser());
+                return await _comCircuitBreaker.ExecuteAsync("GetCurrentUser", async () =>
+                {
+                    altatec.GetCurrentUser(_sessionId, out var userDetails, out _, out _);
+                    return userDetails?.ToString();
+                });
             }
             catch (CircuitBreakerOpenException)
             {

@@ -2,7 +2,6 @@ using System.Xml;
 using BELNORA;
 using VelraTix.Core.Constants;
 using VelraTix.Core.Enums;
-using VelraTix.Core.Enums.Notifications;
 using VelraTix.Core.Exceptions;
 using VelraTix.Core.Interfaces;
 using VelraTix.Core.Models;
@@ -50,7 +49,11 @@ internal partial class AltatecApiService : IApiService
         {
             // The delegate is marked async but runs the COM call synchronously on the calling
             // thread.
-            return await _comCircuitBreaker.ExecuteAsync("GetCurrentPatientID", async () => altatec.GetCurrentPatientID(_sessionId));
+            return await _comCircuitBreaker.ExecuteAsync("GetCurrentPatientID", async () =>
+            {
+                altatec.GetCurrentPatientID(_sessionId, out var number, out _, out _);
+                return (int?)number;
+            });
         }
         catch (CircuitBreakerOpenException ex)
         {
@@ -110,16 +113,9 @@ internal partial class AltatecApiService : IApiService
         {
             var dbId = await _comCircuitBreaker.ExecuteAsync("GetMatchedPatient", async () =>
             {
-                // ReturnResultsOnNoMatch is false, so the search matches on the NHS number alone,
-                // with empty main criteria.
-                var searchParams = new PatientMatchingParams
-                {
-                    NhsNumber = nhsNumber,
-                    ReturnResultsOnNoMatch = false,
-                    MainSearchCriteria = new PatientSearchParams()
-                };
-
-                return await altatec.GetMatchedPatientDBID(_sessionId, searchParams);
+                // The match term is the NHS number alone; the matched list is read for the DBID.
+                altatec.GetMatchedPatient(_sessionId, nhsNumber, out var matches, out _, out _);
+                return ParseDbIdFromMatchedList(matches?.ToString(), nhsNumber);
             });
 
             return dbId;
@@ -195,7 +191,7 @@ internal partial class AltatecApiService : IApiService
             return await _comCircuitBreaker.ExecuteAsync("GetPatientDemographics", async () =>
             {
                 var demographicResult = string.Empty;
-                altatec.GetPatientDemographics(_sessionId, patientId, out var demographicRecord, out var responseCode,
+                var responseCode = altatec.GetPatientDemographics(_sessionId, patientId, out var demographicRecord, out _,
                     out var additionalInformation);
 
                 // On a non-OK code the result stays empty, which ParseAndCreatePatient treats as
@@ -696,8 +692,8 @@ internal partial class AltatecApiService : IApiService
         {
             // The record and extra information come back through ref parameters as objects, so
             // they may be strings or other COM values.
-            responseCode = (int)altatec.GetMedicalRecord(_sessionId, (int)patientId, ref codedRecord, ref additionalInformation,
-                ref outcome);
+            responseCode = Convert.ToInt32(altatec.GetMedicalRecord(_sessionId, (int)patientId, out codedRecord, out additionalInformation,
+                out outcome));
         }
         catch (OutOfMemoryException oex)
         {

@@ -285,13 +285,13 @@ internal partial class AltatecApiService : IApiService
             },
             Code = new StringCodeType
             {
-                Scheme = StringCodeTypeScheme.Snomed,
+                Scheme = StringCodeTypeScheme.SNOMED_CT,
                 Value = snomedCode.Code,
                 Term = snomedCode.Title
             },
             TermID = new StringCodeType
             {
-                Scheme = StringCodeTypeScheme.Snomed,
+                Scheme = StringCodeTypeScheme.SNOMED_CT,
                 Value = snomedCode.Code,
                 Term = snomedCode.Title
             },

@@ -1,4 +1,3 @@
-using Altatec.PatientAPI.Common.MedicationGroup1;
 using VelraTix.Core;
 using VelraTix.Core.Constants;
 using VelraTix.Core.EventArguments;
@@ -6,25 +5,18 @@ using VelraTix.Core.Events;
 using VelraTix.Core.Extensions;
 using VelraTix.Core.Helpers;
 using VelraTix.Core.Interfaces;
-using VelraTix.Core.LogComponents;
 using VelraTix.Core.Models;
 using VelraTix.Core.Models.EMISAPI;
 using VelraTix.Core.Models.OfflineReferral;
 using VelraTix.Core.Providers;
-using VelraTix.Core.Rules;
 using VelraTix.Core.Enums;
-using VelraTix.Core.Resources;
-using VelraTix.Core.Service;
-using VelraTix.Core.WebClient;
 using VelraTix.SessionManager.Interface;
 using VelraTix.Services.Interfaces;
 using VelraTix.SharedLibrary;
-using VelraTix.SharedPlatformLibrary.Clinical_Events;
-using VelraTix.SharedPlatformLibrary.Altatec.COM;
-using VelraTix.SharedPlatformLibrary.Enums;
 using Microsoft.Extensions.Logging;
 using Newtonsoft.Json;
 using Rollbar.DTOs;
+using Exception = System.Exception;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -44,10 +36,11 @@ using UserControl = System.Windows.Controls.UserControl;
 using TaskStatus = System.Threading.Tasks.TaskStatus;
 using XMLVallarelMedicalRecord38 = Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38;
 using VelraTix.ClinicalObserver;
+using ClinicalSystem = VelraTix.Core.Enums.ClinicalSystem;
 
 namespace VelraTix.PlatformServices
 {
-    internal class AltatecApiService : IApiService
+    internal partial class AltatecApiService : IApiService
     {
         // Constants for configuration keys
         private const string CLINICAL_SYSTEM_KEY = "ClinicalSystem";
@@ -334,7 +327,7 @@ namespace VelraTix.PlatformServices
                     await _sessionManager.UpdateOrganizationAsync(organisation);
                     // The "_altatec" suffix gives this machine a different device id per clinical
                     // system. The same id is set on the offline path.
-                    var deviceId = Helpers.GetMachineId() + "_altatec";
+                    var deviceId = VelraTix.Core.Helpers.Helpers.GetMachineId() + "_altatec";
                     _sessionManager.UpdateDeviceId(deviceId);
                     _logger?.LogInformation("[AltatecApiService::LoadOrganizationDetails] ALTATEC device ID set: {DeviceId}", deviceId);
                     if ((System.Windows.Application.Current as App) is { } app1)
@@ -386,7 +379,7 @@ namespace VelraTix.PlatformServices
                                     NorriFen = cachedUserEntry.NorriFen
                                 };
                                 await _sessionManager.UpdateOrganizationAsync(cachedOrg);
-                                var cachedDeviceId = Helpers.GetMachineId() + "_altatec";
+                                var cachedDeviceId = VelraTix.Core.Helpers.Helpers.GetMachineId() + "_altatec";
                                 _sessionManager.UpdateDeviceId(cachedDeviceId);
                                 if ((System.Windows.Application.Current as App) is { } app2)
                                 {

@@ -1,4 +1,5 @@
 using VelraTix.Core.Models;
+using System.IO;
 using VelraTix.Core.Models.EMISAPI;
 using System.Globalization;
 using System.Xml;

@@ -103,6 +103,18 @@ namespace VelraTix.PlatformServices
             WindowDragHelper.Initialize(windowService);
         }
 
+        /// <summary>
+        /// A change of patient, user or organisation ends what the open panels were showing: the
+        /// details window and the external referral close, and any proactive-care progress goes.
+        /// </summary>
+        public void HandleSessionTrigger(SessionTrigger trigger)
+        {
+            _logger.LogInformation("[FatController::HandleSessionTrigger] {Trigger}", trigger);
+            CloseDetailsWindow();
+            CloseExternalReferralWebView();
+            DismissAllProactiveCareProgress();
+        }
+
         public void OpenReferral(object listing, string type, bool open_details_window = true)
         {
 

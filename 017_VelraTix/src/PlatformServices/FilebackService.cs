@@ -1,9 +1,9 @@
 using VelraTix.Core.Extensions;
 using VelraTix.Core.Interfaces;
 using VelraTix.Core.Models;
-using VelraTix.Core.Models.S1Resillience;
 using VelraTix.Helpers;
 using VelraTix.SessionManager.Interface;
+using VelraTix.Services;
 using Microsoft.Extensions.Logging;
 using Newtonsoft.Json;
 using System.Xml;
@@ -66,10 +66,10 @@ public class FilebackService
     /// </summary>
     public async Task ParseS1Response(string xmlString, SocketModel socketModel)
     {
-        // This dereferences socketModel.Message with no null check, before the try.
+        // This dereferences socketModel.message with no null check, before the try.
         FilebackModel fileback = new FilebackModel
         {
-            ClientRecordId = socketModel.Message.id,
+            ClientRecordId = socketModel.message.id,
             IssuedAt = DateTime.UtcNow,
         };
 
@@ -126,9 +126,9 @@ public class FilebackService
         string messageType = "";
         if (socketModel != null)
         {
-            if (socketModel?.Message != null)
+            if (socketModel?.message != null)
             {
-                messageType = socketModel.Message.type;
+                messageType = socketModel.message.type;
             }
         }
         return messageType;
@@ -152,7 +152,7 @@ public class FilebackService
 
                 FilebackModel fileback = new FilebackModel
                 {
-                    ClientRecordId = socketModel.Message.id,
+                    ClientRecordId = socketModel.message.id,
                     IssuedAt = DateTime.UtcNow,
                 };
 

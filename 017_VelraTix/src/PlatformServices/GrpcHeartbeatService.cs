@@ -79,9 +79,9 @@ namespace VelraTix.PlatformServices
             // A missing or non-numeric setting falls back to 30 seconds. A parsed 0 or negative
             // value is used as is and reaches the Timer period unchanged.
             _heartbeatIntervalSeconds = int.TryParse(System.Configuration.ConfigurationManager.AppSettings["Broker.HeartbeatIntervalSeconds"], out var interval) ? interval : 30;
-            _machineId = Helpers.GetMachineId();
+            _machineId = VelraTix.Core.Helpers.Helpers.GetMachineId();
             _machineName = SystemHelpers.GetMachineName();
-            _windowsVersion = SystemHelpers.GetWindowsVersion();
+            _windowsVersion = (uint)Environment.OSVersion.Version.Build;
 
             _logger.LogInformation("[GrpcHeartbeatService] Initialized. MachineId: {MachineId}, WindowsVersion: {WindowsVersion}, Server: {Server}",
                 _machineId, _windowsVersion, _grpcServerAddress);

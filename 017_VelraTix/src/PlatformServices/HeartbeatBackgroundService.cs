@@ -93,9 +93,9 @@ namespace VelraTix.PlatformServices
             _heartbeatIntervalSeconds = int.TryParse(System.Configuration.ConfigurationManager.AppSettings["Broker.HeartbeatIntervalSeconds"], out var interval) ? interval : 30;
 
             // Get machine/device information
-            _machineId = Helpers.GetMachineId();
+            _machineId = VelraTix.Core.Helpers.Helpers.GetMachineId();
             _machineName = SystemHelpers.GetMachineName();
-            _windowsVersion = SystemHelpers.GetWindowsVersion();
+            _windowsVersion = (uint)Environment.OSVersion.Version.Build;
 
             // Get the application version from assembly
             _velraTixVersion = SystemHelpers.GetApplicationVersion();

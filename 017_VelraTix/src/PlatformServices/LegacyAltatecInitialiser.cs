@@ -1,5 +1,6 @@
 using System.Runtime.InteropServices;
 using BELNORA;
+using VelraTix.Core.Enums;
 using VelraTix.Core.Extensions;
 using VelraTix.Core.Interfaces;
 using Microsoft.Extensions.Logging;
@@ -113,7 +114,7 @@ internal sealed class LegacyAltatecInitialiser : IAltatecLegacyInitialiser
                 databaseName,
                 connection.UsedTestConfiguration ? "test" : "live");
 
-            var resultCode = patientAccess.InitializeWithID(
+            var resultCode = Convert.ToInt32(patientAccess.InitializeWithID(
                 (int)ALTATECAuthenticationType.ALTATEC,
                 connection.Address,
                 "",
@@ -126,7 +127,7 @@ internal sealed class LegacyAltatecInitialiser : IAltatecLegacyInitialiser
                 out _,
                 out var status,
                 out var outcome,
-                out _);
+                out _));
             // A non-numeric or null outcome is reported as 0.
             var numericOutcome = int.TryParse(outcome?.ToString(), out var parsedOutcome) ? parsedOutcome : 0;
             _logger.LogInformation("Legacy ALTATEC InitializeWithID completed result={ResultCode}, outcome={Outcome}", resultCode, numericOutcome);

@@ -1,13 +1,11 @@
 using System.Net.Http;
+using System.IO;
 using CommunityToolkit.Mvvm.ComponentModel;
-using VelraTix.Core.Api;
 using VelraTix.Core.Enums;
 using VelraTix.Core.Helpers;
 using VelraTix.Core.Interfaces;
-using VelraTix.Core.Models.AI;
 using VelraTix.Core.Models.Broker;
 using VelraTix.Core.Providers;
-using VelraTix.Core.Represenations;
 using VelraTix.SessionManager.Interface;
 using VelraTix.Web.Runtime;
 using Microsoft.Extensions.Logging;
@@ -114,9 +112,9 @@ public class LogCaptureService
             // callback so it can report how many files the size budget left out.
             var archive = await LogArchiveBuilder.WriteAsync(
                 logFiles,
-                baseDir: logPath,
+                logsRoot: logPath,
                 output: zipFile,
-                writeExtras: (arch, leftOut) => WriteManifest(arch, machineId, user, clinical, leftOut));
+                writeTrailer: (arch, leftOut) => WriteManifest(arch, machineId, user, clinical, leftOut));
             if (archive.FilesLeftOut > 0)
                 _logger.LogInformation(
                     "[LogCaptureService::UploadLogs] Zip reached its size budget: {Included} newest files included, {LeftOut} older files left out",
@@ -215,7 +213,7 @@ public class LogCaptureService
         sw.WriteLine("ClinicalSystem: " + clinical);
         sw.WriteLine("Organisation:   " + _sessionManager.CurrentOrganization?.Name);
         sw.WriteLine("OdsCode:        " + _sessionManager.CurrentOrganization?.Code);
-        sw.WriteLine("Version:        " + Helpers.GetVersion());
+        sw.WriteLine("Version:        " + VelraTix.Core.Helpers.Helpers.GetVersion());
         sw.WriteLine($"CapturedAtUtc:  {DateTime.UtcNow:O}");
         sw.WriteLine($"FilesLeftOut:   {filesLeftOut}");
     }

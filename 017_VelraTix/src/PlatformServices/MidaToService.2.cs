@@ -1,4 +1,6 @@
+using System.IO;
 using System.Net;
+using System.Net.Http;
 using System.Text;
 using System.Text.Json;
 using VelraTix.Core.Extensions;
@@ -20,7 +22,6 @@ using Newtonsoft.Json.Linq;
 using Rollbar;
 using Microsoft.IdentityModel.Tokens;
 using SessionData = VelraTix.Core.Models.MidaTo.SessionData;
-using LockoutInfo = VelraTix.Core.Models.MidaTo.LockoutInfo;
 using Listing = VelraTix.Core.Models.Listing;
 
 namespace VelraTix.PlatformServices;
@@ -471,7 +472,7 @@ public partial class MidaToService
                 _logger.LogInformation("GetReferralForm: Sending Joy request: {url}", url);
                 // The form request is sent without authentication, so it does not depend on
                 // sign-in having succeeded.
-                using var response = await _safeHttp.GetSafeAsync(_client, url, "GetReferralForm", requireAuth: false);
+                using var response = await _safeHttp.GetSafeAsync(_client, url, "GetReferralForm");
                 if (response == null) return null;
                 _logger.LogInformation("GetReferralForm: Response: {code}", response.StatusCode);
 
@@ -517,7 +518,7 @@ public partial class MidaToService
                         if (cachedForm != null)
                         {
                             _logger.LogInformation($"[{nameof(MidaToService)}::{nameof(GetReferralFormWithCache)}] Offline — using cached form for listing {{ListingId}}", listingId);
-                            return cachedForm.ToVelraTixModel();
+                            return cachedForm.ToApiModel();
                         }
                     }
                 }
@@ -531,7 +532,7 @@ public partial class MidaToService
                     // Every successful fetch overwrites the cached form, which keeps the cache in
                     // line with the API. A failure to cache here goes to the catch, which then
                     // serves the old cached form in place of the one just fetched.
-                    await _referralFormCacheService.CacheFormAsync(listingId.Value, apiForm.ToSharedLibraryModel());
+                    await _referralFormCacheService.CacheFormAsync(listingId.Value, apiForm.ToSharedModel());
                     _logger.LogInformation($"[{nameof(MidaToService)}::{nameof(GetReferralFormWithCache)}] Cached form for listing {{ListingId}}", listingId);
                 }
                 
@@ -550,7 +551,7 @@ public partial class MidaToService
                         if (cachedForm != null)
                         {
                             _logger.LogWarning($"[{nameof(MidaToService)}::{nameof(GetReferralFormWithCache)}] Using cached form as fallback for listing {{ListingId}}", listingId);
-                            return cachedForm.ToVelraTixModel();
+                            return cachedForm.ToApiModel();
                         }
                     }
                     catch (Exception cacheEx)
@@ -601,7 +602,7 @@ public partial class MidaToService
                     var form = await GetReferralForm(listing.ListingId);
                     if (form != null)
                     {
-                        await _referralFormCacheService.CacheFormAsync(listing.ListingId, form.ToSharedLibraryModel());
+                        await _referralFormCacheService.CacheFormAsync(listing.ListingId, form.ToSharedModel());
                         successCount++;
                         _logger.LogDebug($"[{nameof(MidaToService)}::{nameof(CacheReferralFormsForListingsAsync)}] Cached form for listing {{ListingId}}", listing.ListingId);
                     }

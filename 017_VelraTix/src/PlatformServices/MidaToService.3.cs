@@ -4,12 +4,11 @@ using VelraTix.Core.Enums;
 using VelraTix.Core.Models;
 using VelraTix.Core.Models.MidaTo;
 using VelraTix.Core.Models.OfflineReferral;
-using VelraTix.Core.State;
 using VelraTix.Core.Helpers;
 using VelraTix.Models.MidaTo;
+using VelraTix.SharedLibrary.MidaTo.Models;
 using VelraTix.Services;
 using VelraTix.Services.Interfaces;
-using VelraTix.SharedPlatformLibrary.Services;
 using VelraTix.ViewModels.Inputs;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
@@ -30,6 +29,7 @@ using System.Windows;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
 using JsonSerializer = System.Text.Json.JsonSerializer;
+using Listing = VelraTix.Core.Models.Listing;
 
 namespace VelraTix.PlatformServices
 {

@@ -5,10 +5,8 @@ using VelraTix.Core.Models.Broker;
 using VelraTix.Core.Models.OfflineReferral;
 using VelraTix.Data;
 using VelraTix.Models.MidaTo;
-using VelraTix.Providers.Configuration;
 using VelraTix.SessionManager.Interface;
 using VelraTix.Services.Interfaces;
-using VelraTix.Shared;
 using Microsoft.Extensions.Http;
 using Microsoft.Extensions.Logging;
 using Microsoft.IdentityModel.Tokens;
@@ -230,13 +228,11 @@ namespace VelraTix.PlatformServices
                 Title = details.Title ?? string.Empty,
                 Description = details.Description ?? string.Empty,
                 OrganizationName = details.OrganizationName ?? string.Empty,
-                Category = details.Category ?? string.Empty,
                 ImageUrl = details.Image ?? string.Empty,
                 Categories = details.Categories ?? new List<string>(),
                 ReferralType = details.ReferralType ?? string.Empty,
                 ReferTo = details.ReferTo ?? string.Empty,
-                ExternalReferralLink = details.ServiceWeblink ?? string.Empty,
-                Email = details.ServiceEmail ?? string.Empty
+                ExternalReferralLink = details.ServiceWeblink ?? string.Empty
             };
         }
 
@@ -482,7 +478,7 @@ namespace VelraTix.PlatformServices
                 {
                     try
                     {
-                        await _pendingAmplitudeEventService.CacheEventAsync(jsonContent, ai.event_type ?? UnknownSignInFailureCategory);
+                        await _pendingAmplitudeEventService.CacheEventAsync(jsonContent, ai.event_type ?? UnknownSignInFailureCategory, false);
                         _logger.LogInformation("[MidaToService:TrackEvent] => Cached event for offline sync: {eventType}", ai.event_type);
                     }
                     catch (Exception ex)
@@ -524,7 +520,7 @@ namespace VelraTix.PlatformServices
                 {
                     try
                     {
-                        await _pendingAmplitudeEventService.CacheEventAsync(jsonContent, ai.event_type ?? UnknownSignInFailureCategory);
+                        await _pendingAmplitudeEventService.CacheEventAsync(jsonContent, ai.event_type ?? UnknownSignInFailureCategory, false);
                         _logger.LogInformation("[MidaToService:TrackEvent] => Cached failed event for retry: {eventType}", ai.event_type);
                     }
                     catch (Exception cacheEx)

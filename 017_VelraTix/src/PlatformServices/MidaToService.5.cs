@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using Rollbar;
 using VelraTix.Core.Models;
-using VelraTix.Data.Helpers;
 using VelraTix.Models;
 using VelraTix.Services.Interfaces;
 using Microsoft.EntityFrameworkCore;
@@ -188,7 +187,7 @@ public partial class MidaToService
     {
         _logger.LogInformation("[MidaToService:GetJoyChatCategories] => Fetching JoyChat Categories");
 
-        var url = "https://chat-api.example/api/categories";
+        var url = (System.Configuration.ConfigurationManager.AppSettings["JoyChat.CategoriesUrl"] ?? "https://chat-api.example/api/categories");
         try
         {
             // Same header reset as in GetJoyChatActivity, because the key stays on the shared

@@ -11,31 +11,20 @@ using System.Text;
 using System.Text.Json;
 using System.Threading;
 using System.Threading.Tasks;
-using VelraTix.Communication.Services.Interfaces;
 using VelraTix.Core.Enums;
 using VelraTix.Core.Exceptions;
 using VelraTix.Core.Extensions;
 using VelraTix.Core.Helpers;
 using VelraTix.Core.Interfaces;
-using VelraTix.Core.Logging;
 using VelraTix.Core.Models;
 using VelraTix.Core.Models.MidaTo;
 using VelraTix.Core.Providers;
 using VelraTix.Core.Responses;
-using VelraTix.Database.Models;
-using VelraTix.Services.EvidenceUpload.Implementations;
-using VelraTix.Services.EvidenceUpload.Interfaces;
 using VelraTix.Services.Interfaces;
-using VelraTix.Services.Logging;
 using Microsoft.Extensions.Logging;
 using Microsoft.IdentityModel.Tokens;
 using Newtonsoft.Json;
-using static VelraTix.Core.Models.EvidenceModels;
-using static VelraTix.Core.Models.SignpostingModels;
-using VelraTix.Services.OfflineReferral.Interfaces;
 using VelraTix.Core.Models.OfflineReferral;
-using VelraTix.SignposterSync;
-using VelraTix.Resolution.Extensions;
 
 namespace VelraTix.PlatformServices
 {
@@ -385,7 +374,7 @@ namespace VelraTix.PlatformServices
         {
             _logger.LogInformation($"MidaToService => Fetching categories");
 
-            var url = $"https://services-staging.directory.example/directory/api/v1/categories";
+            var url = (System.Configuration.ConfigurationManager.AppSettings["Directory.Url"] ?? "https://services-staging.directory.example").TrimEnd('/') + "/directory/api/v1/categories";
             try
             {
 
@@ -420,12 +409,12 @@ namespace VelraTix.PlatformServices
         /// Returns the listings with the total results count reported by the server, or an empty
         /// list with 0 on any failure, an empty result or a timeout.
         /// </summary>
-        public async Task<(List<Listing>, int)> GetMarketplaceServices(FiltersData filters, CancellationToken cancellationToken = default)
+        public async Task<(List<Listing> listings, int availableCount)> GetMarketplaceServices(FiltersData filters, CancellationToken cancellationToken = default)
         {
             _logger.LogInformation("GetMarketplaceServices => Fetching filtered services using postcode : " + filters.GetPostCode());
 
             var data = (new List<Listing>(), 0);
-            var url = ConfigurationManager.AppSettings["VelraTix.Url"]?.TrimEnd('/') + "/api/v1/velratix-universal/search";
+            var url = System.Configuration.ConfigurationManager.AppSettings["VelraTix.Url"]?.TrimEnd('/') + "/api/v1/velratix-universal/search";
             // The postcode is resolved to coordinates first. They are sent as one "lat,long"
             // string formatted with the invariant culture, so the separator is always a dot and
             // never a locale comma.

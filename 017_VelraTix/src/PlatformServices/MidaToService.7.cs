@@ -9,7 +9,6 @@ using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Logging;
 using VelraTix.Core.Models;
 using VelraTix.Core.Enums;
-using VelraTix.Core.Forms;
 using VelraTix.Core.Extensions;
 using VelraTix.Services.Interfaces;
 using VelraTix.Services.Configuration;
@@ -17,14 +16,11 @@ using VelraTix.SharedLibrary;
 using VelraTix.SharedLibrary.MidaTo;
 using CoreModels = VelraTix.Core.Models;
 using VelraTix.Core.Models.OfflineReferral;
-using VelraTix.Core.Models.OfflineSignposting;
 using VelraTix.Core.Helpers;
-using VelraTix.Backups;
 using VelraTix.Models.MidaTo;
+using VelraTix.SharedLibrary.MidaTo.Models;
 using Newtonsoft.Json;
 using Serilog;
-using ServiceTableDefinition = VelraTix.Models.MidaTo.ServiceTableDefinition;
-using ColumnDefinition = VelraTix.Models.MidaTo.ColumnDefinition;
 
 namespace VelraTix.PlatformServices
 {
@@ -134,7 +130,7 @@ namespace VelraTix.PlatformServices
                                 await _pendingReferralService.UpdateSyncStatusAsync(
                                     item.Id,
                                     midaToSynced: true,
-                                    midaToClientRecordJson: jayClientRecordJson);
+                                    clientRecordJson: jayClientRecordJson);
                             }
                             else
                             {

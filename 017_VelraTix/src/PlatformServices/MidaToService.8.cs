@@ -6,7 +6,6 @@ namespace VelraTix.PlatformServices
     using System.Net.Http;
     using System.Net.Http.Json;
     using System.Text.Json;
-    using VelraTix.ClinicalSystems.Core.Providers;
     using VelraTix.Core;
     using VelraTix.Core.Enums;
     using VelraTix.Core.Extensions;
@@ -14,7 +13,6 @@ namespace VelraTix.PlatformServices
     using VelraTix.Core.Models;
     using VelraTix.Models;
     using VelraTix.Models.MidaTo;
-    using VelraTix.SharedLibrary.Configuration;
     using Microsoft.Extensions.Logging;
     using Newtonsoft.Json;
 
@@ -117,10 +115,10 @@ namespace VelraTix.PlatformServices
                             // Build filebackRequest for clinical system
                             var filebackRequest = new FilebackRequest(
                                 title: pending.ClientRecordTitle ?? $"Signposting to {selectedListingIds.Count} service(s)",
-                                details: pending.Message,
+                                message: pending.Message,
                                 codes: selectedSnomedCodes?.Select(code => new SnomedCode { Code = code }).ToList() ?? new List<SnomedCode>(),
-                                consultationType: "velratix_standard_flow",
-                                clientRecordTime: pending.ClientRecordDate ?? DateTime.Now
+                                origin: "velratix_standard_flow",
+                                dateTime: pending.ClientRecordDate ?? DateTime.Now
                             );
                             
                             // File-back runs even if the MidaTo step failed in this cycle, so the

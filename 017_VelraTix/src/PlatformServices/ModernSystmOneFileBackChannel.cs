@@ -1,4 +1,3 @@
-using VelraTix.Core.Interfaces.Platform;
 using VelraTix.SystmOne.Interfaces;
 using VelraTix.SystmOne.Models;
 using Microsoft.Extensions.Logging;

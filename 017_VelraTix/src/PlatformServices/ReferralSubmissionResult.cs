@@ -1,5 +1,6 @@
 using VelraTix.Models;
 using VelraTix.Models.MidaTo;
+using VelraTix.SharedLibrary.MidaTo.Models;
 using Newtonsoft.Json;
 using System.Net;
 

@@ -1,18 +1,9 @@
-using VelraTix.SharedPlatformLibrary.SystmOneModels;
-using VelraTix.Core.ClinicalObserver.Interfaces;
 using VelraTix.Models;
 using VelraTix.Core.Constants;
-using VelraTix.Core.Data;
 using VelraTix.Core.EventArguments;
 using VelraTix.Core.Interfaces;
 using VelraTix.Core.Models;
-using VelraTix.Core.Utils;
-using VelraTix.Core.Serialization;
 using VelraTix.Core.Helpers;
-using VelraTix.Interfaces;
-using VelraTix.QueueManager;
-using VelraTix.Notifications.Interfaces;
-using VelraTix.PerfTracing.Interfaces;
 using VelraTix.Services.Interfaces;
 using Microsoft.Extensions.Logging;
 using Newtonsoft.Json;
@@ -22,7 +13,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using VelraTix.PlatformServices;
-using VelraTix.UI.Services;
 
 namespace VelraTix.PlatformServices
 {
@@ -496,7 +486,7 @@ namespace VelraTix.PlatformServices
                         _sessionManager,
                         patient,
                         capturedLoad,
-                        notifyPatientViewController: true))
+                        quiet: false))
                     {
                         _logger.LogInformation("[S1ApiService::LoadPatientDetails] Patient context changed while clinical enrichment was in flight; discarding stale load");
                         return;
@@ -525,9 +515,9 @@ namespace VelraTix.PlatformServices
 
                     Serilog.Log.Information($"[S1ApiService::LoadPatientDetails::RisingRisk] Loaded patient record being stored for rising risk investigation");
 
-                    // Insights are requested for the published patient object. forceSync is set to
-                    // true.
-                    await _joy.GetInsights(patient, forceSync: true);
+                    // Insights are requested for the published patient object, as a rising-risk
+                    // request.
+                    await _joy.GetInsights(patient, risingRisk: true);
                     if (!IsPatientLoadContextCurrent(contextVersion, patient, capturedLoad))
                     {
                         return;
@@ -577,7 +567,7 @@ namespace VelraTix.PlatformServices
                             _sessionManager,
                             currentPatient,
                             currentLoad,
-                            notifyPatientViewController: true))
+                            quiet: false))
                         {
                             _logger.LogInformation("[S1ApiService::LoadPatientDetails] Patient context changed during second-chance enrichment; discarding stale load");
                             return;

@@ -304,7 +304,7 @@ namespace VelraTix.PlatformServices
                     _logger.LogInformation("Corrupted XML for clinical events logged to `/Logs`");
 
                     // Log the exception to Rollbar
-                    Rollbar.RollbarLocator.RollbarInstance.Info("Corrupted XML for clinical events logged to `/Logs`, look for machine ID: " + Helpers.GetMachineId() + " for user " + _sessionManager.CurrentUser.FullName);
+                    Rollbar.RollbarLocator.RollbarInstance.Info("Corrupted XML for clinical events logged to `/Logs`, look for machine ID: " + VelraTix.Core.Helpers.Helpers.GetMachineId() + " for user " + _sessionManager.CurrentUser.FullName);
                 }
             }
             catch (Exception ex)

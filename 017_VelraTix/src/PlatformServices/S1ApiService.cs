@@ -4,7 +4,6 @@ using VelraTix.Core.Events;
 using VelraTix.Core.EventArguments;
 using VelraTix.Core.Helpers;
 using VelraTix.Core.Interfaces;
-using VelraTix.Core.Messages;
 using VelraTix.Core.Models;
 using VelraTix.SessionManager.Interface;
 using VelraTix.Core.Providers;
@@ -21,10 +20,13 @@ using System.Xml;
 using System.Xml.Serialization;
 using VelraTix.ConsultationManager.Interface;
 using System.Text;
-using S1ApiUpdatePatientRecord = VelraTix.Core.Models.UpdatePatientRecord;
+using S1ApiUpdatePatientRecord = VelraTix.Core.IntegratedClient.FunctionParameters.UpdatePatientRecord;
 using System.Configuration;
 using Rollbar;
 using Rollbar.DTOs;
+using Exception = System.Exception;
+using VelraTix.Core.IntegratedClient;
+using VelraTix.Services;
 using System.Linq;
 using VelraTix.Services.Interfaces;
 using System.Collections.Concurrent;
@@ -301,7 +303,7 @@ namespace VelraTix.PlatformServices
             
             // Resolve S1ResilienceService after services are built (avoids circular dependency)
             _s1ResilienceService ??= _serviceProvider.GetRequiredService<S1ResilienceService>();
-            if (!_s1ResilienceService.IsRunning)
+            if (!_s1ResilienceService.IsRunnig)
             {
                 _s1ResilienceService.Start();
             }
@@ -323,7 +325,7 @@ namespace VelraTix.PlatformServices
             _sessionManager.ClearSession();
             
             // Stop S1ResilienceService
-            if (_s1ResilienceService?.IsRunning == true)
+            if (_s1ResilienceService?.IsRunnig == true)
             {
                 _logger?.LogInformation("[S1ApiService] Stopping S1ResilienceService");
                 _s1ResilienceService.Stop();

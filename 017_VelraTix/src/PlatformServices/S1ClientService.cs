@@ -14,7 +14,6 @@ using VelraTix.Core.Models.OfflineReferral;
 using VelraTix.Core.Models.SystmOne;
 using VelraTix.Core.ProactiveCare;
 using VelraTix.Core.Telemetry;
-using VelraTix.Core.Utils;
 using VelraTix.Services.Interfaces;
 using VelraTix.SessionManager.Interface;
 using VelraTix.SystmOne;
@@ -188,6 +187,7 @@ internal partial class S1ClientService : IModernApiService
     #region Properties
     public Enums.ClinicalSystem ClinicalSystem => Enums.ClinicalSystem.SystmOne;
     public string? OrganisationId { get; } = "";
+    public bool IsActive { get; private set; }
     #endregion
     #region Interface implementation events
     public event EventHandler? StateChanged;
@@ -252,14 +252,14 @@ internal partial class S1ClientService : IModernApiService
             }
 
             // Build the patient record based on fileback type
-            VelraTix.Core.Models.UpdatePatientRecord patientRecord;
+            VelraTix.Core.IntegratedClient.FunctionParameters.UpdatePatientRecord patientRecord;
 
             // Health checks and consultations both target the session's current patient at the
             // time of filing, not the patient the request was built for.
             switch (request.Type)
             {
                 case VelraTix.Core.Enums.FilebackType.HealthCheck:
-                    patientRecord = new VelraTix.Core.Models.UpdatePatientRecord
+                    patientRecord = new VelraTix.Core.IntegratedClient.FunctionParameters.UpdatePatientRecord
                     {
                         NHSNumber = _sessionManager.CurrentPatient?.NHSNumber,
                         Title = request.Title,
@@ -335,7 +335,7 @@ internal partial class S1ClientService : IModernApiService
     /// Converts a ConsultationObject to an UpdatePatientRecord.
     /// Combines the consultation items into the message and extracts SNOMED codes.
     /// </summary>
-    private VelraTix.Core.Models.UpdatePatientRecord CreateConsultationPatientRecord(
+    private VelraTix.Core.IntegratedClient.FunctionParameters.UpdatePatientRecord CreateConsultationPatientRecord(
         DateTime recordDateTime,
         VelraTix.Core.Models.ConsultationObject consultation)
     {
@@ -359,7 +359,7 @@ internal partial class S1ClientService : IModernApiService
             allSnomedCodes.AddRange(item.Value.Codes);
         }
 
-        return new VelraTix.Core.Models.UpdatePatientRecord
+        return new VelraTix.Core.IntegratedClient.FunctionParameters.UpdatePatientRecord
         {
             NHSNumber = _sessionManager.CurrentPatient?.NHSNumber,
             Message = messageBuilder.ToString(),

@@ -18,9 +18,9 @@ using VelraTix.Core.EventArguments;
 using VelraTix.Core.Exceptions;
 using VelraTix.Core.Extensions;
 using VelraTix.Core.Helpers;
+using VelraTix.Core.IntegratedClient;
 using VelraTix.Core.Models;
 using VelraTix.Core.Providers;
-using VelraTix.Core.Utils.Static;
 using VelraTix.Data;
 using VelraTix.Data.Settings;
 using VelraTix.Services.Interfaces;
@@ -74,6 +74,9 @@ namespace VelraTix.PlatformServices
 
         // Persistent socket for connection reuse (protected by _socketLock)
         private VelraTix.Core.Providers.SafeSocketProvider? _persistentSocket;
+        // The SystmOne local API, from the SystmOne:Host/SystmOne:Port settings the modern client reads too.
+        private static readonly string SystmOneHost = ConfigurationManager.AppSettings["SystmOne:Host"] ?? "127.0.0.1";
+        private static readonly int SystmOnePort = int.TryParse(ConfigurationManager.AppSettings["SystmOne:Port"], out var port) ? port : 40700;
         private readonly SemaphoreSlim _socketLock = new SemaphoreSlim(1, 1);
         private readonly object _socketStateLock = new object();
         private DateTime _lastSocketActivity = DateTime.MinValue;
@@ -751,7 +754,7 @@ namespace VelraTix.PlatformServices
                 }
 
                 _logger.LogInformation("[S1Connector] NEW persistent socket #{CreateCount} established to {IP}:{Port} (total reuses: {ReuseCount})",
-                    createCount, "127.0.0.1", 40700, _socketReuseCount);
+                    createCount, SystmOneHost, SystmOnePort, _socketReuseCount);
 
                 // Notify UI that a new socket was established (important for resubscribing to session state updates)
                 SocketReconnected?.Invoke(this, EventArgs.Empty);
@@ -782,10 +785,10 @@ namespace VelraTix.PlatformServices
                     provider.SetReceiveTimeout(timeoutMs);
 
                     _logger.LogDebug("[S1Connector::CreateNewSocketConnection] Attempting connection to {IP}:{Port} (attempt {Attempt}/{MaxRetries})",
-                        "127.0.0.1", 40700, attempt, maxRetries);
+                        SystmOneHost, SystmOnePort, attempt, maxRetries);
 
                     // Use ConnectAsync for modern async connection
-                    await provider.Socket.ConnectAsync("127.0.0.1", 40700, cancellationToken);
+                    await provider.Socket.ConnectAsync(SystmOneHost, SystmOnePort, cancellationToken);
 
                     if (provider.Connected)
                     {

@@ -21,6 +21,9 @@ namespace VelraTix.PlatformServices
         S1EmptyResponse,
         S1InvalidResponse,
         S1UnexpectedError,
+        S1PollFailed,
+        S1RetrievalFailure,
+        S1XmlParseFailure,
         AltatecEmptyResponse,
         AltatecInvalidResponse,
         AltatecUnexpectedError

@@ -2,7 +2,6 @@ using VelraTix.Core.Enums;
 using VelraTix.Core.Helpers;
 using VelraTix.Core.Models;
 using VelraTix.Core.Models.Ehr;
-using VelraTix.Core.Models.Ehr.Clinical;
 using VelraTix.Core.ProactiveCare;
 using VelraTix.Altatec;
 using VelraTix.Altatec.Contracts;
@@ -198,7 +197,7 @@ internal sealed class ProactiveAlertTriggerHost : IDisposable
         // A SystmOne load is evaluated only if an exact record was buffered for this same patient.
         // Any outcome other than Taken leaves the load in progress and starts no evaluation.
         var take = _systmOneRecords.TryTake(loaded.Patient, out var pending);
-        if (take is not SystmOneRecordTakeOutcome.Taken || pending is null)
+        if (take is not SystmOneRecordTakeOutcome.Matched || pending is null)
         {
             _logger.LogWarning(
                 "[ProactiveAlertTriggerHost] SystmOne clinical-load record not correlated — outcome={Outcome}; no evaluation started",
@@ -430,7 +429,7 @@ internal sealed class ProactiveAlertTriggerHost : IDisposable
         // An NHS number is filled in only when the resolved identity is an NHS number. Other
         // identity kinds leave it null.
         var context = new PatientEvaluationContext(
-            PatientNhsNumber: identity.Kind == PatientIdKind.NHS ? identity.Value : null,
+            NhsNumber: identity.Kind == PatientIdKind.NHS ? identity.Value : null,
             IsForce: false)
         {
             Identity = identity,

@@ -146,7 +146,7 @@ internal sealed class WpfProactiveAlertPresenter : IProactiveAlertPresenter
         // A trace already in a terminal state is left untouched, so a failure reported after
         // completion does not overwrite its outcome.
         if (trace is not null && !trace.IsTerminal)
-            trace.Complete(outcome: "failed", closureReason: "presenter_unavailable");
+            trace.Complete(outcome: "failed", reason: "presenter_unavailable");
     }
 
     private void ShowForeground(object payload, PatientLoadTrace? load)

@@ -3,7 +3,6 @@ using VelraTix.Core.Interfaces;
 using VelraTix.Core.Models;
 using VelraTix.Core.ProactiveCare;
 using VelraTix.Services;
-using VelraTix.SessionManager.Activities;
 using VelraTix.SessionManager.Interface;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;

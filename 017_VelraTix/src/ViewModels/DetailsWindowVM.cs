@@ -7,7 +7,6 @@ using System.Windows.Media.Effects;
 using System.Windows.Threading;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using VelraTix.BusinessLogic.Interfaces;
 using VelraTix.Core.Constants;
 using VelraTix.Core.Enums;
 using VelraTix.Core.EventArguments;
@@ -20,34 +19,23 @@ using VelraTix.Core.Models.MidaTo;
 using VelraTix.Core.Responses;
 using VelraTix.Helpers;
 using VelraTix.PlatformServices;
-using VelraTix.PlatformServices.InputModels;
 using VelraTix.Providers;
 using VelraTix.Providers.Interfaces;
-using VelraTix.Services.Helpers;
 using VelraTix.Services.Interfaces;
-using VelraTix.Services.Services;
 using VelraTix.SessionManager.Interface;
-using VelraTix.SharedLibrary.Domain;
-using VelraTix.SharedLibrary.Domain.Utils;
 using VelraTix.SharedPlatformLibrary;
-using VelraTix.SharedPlatformLibrary.Chat.CustomAttachments;
 using VelraTix.SharedPlatformLibrary.Chat.Windows;
-using VelraTix.SharedPlatformLibrary.Connectivity;
 using VelraTix.SharedPlatformLibrary.Controls;
 using VelraTix.SharedPlatformLibrary.FilebackQueue;
 using VelraTix.SharedPlatformLibrary.HealthCheck.Windows;
 using VelraTix.SharedPlatformLibrary.WhatsApp.ViewModels;
-using VelraTix.Web.Runtime.Controls;
-using VelraTix.Web.Runtime.Helpers;
-using VelraTix.Web.Runtime.Pages;
-using VelraTix.Web.Runtime.Windows;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using Microsoft.Web.WebView2.Core;
 using Newtonsoft.Json;
 using IWindowService = VelraTix.SharedPlatformLibrary.IWindowService;
-using MessageBoxOkDialog = VelraTix.Web.Runtime.Controls.MessageBoxOkDialog;
 using EditLocation = VelraTix.Controls.EditLocation;
+using Activity = VelraTix.Core.Models.Activity;
 
 namespace VelraTix.ViewModels;
 
@@ -56,7 +44,7 @@ namespace VelraTix.ViewModels;
 /// page on show and whose bottom is the root page, and it drives the menu, help and
 /// connectivity-dependent buttons.
 /// </summary>
-public class DetailsWindowVM : ObservableObject, IDisposable
+public partial class DetailsWindowVM : ObservableObject, IDisposable
 {
     private bool _disposed;
     private EditLocation? _editLocationWindow;

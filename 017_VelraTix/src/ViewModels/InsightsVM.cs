@@ -7,7 +7,6 @@ using VelraTix.Data.Settings;
 using VelraTix.Models;
 using VelraTix.PlatformServices;
 using VelraTix.SessionManager.Interface;
-using VelraTix.Web.ViewModels;
 using VelraTix.SharedPlatformLibrary;
 using System;
 using System.Web;

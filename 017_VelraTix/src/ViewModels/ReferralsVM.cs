@@ -30,6 +30,11 @@ using Newtonsoft.Json.Linq;
 using VelraTix.Core.Enums;
 
 using JsonConvert = Newtonsoft.Json.JsonConvert;
+using Listing = VelraTix.Core.Models.Listing;
+using ReferralForm = VelraTix.Models.MidaTo.ReferralForm;
+using StandardReferralQuestion = VelraTix.Models.MidaTo.StandardReferralQuestion;
+using ReferralQuestion = VelraTix.Models.MidaTo.ReferralQuestion;
+using ReferralQuestionOption = VelraTix.Models.MidaTo.ReferralQuestionOption;
 
 namespace VelraTix.ViewModels
 {

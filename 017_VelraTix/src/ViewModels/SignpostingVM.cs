@@ -17,7 +17,6 @@ using VelraTix.Core.Enums;
 using VelraTix.Core.EventArguments.Connectivity;
 using VelraTix.Core.Extensions;
 using VelraTix.Core.Interfaces;
-using VelraTix.Core.ConfigurationModels.Structs;
 using VelraTix.Core.Models;
 using VelraTix.Core.Models.OfflineReferral;
 using VelraTix.PlatformServices;

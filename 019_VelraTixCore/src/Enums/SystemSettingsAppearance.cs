@@ -9,6 +9,8 @@ namespace VelraTix.Core.Enums
         PatientSelection,
         TaskbarIconClick,
         AlwaysVisible,
-        RespectLaunchOptions // AltatecAppearance enum
+        RespectLaunchOptions, // AltatecAppearance enum
+        standard,
+        financial
     }
 }

@@ -7,6 +7,8 @@ namespace VelraTix.Core.Enums
     {
         Small,
         Medium,
-        Large
+        Large,
+        XL,
+        Expanded
     }
 }

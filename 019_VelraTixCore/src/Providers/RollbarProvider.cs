@@ -36,6 +36,34 @@ namespace VelraTix.Core.Providers
             return this;
         }
 
+        public RollbarProvider Critical(string message)
+        {
+            RollbarLocator.RollbarInstance.Critical(message, CustomFields());
+            return this;
+        }
+
+        public RollbarProvider Info(string message)
+        {
+            RollbarLocator.RollbarInstance.Info(message, CustomFields());
+            return this;
+        }
+
+        /// <summary>
+        /// Waits up to <paramref name="timeout"/> for the report to be sent, for use just before
+        /// the process ends; a report that cannot be sent in time is dropped.
+        /// </summary>
+        public RollbarProvider CriticalBlocking(string message, TimeSpan timeout)
+        {
+            try
+            {
+                RollbarLocator.RollbarInstance.AsBlockingLogger(timeout).Critical(message, CustomFields());
+            }
+            catch (TimeoutException)
+            {
+            }
+            return this;
+        }
+
         private IDictionary<string, object> CustomFields() => new Dictionary<string, object>(_customFields);
     }
 }

@@ -1,8 +1,6 @@
-using VelraTix.ODSReferral.ViewModels;
 using VelraTix.Core.Models;
 using VelraTix.Models;
 using VelraTix.Models.MidaTo;
-using VelraTix.Services.DatabaseServices;
 using VelraTix.Services.Interfaces;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.IdentityModel.Tokens;
@@ -18,10 +16,8 @@ using System.Windows;
 using System.Windows.Controls;
 using Rollbar;
 using VelraTix.Core.Events;
-using VelraTix.Core.Events.EventArgsClasses;
 using VelraTix.Core.Interfaces;
 using VelraTix.Properties;
-using VelraTix.LocalAuthentication.Constants;
 using VelraTix.Core.Models.OfflineReferral;
 using Microsoft.Extensions.Logging;
 using VelraTix.Core.Enums;
@@ -192,7 +188,7 @@ namespace VelraTix.PlatformServices
                 {
                     // allowExpired is false here so that a normal lookup never returns a stale id
                     // while the API might still give a fresh one.
-                    cachedNorriFen = await _norriFenCacheService.GetNorriFenAsync(system, odsCode, allowExpired: false);
+                    cachedNorriFen = await _norriFenCacheService.GetNorriFenAsync(system, odsCode, ignoreExpiry: false);
                     
                     if (!string.IsNullOrEmpty(cachedNorriFen))
                     {
@@ -225,7 +221,7 @@ namespace VelraTix.PlatformServices
                     
                     if (_norriFenCacheService != null)
                     {
-                        cachedNorriFen = await _norriFenCacheService.GetNorriFenAsync(system, odsCode, allowExpired: true);
+                        cachedNorriFen = await _norriFenCacheService.GetNorriFenAsync(system, odsCode, ignoreExpiry: true);
                         
                         if (!string.IsNullOrEmpty(cachedNorriFen))
                         {
@@ -247,7 +243,7 @@ namespace VelraTix.PlatformServices
                 {
                     try
                     {
-                        string? emergencyNorriFen = await _norriFenCacheService.GetNorriFenAsync(system, odsCode, allowExpired: true);
+                        string? emergencyNorriFen = await _norriFenCacheService.GetNorriFenAsync(system, odsCode, ignoreExpiry: true);
                         if (!string.IsNullOrEmpty(emergencyNorriFen))
                         {
                             _logger.LogWarningWithContext($"Exception occurred, using cache fallback for {system}/{odsCode}: {emergencyNorriFen}", ex);
@@ -426,7 +422,7 @@ namespace VelraTix.PlatformServices
             try
             {
                 _logger.LogInformation("FetchPersonDetails: Sending Joy request: {url}", url);
-                using var response = await _safeHttp.GetSafeAsync(_client, url, "FetchPersonDetails", addToken: true);
+                using var response = await _safeHttp.GetSafeAsync(_client, url, "FetchPersonDetails");
 
                 if (response == null) return null;
 
@@ -483,7 +479,7 @@ namespace VelraTix.PlatformServices
                 using var jsonContent = new StringContent(jsonString, Encoding.UTF8, "application/json");
 
                 _logger.LogInformation("RegisterPerson: Sending Joy request: {url}", url);
-                using var response = await _safeHttp.PostSafeAsync(_client, url, jsonContent, "RegisterPerson", addToken: true);
+                using var response = await _safeHttp.PostSafeAsync(_client, url, jsonContent, "RegisterPerson");
 
                 if (response == null) return null;
 
@@ -543,7 +539,7 @@ namespace VelraTix.PlatformServices
                 using var jsonContent = new StringContent(jsonString, Encoding.UTF8, "application/json");
 
                 _logger.LogInformation("RegisterPersonWithToken: Sending Joy request: {url}", url);
-                using var response = await _safeHttp.PostSafeAsync(_client, url, jsonContent, "RegisterPersonWithToken", addToken: true);
+                using var response = await _safeHttp.PostSafeAsync(_client, url, jsonContent, "RegisterPersonWithToken");
 
                 if (response == null) return null;
 
@@ -584,7 +580,7 @@ namespace VelraTix.PlatformServices
                 using var jsonContent = new StringContent(jsonString, Encoding.UTF8, "application/json");
 
                 _logger.LogInformation("SignIn: Sending Joy request: {url}", url);
-                using var response = await _safeHttp.PostSafeAsync(_client, url, jsonContent, "SignIn", addToken: true);
+                using var response = await _safeHttp.PostSafeAsync(_client, url, jsonContent, "SignIn");
 
                 if (response == null) return null;
 

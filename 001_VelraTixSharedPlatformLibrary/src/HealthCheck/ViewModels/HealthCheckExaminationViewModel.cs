@@ -5,10 +5,8 @@ using VelraTix.Core.Abstract;
 using VelraTix.Core.Helpers;
 using VelraTix.Core.Models;
 using VelraTix.SessionManager.Interface;
-using VelraTix.SharedPlatformLibrary.Extensions;
 using VelraTix.SharedPlatformLibrary.HealthChecker.Validators;
 using VelraTix.SharedResources.Helpers;
-using VelraTix.SharedLibrary.Helpers;
 using Microsoft.Extensions.Logging;
 
 namespace VelraTix.SharedPlatformLibrary.HealthCheck.ViewModels;

@@ -6,14 +6,12 @@ using VelraTix.Core.Helpers;
 using VelraTix.Core.Models;
 using VelraTix.Core.SnomedCodes;
 using VelraTix.Services.Interfaces;
-using Severity = VelraTix.Core.Models.Severity;
 using VelraTix.SharedLibrary;
-using VelraTix.SharedLibrary.Events.Interfaces;
+using VelraTix.Core.Events;
 using VelraTix.SharedPlatformLibrary.HealthCheck.Windows;
 using VelraTix.SharedPlatformLibrary.HealthChecker.Validators;
 using VelraTix.SharedPlatformLibrary.Transcription.Windows;
 using FluentValidation;
-using VelraTix.SharedPlatformLibrary.Validators;
 
 namespace VelraTix.SharedPlatformLibrary.HealthCheck.ViewModels;
 
@@ -23,39 +21,39 @@ public partial class HealthCheckInformationViewModel : HealthCheckBaseViewModel
     private readonly HealthCheckInformationValidator _validator = new();
 
     private readonly IOccupationService _occupationService;
-    private readonly IMessageBroker _messageBroker;
+    private readonly IEventService _messageBroker;
     private readonly IWindowService _windowService;
 
     #region Properties
 
     public IReadOnlyList<SnomedCode> IHD1stDegreeOptions { get; } =
     [
-        new SnomedCode("FH: Ischaemic heart disease at greater than 60 years", "217401000000117"),
-        new SnomedCode("No FH: Ischaemic heart dis <60", "857501000006113"),
-        new SnomedCode("No FH: Ischaemic heart dis >60", "857511000006111"),
-        new SnomedCode("No FH: Ischaemic heart disease", "397664011"),
-        new SnomedCode("FH: Ischaemic heart disease at less than 60 years", "5495411000006118")
+        new SnomedCode("FH: Ischaemic heart disease at greater than 60 years", "217401000000117", ""),
+        new SnomedCode("No FH: Ischaemic heart dis <60", "857501000006113", ""),
+        new SnomedCode("No FH: Ischaemic heart dis >60", "857511000006111", ""),
+        new SnomedCode("No FH: Ischaemic heart disease", "397664011", ""),
+        new SnomedCode("FH: Ischaemic heart disease at less than 60 years", "5495411000006118", "")
     ];
 
     public IReadOnlyList<SnomedCode> IHDAdditionalOptions { get; } =
     [
-        new SnomedCode("FH: Angina in 1st degree male relative <55 years", "1780323013"),
-        new SnomedCode("FH: Angina in 1st degree female relative <65 years", "1780270012"),
-        new SnomedCode("FH: Myocardial infarct in 1st degree male relative <55 years", "1780272016"),
-        new SnomedCode("Family history of myocardial infarct in first degree female relative less than 65 years of age", "1780271011"),
+        new SnomedCode("FH: Angina in 1st degree male relative <55 years", "1780323013", ""),
+        new SnomedCode("FH: Angina in 1st degree female relative <65 years", "1780270012", ""),
+        new SnomedCode("FH: Myocardial infarct in 1st degree male relative <55 years", "1780272016", ""),
+        new SnomedCode("Family history of myocardial infarct in first degree female relative less than 65 years of age", "1780271011", ""),
     ];
 
     public IReadOnlyList<SnomedCode> DiabetesMelitusOptions { get; } =
     [
-        new SnomedCode("FH: Diabetes mellitus", "249794016"),
-        new SnomedCode("No family history diabetes", "249732015")
+        new SnomedCode("FH: Diabetes mellitus", "249794016", ""),
+        new SnomedCode("No family history diabetes", "249732015", "")
     ];
 
 
     public IReadOnlyList<SnomedCode> NoRelevantFamilyHistoryOptions { get; } =
     [
-        new SnomedCode("FH: Not known - Adopted", "2160125011"),
-        new SnomedCode("No family history of", "249737014")
+        new SnomedCode("FH: Not known - Adopted", "2160125011", ""),
+        new SnomedCode("No family history of", "249737014", "")
     ];
 
     // Notes lengths
@@ -161,121 +159,121 @@ public partial class HealthCheckInformationViewModel : HealthCheckBaseViewModel
 
     public IReadOnlyList<SnomedCode> WorkPhysicalActivityOptions { get; } =
     [
-        new SnomedCode("GPPAQ not in employment", "1746171000006114"),
-        new SnomedCode("GPPAQ spends most of time at work sitting", "1746181000006112"),
-        new SnomedCode("GPPAQ spends most of time at work standing or walking", "1746191000006110"),
-        new SnomedCode("GPPAQ work involves definite physical effort", "1746201000006113"),
-        new SnomedCode("GPPAQ work involves vigorous physical activity", "1746221000006115")
+        new SnomedCode("GPPAQ not in employment", "1746171000006114", ""),
+        new SnomedCode("GPPAQ spends most of time at work sitting", "1746181000006112", ""),
+        new SnomedCode("GPPAQ spends most of time at work standing or walking", "1746191000006110", ""),
+        new SnomedCode("GPPAQ work involves definite physical effort", "1746201000006113", ""),
+        new SnomedCode("GPPAQ work involves vigorous physical activity", "1746221000006115", "")
     ];
 
     public IReadOnlyList<SnomedCode> PhysicalExerciseHoursOptions { get; } =
     [
-        new SnomedCode("GPPAQ hours in last week spent in physical exercise - none", "1746241000006110"),
-        new SnomedCode("GPPAQ hrs last wk spent physical exercise-some but less than 1hr", "1746251000006112"),
-        new SnomedCode("GPPAQ hrs last wk spent physical exercise-1hr but less than 3hrs", "1746261000006114"),
-        new SnomedCode("GPPAQ hrs in last wk spent in physical exercise - 3hrs or more", "1746271000006119")
+        new SnomedCode("GPPAQ hours in last week spent in physical exercise - none", "1746241000006110", ""),
+        new SnomedCode("GPPAQ hrs last wk spent physical exercise-some but less than 1hr", "1746251000006112", ""),
+        new SnomedCode("GPPAQ hrs last wk spent physical exercise-1hr but less than 3hrs", "1746261000006114", ""),
+        new SnomedCode("GPPAQ hrs in last wk spent in physical exercise - 3hrs or more", "1746271000006119", "")
     ];
 
     public IReadOnlyList<SnomedCode> CyclingHoursOptions { get; } =
     [
-        new SnomedCode("GPPAQ hours in last week spent cycling - none", "1746291000006118"),
-        new SnomedCode("GPPAQ hrs in last week spent cycling-some but less than 1hr", "1746301000006117"),
-        new SnomedCode("GPPAQ hrs in last week spent cycling - 1 hr but less than 3hrs", "1746311000006119"),
-        new SnomedCode("GPPAQ hours in last week spent cycling - 3 hours or more", "1746321000006110")
+        new SnomedCode("GPPAQ hours in last week spent cycling - none", "1746291000006118", ""),
+        new SnomedCode("GPPAQ hrs in last week spent cycling-some but less than 1hr", "1746301000006117", ""),
+        new SnomedCode("GPPAQ hrs in last week spent cycling - 1 hr but less than 3hrs", "1746311000006119", ""),
+        new SnomedCode("GPPAQ hours in last week spent cycling - 3 hours or more", "1746321000006110", "")
     ];
 
     public IReadOnlyList<SnomedCode> WalkingHoursOptions { get; } =
     [
-        new SnomedCode("GPPAQ hours in last week spent walking - none", "1746341000006115"),
-        new SnomedCode("GPPAQ hrs in last week spent walking-some but less than 1hr", "1746351000006118"),
-        new SnomedCode("GPPAQ hrs in last week spent walking-1hr but less than 3hrs", "1746361000006116"),
-        new SnomedCode("GPPAQ hours in last week spent walking - 3 hours or more", "1746371000006111")
+        new SnomedCode("GPPAQ hours in last week spent walking - none", "1746341000006115", ""),
+        new SnomedCode("GPPAQ hrs in last week spent walking-some but less than 1hr", "1746351000006118", ""),
+        new SnomedCode("GPPAQ hrs in last week spent walking-1hr but less than 3hrs", "1746361000006116", ""),
+        new SnomedCode("GPPAQ hours in last week spent walking - 3 hours or more", "1746371000006111", "")
     ];
 
     public IReadOnlyList<SnomedCode> HouseworkChildcareHoursOptions { get; } =
     [
-        new SnomedCode("GPPAQ hours in last week spent on house work/child care - none", "1746391000006112"),
-        new SnomedCode("GPPAQ hrs last wk spent house work/child care-some but less 1hr", "1746401000006114"),
-        new SnomedCode("GPPAQ hrs last wk spent house work/child care-1hr less than 3hrs", "1746411000006112"),
-        new SnomedCode("GPPAQ hrs in last wk spent on house work/child care-3hrs or more", "1746431000006118")
+        new SnomedCode("GPPAQ hours in last week spent on house work/child care - none", "1746391000006112", ""),
+        new SnomedCode("GPPAQ hrs last wk spent house work/child care-some but less 1hr", "1746401000006114", ""),
+        new SnomedCode("GPPAQ hrs last wk spent house work/child care-1hr less than 3hrs", "1746411000006112", ""),
+        new SnomedCode("GPPAQ hrs in last wk spent on house work/child care-3hrs or more", "1746431000006118", "")
     ];
 
     public IReadOnlyList<SnomedCode> GardeningDiyHoursOptions { get; } =
     [
-        new SnomedCode("GPPAQ hours in last week spent gardening/DIY - none", "1746451000006113"),
-        new SnomedCode("GPPAQ hrs in last wk spent gardening/DIY-some but less than 1hr", "1746461000006110"),
-        new SnomedCode("GPPAQ hrs in last wk spent gardening/DIY-1hr but less than 3hrs", "1746471000006115"),
-        new SnomedCode("GPPAQ hours in last week spent gardening/DIY - 3 hours or more", "1746481000006117")
+        new SnomedCode("GPPAQ hours in last week spent gardening/DIY - none", "1746451000006113", ""),
+        new SnomedCode("GPPAQ hrs in last wk spent gardening/DIY-some but less than 1hr", "1746461000006110", ""),
+        new SnomedCode("GPPAQ hrs in last wk spent gardening/DIY-1hr but less than 3hrs", "1746471000006115", ""),
+        new SnomedCode("GPPAQ hours in last week spent gardening/DIY - 3 hours or more", "1746481000006117", "")
     ];
 
     public IReadOnlyList<SnomedCode> WalkingPaceOptions { get; } =
     [
-        new SnomedCode("GPPAQ usual level of walking pace - slow", "1746501000006110"),
-        new SnomedCode("GPPAQ usual level of walking pace - steady", "1746511000006113"),
-        new SnomedCode("GPPAQ usual level of walking pace - brisk", "1746521000006117"),
-        new SnomedCode("GPPAQ usual level of walking pace - fast", "1746531000006119")
+        new SnomedCode("GPPAQ usual level of walking pace - slow", "1746501000006110", ""),
+        new SnomedCode("GPPAQ usual level of walking pace - steady", "1746511000006113", ""),
+        new SnomedCode("GPPAQ usual level of walking pace - brisk", "1746521000006117", ""),
+        new SnomedCode("GPPAQ usual level of walking pace - fast", "1746531000006119", "")
     ];
 
     public IReadOnlyList<SnomedCode> PhysicalActivityIndexOptions { get; } =
     [
-        new SnomedCode("General practice physical activity questionnaire physical activity index: inactive", "690991000000116"),
-        new SnomedCode("General practice physical activity questionnaire physical activity index: moderately inactive", "691251000000114"),
-        new SnomedCode("General practice physical activity questionnaire physical activity index: moderately active", "1677001000006111"),
-        new SnomedCode("General practice physical activity questionnaire physical activity index: active", "691221000000116")
+        new SnomedCode("General practice physical activity questionnaire physical activity index: inactive", "690991000000116", ""),
+        new SnomedCode("General practice physical activity questionnaire physical activity index: moderately inactive", "691251000000114", ""),
+        new SnomedCode("General practice physical activity questionnaire physical activity index: moderately active", "1677001000006111", ""),
+        new SnomedCode("General practice physical activity questionnaire physical activity index: active", "691221000000116", "")
     ];
 
     public IReadOnlyList<SnomedCode> ExerciseReferralPhysicalActivityOptions { get; } =
     [
-        new SnomedCode("Referral to exercise on referral programme", "1174481000000114"),
-        new SnomedCode("Referral for exercise on prescription declined", "1138611000000114")
+        new SnomedCode("Referral to exercise on referral programme", "1174481000000114", ""),
+        new SnomedCode("Referral for exercise on prescription declined", "1138611000000114", "")
     ];
 
     // Smoking Types
     public IReadOnlyList<SnomedCode> CurrentSmokingStatusOptions { get; } = new List<SnomedCode>
     {
-        new("Never smoked tobacco", "397732011"),
-        new("Pipe smoker", "136515019"),
-        new("Ex-smoker", "649841000006110"),
-        new("Cigarette smoker", "108938018")
+        new("Never smoked tobacco", "397732011", ""),
+        new("Pipe smoker", "136515019", ""),
+        new("Ex-smoker", "649841000006110", ""),
+        new("Cigarette smoker", "108938018", "")
     };
 
     public IReadOnlyList<SnomedCode> ReadyToStopOptions { get; } = new List<SnomedCode>
     {
-        new("Trying to give up smoking", "250372012"),
-        new("Ready to stop smoking", "1488577017"),
-        new("Thinking about stopping smoking", "1488576014"),
-        new("Not interested in stopping smoking", "1488578010")
+        new("Trying to give up smoking", "250372012", ""),
+        new("Ready to stop smoking", "1488577017", ""),
+        new("Thinking about stopping smoking", "1488576014", ""),
+        new("Not interested in stopping smoking", "1488578010", "")
     };
 
     public IReadOnlyList<SnomedCode> ReferralSmokingCessationOptions { get; } = new List<SnomedCode>
     {
-        new("Referral to National Health Service stop smoking service", "1715591000006117"),
-        new("Referral to smoking cessation service declined", "2251871000000112")
+        new("Referral to National Health Service stop smoking service", "1715591000006117", ""),
+        new("Referral to smoking cessation service declined", "2251871000000112", "")
     };
 
     public IReadOnlyList<SnomedCode> NicotineReplacementOptions { get; } = new List<SnomedCode>
     {
-        new("Nicotine replacement therapy", "457286014"),
-        new("Nicotine replacement therapy provided free", "1484937011"),
-        new("Over the counter nicotine replacement therapy", "459524018")
+        new("Nicotine replacement therapy", "457286014", ""),
+        new("Nicotine replacement therapy provided free", "1484937011", ""),
+        new("Over the counter nicotine replacement therapy", "459524018", "")
     };
 
     public ObservableCollection<Occupation> OccupationOptions { get; private set; } = [];
 
     public IReadOnlyList<SnomedCode> FamilyHistoryGroupOptions { get; } =
     [
-        new SnomedCode("Mother", "72705000"),
-        new SnomedCode("Father", "66839005"),
-        new SnomedCode("Sister", "27733009"),
-        new SnomedCode("Brother", "70924004"),
-        new SnomedCode("Aunt", "25211005"),
-        new SnomedCode("Uncle", "38048003"),
-        new SnomedCode("Maternal grandmother", "394859001"),
-        new SnomedCode("Maternal grandfather", "394857004"),
-        new SnomedCode("Paternal grandmother", "394858009"),
-        new SnomedCode("Paternal grandfather", "394856008"),
-        new SnomedCode("Grandfather", "34871008"),
-        new SnomedCode("Grandmother", "113157001")
+        new SnomedCode("Mother", "72705000", ""),
+        new SnomedCode("Father", "66839005", ""),
+        new SnomedCode("Sister", "27733009", ""),
+        new SnomedCode("Brother", "70924004", ""),
+        new SnomedCode("Aunt", "25211005", ""),
+        new SnomedCode("Uncle", "38048003", ""),
+        new SnomedCode("Maternal grandmother", "394859001", ""),
+        new SnomedCode("Maternal grandfather", "394857004", ""),
+        new SnomedCode("Paternal grandmother", "394858009", ""),
+        new SnomedCode("Paternal grandfather", "394856008", ""),
+        new SnomedCode("Grandfather", "34871008", ""),
+        new SnomedCode("Grandmother", "113157001", "")
     ];
 
     private enum FamilyHistoryType
@@ -364,7 +362,7 @@ public partial class HealthCheckInformationViewModel : HealthCheckBaseViewModel
     #region Constructor
 
     public HealthCheckInformationViewModel(HealthCheckInformation Information, IOccupationService occupationService, 
-        Patient patient, IMessageBroker messageBroker, IWindowService windowService) : base(patient)
+        Patient patient, IEventService messageBroker, IWindowService windowService) : base(patient)
     {
         this.Information = Information;
         _occupationService = occupationService;
@@ -799,7 +797,7 @@ public partial class HealthCheckInformationViewModel : HealthCheckBaseViewModel
         {
             var occupations = await _occupationService.GetInitialOccupationsAsync();
             var occupationSearchItems = (await _occupationService.GetAllOccupationsAsync())
-                .ConvertAll(x => new SnomedCode(x.Term, x.Code));
+                .ConvertAll(x => new SnomedCode(x.Term, x.Code, ""));
 
             OccupationOptions.Clear();
             foreach (var item in occupations)

@@ -4,7 +4,6 @@ using System.Linq;
 using Microsoft.Extensions.Logging;
 using VelraTix.Core.Models.MidaTo;
 using VelraTix.Core.Models.ReferralForm;
-using VelraTix.Core.Models.ReferralForm.Interface;
 using VelraTix.SessionManager.Interface;
 
 namespace VelraTix.SharedPlatformLibrary.RisingRisk.Mappers;

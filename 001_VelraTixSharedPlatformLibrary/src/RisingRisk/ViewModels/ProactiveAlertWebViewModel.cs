@@ -519,7 +519,7 @@ Best wishes,
                 // After the search returns, results are dropped if the context was cancelled or
                 // the lease expired, so a stale query cannot fill a newer presentation's picker.
                 _presentation.Lease.ContextToken.ThrowIfCancellationRequested();
-                if (_presentation.Lease.Owner == ProactiveAlertPresentationOwner.Expired)
+                if (_presentation.Lease.Owner == ProactiveAlertPresentationOwner.BackgroundTriage)
                 {
                     return;
                 }
@@ -680,18 +680,18 @@ Best wishes,
             var owner = PresentationOwner;
             // If TryClaimUiAction fails, the owner is read again because another party may have
             // moved it meanwhile. The action goes ahead only if that new read is UserInterface.
-            if (owner == ProactiveAlertPresentationOwner.Host && !_presentation.Lease.TryClaimUiAction())
+            if (owner == ProactiveAlertPresentationOwner.Unclaimed && !_presentation.Lease.TryClaimUiAction())
             {
                 owner = PresentationOwner;
             }
-            else if (owner == ProactiveAlertPresentationOwner.Host)
+            else if (owner == ProactiveAlertPresentationOwner.Unclaimed)
             {
-                owner = ProactiveAlertPresentationOwner.UserInterface;
+                owner = ProactiveAlertPresentationOwner.UiAction;
             }
 
             // This return leaves _terminalActionDispatched at 1. Any later terminal action on this
             // view model is then turned away by the compare-exchange above.
-            if (owner != ProactiveAlertPresentationOwner.UserInterface)
+            if (owner != ProactiveAlertPresentationOwner.UiAction)
             {
                 Serilog.Log.Information("[{Source}] Terminal action {Action} suppressed; presentation owner is {Owner}",
                     nameof(ProactiveAlertWebViewModel), action, owner);
@@ -1725,7 +1725,7 @@ Best wishes,
                 // ConfigureAwait(false) lets the continuation run off the UI thread. Only logging
                 // follows, so that is enough here.
                 var result = await _apiService.PostAlertInteractionAsync(report).ConfigureAwait(false);
-                if (result != ProactiveCareOutcomeResult.Accepted)
+                if (result != ProactiveCareOutcomeResult.Recorded)
                 {
                     Serilog.Log.Warning("[{Source}] Alert interaction summary not accepted by the server: {Result} flowId={FlowId}",
                         nameof(ProactiveAlertWebViewModel), result, report.FlowId);

@@ -114,7 +114,7 @@ namespace VelraTix.SharedPlatformLibrary.Transcription.ViewModels
         {
             CommandManager.InvalidateRequerySuggested();
 
-            var dialog = new MessageBoxYesNoDialog(windowService.GetWindow<GeneratingTranscriptionReadyWindow>(), WindowOpenPosition.Front, -30, 0)
+            var dialog = new MessageBoxYesNoDialog(windowService.GetWindow<GeneratingTranscriptionReadyWindow>(), WindowOpenPosition.Centre, -30, 0)
             {
                 MessageTitle = "Discard Recording?",
                 Message = "Are you sure you want to discard your current recording? Your progress will be lost.",

@@ -1,6 +1,6 @@
 using VelraTix.SharedPlatformLibrary.Controls;
 using Serilog;
-using VelraTix.SharedLibrary.ConsultationRecorder.Interfaces;
+using VelraTix.SharedPlatformLibrary.ConsultationRecorder.Interfaces;
 
 namespace VelraTix.SharedPlatformLibrary.Transcription.ViewModels;
 using VelraTix.SharedPlatformLibrary.Transcription.Windows;

@@ -1,4 +1,4 @@
-using VelraTix.SharedLibrary.ConsultationRecorder.Interfaces;
+using VelraTix.SharedPlatformLibrary.ConsultationRecorder.Interfaces;
 using VelraTix.SharedPlatformLibrary.Transcription.Windows;
 using VelraTix.SharedPlatformLibrary.Views;
 using System.Windows.Input;

@@ -2,10 +2,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Media;
-using VelraTix.SharedLibrary.ConsultationRecorder.Players;
 using VelraTix.SharedPlatformLibrary.Controls;
 using VelraTix.SharedPlatformLibrary.Transcription.ViewModels;
-using VelraTix.SharedPlatformLibrary.ViewModels;
 using VelraTix.SharedResources.Converters;
 using NAudio.Wave;
 

@@ -1,7 +1,6 @@
 using System.Windows;
 using VelraTix.SharedPlatformLibrary.Controls;
 using VelraTix.SharedPlatformLibrary.Transcription.ViewModels;
-using VelraTix.SharedPlatformLibrary.ViewModels;
 
 namespace VelraTix.SharedPlatformLibrary.Transcription.Windows
 {

@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using VelraTix.SharedLibrary.WhatsAppSignposting;
 
 namespace VelraTix.Controls;
 

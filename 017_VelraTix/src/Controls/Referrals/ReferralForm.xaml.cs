@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using VelraTix.Core.DataModels;
 
 namespace VelraTix.Controls.Referrals
 {

@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using VelraTix.Core.DataModels;
 using VelraTix.SharedLibrary;
-using SVGImage.SVG;
 
 namespace VelraTix.Controls.Signposting
 {

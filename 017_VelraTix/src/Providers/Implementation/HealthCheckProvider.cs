@@ -3,7 +3,6 @@ using VelraTix.Core.Helpers;
 using VelraTix.Core.Models;
 using VelraTix.PlatformServices;
 using VelraTix.Providers.Interfaces;
-using VelraTix.Web.Models;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

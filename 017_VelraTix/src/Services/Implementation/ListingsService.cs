@@ -3,9 +3,7 @@ using Microsoft.Extensions.Logging;
 using VelraTix.Core.EventArguments;
 using VelraTix.Core.Models;
 using VelraTix.Core.Models.MidaTo;
-using VelraTix.Core.Service.Interfaces;
 using VelraTix.Data;
-using VelraTix.Extensions.Methods;
 using VelraTix.PlatformServices;
 using VelraTix.Services.Interfaces;
 using VelraTix.SessionManager.Interface;
@@ -358,7 +356,7 @@ public class ListingsService : IListingsService
     }
 
 
-    public async Task<(List<Listing> listings, int totalCount)> FetchMarketplaceListings(FiltersData filters, CancellationToken cancellationToken = default)
+    public async Task<(List<Listing> listings, int availableCount)> FetchMarketplaceListings(FiltersData filters, CancellationToken cancellationToken = default)
     {
 
         var servicesResult = await _midaToService.GetMarketplaceServices(filters, cancellationToken);

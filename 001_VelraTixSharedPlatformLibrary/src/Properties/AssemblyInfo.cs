@@ -1,0 +1,7 @@
+using System.Windows;
+
+// Generic.xaml (the BaseWindow style) is looked up in this assembly.
+[assembly: ThemeInfo(ResourceDictionaryLocation.None, ResourceDictionaryLocation.SourceAssembly)]
+
+// The bridge's internal rules (answer ledger, patient scope, write ledger, challenge registry) are tested directly.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("VelraTix.Tests")]

@@ -21,49 +21,9 @@ public static class AnalyticsRoutes
         app.MapPost("/proactive_care/v1/ingest", async (HttpRequest request) =>
         {
             var record = await J.ReadBody(request);
-            var nhs = J.Str(record, "nhs_number");
-            if (string.IsNullOrEmpty(nhs)) return J.Error(422, "nhs_number is required");
-            var events = J.Arr(record, "events").OfType<JsonObject>().ToList();
-            var dates = events.Select(e => DateTime.TryParse(J.Str(e, "date"), CultureInfo.InvariantCulture,
-                DateTimeStyles.AdjustToUniversal, out var d) ? d : (DateTime?)null).ToList();
-            if (!MeetsRule(dates)) return Results.NoContent();
-
-            var terms = events.Concat(J.Arr(record, "medications").OfType<JsonObject>())
-                .Select(e => J.Str(e, "term")).Where(t => !string.IsNullOrEmpty(t)).Distinct().ToList();
-            var recent = dates.Count(d => d > DateTime.UtcNow.AddMonths(-12));
-            JsonNode[] services;
-            lock (store.Gate)
-                services = store.Items("listings")
-                    .Select(l => (listing: l, match: J.Arr(l, "categories").Select(c => c?.ToString() ?? "")
-                        .FirstOrDefault(c => terms.Any(t => t!.Contains(c, StringComparison.OrdinalIgnoreCase) || c.Contains(t!, StringComparison.OrdinalIgnoreCase)))))
-                    .Where(x => x.match != null)
-                    .Select(x => (JsonNode)new JsonObject
-                    {
-                        ["listing_id"] = J.Int(x.listing, "id"), ["title"] = J.Str(x.listing, "title"),
-                        ["tags"] = J.Get(x.listing, "categories")?.DeepClone(),
-                        ["why_recommended"] = new JsonObject
-                        {
-                            ["reason"] = $"Recorded {x.match} in the patient's record", ["reason_short"] = x.match
-                        },
-                        ["why_recommended_short"] = x.match, ["can_refer"] = J.Str(x.listing, "referral_type") == "Instant",
-                        ["can_signpost"] = true, ["source"] = "velratix", ["sources"] = new JsonArray()
-                    }).ToArray();
-
-            return J.Json(new JsonObject
-            {
-                ["nhs_number"] = nhs,
-                ["is_rising_risk"] = true,
-                ["rule"] = "3 or more clinical events in the last 12 months",
-                ["recent_event_count"] = recent,
-                ["patient_needs_summary"] = new JsonObject
-                {
-                    ["clinical_tags"] = new JsonArray(terms.Select(t => (JsonNode?)t).ToArray()),
-                    ["identified_needs"] = new JsonArray(services.Select(s => (JsonNode?)J.Str(J.Get(s, "why_recommended"), "reason_short")).Distinct().ToArray()),
-                    ["explanation"] = $"{recent} clinical events were recorded in the last 12 months.",
-                    ["explanation_short"] = $"{recent} events in 12 months"
-                },
-                ["recommended_services"] = new JsonArray(services)
-            });
+            if (string.IsNullOrEmpty(J.Str(record, "nhs_number"))) return J.Error(422, "nhs_number is required");
+            var analysis = Assess(store, record);
+            return J.Bool(analysis, "is_rising_risk") ? J.Json(analysis) : Results.NoContent();
         });
 
         app.MapPost("/api/ledger/flows/start", async (HttpRequest request) =>
@@ -89,5 +49,66 @@ public static class AnalyticsRoutes
                 return J.Json(new JsonObject { ["flow_id"] = flowId, ["sequence"] = flow.Count - 1 }, 202);
             }
         });
+    }
+
+    /// <summary>The category a recommended service was matched on: the first of why_recommended.reason_short.</summary>
+    public static string? ShortReason(JsonNode? service) =>
+        J.Arr(J.Get(service, "why_recommended"), "reason_short").FirstOrDefault()?.ToString();
+
+    /// <summary>The dates of the record's clinical events (events[].date), null where unreadable.</summary>
+    public static List<DateTime?> EventDates(JsonNode? record) =>
+        J.Arr(record, "events").OfType<JsonObject>().Select(e => DateTime.TryParse(J.Str(e, "date"), CultureInfo.InvariantCulture,
+            DateTimeStyles.AdjustToUniversal, out var d) ? d : (DateTime?)null).ToList();
+
+    /// <summary>
+    /// The rising-risk analysis of a patient record {nhs_number, events[{date, term}], medications[{term}]}:
+    /// is_rising_risk by MeetsRule, and when it holds, the listings whose categories match the record's
+    /// terms as recommended services.
+    /// </summary>
+    public static JsonObject Assess(StubStore store, JsonNode? record)
+    {
+        var events = J.Arr(record, "events").OfType<JsonObject>().ToList();
+        var dates = EventDates(record);
+        var risingRisk = MeetsRule(dates);
+        var terms = events.Concat(J.Arr(record, "medications").OfType<JsonObject>())
+            .Select(e => J.Str(e, "term")).Where(t => !string.IsNullOrEmpty(t)).Distinct().ToList();
+        var recent = dates.Count(d => d > DateTime.UtcNow.AddMonths(-12));
+        JsonNode[] services = [];
+        if (risingRisk)
+            lock (store.Gate)
+                services = store.Items("listings")
+                    .Select(l => (listing: l, match: J.Arr(l, "categories").Select(c => c?.ToString() ?? "")
+                        .FirstOrDefault(c => terms.Any(t => t!.Contains(c, StringComparison.OrdinalIgnoreCase) || c.Contains(t!, StringComparison.OrdinalIgnoreCase)))))
+                    .Where(x => x.match != null)
+                    .Select(x => (JsonNode)new JsonObject
+                    {
+                        ["listing_id"] = J.Int(x.listing, "id")?.ToString(), ["title"] = J.Str(x.listing, "title"),
+                        ["tags"] = J.Get(x.listing, "categories")?.DeepClone(),
+                        ["why_recommended"] = new JsonObject
+                        {
+                            ["reason"] = $"Recorded {x.match} in the patient's record", ["reason_short"] = new JsonArray(x.match)
+                        },
+                        ["why_recommended_short"] = new JsonArray(x.match), ["can_refer"] = J.Str(x.listing, "referral_type") == "Instant",
+                        ["can_signpost"] = true, ["source"] = "velratix", ["sources"] = new JsonArray()
+                    }).ToArray();
+
+        return new JsonObject
+        {
+            ["nhs_number"] = J.Str(record, "nhs_number"),
+            ["is_rising_risk"] = risingRisk,
+            ["rule"] = "3 or more clinical events in the last 12 months",
+            ["recent_event_count"] = recent,
+            ["patient_needs_summary"] = new JsonObject
+            {
+                ["clinical_tags"] = new JsonArray(terms.Select(t => (JsonNode?)t).ToArray()),
+                ["identified_needs"] = new JsonArray(services.Select(s => ShortReason(s)).Distinct().Select(c => (JsonNode?)new JsonObject
+                {
+                    ["category"] = c, ["relevance"] = 1.0, ["reason"] = $"Recorded {c} in the patient's record"
+                }).ToArray()),
+                ["explanation"] = $"{recent} clinical events were recorded in the last 12 months.",
+                ["explanation_short"] = $"{recent} events in 12 months"
+            },
+            ["recommended_services"] = new JsonArray(services)
+        };
     }
 }

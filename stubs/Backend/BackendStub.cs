@@ -1,5 +1,5 @@
 // Stand-in for the MidaTo backend, the rising-risk analytics API, the HTTP and gRPC broker, the AI
-// summariser and the updater: one ASP.NET Core server on 127.0.0.1 over the data set in backend-data.json.
+// summariser, the WhatsApp signposting and Pebble chat services and the updater: one ASP.NET Core server on 127.0.0.1 over the data set in backend-data.json.
 using System.Net;
 using Microsoft.AspNetCore.Server.Kestrel.Core;
 
@@ -30,6 +30,8 @@ public static class BackendStub
         var app = builder.Build();
         MidaToRoutes.Map(app, store);
         AnalyticsRoutes.Map(app, store);
+        RisingRiskRoutes.Map(app, store);
+        ChatRoutes.Map(app, store);
         BrokerRoutes.Map(app, store);
         AiRoutes.Map(app, store);
         OtherRoutes.Map(app, store);

@@ -143,8 +143,10 @@ public static class MidaToRoutes
             return Register(store, body, null);
         });
 
-        api.MapGet("/organization_settings", (string? joy_organization_id) =>
+        // A bearer token that is sent must be one this server issued (ApiService reads 401 as unauthenticated).
+        api.MapGet("/organization_settings", (string? joy_organization_id, HttpRequest request) =>
         {
+            if (request.Headers.Authorization.Count > 0 && store.PersonFromBearer(request) == null) return J.Error(401, "invalid token");
             lock (store.Gate)
             {
                 var org = store.Organisation(joy_organization_id);
@@ -329,7 +331,7 @@ public static class MidaToRoutes
             var patient = J.Get(b, "patient");
             if (string.IsNullOrEmpty(J.Str(patient, "nhs_number"))) return J.Error(422, "patient nhs_number is required");
             var sessionId = Guid.NewGuid().ToString();
-            lock (store.Gate) store.JoyChatReferrals.Add(new JsonObject { ["session_id"] = sessionId, ["referral"] = b!.DeepClone() });
+            lock (store.Gate) store.JoyChatReferrals.Add(new JsonObject { ["id"] = store.NextId(), ["session_id"] = sessionId, ["created_at"] = J.Now(), ["referral"] = b!.DeepClone() });
             return J.Json(new JsonObject { ["session_id"] = sessionId }, 201);
         });
 

@@ -1,4 +1,5 @@
-// Stand-in for the MidaTo backend, rising-risk analytics, HTTP and gRPC broker, AI summariser and updater.
+// Stand-in for the MidaTo backend, rising-risk analytics, HTTP and gRPC broker, AI summariser, WhatsApp
+// signposting and Pebble chat, and updater.
 // Usage: Backend.Stub <port> [--grpc <port>] [--data <file>]
 using VelraTix.Stubs.Backend;
 

@@ -27,6 +27,16 @@ public sealed class StubStore
     public List<JsonObject> JoyChatReferrals { get; } = new();
     public Dictionary<string, List<JsonObject>> LedgerFlows { get; } = new();
     public Dictionary<string, byte[]> Uploads { get; } = new();
+    // rising-risk patient records (savePatientRecord), by id, in the snake_case the client reads
+    public SortedDictionary<int, JsonObject> PatientRecords { get; } = new();
+    // proactiveCareOutcome bodies as sent, with received_at
+    public List<JsonObject> Outcomes { get; } = new();
+    // "ods_code|cdb" -> the appointment-book claim in force {claim_id, machine_id, expires_at, from_date, to_date}
+    public Dictionary<string, JsonObject> BookClaims { get; } = new();
+    // rising-risk analyses made by api/rising_risk/*, oldest first
+    public List<JsonObject> Analyses { get; } = new();
+    // "signpost/{id}" or "pebble/{id}" -> filed back, as last set through summaries/{id}/filed-back
+    public Dictionary<string, bool> FiledBackSummaries { get; } = new();
     public BrokerState Broker { get; } = new();
 
     private int _nextId = 5000;

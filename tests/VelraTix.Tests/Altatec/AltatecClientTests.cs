@@ -10,6 +10,8 @@ namespace VelraTix.Tests.Altatec;
 /// <summary>
 /// The Altatec client as the program registers it (AddAltatec), against the loopback stand-in.
 /// </summary>
+// Writes the test host's appSettings, as WhatsAppServiceTests does: one collection keeps them apart.
+[Collection("AppSettings")]
 public sealed class AltatecClientTests : IDisposable
 {
     private readonly AltatecStandInSession _session = new();

@@ -4,6 +4,7 @@ using VelraTix.Services.Interfaces;
 
 namespace VelraTix.Tests.Services;
 
+[Collection("AppSettings")]
 public class WhatsAppServiceTests
 {
     [Fact]

@@ -45,6 +45,16 @@ namespace VelraTix.SharedPlatformLibrary
             return services;
         }
 
+        /// <summary>
+        /// Singleton, so the recording window, the waiting window and the settings menu share one
+        /// recorder.
+        /// </summary>
+        public static IServiceCollection AddConsultationRecorder(this IServiceCollection services)
+        {
+            services.AddSingleton<ConsultationRecorder.Interfaces.IConsultationRecorderService, ConsultationRecorder.ConsultationRecorderService>();
+            return services;
+        }
+
         public static IServiceCollection AddDiagnostics(this IServiceCollection services)
         {
             services.AddSingleton<Diagnostics.IBridgeFlowLogger, Diagnostics.FileBridgeFlowLogger>();

@@ -133,7 +133,9 @@ public class WindowService(IWindowFactory windowFactory) : IWindowService
     private T Create<T>() where T : Window
     {
         var window = windowFactory.CreateWindow<T>();
-        windowFactory.ConfigureWindow(window);
+        // Windows that take their view model in the constructor already have a DataContext; the
+        // factory's naming convention gives one only to those that do not.
+        if (window.DataContext is null) windowFactory.ConfigureWindow(window);
         return window;
     }
 }

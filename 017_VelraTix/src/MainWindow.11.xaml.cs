@@ -243,11 +243,11 @@ public partial class MainWindow : Window, IMainWindow
                         committedPresentation.FlowId,
                         committedPresentation.Load,
                         committedPresentation.Token,
-                        createBackgroundNotification: true,
-                        followupOutcome: "result_routed_to_triage",
+                        notifyClinician: true,
+                        successReason: "result_routed_to_triage",
                         cohort: committedPresentation.Cohort ?? "core20plus5",
                         pathway: committedPresentation.Pathway,
-                        wasShownToClinician: committedPresentation.WasShown);
+                        alertWasShown: committedPresentation.WasShown);
                 }
                 else
                 {

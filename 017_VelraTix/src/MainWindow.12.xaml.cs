@@ -203,7 +203,7 @@ public partial class MainWindow : Window, IMainWindow
             // CurrentOrganization is non-null here; its NorriFen keys the listings lookup.
             var cachedResult = await cacheService.GetCachedListingsAsync(
                 _sessionManager.CurrentOrganization.NorriFen,
-                Core.Enums.CacheSource.Unfiltered);
+                Core.Enums.CacheSource.LocalCache);
 
             // A null result, null list or empty list all count as no cached data, because the
             // lifted comparison with zero is false for null.

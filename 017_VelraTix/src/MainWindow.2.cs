@@ -171,7 +171,7 @@ namespace VelraTix
 
           // Shadow mode runs the evaluation but always returns false, so nothing is reported as
           // shown.
-          if (mode == AltatecJcwProactiveCareIngressMode.ShadowOnly)
+          if (mode == AltatecJcwProactiveCareIngressMode.Shadow)
           {
             load.Progress("control_authenticated_shadow");
             await EvaluateModernAltatecShadowAsync(force, snapshot, attempt, caller, load);

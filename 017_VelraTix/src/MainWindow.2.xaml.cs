@@ -75,7 +75,7 @@ namespace VelraTix
                         load.LoadId,
                         patient.NHSNumber,
                         initialMessage,
-                        firstName: patient.FirstName,
+                        patientFirstName: patient.FirstName,
                         patientFullName: patient.FullName);
                     nextCurrent = _proactiveCareProgress.Current;
                     _proactiveCareProgressLoads[load.LoadId] = load;
@@ -119,7 +119,7 @@ namespace VelraTix
                && !contextCancellationRequested;
 
         internal static bool CanShowProactiveCareProgressForMode(AltatecJcwProactiveCareIngressMode mode)
-            => mode == AltatecJcwProactiveCareIngressMode.SoloActiveEvidence;
+            => mode == AltatecJcwProactiveCareIngressMode.Active;
 
         private void QueueProactiveCareProgressDismissal(PatientLoadTrace load)
         {
@@ -161,7 +161,7 @@ namespace VelraTix
                     return;
                 }
 
-                RememberProactiveCareWebProgress(load, snapshot.Patient.FullName, ProactiveCareProgressState.Queued);
+                RememberProactiveCareWebProgress(load, snapshot.Patient.FullName, ProactiveCareProgressState.Preparing);
                 var nextCurrent = _proactiveCareProgress.Current;
                 PublishProactiveCareWebProgress();
                 PublishProactiveCareProgressChange(previousCurrent, nextCurrent);
@@ -845,7 +845,7 @@ namespace VelraTix
                 VelraTix.SharedPlatformLibrary.Controls.JoyToastKind.Confirmation,
                 TimeSpan.FromSeconds(12),
                 actionLabel: "View Triage",
-                onAction: () =>
+                action: () =>
                 {
                     load?.Followup("toast_view_triage_clicked", "info");
                     // The triage action opens only if the organization and user still match the

@@ -132,12 +132,12 @@ namespace VelraTix
 			_risingRiskAnalyticsService.UseStubData = false;
 			_api = api;
 			
-			// A stored experiment value of 4 or 0 maps to Stable5; any other value maps to
-			// Stable4. For example, 3 gives Stable4 and 0 gives Stable5.
+			// A stored experiment value of 4 or 0 maps to OpenAIDirect; any other value maps to
+			// Grissom. For example, 3 gives Grissom and 0 gives OpenAIDirect.
 			_risingRiskAnalyticsService.ActiveExperiment = VelraTix.Models.SystemSettingsData.RisingRiskStableExperiment switch
 			{
-				4 or 0 => VelraTix.Services.Interfaces.StableExperiment.Stable5,
-				_ => VelraTix.Services.Interfaces.StableExperiment.Stable4
+				4 or 0 => VelraTix.Services.Interfaces.StableExperiment.OpenAIDirect,
+				_ => VelraTix.Services.Interfaces.StableExperiment.Grissom
 			};
 
 			this.consultationManager = consultationManager;
@@ -194,7 +194,7 @@ namespace VelraTix
 			// Ensure that MidaToService instance has access to EHR-specific IClinicalService data
 			_joy.InitializeClinicalManager(clinicalManager);
 
-			AddEventHandlers(initial: true);
+			AddEventHandlers(true);
 
 			_clinicalManager.ServiceChanged += OnClinicalServiceChanged;
 

@@ -615,7 +615,7 @@ namespace VelraTix
                     // attempt even if it throws.
                     _authFailedRecoveredAt = DateTime.UtcNow;
 
-                    await LoadAuthToken(forceLoad: true);
+                    await LoadAuthToken(force: true);
                     ShowSessionExpiredDialog();
                 }
                 finally

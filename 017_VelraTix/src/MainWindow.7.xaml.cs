@@ -128,14 +128,14 @@ public partial class MainWindow : Window, IMainWindow
         UserDataSettings.LastOpenedWidgetAt = DateTime.Now;
         UserDataSettings.SaveSettings(_serviceProvider);
 
-        if (RecordingWindowOpen())
+        if (RecordingWindowOpen(true))
         {
             if (UserDataSettings.SpecialtyRoleSelected)
             {
                 var recordingViewModel = _serviceProvider.GetRequiredService<NotesRecordingViewModel>();
                 // A recording not in the Ready state is finished before the summary is deleted, so
                 // closing the window never leaves a recording running.
-                if (recordingViewModel.RecordingState != VelraTix.Core.Enums.RecordingState.Ready)
+                if (recordingViewModel.RecordingState != VelraTix.Core.Enums.RecordingState.None)
                 {
                     recordingViewModel.FinishRecording();
                 }

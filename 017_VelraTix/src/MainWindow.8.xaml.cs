@@ -804,7 +804,7 @@ namespace VelraTix
         private void ButtonBase_OnClick(object sender, RoutedEventArgs e)
         {
             _joy?.TrackEvent(new AmplitudeItem("jc_intercom_opened", this._apiService.ClinicalSystem.ToString()));
-            windowService.ShowWindow<ChatWindow>();
+            windowService.ShowWindow<SharedPlatformLibrary.Chat.Windows.ChatWindow>();
         }
     }
 }

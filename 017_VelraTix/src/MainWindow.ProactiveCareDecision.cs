@@ -41,7 +41,7 @@ namespace VelraTix
         private readonly ProactiveCareUiToggles _proactiveCareUiToggles = new ProactiveCareUiToggles();
 
         private readonly object _proactiveCareNudgeGate = new object();
-        private readonly ProactiveCareNudgePolicy _proactiveCareNudgePolicy = new ProactiveCareNudgePolicy();
+        private readonly ProactiveCareNudgePolicy _proactiveCareNudgePolicy = new ProactiveCareNudgePolicy(() => DateTimeOffset.UtcNow);
         private readonly Dictionary<string, ProactiveCareNudgeContext> _proactiveCareNudgeContexts = new Dictionary<string, ProactiveCareNudgeContext>(StringComparer.Ordinal);
 
         private readonly BoundedRecentMap<ProactiveCareEmittedNudge> _proactiveCareEmittedNudges = new BoundedRecentMap<ProactiveCareEmittedNudge>();
@@ -152,6 +152,7 @@ namespace VelraTix
         private System.Windows.ResourceDictionary _currentColourTheme;
         private bool _sizeChangedWhilePanelOpen;
         private const int MAX_EXCEPTION_COUNT = 5;
+        private const int EXCEPTION_RESET_INTERVAL_MINUTES = 10;
 
         private void InitializeProactiveCareDecision()
         {
@@ -306,13 +307,13 @@ namespace VelraTix
 
             switch (plan.Route)
             {
-                case ProactiveCarePreflightRoute.RunLocalSearch:
+                case ProactiveCarePreflightRoute.LegacySearch:
                 {
                     var triageRecord = await TryGetExistingOpenTriageAsync(snapshot, cancellationToken).ConfigureAwait(true);
                     return new ProactiveCarePreflightLookup(triageRecord, triageRecord != null);
                 }
 
-                case ProactiveCarePreflightRoute.DecisionOwnedNoRecord:
+                case ProactiveCarePreflightRoute.ContinueToPac:
                     if (ProactiveCareMobileGate.Blocks(snapshot.Patient, decisionResult?.Decision?.Settings?.RequireMobileNumber))
                     {
                         _logger.LogInformation(
@@ -330,7 +331,7 @@ namespace VelraTix
                     return new ProactiveCarePreflightLookup(record, true);
                 }
 
-                case ProactiveCarePreflightRoute.GuardNoTrigger:
+                case ProactiveCarePreflightRoute.Withheld:
                     _logger.LogInformation(
                         "[MainWindow:ProactiveCareDecision] no role-aware Decision ({Reason}); Proactive Care not shown for this load",
                         plan.WithheldReason);

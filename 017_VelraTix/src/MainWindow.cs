@@ -44,11 +44,11 @@ public partial class MainWindow : Window, IMainWindow
             _sessionManager.CurrentOrganization?.NorriFen,
             _sessionManager.CurrentUser?.Identifier);
 
-        // wouldPresent is always false here; the router picks the route from whether a stored
+        // alertWillShow is always false here; the router picks the route from whether a stored
         // record exists and the context is confirmed.
-        switch (ProactiveCareDecisionRouter.PlanFallback(UseProactiveCareDecisionFor(load), shadowMode, wouldPresent: false, storedRecord: stored is not null, confirmed: confirmed))
+        switch (ProactiveCareDecisionRouter.PlanFallback(UseProactiveCareDecisionFor(load), shadowMode, alertWillShow: false, hasFallbackRecord: stored is not null, clinicianOnPatient: confirmed))
         {
-            case ProactiveCareFallbackRoute.NudgeOnly:
+            case ProactiveCareFallbackRoute.PresentAlert:
                 // The stored record is non-null on this route; the router is given storedRecord
                 // true only when it exists.
                 if (TryPresentExistingTriageRecord(snapshot, stored!, load))
@@ -64,7 +64,7 @@ public partial class MainWindow : Window, IMainWindow
                     "[MainWindow:ProactiveCareDecision] fallback record could not be presented (slot busy or context changed)");
                 return false;
 
-            case ProactiveCareFallbackRoute.HoldForTriage:
+            case ProactiveCareFallbackRoute.Nudge:
                 // A held triage nudge does not count as presented, so the caller still completes
                 // the run with its own outcome.
                 SubmitProactiveCareNudge(
@@ -270,7 +270,7 @@ public partial class MainWindow : Window, IMainWindow
             return;
         }
 
-        var patientRef = ProactiveCarePatientRef.From(snapshot.Patient.NHSNumber);
+        var patientRef = HashPatientId(snapshot.Patient.NHSNumber);
         // The patient reference is set on the nudge before either path, so direct and held nudges
         // carry the same value.
         nudge = nudge with { PatientRef = patientRef };
@@ -303,7 +303,7 @@ public partial class MainWindow : Window, IMainWindow
         // each leave a breadcrumb.
         if (output.Emit.Count == 0 && output.Digest is null)
         {
-            if (behaviour == ProactiveCareBehaviour.QuietWaiting)
+            if (behaviour == ProactiveCareBehaviour.Quiet)
             {
                 JournalProactiveCareFollowUp(load, "nudge_held_quiet");
             }

@@ -229,7 +229,7 @@ namespace VelraTix
             {
                 try
                 {
-                    return await ShowProactiveCareAlertAsync(force, currentService: currentService, load: load);
+                    return await ShowProactiveCareAlertAsync(force, legacyRuntimeService: currentService, load: load);
                 }
                 catch (OperationCanceledException)
                 {
@@ -1033,8 +1033,8 @@ namespace VelraTix
                         DismissProactiveCareProgress(load);
                         var mode = knownIngressMode ?? KnownIngressModeFor(snapshot.OrganizationId);
                         load.SetContext(new PatientLoadContext(
-                            organizationId: snapshot.OrganizationId,
-                            ingressMode: IngressModeJournalValue(mode)));
+                            OrganizationId: snapshot.OrganizationId,
+                            IngressMode: IngressModeJournalValue(mode)));
                         if (!CanPresentExistingTriageForMode(mode))
                         {
                             if (mode is null && IsShowTriageDecision(load))

@@ -163,7 +163,7 @@ public partial class App : Application
         services.AddFilebackQueue();
 
         // What the parts leave out.
-        services.AddSingleton(RollbarProvider.Instance);
+        services.AddSingleton<Rollbar.IRollbar>(Rollbar.RollbarLocator.RollbarInstance);
         services.AddSingleton<IWindowFactory, WindowFactory>();
         services.AddSingleton<IWindowService, WindowService>();
         services.AddSingleton<IMainWindow, MainWindow>();

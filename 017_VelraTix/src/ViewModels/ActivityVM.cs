@@ -242,8 +242,8 @@ public partial class ActivityVM : ObservableObject, IPageViewModel, IDisposable
             activities.Add(activity);
         }
 
-        // Query Adastra health check when clinical system is adastra
-        if (_clinicalManager.ClinicalSystem == ClinicalSystem.Adastra)
+        // Query the health check when the clinical system is Altatec
+        if (_clinicalManager.ClinicalSystem == ClinicalSystem.ALTATEC)
         {
             // Health-check activities are added before sorting so they interleave with the other
             // activities by date.

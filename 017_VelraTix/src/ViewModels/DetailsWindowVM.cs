@@ -7,6 +7,7 @@ using System.Windows.Media.Effects;
 using System.Windows.Threading;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
+using RelayCommand = CommunityToolkit.Mvvm.Input.RelayCommand;
 using VelraTix.Core.Constants;
 using VelraTix.Core.Enums;
 using VelraTix.Core.EventArguments;
@@ -135,7 +136,7 @@ public partial class DetailsWindowVM : ObservableObject, IDisposable
             JoyToast.Show(
                 _windowService.GetWindow<DetailsWindow>(),
                 message: "Couldn't find that postcode — try again.",
-                kind: JoyToastKind.Error);
+                kind: JoyToastKind.RecoverableError);
             
             // Queued on the dispatcher rather than closed inline, so the window closes after the
             // toast has been shown.
@@ -685,7 +686,7 @@ public partial class DetailsWindowVM : ObservableObject, IDisposable
                 break;
             }
             // Any change to whether the patient is frozen drops the session health check.
-            case SessionChangeReason.PatientFrozenChanged:
+            case SessionChangeReason.PatientFrozen:
                 await _sessionManager.ClearHealthCheckAsync();
                 break;
         }
@@ -759,7 +760,7 @@ public partial class DetailsWindowVM : ObservableObject, IDisposable
 
         // The health check feature needs both the organisation feature flag and the Altatec clinical
         // system; a missing setting counts as off.
-        EnableHealthCheck = _sessionManager.OrganizationSettings?.FeatureFlags?.EnableHealthCheck == true && clinicalManager.ClinicalSystem == ClinicalSystem.Altatec;
+        EnableHealthCheck = _sessionManager.OrganizationSettings?.FeatureFlags?.EnableHealthCheck == true && clinicalManager.ClinicalSystem == ClinicalSystem.ALTATEC;
 
         UpdatePatient(null, new SessionChangeEventArgs{ChangeReason = SessionChangeReason.PatientChanged});
         _sessionManager.PatientChanged += UpdatePatient;
@@ -1146,7 +1147,7 @@ public partial class DetailsWindowVM : ObservableObject, IDisposable
     {
         var existingVm = PageViewModels.OfType<WhatsAppSignpostActivityVm>().FirstOrDefault();
         var vm = existingVm ?? _serviceProvider.GetRequiredService<WhatsAppSignpostActivityVm>();
-        vm.LoadWhatsAppData(WhatsAppProduct.Pebble); 
+        vm.LoadWhatsAppData(WhatsAppProduct.JoyChat); 
         if (existingVm is null)
         {
             PageViewModels.Push(vm);
@@ -1159,7 +1160,7 @@ public partial class DetailsWindowVM : ObservableObject, IDisposable
     {
         var existingVm = PageViewModels.OfType<WhatsAppSignpostActivityVm>().FirstOrDefault();
         var vm = existingVm ?? _serviceProvider.GetRequiredService<WhatsAppSignpostActivityVm>();
-        vm.LoadWhatsAppData(WhatsAppProduct.Joy); 
+        vm.LoadWhatsAppData(WhatsAppProduct.WhatsAppSignposting); 
         if (existingVm is null)
         {
             PageViewModels.Push(vm);

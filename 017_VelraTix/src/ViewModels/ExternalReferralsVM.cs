@@ -1,6 +1,7 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using VelraTix.AIService.Interfaces;
+using VelraTix.Core;
 using VelraTix.Core.Enums;
 using VelraTix.Core.EventArguments.Connectivity;
 using VelraTix.Core.Interfaces;
@@ -425,7 +426,7 @@ namespace VelraTix.ViewModels
                     {
                         ID = q.TargetName,
                         Question = q.Question,
-                        Type = q.Options.Count > 0 ? QuickReferralType.note : QuickReferralType.input,
+                        Type = q.Options.Count > 0 ? QuickReferralType.note : QuickReferralType.text,
                         Options = q.Options.Select(x => x.Display).ToList()
                     };
 
@@ -446,7 +447,7 @@ namespace VelraTix.ViewModels
 
                 // A single reply holding several question entries is handled the same way as
                 // several replies.
-                List<string> result = await _aIService.GetExternalQuickFillResponse(request);
+                List<string> result = await _aIService.GetQuickFillResponse(request);
 
                 // return if we got all empty responses
                 if (result.All(string.IsNullOrEmpty))
@@ -882,7 +883,7 @@ namespace VelraTix.ViewModels
         private async Task ExecuteCloseCommand()
         {
             // Confirmation only; the referral window closes only when the user presses Yes.
-            MessageBoxYesNoDialog confirmationDialog = new(_windowService.GetWindow<ExternalReferralWindow>(), WindowOpenPosition.CENTER_SCREEN)
+            MessageBoxYesNoDialog confirmationDialog = new(_windowService.GetWindow<ExternalReferralWindow>(), WindowOpenPosition.Centre)
             {
                 MessageTitle = "Are you sure you want to close this form?",
                 Message = "Your progress won't be saved, and the referral won't be sent.",
@@ -915,7 +916,7 @@ namespace VelraTix.ViewModels
             // The Rollbar field named OrganizatonID carries the organisation name, or "Unknown".
             RollbarProvider.Instance.UpdateCustomField("ClinicalSystem", Enum.GetName(typeof(ClinicalSystem), _apiService.ClinicalSystem))
                 .UpdateCustomField("OrganizatonID", _sessionManager.CurrentOrganization?.Name ?? "Unknown")
-                .Error(message, null);
+                .Error(message);
         }
 
         /// <summary>
@@ -924,7 +925,7 @@ namespace VelraTix.ViewModels
         private async Task ExecuteFinishReferralCommand()
         {
 
-            MessageBoxYesNoDialog confirmationDialog = new(_windowService.GetWindow<ExternalReferralWindow>(), WindowOpenPosition.CENTER_SCREEN)
+            MessageBoxYesNoDialog confirmationDialog = new(_windowService.GetWindow<ExternalReferralWindow>(), WindowOpenPosition.Centre)
             {
                 MessageTitle = "Have you submitted the referral?",
                 Message = "Clicking \"Done\" won't send the form. Please make sure you've submitted the referral before closing.",
@@ -947,7 +948,7 @@ namespace VelraTix.ViewModels
 
             if (_externalReferralForm.ExternalQuestions.Count > 0)
             {
-                ReferResult result = await _joy.ExternalRefer(_externalReferralForm.ExternalQuestions, Listing, _sessionManager.CurrentUser?.Email ?? string.Empty,
+                var result = await _joy.ExternalRefer(_externalReferralForm.ExternalQuestions, Listing, _sessionManager.CurrentUser?.Email ?? string.Empty,
                 SnomedCodeSelector.SelectedCodes, "External Referral");
 
                 if (result != null)

@@ -22,7 +22,7 @@ namespace VelraTix.ViewModels
         public string Title { get; set; }
         public ObservableCollection<ReferralBaseVM> ReferralQuestions { get; set; } = new();
 
-        CollapsedState _collapsedState = CollapsedState.Collapsed;
+        CollapsedState _collapsedState = CollapsedState.Closed;
         public CollapsedState CollapsedState {
             get => _collapsedState; 
             set => SetProperty(ref _collapsedState, value);
@@ -97,24 +97,24 @@ namespace VelraTix.ViewModels
                 // A single failing required question makes the section Invalid.
                 if (required.Any(q => q.Validate() == false))
                 {
-                    ReferralSectionState = ReferralSectionState.Invalid;
+                    ReferralSectionState = ReferralSectionState.Required;
                 }
                 else
                 {
-                    ReferralSectionState = ReferralSectionState.Valid;
+                    ReferralSectionState = ReferralSectionState.Completed;
                 }
             }
             else
             {
-                ReferralSectionState = ReferralSectionState.NotRequired;
+                ReferralSectionState = ReferralSectionState.Optional;
             }
         }
 
         void ToggleCollapsed()
         {
-            CollapsedState = CollapsedState == CollapsedState.Collapsed
-                ? CollapsedState.Expanded
-                : CollapsedState.Collapsed;
+            CollapsedState = CollapsedState == CollapsedState.Closed
+                ? CollapsedState.Open
+                : CollapsedState.Closed;
         }
 
         public void Dispose()

@@ -1,5 +1,6 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
+using RelayCommand = CommunityToolkit.Mvvm.Input.RelayCommand;
 using VelraTix.Core.Enums;
 using VelraTix.Core.Interfaces;
 using VelraTix.Core.Models;
@@ -40,7 +41,7 @@ namespace VelraTix.ViewModels
         /// Starts from the saved user setting so a box dismissed earlier stays hidden.
         /// </summary>
         private bool _showInsightsBox = UserDataSettings.ShowInsightsInfoBox;
-        private CollapsedState _collapsedState = CollapsedState.Expanded;
+        private CollapsedState _collapsedState = CollapsedState.Open;
         private ICommand _toggleCollapsedCommand;
 
         public InsightsVM(IServiceProvider serviceProvider, ISessionManager sessionManager, MidaToService joy, IWindowService windowService)
@@ -156,7 +157,7 @@ namespace VelraTix.ViewModels
         private void ToggleCollapsed()
         {
             // Any state other than Collapsed becomes Collapsed.
-            CollapsedState = CollapsedState == CollapsedState.Collapsed ? CollapsedState.Expanded : CollapsedState.Collapsed;
+            CollapsedState = CollapsedState == CollapsedState.Closed ? CollapsedState.Open : CollapsedState.Closed;
         }
 
         public ICommand ToggleCollapsedCommand => _toggleCollapsedCommand ??= new RelayCommand(ToggleCollapsed);

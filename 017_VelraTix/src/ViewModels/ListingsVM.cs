@@ -135,7 +135,7 @@ namespace VelraTix.ViewModels
         {
             // Only a local hub change re-runs the search, and only while the marketplace pill is
             // active and marketplace is enabled. Other filter changes wait for an explicit search.
-            if (e.ChangeReason == SessionChangeReason.SetLocalHub && MarketplaceEnabled && ShowOnlineServices)
+            if (e.ChangeReason == SessionChangeReason.FiltersChanged && MarketplaceEnabled && ShowOnlineServices)
             {
                 ConfigureUi(ListingsType.Marketplace);
                 MarketplaceServicesSearch();

@@ -12,6 +12,7 @@ using VelraTix.AIService.Interfaces;
 using VelraTix.Core.EventArguments;
 using VelraTix.Core.EventArguments.Connectivity;
 using VelraTix.Core.Events;
+using VelraTix.Core;
 using VelraTix.Core.Interfaces;
 using VelraTix.Core.Models;
 using VelraTix.Core.Providers;
@@ -344,7 +345,7 @@ namespace VelraTix.ViewModels
                 {
                     // Sections that are already complete are skipped, so answers the user has
                     // entered are not sent or overwritten.
-                    if (section.ReferralSectionState == ReferralSectionState.MissingContent || section.ReferralSectionState == ReferralSectionState.PartialContent)
+                    if (section.ReferralSectionState == ReferralSectionState.Required || section.ReferralSectionState == ReferralSectionState.Optional)
                     {
                         foreach (ReferralBaseVM question in section.ReferralQuestions)
                         {
@@ -366,7 +367,7 @@ namespace VelraTix.ViewModels
                                 }
 
                                 q.Options = options;
-                                q.Type = QuickReferralType.MultipleCheckbox;
+                                q.Type = QuickReferralType.multipleCheckBox;
                             }
                             else if (question is RadioVM radioQuestion)
                             {
@@ -378,7 +379,7 @@ namespace VelraTix.ViewModels
                                 }
 
                                 q.Options = options;
-                                q.Type = QuickReferralType.Radio;
+                                q.Type = QuickReferralType.radio;
                             }
                             else if (question is DropdownVM dropdownQuestion)
                             {
@@ -390,12 +391,12 @@ namespace VelraTix.ViewModels
                                 }
 
                                 q.Options = options;
-                                q.Type = QuickReferralType.Dropdown;
+                                q.Type = QuickReferralType.dropDown;
                             }
                             else if (question is CheckboxVM checkBoxQuestion)
                             {
                                 q.Options = new List<string> { checkBoxQuestion.Label };
-                                q.Type = QuickReferralType.MultipleCheckbox;
+                                q.Type = QuickReferralType.multipleCheckBox;
                             }
 
                             questions.Add(q);
@@ -498,7 +499,7 @@ namespace VelraTix.ViewModels
                     // Uses the same state filter as the collection loop, so only the questions
                     // that were sent are candidates. The states are read again here and do not
                     // change in between.
-                    if (section.ReferralSectionState == ReferralSectionState.MissingContent || section.ReferralSectionState == ReferralSectionState.PartialContent)
+                    if (section.ReferralSectionState == ReferralSectionState.Required || section.ReferralSectionState == ReferralSectionState.Optional)
                     {
                         foreach (ReferralBaseVM question in section.ReferralQuestions)
                         {
@@ -713,7 +714,7 @@ namespace VelraTix.ViewModels
                 }
 
                 // Attempt to submit to MidaTo
-                VelraTix.Models.MidaTo.ClientRecord clientRecord = null;
+                VelraTix.SharedLibrary.MidaTo.Models.ClientRecord clientRecord = null;
                 var midaToSuccess = false;
 
                 if (isMidaToAvailable)
@@ -732,7 +733,7 @@ namespace VelraTix.ViewModels
                         // successful referral is retried only on the side that failed.
                         if (cachedReferral != null)
                         {
-                            await _pendingReferralService.UpdateSyncStatusAsync(cachedReferral.Id, midaToSyncSuccessful: true);
+                            await _pendingReferralService.UpdateSyncStatusAsync(cachedReferral.Id, midaToSynced: true);
                         }
                     }
                     else
@@ -766,7 +767,7 @@ namespace VelraTix.ViewModels
 
                         if (cachedReferral != null)
                         {
-                            await _pendingReferralService.UpdateSyncStatusAsync(cachedReferral.Id, clinicalSyncSuccessful: true);
+                            await _pendingReferralService.UpdateSyncStatusAsync(cachedReferral.Id, clinicalSystemSynced: true);
                         }
                     }
                     else
@@ -1054,7 +1055,7 @@ namespace VelraTix.ViewModels
             yourDetails.UpdateState();
             // Sections that are missing content open expanded so the user sees what needs filling.
             // Sections that are partial or complete start collapsed.
-            yourDetails.CollapsedState = yourDetails.ReferralSectionState == ReferralSectionState.MissingContent ? CollapsedState.Expanded : CollapsedState.Collapsed;
+            yourDetails.CollapsedState = yourDetails.ReferralSectionState == ReferralSectionState.Required ? CollapsedState.Open : CollapsedState.Closed;
             if (yourDetails.ReferralQuestions.Count > 0) Sections.Add(yourDetails);
 
             // Patient Details Section
@@ -1070,7 +1071,7 @@ namespace VelraTix.ViewModels
             patientDetails.ReferralQuestions.Add(GetStandardQuestion("referral[gender]", patient.LongGender));
             patientDetails.ReferralQuestions.Add(GetStandardQuestion("referral[ethnicity]", patient.Ethnicity));
             patientDetails.UpdateState();
-            patientDetails.CollapsedState = patientDetails.ReferralSectionState == ReferralSectionState.MissingContent ? CollapsedState.Expanded : CollapsedState.Collapsed;
+            patientDetails.CollapsedState = patientDetails.ReferralSectionState == ReferralSectionState.Required ? CollapsedState.Open : CollapsedState.Closed;
             if (patientDetails.ReferralQuestions.Count > 0) Sections.Add(patientDetails);
 
             // Patient Contact Details Section
@@ -1096,7 +1097,7 @@ namespace VelraTix.ViewModels
             // used for guest_organization above.
             contactSection.ReferralQuestions.Add(GetStandardQuestion("referral[gp_surgery]", organisation.Name));
             contactSection.UpdateState();
-            contactSection.CollapsedState = contactSection.ReferralSectionState == ReferralSectionState.MissingContent ? CollapsedState.Expanded : CollapsedState.Collapsed;
+            contactSection.CollapsedState = contactSection.ReferralSectionState == ReferralSectionState.Required ? CollapsedState.Open : CollapsedState.Closed;
             if (contactSection.ReferralQuestions.Count > 0) Sections.Add(contactSection);
 
             // Reason for referral Section
@@ -1106,7 +1107,7 @@ namespace VelraTix.ViewModels
             };
             reasonForReferral.ReferralQuestions.Add(GetStandardQuestion("referral[why_like_to]"));
             reasonForReferral.UpdateState();
-            reasonForReferral.CollapsedState = reasonForReferral.ReferralSectionState == ReferralSectionState.MissingContent ? CollapsedState.Expanded : CollapsedState.Collapsed;
+            reasonForReferral.CollapsedState = reasonForReferral.ReferralSectionState == ReferralSectionState.Required ? CollapsedState.Open : CollapsedState.Closed;
             if (reasonForReferral.ReferralQuestions.Count > 0) Sections.Add(reasonForReferral);
 
             // Referral Note Section
@@ -1123,7 +1124,7 @@ namespace VelraTix.ViewModels
                 noteSection.ReferralQuestions.Add(textAreaVM);
             }
             noteSection.UpdateState();
-            noteSection.CollapsedState = noteSection.ReferralSectionState == ReferralSectionState.MissingContent ? CollapsedState.Expanded : CollapsedState.Collapsed;
+            noteSection.CollapsedState = noteSection.ReferralSectionState == ReferralSectionState.Required ? CollapsedState.Open : CollapsedState.Closed;
             if (noteSection.ReferralQuestions.Count > 0) Sections.Add(noteSection);
 
             // Additional needs section
@@ -1133,7 +1134,7 @@ namespace VelraTix.ViewModels
             };
             additionalNeeds.ReferralQuestions.Add(GetStandardQuestion("referral[additional_needs]"));
             additionalNeeds.UpdateState();
-            additionalNeeds.CollapsedState = additionalNeeds.ReferralSectionState == ReferralSectionState.MissingContent ? CollapsedState.Expanded : CollapsedState.Collapsed;
+            additionalNeeds.CollapsedState = additionalNeeds.ReferralSectionState == ReferralSectionState.Required ? CollapsedState.Open : CollapsedState.Closed;
             if (additionalNeeds.ReferralQuestions.Count > 0) Sections.Add(additionalNeeds);
 
             // Custom Questions
@@ -1149,7 +1150,7 @@ namespace VelraTix.ViewModels
                 others.ReferralQuestions.Add(GetCustomQuestion(question));
             }
             others.UpdateState();
-            others.CollapsedState = others.ReferralSectionState == ReferralSectionState.MissingContent ? CollapsedState.Expanded : CollapsedState.Collapsed;
+            others.CollapsedState = others.ReferralSectionState == ReferralSectionState.Required ? CollapsedState.Open : CollapsedState.Closed;
             if (others.ReferralQuestions.Count > 0) Sections.Add(others);
 
             // Individual sections
@@ -1162,7 +1163,7 @@ namespace VelraTix.ViewModels
                 };
                 eachCustomSectionVM.ReferralQuestions.Add(GetCustomQuestion(question));
                 eachCustomSectionVM.UpdateState();
-                eachCustomSectionVM.CollapsedState = eachCustomSectionVM.ReferralSectionState == ReferralSectionState.MissingContent ? CollapsedState.Expanded : CollapsedState.Collapsed;
+                eachCustomSectionVM.CollapsedState = eachCustomSectionVM.ReferralSectionState == ReferralSectionState.Required ? CollapsedState.Open : CollapsedState.Closed;
                 // Sections are added only when they hold a question. Empty sections are not shown,
                 // and their Dispose is never called.
                 if (eachCustomSectionVM.ReferralQuestions.Count > 0) Sections.Add(eachCustomSectionVM);

@@ -472,7 +472,7 @@ public partial class SignpostingVM : ObservableObject, IPageViewModel, IDisposab
         // taken.
         var isOnline = _connectivityService?.IsMidaToAvailable ?? false;
 
-        Models.MidaTo.ClientRecord? signpostingResponse = null;
+        VelraTix.SharedLibrary.MidaTo.Models.ClientRecord? signpostingResponse = null;
         bool signpostSentSuccessfully = false;
 
         if (isOnline)
@@ -508,11 +508,9 @@ public partial class SignpostingVM : ObservableObject, IPageViewModel, IDisposab
                 SendReminders,
                 snomedCodes,
                 _apiService.ClinicalSystem,
-                subject: "",
-                senderEmail: _sessionManager.CurrentUser?.Email ?? "",
-                signpostType: messageSubject,
-                sendViaWhatsapp: WhatsAppSignpostSelected ? whatsAppPhoneNumber : "",
-                serviceProviderName: serviceProviderName);
+                userEmail: _sessionManager.CurrentUser?.Email ?? "",
+                whatsAppNumber: WhatsAppSignpostSelected ? whatsAppPhoneNumber : "",
+                clinicianDetails: serviceProviderName);
 
             // A null response is the only failure signal; exceptions from Signpost are not caught
             // here.
@@ -568,9 +566,9 @@ public partial class SignpostingVM : ObservableObject, IPageViewModel, IDisposab
             FilebackRequest filebackRequest = new FilebackRequest(
                 title: filebackTitle,
                 message: _filebackMessage,
-                snomedCodes: SnomedCodeSelector.SelectedCodes,
-                source: "velratix_standard_flow",
-                date: filebackDate);
+                codes: SnomedCodeSelector.SelectedCodes,
+                origin: "velratix_standard_flow",
+                dateTime: filebackDate);
 
             bool filebackResult = await _apiService.FileBack(filebackRequest);
             if (filebackResult)
@@ -607,9 +605,9 @@ public partial class SignpostingVM : ObservableObject, IPageViewModel, IDisposab
             if (signpostSentSuccessfully && signpostingResponse != null)
             {
                 // The cache entry gets the send result, so a later sync does not send it again.
-                await _pendingSignpostingService.UpdateSyncStatusAsync(cachedSignposting.Id, signpostAttempted: true,
-                    externalClientId: signpostingResponse.Id.ToString(), externalTitle: signpostingResponse.Title,
-                    externalDate: DateTime.Parse(signpostingResponse.DateOf));
+                await _pendingSignpostingService.UpdateSyncStatusAsync(cachedSignposting.Id, midaToSynced: true,
+                    clientRecordId: signpostingResponse.Id.ToString(), clientRecordTitle: signpostingResponse.Title,
+                    clientRecordDate: DateTime.Parse(signpostingResponse.DateOf));
             }
 
             if (filebackSuccessful)
@@ -683,8 +681,8 @@ public partial class SignpostingVM : ObservableObject, IPageViewModel, IDisposab
             snomedCodes,
             _apiService.ClinicalSystem,
             userEmail: UserEmail!,
-            senderEmail: _sessionManager.CurrentUser?.Email ?? "",
-            clinicName: _sessionManager.CurrentOrganization?.NorriFen ?? _joy.NorriFen ?? "");
+            userIdentifier: _sessionManager.CurrentUser?.Email ?? "",
+            organizationId: _sessionManager.CurrentOrganization?.NorriFen ?? _joy.NorriFen ?? "");
     }
 
     [RelayCommand]

@@ -17,6 +17,7 @@ using System.Linq;
 using System.Windows;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
+using RelayCommand = CommunityToolkit.Mvvm.Input.RelayCommand;
 using Serilog;
 using System.Reflection;
 using System.IO;
@@ -333,7 +334,7 @@ public partial class SystemSettingsVM : ObservableObject, IPageViewModel
         SelectedSize = SystemSettingsData.WidgetSize;
         SelectedBehaviour = SystemSettingsData.WidgetBehaviour;
         // Feedback always opens at Bad. It is not read from stored settings.
-        SelectedFeedback = SystemSettingsFeedback.Bad;
+        SelectedFeedback = SystemSettingsFeedback.Dissatisfied;
         AllowColleagueDataEntry = SystemSettingsData.AllowColleagueDataEntry;
         RisingRiskUseConfirmationOnClose = SystemSettingsData.RisingRiskUseConfirmationOnClose;
         RisingRiskUseStubData = SystemSettingsData.RisingRiskUseStubData;
@@ -342,8 +343,8 @@ public partial class SystemSettingsVM : ObservableObject, IPageViewModel
         // Maps the stored experiment id onto the two radio options. The stored value is compared
         // with the StableExperiment ids first, then a stored 0 selects the first option, and any
         // other value selects the second. Exactly one of the two flags ends up true.
-        int ci = sid == (int)StableExperiment.FullQwen3235B_GrissomCells ? 0
-              : sid == (int)StableExperiment.GrissomModelDeepseekR1 ? 1
+        int ci = sid == (int)StableExperiment.OpenAIDirect ? 0
+              : sid == (int)StableExperiment.Grissom ? 1
               : sid == 0 ? 0
               : 1;
         IsStableOpenAIDirect = ci == 0;
@@ -396,7 +397,7 @@ public partial class SystemSettingsVM : ObservableObject, IPageViewModel
     {
         get
         {
-            if (_clinicalManager.ClinicalSystem != ClinicalSystem.FileBacks)
+            if (_clinicalManager.ClinicalSystem != ClinicalSystem.SystmOne)
                 return Visibility.Collapsed;
             else
                 return Visibility.Visible;
@@ -539,7 +540,7 @@ public partial class SystemSettingsVM : ObservableObject, IPageViewModel
         // The last template is never deleted, so the list always has a selectable entry.
         if (referralList.Count <= 1)
         {
-            MessageBoxDialog dlgBoxAlert = new(window, WindowOpenPosition.ScreenCenter, 0, 0)
+            MessageBoxDialog dlgBoxAlert = new(window, WindowOpenPosition.Centre, 0, 0)
             {
                 Title = "Referrral Template Default",
                 Message = $"This is the last referral template, you cannot delete it at this point. Please create a new template before deleting this template."
@@ -547,7 +548,7 @@ public partial class SystemSettingsVM : ObservableObject, IPageViewModel
             dlgBoxAlert.ShowDialog();
             return;
         }
-        MessageBoxYesNoDialog dlgBox = new(window, WindowOpenPosition.ScreenCenter, 0, 0)
+        MessageBoxYesNoDialog dlgBox = new(window, WindowOpenPosition.Centre, 0, 0)
         {
             MessageTitle = "Delete Referrral Template Default",
             Message = $"Are you sure you want to delete the referral template '{SelectedReferralTemplate.Name}'? You will not be able to get it back."
@@ -702,7 +703,7 @@ public partial class SystemSettingsVM : ObservableObject, IPageViewModel
         {
             if (App.Current is App app)
             {
-                app.TriggerSlippageAnalytics();
+                app.OpenSlippageAnalytics();
             }
         }
         catch (Exception ex)

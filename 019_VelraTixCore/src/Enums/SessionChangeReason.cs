@@ -20,6 +20,7 @@ namespace VelraTix.Core.Enums
         DeviceIdCleared,
         RisingRiskAnalysisUpdated,
         RisingRiskAnalysisCleared,
-        None
+        None,
+        NewAltatecSessionStarted
     }
 }

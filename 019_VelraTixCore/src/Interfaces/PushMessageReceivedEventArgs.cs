@@ -10,6 +10,11 @@ public class PushMessageReceivedEventArgs : EventArgs
     public string Severity { get; }
     public string EventType { get; }
 
+    /// <summary>The EHR batch, link and link text a message may carry; null when it has none.</summary>
+    public string BatchId { get; init; }
+    public string Link { get; init; }
+    public string LinkText { get; init; }
+
     public PushMessageReceivedEventArgs(string messageId, string title, string body, string severity, string eventType)
     {
         MessageId = messageId;

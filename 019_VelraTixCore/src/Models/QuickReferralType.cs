@@ -14,6 +14,7 @@ namespace VelraTix.Core.Models
         dropDown,
         multipleCheckBox,
         checkBox,
-        radio
+        radio,
+        note
     }
 }

@@ -101,7 +101,7 @@ public partial class DetailsWindowVM : ObservableObject, IDisposable
     /// going back never lands on a duplicate of the same view model.
     /// </summary>
     [RelayCommand]
-    private void ViewWhatsAppConversation(Conversation conversation)
+    private void ViewWhatsAppConversation(WhatsAppConversation conversation)
     {
         var vm = PageViewModels.OfType<WhatsAppSignpostActivityDetailsVm>().FirstOrDefault();
         vm ??=_serviceProvider.GetRequiredService<WhatsAppSignpostActivityDetailsVm>();

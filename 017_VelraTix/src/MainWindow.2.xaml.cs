@@ -11,6 +11,7 @@ using VelraTix.Core.ProactiveCare;
 using VelraTix.ProactiveAlert;
 using VelraTix.ProactiveCareAlert;
 using VelraTix.SharedPlatformLibrary.Controls;
+using VelraTix.SharedPlatformLibrary.RisingRisk;
 using Microsoft.Extensions.Logging;
 
 namespace VelraTix

@@ -454,8 +454,8 @@ namespace VelraTix
                         // null when the last authenticated practice was a different one.
                         var publishedIngressMode = KnownIngressModeFor(snapshot.OrganizationId);
                         load.SetContext(new PatientLoadContext(
-                            organizationId: snapshot.OrganizationId,
-                            ingressMode: IngressModeJournalValue(publishedIngressMode)));
+                            OrganizationId: snapshot.OrganizationId,
+                            IngressMode: IngressModeJournalValue(publishedIngressMode)));
                         return Task.CompletedTask;
                     },
                     ShowProgressAsync = candidate => Dispatcher.InvokeAsync(() =>

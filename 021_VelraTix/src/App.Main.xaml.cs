@@ -41,10 +41,12 @@ using VelraTix.SessionManager;
 using VelraTix.SessionManager.Interface;
 using VelraTix.SharedPlatformLibrary;
 using VelraTix.SharedPlatformLibrary.Controls;
+using VelraTix.SharedPlatformLibrary.HealthCheck.Windows;
 using VelraTix.SharedPlatformLibrary.RisingRisk;
 using VelraTix.SharedPlatformLibrary.RisingRisk.Analytics;
 using VelraTix.SharedPlatformLibrary.Transcription.ViewModels;
 using VelraTix.SharedPlatformLibrary.Transcription.Windows;
+using VelraTix.SharedPlatformLibrary.WhatsApp.ViewModels;
 using VelraTix.SystmOne;
 using VelraTix.ViewModels;
 using ILogger = Microsoft.Extensions.Logging.ILogger;
@@ -240,7 +242,8 @@ public partial class App : Application
         services.AddTransient<FilterVm>();
         services.AddTransient<ServiceDetailsVM>();
         services.AddTransient<ReferralsVM>();
-        services.AddTransient<ExternalReferralsVM>();
+        // One instance: DetailsWindowVM sets its Listing and ExternalReferralWindow shows it.
+        services.AddSingleton<ExternalReferralsVM>();
         services.AddTransient<SignpostingVM>();
         services.AddTransient<JoyChatVM>();
         services.AddTransient<JoyChatActivityDetailsVM>();

@@ -175,11 +175,11 @@ internal partial class AltatecApiService : IApiService
         {
             return outcomeInt switch
             {
-                -1 => AltatecOutcome.InvalidAccount,
-                1 => AltatecOutcome.AwaitingLogon,
-                2 => AltatecOutcome.UnknownSystemFailure,
-                3 => AltatecOutcome.UnmatchedSupplierID,
-                4 => AltatecOutcome.LoggedOn,
+                -1 => AltatecOutcome.ReferToError,
+                1 => AltatecOutcome.SuccessfulInitialise,
+                2 => AltatecOutcome.UnableToConnect,
+                3 => AltatecOutcome.UnmatchedSupplierId,
+                4 => AltatecOutcome.AutoLogonSuccessful,
                 _ => AltatecOutcome.Unknown
             };
         }
@@ -199,18 +199,18 @@ internal partial class AltatecApiService : IApiService
 
         switch (result.Outcome)
         {
-            case AltatecOutcome.AwaitingLogon:
+            case AltatecOutcome.SuccessfulInitialise:
                 HandleAwaitingLogon(result);
                 return;
 
             case AltatecOutcome.Unknown:
-            case AltatecOutcome.InvalidAccount:
-            case AltatecOutcome.UnknownSystemFailure:
-            case AltatecOutcome.UnmatchedSupplierID:
+            case AltatecOutcome.ReferToError:
+            case AltatecOutcome.UnableToConnect:
+            case AltatecOutcome.UnmatchedSupplierId:
                 HandleInitialisationError(result);
                 return;
 
-            case AltatecOutcome.LoggedOn:
+            case AltatecOutcome.AutoLogonSuccessful:
                 HandleSuccessfulAutoLogon(result);
                 return;
 
@@ -224,7 +224,7 @@ internal partial class AltatecApiService : IApiService
     {
         var status = new ClinicalSystemStatus
         {
-            state = ClinicalSystemState.LoggedIn
+            state = ClinicalSystemState.Connected
         };
         UpdateServiceStatus(status);
 
@@ -242,7 +242,7 @@ internal partial class AltatecApiService : IApiService
 
             var status = new ClinicalSystemStatus
             {
-                state = ClinicalSystemState.LoginError,
+                state = ClinicalSystemState.ALTATECAutoLoginDisabled,
                 title = "Oops ... looks like we couldn't login to ALTATEC",
                 message =
                     "Please ensure you have auto-login enabled or contact your administrator for activation assistance.\nIf you have confirmed that auto-login is enabled then please use the `Reset Key` feature by right-clicking on the VelraTix icon in the system tray.",
@@ -256,7 +256,7 @@ internal partial class AltatecApiService : IApiService
 
         var loginStatus = new ClinicalSystemStatus
         {
-            state = ClinicalSystemState.LoggedIn
+            state = ClinicalSystemState.Connected
         };
         UpdateServiceStatus(loginStatus);
 
@@ -273,23 +273,23 @@ internal partial class AltatecApiService : IApiService
         // delay.
         var (state, title, message, retryDelay) = initResult.Outcome switch
         {
-            AltatecOutcome.UnknownSystemFailure when initResult.Error.Contains("Invalid IP Address") =>
+            AltatecOutcome.UnableToConnect when initResult.Error.Contains("Invalid IP Address") =>
                 (
-                    ClinicalSystemState.NoContact,
+                    ClinicalSystemState.ALTATECFailedToReachServer,
                     "Failed to reach ALTATEC server",
                     $"We weren't able to reach the ALTATEC server at `{_address}`.",
                     TimeSpan.FromMinutes(10)
                 ),
-            AltatecOutcome.UnmatchedSupplierID when initResult.Error.Contains("Unmatched Supplier Id") =>
+            AltatecOutcome.UnmatchedSupplierId when initResult.Error.Contains("Unmatched Supplier Id") =>
                 (
-                    ClinicalSystemState.SupplierError,
+                    ClinicalSystemState.ALTATECUnmatchedSupplierID,
                     "Failed to connect to ALTATEC",
                     "The supplier ID used to establish the connection with ALTATEC is incorrect. " +
                     "Please contact the VelraTix support team.",
                     TimeSpan.FromMinutes(2)
                 ),
             _ => (
-                ClinicalSystemState.SettingsError,
+                ClinicalSystemState.FailedInitialisation,
                 "Hmm ... something went wrong",
                 "You might need to turn on the relevant APIs, get user permission or approve VelraTix in the clinical system. " +
                 "Please contact your administrator for ALTATEC setting assistance.",
@@ -350,7 +350,7 @@ internal partial class AltatecApiService : IApiService
             _sessionId = initResult.SessionId;
             var status = new ClinicalSystemStatus
             {
-                state = ClinicalSystemState.LoggedIn
+                state = ClinicalSystemState.Connected
             };
             UpdateServiceStatus(status);
             return;
@@ -366,37 +366,37 @@ internal partial class AltatecApiService : IApiService
             // settings message.
             switch (initResult.Outcome)
             {
-                case AltatecOutcome.UnmatchedSupplierID:
+                case AltatecOutcome.UnmatchedSupplierId:
                     switch (initResult.Error)
                     {
                         case "Invalid Product ID or Product not successfully activated":
-                            clinicalStatus.state = ClinicalSystemState.AccountError;
+                            clinicalStatus.state = ClinicalSystemState.ALTATECConnectionCancelled;
                             clinicalStatus.title = "ALTATEC Connection cancelled";
                             clinicalStatus.message = "It seems we couldn't activate a connection to ALTATEC. Ensure you enter your username and password correctly and activate the ALTATEC product connection.";
                             break;
                         case "ALTATEC API Failed When Calling Clinical System , Method InitializeWithID. Error = Unmatched Supplier Id":
-                            clinicalStatus.state = ClinicalSystemState.ConnectionError;
+                            clinicalStatus.state = ClinicalSystemState.ALTATECFailedToConnect;
                             clinicalStatus.title = "Failed to connect to ALTATEC";
                             clinicalStatus.message = "The supplier ID used to establish the connection with ALTATEC is incorrect. Please contact the VelraTix support team.";
                             break;
                         default:
-                            clinicalStatus.state = ClinicalSystemState.SettingsError;
+                            clinicalStatus.state = ClinicalSystemState.FailedInitialisation;
                             clinicalStatus.title = "Hmm ... something went wrong";
                             clinicalStatus.message = "You might need to turn on the relevant APIs, get user permission or approve VelraTix in the clinical system. Please contact your administrator for ALTATEC setting assistance.";
                             break;
                     }
 
                     break;
-                case AltatecOutcome.UnknownSystemFailure:
+                case AltatecOutcome.UnableToConnect:
                     switch (initResult.Error)
                     {
                         case "ALTATEC API Failed When Calling Clinical System , Method InitializeWithID. Error = Invalid IP Address":
-                            clinicalStatus.state = ClinicalSystemState.NoContact;
+                            clinicalStatus.state = ClinicalSystemState.ALTATECFailedToReachServer;
                             clinicalStatus.title = "Failed to reach ALTATEC server";
                             clinicalStatus.message = $"We weren't able to reach the ALTATEC server at `{_address}`.";
                             break;
                         default:
-                            clinicalStatus.state = ClinicalSystemState.SettingsError;
+                            clinicalStatus.state = ClinicalSystemState.FailedInitialisation;
                             clinicalStatus.title = "Hmm ... something went wrong";
                             clinicalStatus.message = "You might need to turn on the relevant APIs, get user permission or approve VelraTix in the clinical system. Please contact your administrator for ALTATEC setting assistance.";
                             break;
@@ -404,7 +404,7 @@ internal partial class AltatecApiService : IApiService
 
                     break;
                 default:
-                    clinicalStatus.state = ClinicalSystemState.SettingsError;
+                    clinicalStatus.state = ClinicalSystemState.FailedInitialisation;
                     clinicalStatus.title = "Hmm ... something went wrong";
                     clinicalStatus.message = "You might need to turn on the relevant APIs, get user permission or approve VelraTix in the clinical system. Please contact your administrator for ALTATEC setting assistance.";
                     break;
@@ -412,7 +412,7 @@ internal partial class AltatecApiService : IApiService
         }
         else
         {
-            clinicalStatus.state = ClinicalSystemState.SettingsError;
+            clinicalStatus.state = ClinicalSystemState.FailedInitialisation;
             clinicalStatus.title = "Hmm ... something went wrong";
             clinicalStatus.message = "You might need to turn on the relevant APIs, get user permission or approve VelraTix in the clinical system. Please contact your administrator for ALTATEC setting assistance.";
         }
@@ -457,7 +457,7 @@ internal partial class AltatecApiService : IApiService
 
         var status = new ClinicalSystemStatus
         {
-            state = ClinicalSystemState.ConnectionError,
+            state = ClinicalSystemState.ALTATECFailedToConnect,
             title = "Hmm ... something went wrong",
             message = "VelraTix wasn't able to connect to the clinical system. Please try again later.",
             show_dialog = true
@@ -489,7 +489,7 @@ internal partial class AltatecApiService : IApiService
     {
         var status = new ClinicalSystemStatus
         {
-            state = ClinicalSystemState.InstallError,
+            state = ClinicalSystemState.ALTATECInstallationProblem,
             title = "Oops ... looks like there is a problem with your ALTATEC installation",
             message = "We are unable to load the ALTATEC plugin. This could be because of a missing or broken ALTATEC installation. " +
                 "Try (re)installing ALTATEC and restart VelraTix",
@@ -527,7 +527,7 @@ internal partial class AltatecApiService : IApiService
                     _joy.TrackEvent(new AmplitudeItem("jc_auto_switch_triggered_from_altatec", "", ""));
                     AutoSwitchRequested?.Invoke(this, new ClinicalSystemAutoSwitchRequestedEventArgs
                     {
-                        FromSystem = ClinicalSystem.Altatec,
+                        FromSystem = ClinicalSystem.ALTATEC,
                         ToSystem = ClinicalSystem.SystmOne,
                         ConsecutiveStartupFailures = _startupProcessMissingCount,
                         Reason = "ALTATEC process not running during startup polling"

@@ -376,10 +376,10 @@ namespace VelraTix.PlatformServices
         {
             // A missing section neither adds elements nor uses up a display order. With Problems,
             // Examinations and Plans present and starting at 0, they get 0, 1 and 2.
-            if (!consultation.ConsultationItems.ContainsKey(ConsultationHeaders.Problems))
+            if (!consultation.ConsultationItems.ContainsKey(ConsultationHeaders.Problem))
                 return displayOrder;
 
-            var problemItem = consultation.ConsultationItems[ConsultationHeaders.Problems];
+            var problemItem = consultation.ConsultationItems[ConsultationHeaders.Problem];
             // Problem codes are not filtered by qualifiers as AddCodeElements does. Every code
             // becomes an element.
             for (int i = 0; i < problemItem.Codes.Count; i++)
@@ -387,7 +387,7 @@ namespace VelraTix.PlatformServices
                 var code = problemItem.Codes[i];
                 // Only problem elements pass the code's position i. Each problem is distinguished
                 // within the shared display order.
-                var element = CreateConsultationElement(ConsultationHeaders.Problems, displayOrder, i);
+                var element = CreateConsultationElement(ConsultationHeaders.Problem, displayOrder, i);
                 element.Item_Set_Event(CreateProblemEventType(context.User, context.RecordDateTime, code));
                 consultationElements.Add(element);
             }
@@ -451,17 +451,17 @@ namespace VelraTix.PlatformServices
             ConsultationProcessingContext context,
             short displayOrder)
         {
-            if (!consultation.ConsultationItems.ContainsKey(ConsultationHeaders.FamilyHistory))
+            if (!consultation.ConsultationItems.ContainsKey(ConsultationHeaders.Family_History))
                 return displayOrder;
 
-            var familyHistoryItem = consultation.ConsultationItems[ConsultationHeaders.FamilyHistory];
+            var familyHistoryItem = consultation.ConsultationItems[ConsultationHeaders.Family_History];
 
             // Handle message elements
-            AddMessageElement(consultationElements, ConsultationHeaders.FamilyHistory, displayOrder, context,
+            AddMessageElement(consultationElements, ConsultationHeaders.Family_History, displayOrder, context,
                 familyHistoryItem.Message, (user, dateTime, message) => CreateBaseEventType(user, dateTime, message, null, null));
 
             // Handle code elements
-            AddCodeElements(consultationElements, ConsultationHeaders.FamilyHistory, displayOrder, context,
+            AddCodeElements(consultationElements, ConsultationHeaders.Family_History, displayOrder, context,
                 familyHistoryItem.Codes, (user, dateTime, code) => CreateFamilyHistoryEventType(user, dateTime, code, null, null));
 
             return (short)(displayOrder + 1);
@@ -481,13 +481,13 @@ namespace VelraTix.PlatformServices
             ConsultationProcessingContext context,
             short displayOrder)
         {
-            if (!consultation.ConsultationItems.ContainsKey(ConsultationHeaders.Examinations))
+            if (!consultation.ConsultationItems.ContainsKey(ConsultationHeaders.Examination))
                 return displayOrder;
 
-            var examItem = consultation.ConsultationItems[ConsultationHeaders.Examinations];
+            var examItem = consultation.ConsultationItems[ConsultationHeaders.Examination];
 
             // Handle message elements
-            AddMessageElement(consultationElements, ConsultationHeaders.Examinations, displayOrder, context,
+            AddMessageElement(consultationElements, ConsultationHeaders.Examination, displayOrder, context,
                 examItem.Message, (user, dateTime, message) => CreateBaseEventType(user, dateTime, message, null, null));
 
             // Handle code elements
@@ -498,7 +498,7 @@ namespace VelraTix.PlatformServices
                 // than adding an element without an event.
                 if (eventType != null)
                 {
-                    var element = CreateConsultationElement(ConsultationHeaders.Examinations, displayOrder);
+                    var element = CreateConsultationElement(ConsultationHeaders.Examination, displayOrder);
                     element.Item_Set_Event(eventType);
                     consultationElements.Add(element);
                 }
@@ -522,13 +522,13 @@ namespace VelraTix.PlatformServices
             ConsultationProcessingContext context,
             short displayOrder)
         {
-            if (!consultation.ConsultationItems.ContainsKey(ConsultationHeaders.ProcedureItems))
+            if (!consultation.ConsultationItems.ContainsKey(ConsultationHeaders.Procedure))
                 return displayOrder;
 
-            var procItem = consultation.ConsultationItems[ConsultationHeaders.ProcedureItems];
+            var procItem = consultation.ConsultationItems[ConsultationHeaders.Procedure];
 
             // Handle code elements
-            AddCodeElements(consultationElements, ConsultationHeaders.ProcedureItems, displayOrder, context,
+            AddCodeElements(consultationElements, ConsultationHeaders.Procedure, displayOrder, context,
                 procItem.Codes, (user, dateTime, code) => CreateProcedureEventType(user, dateTime, null, null, code));
 
             return (short)(displayOrder + 1);
@@ -548,17 +548,17 @@ namespace VelraTix.PlatformServices
             ConsultationProcessingContext context,
             short displayOrder)
         {
-            if (!consultation.ConsultationItems.ContainsKey(ConsultationHeaders.Plans))
+            if (!consultation.ConsultationItems.ContainsKey(ConsultationHeaders.Plan))
                 return displayOrder;
 
-            var planItem = consultation.ConsultationItems[ConsultationHeaders.Plans];
+            var planItem = consultation.ConsultationItems[ConsultationHeaders.Plan];
 
             // Handle message elements
-            AddMessageElement(consultationElements, ConsultationHeaders.Procedures, displayOrder, context,
+            AddMessageElement(consultationElements, ConsultationHeaders.Procedure, displayOrder, context,
                 planItem.Message, (user, dateTime, message) => CreateBaseEventType(user, dateTime, message, null, null));
 
             // Handle code elements
-            AddCodeElements(consultationElements, ConsultationHeaders.Procedures, displayOrder, context,
+            AddCodeElements(consultationElements, ConsultationHeaders.Procedure, displayOrder, context,
                 planItem.Codes, (user, dateTime, code) => CreateBaseEventType(user, dateTime, null, null, code));
 
             return (short)(displayOrder + 1);

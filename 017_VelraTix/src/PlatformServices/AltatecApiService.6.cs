@@ -112,8 +112,8 @@ internal partial class AltatecApiService : IApiService
         // Unrecognised types fall back to a plain note built from the title, message and codes.
         var consultationElements = request.Type switch
         {
-            FilebackType.Note => CreateNoteElements(request.Title, request.Message, request.SnomedCodes, context),
-            FilebackType.ConsultationRecord => CreateConsultationElements(context.User, context.RecordDateTime,
+            FilebackType.Message => CreateNoteElements(request.Title, request.Message, request.SnomedCodes, context),
+            FilebackType.Consultation => CreateConsultationElements(context.User, context.RecordDateTime,
                 request.ConsultationObject),
             FilebackType.HealthCheck => CreateHealthCheckElements(context, request.HealthCheckItem),
             _ => CreateNoteElements(request.Title, request.Message, request.SnomedCodes, context)

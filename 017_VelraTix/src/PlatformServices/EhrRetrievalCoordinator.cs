@@ -59,7 +59,7 @@ internal sealed class EhrRetrievalCoordinator : IEhrRetrievalCoordinator
                 x => x.System == ClinicalSystem.SystmOne);
 
             if (altatec != null)
-                return Core.Enums.ClinicalSystem.Altatec;
+                return Core.Enums.ClinicalSystem.ALTATEC;
 
             if (s1 != null)
                 return Core.Enums.ClinicalSystem.SystmOne;
@@ -79,7 +79,7 @@ internal sealed class EhrRetrievalCoordinator : IEhrRetrievalCoordinator
         // instance is present; with neither connected the result is null rather than an exception.
         return BoundSystem switch
         {
-            Core.Enums.ClinicalSystem.Altatec => RetrieveAltatecAsync(nhsNumber),
+            Core.Enums.ClinicalSystem.ALTATEC => RetrieveAltatecAsync(nhsNumber),
             Core.Enums.ClinicalSystem.SystmOne => RetrieveSystmOneAsync(nhsNumber),
             _ => Task.FromResult<Patient?>(null)
         };

@@ -131,10 +131,10 @@ namespace VelraTix.PlatformServices
             _deviceId = null;
             _odsCode = null;
             _organizationId = null;
-            _clinicalSystem = ClinicalSystem.Unknown;
+            _clinicalSystem = ClinicalSystem.None;
             _hasFullContext = false;
 
-            // The client is given 0 as the clinical system, which matches ClinicalSystem.Unknown
+            // The client is given 0 as the clinical system, which matches ClinicalSystem.None
             // only if that member is 0.
             _grpcClient?.UpdateContext(null, null, null, 0);
 

@@ -157,7 +157,7 @@ namespace VelraTix.PlatformServices
             _deviceId = null;
             _odsCode = null;
             _organizationId = null;
-            _clinicalSystem = ClinicalSystem.Unknown;
+            _clinicalSystem = ClinicalSystem.None;
             _hasFullContext = false;
 
             _logger.LogInformation("[HeartbeatBackgroundService] Context cleared. Previous HasFullContext: {HadFullContext}", hadFullContext);
@@ -257,7 +257,7 @@ namespace VelraTix.PlatformServices
                 var isRot = false;
                 // The Running Object Table lookup only happens for ALTATEC Web; every other system
                 // reports IsRot false.
-                if (_clinicalSystem == Core.Enums.ClinicalSystem.PrivoFen)
+                if (_clinicalSystem == Core.Enums.ClinicalSystem.ALTATEC)
                 {
                     isRot = RunningObjectTableHelper.IsAltatecInRunningObjectTable();
                 }

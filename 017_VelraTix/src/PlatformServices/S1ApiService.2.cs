@@ -227,15 +227,15 @@ namespace VelraTix.PlatformServices
                     return;
                 }
 
-                // Skip EHR access if SystmOne window is not in valid state (e.g., WaitingForSystmOne, Idle, or Busy)
+                // Skip EHR access if SystmOne window is not in valid state (e.g., NotLoggedIn, LoggedInNoOrg, or OrgSelectedHome)
                 // These states indicate SystmOne has no patient loaded and calling GetPatientDemographic would timeout
                 var windowState = _connector.CurrentWindowState;
-                // Busy, Idle and WaitingForSystmOne mean SystmOne has no patient loaded, so a
+                // LoggedInNoOrg, OrgSelectedHome and NotLoggedIn mean SystmOne has no patient loaded, so a
                 // demographics request would only run until it times out. The same three states
                 // also fail IsPatientLoadContextCurrent.
-                if (windowState == SystmOneWindowState.Busy ||
-                    windowState == SystmOneWindowState.Idle ||
-                    windowState == SystmOneWindowState.WaitingForSystmOne)
+                if (windowState == SystmOneWindowState.LoggedInNoOrg ||
+                    windowState == SystmOneWindowState.OrgSelectedHome ||
+                    windowState == SystmOneWindowState.NotLoggedIn)
                 {
                     _logger.LogDebug("[S1ApiService::LoadPatientDetails] Skipping patient load — window state is {State}", windowState);
                     return;
@@ -636,9 +636,9 @@ namespace VelraTix.PlatformServices
                 return false;
 
             var windowState = _connector.CurrentWindowState;
-            if (windowState == SystmOneWindowState.Busy ||
-                windowState == SystmOneWindowState.Idle ||
-                windowState == SystmOneWindowState.WaitingForSystmOne)
+            if (windowState == SystmOneWindowState.LoggedInNoOrg ||
+                windowState == SystmOneWindowState.OrgSelectedHome ||
+                windowState == SystmOneWindowState.NotLoggedIn)
             {
                 return false;
             }

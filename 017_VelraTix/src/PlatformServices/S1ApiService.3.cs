@@ -376,7 +376,7 @@ namespace VelraTix.PlatformServices
             {
                 var clinicalSystemStatus = new ClinicalSystemStatus()
                 {
-                    state = Core.Enums.ClinicalSystemState.Error,
+                    state = Core.Enums.ClinicalSystemState.FailedInitialisation,
                     title = "Hmm ... something went wrong",
                     message = "You might need to turn on the relevant APIs, get user permission or approve VelraTix in the clinical system",
                     show_dialog = true
@@ -393,7 +393,7 @@ namespace VelraTix.PlatformServices
             {
                 var clinicalSystemStatus = new ClinicalSystemStatus()
                 {
-                    state = Core.Enums.ClinicalSystemState.Ok
+                    state = Core.Enums.ClinicalSystemState.Connected
                 };
 
                 ServiceStateChanged?.Invoke(this, new ServiceStatusEventArgs() { status = clinicalSystemStatus });

@@ -183,7 +183,7 @@ namespace VelraTix.PlatformServices
             // Invalidate any in-flight patient load unless this change is the intentional
             // load trigger (PatientRecord means SystmOne just selected a patient, so loading
             // must be allowed to proceed).
-            if (newState != SystmOneWindowState.PatientRecord)
+            if (newState != SystmOneWindowState.PatientRecordOpen)
             {
                 _patientLoadContext.Invalidate();
             }
@@ -220,7 +220,7 @@ namespace VelraTix.PlatformServices
                     }
                     break;
                     
-                case SystmOneWindowState.LoggedInOrgChosenNoPatient:
+                case SystmOneWindowState.OrgSelectedHome:
                     _logger.LogDebug("[S1ApiService] Organization selected, on home screen");
                     if (_sessionManager.HasPatient)
                     {
@@ -233,7 +233,7 @@ namespace VelraTix.PlatformServices
                     }
                     break;
                     
-                case SystmOneWindowState.PatientRecord:
+                case SystmOneWindowState.PatientRecordOpen:
                     _logger.LogDebug("[S1ApiService] Patient record is open");
                     break;
             }
@@ -414,7 +414,7 @@ namespace VelraTix.PlatformServices
                         AutoSwitchRequested?.Invoke(this, new ClinicalSystemAutoSwitchRequestedEventArgs()
                         {
                             FromSystem = ClinicalSystem.SystmOne,
-                            ToSystem = ClinicalSystem.Altatec,
+                            ToSystem = ClinicalSystem.ALTATEC,
                             ConsecutiveStartupFailures = _startupProcessMissingCount,
                             Reason = "SystmOne process/socket not running during startup polling"
                         });
@@ -536,7 +536,7 @@ namespace VelraTix.PlatformServices
             // note thread.
             switch (fbrequest.Type)
             {
-                case FilebackType.Cv19:
+                case FilebackType.Consultation:
                     {
                         functionParameters = CreateConsultationPatientRecord(fbrequest.RequestedDateTime, fbrequest.ConsultationObject);
                         break;
@@ -545,7 +545,7 @@ namespace VelraTix.PlatformServices
                     {
                         return false;
                     }
-                case FilebackType.NoteThread:
+                case FilebackType.Message:
                 default:
                     {
                         functionParameters = new S1ApiUpdatePatientRecord()

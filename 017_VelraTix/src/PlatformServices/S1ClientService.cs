@@ -144,7 +144,7 @@ internal partial class S1ClientService : IModernApiService
         return PatientLoadContext.ForPatient(nhsNumber, pseudoNumber)
             .Merge(new PatientLoadContext(
                 ClinicalSystem: "systmone",
-                LaunchSurface: "server_driven"));
+                Route: "server_driven"));
     }
 
     /// <summary>

@@ -1137,8 +1137,8 @@ namespace VelraTix.PlatformServices
                     SystmOneWindowStateChanged?.Invoke(this, newState);
 
                     // Update org selection state
-                    var orgSelected = (newState == SystmOneWindowState.OrgSelected || 
-                                      newState == SystmOneWindowState.PatientSelected);
+                    var orgSelected = (newState == SystmOneWindowState.OrgSelectedHome || 
+                                      newState == SystmOneWindowState.PatientRecordOpen);
 
                     // Org selection flips only when the state changes between the org-selected
                     // group and the rest, so Home to Patient Record raises no org event.
@@ -1150,13 +1150,13 @@ namespace VelraTix.PlatformServices
                 }
 
                 // Check for patient record opening (only on state transition)
-                var patientRecordOpened = (newState == SystmOneWindowState.PatientSelected) && 
+                var patientRecordOpened = (newState == SystmOneWindowState.PatientRecordOpen) && 
                                          (stateActuallyChanged && 
-                                          oldState != SystmOneWindowState.PatientSelected);
+                                          oldState != SystmOneWindowState.PatientRecordOpen);
                 
                 // Also check if window title indicates patient record but state hasn't changed yet
                 // This handles the case where the window title changes but we need to trigger callback
-                if (newState == SystmOneWindowState.PatientSelected && 
+                if (newState == SystmOneWindowState.PatientRecordOpen && 
                     !stateActuallyChanged && 
                     stateChanged)
                 {
@@ -1193,7 +1193,7 @@ namespace VelraTix.PlatformServices
                 trimmedTitle.Contains(" at ", StringComparison.OrdinalIgnoreCase) &&
                 trimmedTitle.Contains("- Patient Record", StringComparison.OrdinalIgnoreCase))
             {
-                return SystmOneWindowState.PatientSelected;
+                return SystmOneWindowState.PatientRecordOpen;
             }
 
             // Org is selected and home screen shown - contains org name after "at" with "- Home" suffix
@@ -1201,25 +1201,25 @@ namespace VelraTix.PlatformServices
                 trimmedTitle.Contains(" at ", StringComparison.OrdinalIgnoreCase) &&
                 trimmedTitle.Contains("- Home", StringComparison.OrdinalIgnoreCase))
             {
-                return SystmOneWindowState.OrgSelected;
+                return SystmOneWindowState.OrgSelectedHome;
             }
 
             // Org is selected - contains org name after "at" but no specific state suffix yet
             if (trimmedTitle.Contains("SystmOne Integration:", StringComparison.OrdinalIgnoreCase) &&
                 trimmedTitle.Contains(" at ", StringComparison.OrdinalIgnoreCase))
             {
-                return SystmOneWindowState.OrgSelected;
+                return SystmOneWindowState.OrgSelectedHome;
             }
 
             // No org selected - just "SystmOne"
             if (trimmedTitle.Equals("SystmOne", StringComparison.OrdinalIgnoreCase))
             {
                 // Not yet closed - treat as closing
-                if (_currentWindowState != SystmOneWindowState.Closed)
+                if (_currentWindowState != SystmOneWindowState.NotLoggedIn)
                 {
-                    return SystmOneWindowState.Closing;
+                    return SystmOneWindowState.LoggedInNoOrg;
                 }
-                return SystmOneWindowState.Closed;
+                return SystmOneWindowState.NotLoggedIn;
             }
 
             // Unknown format

@@ -150,7 +150,7 @@ internal sealed class ProactiveAlertTriggerHost : IDisposable
         var events = e.IsTriggerOnly
             ? null
             : e.Events.Select(AltatecClinicalEventMapper.ToEhrClinicalEvent).ToArray();
-        _triggers.OnNext(new Trigger(ClinicalSystem.Altatec, sequence, CaptureSnapshot(), events));
+        _triggers.OnNext(new Trigger(ClinicalSystem.ALTATEC, sequence, CaptureSnapshot(), events));
     }
 
     private void OnSystmOneEventsRetrieved(object? sender, S1EventsRetrievedEventArgs e)
@@ -178,7 +178,7 @@ internal sealed class ProactiveAlertTriggerHost : IDisposable
             {
                 _logger.LogWarning("[ProactiveAlertTriggerHost] SystmOne clinical-load event had no source-bound patient payload; ignored");
                 PatientLoadJournal.Default.HostEvent("host", "skipped", "trigger_dropped_no_patient",
-                    new PatientLoadContext(SourceSystem: "systmone", IngressSource: "server_driven"));
+                    new PatientLoadContext(ClinicalSystem: "systmone", Route: "server_driven"));
                 return;
             }
 
@@ -284,10 +284,10 @@ internal sealed class ProactiveAlertTriggerHost : IDisposable
                     snapshot.OrganizationId ?? string.Empty,
                     cancellationToken).ConfigureAwait(false);
                 load?.SetContext(new PatientLoadContext(
-                    SourceSystem: trigger.System == ClinicalSystem.Altatec ? "altatec" : "systmone",
-                    OrganisationId: snapshot.OrganizationId,
+                    ClinicalSystem: trigger.System == ClinicalSystem.ALTATEC ? "altatec" : "systmone",
+                    OrganizationId: snapshot.OrganizationId,
                     IngressMode: ingress.Mode.ToString().ToLowerInvariant(),
-                    IngressSource: "server_driven"));
+                    Route: "server_driven"));
                 // Off ends the trigger. An authenticated off decision completes the load as
                 // skipped; an unauthenticated one completes it as failed.
                 if (ingress.Mode == AltatecJcwProactiveCareIngressMode.Off)
@@ -307,7 +307,7 @@ internal sealed class ProactiveAlertTriggerHost : IDisposable
                 else
                 {
                     load?.Progress("control_authenticated_active");
-                    load?.Progress(trigger.System == ClinicalSystem.Altatec ? "active_authorized" : "server_driven_authorized");
+                    load?.Progress(trigger.System == ClinicalSystem.ALTATEC ? "active_authorized" : "server_driven_authorized");
                     load?.EnableBackgroundContinuation();
                 }
                 // The ingress mode travels on the context so that later steps can tell shadow from
@@ -395,8 +395,8 @@ internal sealed class ProactiveAlertTriggerHost : IDisposable
             _logger.LogWarning("[ProactiveAlertTriggerHost] No patient open in the session at build time (system={System}) — nothing to evaluate",
                 system);
             PatientLoadJournal.Default.HostEvent("host", "skipped", "trigger_dropped_no_patient",
-                new PatientLoadContext(SourceSystem: system == ClinicalSystem.Altatec ? "altatec" : "systmone",
-                    IngressSource: "server_driven"));
+                new PatientLoadContext(ClinicalSystem: system == ClinicalSystem.ALTATEC ? "altatec" : "systmone",
+                    Route: "server_driven"));
             return null;
         }
 
@@ -420,7 +420,7 @@ internal sealed class ProactiveAlertTriggerHost : IDisposable
         }
 
         // Carried events are never overwritten. A read happens only when the trigger brought none.
-        events ??= system == ClinicalSystem.Altatec
+        events ??= system == ClinicalSystem.ALTATEC
             ? await ReadAltatecEventsAsync(cancellationToken).ConfigureAwait(false)
             : await ReadSystmOneEventsAsync(cancellationToken).ConfigureAwait(false);
 

@@ -40,10 +40,10 @@ internal sealed class ProactiveCareNudgeSessionTeardown : IDisposable
     /// change reason yields no trigger.
     /// </summary>
     public static string? TriggerFor(SessionChangeReason reason) =>
-        reason is SessionChangeReason.SelectedUserIdChanged
-               or SessionChangeReason.InactiveCaseLoad
-               or SessionChangeReason.InactiveCaseToNewCaseLoad
-               or SessionChangeReason.NewCaseToInactiveCaseLoad
+        reason is SessionChangeReason.UserChanged
+               or SessionChangeReason.UserDiscarded
+               or SessionChangeReason.OrganizationChanged
+               or SessionChangeReason.OrganizationDiscarded
             ? SecurityContextChangedTrigger
             : null;
 

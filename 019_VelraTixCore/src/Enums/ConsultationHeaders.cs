@@ -22,5 +22,7 @@ namespace VelraTix.Core.Enums
         Additional,
         Assessment,
         Result,
+        AlertType,
+        MRC,
     }
 }

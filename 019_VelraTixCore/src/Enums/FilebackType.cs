@@ -7,6 +7,9 @@ namespace VelraTix.Core.Enums
     {
         Message,
         Consultation,
-        HealthCheck
+        HealthCheck,
+        AppointmentBooked,
+        Alert,
+        Referral
     }
 }

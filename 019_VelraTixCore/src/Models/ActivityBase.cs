@@ -49,6 +49,14 @@ public class Activity
     public string City { get; set; } = string.Empty;
     [JsonProperty("postcode")]
     public string Postcode { get; set; } = string.Empty;
+    [JsonProperty("additional_needs")]
+    public List<string> AdditionalNeeds { get; set; } = new List<string>();
+    [JsonProperty("referral_reasons")]
+    public List<string> ReferralReasons { get; set; } = new List<string>();
+    [JsonProperty("reasons_notes")]
+    public string ReasonsNotes { get; set; } = string.Empty;
+    [JsonProperty("snomed_codes")]
+    public List<SnomedCode> SnomedCodes { get; set; } = new List<SnomedCode>();
 
     /// <summary>
     /// The status as shown on the timeline card: the raw status, capitalised.

@@ -21,6 +21,10 @@ namespace VelraTix.Core.Models
         [System.Text.Json.Serialization.JsonPropertyName("description")]
         public string Description { get; set; }
 
+        [JsonProperty("email")]
+        [System.Text.Json.Serialization.JsonPropertyName("email")]
+        public string Email { get; set; }
+
         [JsonProperty("is_marketplace_listing")]
         [System.Text.Json.Serialization.JsonPropertyName("is_marketplace_listing")]
         public bool IsMarketPlaceListing { get; set; }

@@ -30,6 +30,21 @@ namespace VelraTix.Core.Providers
             return this;
         }
 
+        /// <summary>
+        /// The given fields are sent with the custom fields; on a shared key the given value wins
+        /// for this report only.
+        /// </summary>
+        public RollbarProvider Error(string message, IDictionary<string, object> fields)
+        {
+            var all = CustomFields();
+            foreach (var field in fields ?? new Dictionary<string, object>())
+            {
+                all[field.Key] = field.Value;
+            }
+            RollbarLocator.RollbarInstance.Error(message, all);
+            return this;
+        }
+
         public RollbarProvider Warning(string message)
         {
             RollbarLocator.RollbarInstance.Warning(message, CustomFields());

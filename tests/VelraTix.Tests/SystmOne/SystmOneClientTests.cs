@@ -170,6 +170,9 @@ public sealed class SystmOneClientTests : IAsyncLifetime
         var before = await SendAsync("GetOrganisationMetaData", "<LoggedOnUserOnly/>");
 
         _server.DropConnections();
+        // Give the pooled connection's read loop time to see the end of the stream, as an idle
+        // client would, so the next request takes the reconnect path rather than racing the teardown.
+        await Task.Delay(200);
         var after = await SendAsync("GetOrganisationMetaData", "<LoggedOnUserOnly/>");
 
         Assert.True(before.IsSuccess, before.ErrorMessage);

@@ -564,6 +564,22 @@ namespace VelraTix.PlatformServices
             CloseTransitionAnimationRequested?.Invoke(this, EventArgs.Empty);
         }
 
+        public void MinimizeVelraTixWebView() => SetVelraTixWebViewState(WindowState.Minimized);
+
+        public void MaximizeVelraTixWebView() => SetVelraTixWebViewState(WindowState.Maximized);
+
+        public void NormalVelraTixWebView() => SetVelraTixWebViewState(WindowState.Normal);
+
+        private void SetVelraTixWebViewState(WindowState state)
+        {
+            if (_velraTixWebView == null || _velraTixWebViewSessionHidden)
+            {
+                return;
+            }
+
+            _velraTixWebView.WindowState = state;
+        }
+
         public void PresentProactiveCareProgress(string loadId, string message)
         {
             PresentProactiveCareProgress(loadId, message, false);

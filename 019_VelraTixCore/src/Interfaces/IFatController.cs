@@ -46,6 +46,9 @@ public interface IFatController
     bool IsVelraTixWebViewOpen => false;
     bool IsVelraTixWebViewHiddenBehindExternalApp => false; // Default implementation
     void CloseVelraTixWebView() { } // Default empty implementation
+    void MinimizeVelraTixWebView();
+    void MaximizeVelraTixWebView();
+    void NormalVelraTixWebView();
     void DestroyVelraTixWebView() { } // Default empty implementation
 
     // External Referral WebView window methods

@@ -25,6 +25,10 @@ namespace VelraTix.Core.Models
         [System.Text.Json.Serialization.JsonPropertyName("email")]
         public string Email { get; set; }
 
+        [JsonProperty("slug")]
+        [System.Text.Json.Serialization.JsonPropertyName("slug")]
+        public string Slug { get; set; }
+
         [JsonProperty("is_marketplace_listing")]
         [System.Text.Json.Serialization.JsonPropertyName("is_marketplace_listing")]
         public bool IsMarketPlaceListing { get; set; }

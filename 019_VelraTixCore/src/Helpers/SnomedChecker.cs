@@ -1,3 +1,6 @@
+using System.Configuration;
+using System.Net.Http;
+using Newtonsoft.Json;
 using VelraTix.Core.Models;
 
 namespace VelraTix.Core.Helpers;
@@ -27,6 +30,23 @@ public static class SnomedChecker
             .Take(maxCount)
             .ToList();
         return Task.FromResult(valid);
+    }
+
+    /// <summary>
+    /// The SNOMED codes the VelraTix API serves ({VelraTix.Url}/api/v1/velratix/snomed_codes, every
+    /// code when no listing is named) whose term or code contains <paramref name="query"/>, ignoring case.
+    /// </summary>
+    public static async Task<List<SnomedItem>> SearchSnomedItems(string query)
+    {
+        var baseUrl = (ConfigurationManager.AppSettings["VelraTix.Url"] ?? string.Empty).TrimEnd('/');
+        using var httpClient = new HttpClient();
+        var json = await httpClient.GetStringAsync(baseUrl + "/api/v1/velratix/snomed_codes");
+        var codes = JsonConvert.DeserializeObject<List<SnomedCode>>(json) ?? new List<SnomedCode>();
+        return codes
+            .Where(c => (c.Term ?? string.Empty).Contains(query, StringComparison.OrdinalIgnoreCase)
+                        || (c.Code ?? string.Empty).Contains(query, StringComparison.OrdinalIgnoreCase))
+            .Select(c => new SnomedItem { Text = c.Term, SnomedCode = c.Code })
+            .ToList();
     }
 
     private static bool IsUkConceptId(string code)

@@ -5,3 +5,6 @@ using System.Windows;
 
 // The bridge's internal rules (answer ledger, patient scope, write ledger, challenge registry) are tested directly.
 [assembly: System.Runtime.CompilerServices.InternalsVisibleTo("VelraTix.Tests")]
+
+// The main app's start-up sweeps (FatController) fill in a SweepResult.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("VelraTix")]

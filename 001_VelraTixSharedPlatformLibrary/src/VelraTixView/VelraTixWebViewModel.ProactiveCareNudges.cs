@@ -43,6 +43,40 @@ public partial class VelraTixWebViewModel
         }
     }
 
+    /// <summary>
+    /// Posts the digest as one nudge event, registered like a nudge so the page's answer finds it.
+    /// </summary>
+    public string PublishProactiveCareDigest(ProactiveCareDigest digest)
+    {
+        ArgumentNullException.ThrowIfNull(digest);
+
+        var nudge = new ProactiveCareNudge(ProactiveCareDigest.Kind, ProactiveCareDigest.EventType, null, digest.Headline,
+            string.Empty, null, null, null, digest.Waiting);
+        var body = BuildProactiveCareNudgeEvent(
+            nudge,
+            MintProactiveCareNudgeId(),
+            System.Threading.Interlocked.Increment(ref _sequence),
+            DateTime.UtcNow.ToString("O"),
+            ToReactClinicalSystem(ActiveClinicalSystem) ?? "UNKNOWN",
+            sm.CurrentPatient?.NHSNumber);
+        Remember(body.EventId, new ProactiveCareNudgeRegistration(ProactiveCareDigest.EventType, ProactiveCareDigest.Kind, null, null));
+        _flow.Log($"advisory:event eventType={body.EventType}, eventId={body.EventId}, waiting={digest.Waiting}");
+        Post("advisory:event", body);
+        return body.EventId;
+    }
+
+    /// <summary>Posts how many Proactive Care items are waiting.</summary>
+    public void PublishProactiveCareQueue(int waiting)
+    {
+        var body = new ProactiveCareQueueBodyDto(
+            Guid.NewGuid().ToString("N"),
+            System.Threading.Interlocked.Increment(ref _sequence),
+            DateTime.UtcNow.ToString("O"),
+            waiting);
+        _flow.Log($"proactive-care:queue waiting={waiting}");
+        Post("proactive-care:queue", body);
+    }
+
     private static string MintProactiveCareNudgeId() => "pcn-" + Guid.NewGuid().ToString("N");
 
     private void Remember(string eventId, ProactiveCareNudgeRegistration registration)

@@ -897,5 +897,39 @@ namespace VelraTix.PlatformServices
             _velraTixWebView.Top = targetTop;
             _velraTixWebView.Left = targetLeft;
         }
+    
+        /// <summary>
+        /// Deletes this program's crash dumps older than a week from the folder Windows Error
+        /// Reporting writes local dumps to (%LOCALAPPDATA%\CrashDumps, named after the exe).
+        /// </summary>
+        public static VelraTix.SharedPlatformLibrary.Diagnostics.SweepResult PruneCrashDumps() =>
+            DeleteFilesOlderThan(
+                System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "CrashDumps"),
+                "VelraTix*.dmp", TimeSpan.FromDays(7));
+
+        /// <summary>
+        /// Deletes log-upload zips (LogCaptureService's velratix-logs-*.zip) that a past run left in
+        /// the temp folder.
+        /// </summary>
+        public static VelraTix.SharedPlatformLibrary.Diagnostics.SweepResult PruneStaleLogUpload() =>
+            DeleteFilesOlderThan(System.IO.Path.GetTempPath(), "velratix-logs-*.zip", TimeSpan.FromHours(1));
+
+        private static VelraTix.SharedPlatformLibrary.Diagnostics.SweepResult DeleteFilesOlderThan(string folder, string pattern, TimeSpan age)
+        {
+            var result = new VelraTix.SharedPlatformLibrary.Diagnostics.SweepResult();
+            if (!System.IO.Directory.Exists(folder))
+                return result;
+
+            foreach (var file in new System.IO.DirectoryInfo(folder).EnumerateFiles(pattern))
+            {
+                if (file.LastWriteTimeUtc > DateTime.UtcNow - age)
+                    continue;
+                var length = file.Length;
+                file.Delete();
+                result.FilesDeleted++;
+                result.BytesReclaimed += length;
+            }
+            return result;
+        }
     }
 }

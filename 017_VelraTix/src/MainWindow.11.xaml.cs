@@ -237,12 +237,12 @@ public partial class MainWindow : Window, IMainWindow
                 // it; this avoids a second save and a duplicate notification.
                 if (ShouldRoutePresentationToBackgroundTriage(committedPresentation.Analysis))
                 {
-                    await RouteBackgroundTriageResultAsync(
+                    await CompleteBackgroundTriageSaveAsync(
                         committedPresentation.Snapshot,
-                        committedPresentation.Analysis,
-                        committedPresentation.FlowId,
-                        committedPresentation.Load,
-                        committedPresentation.Token,
+                        analysis: committedPresentation.Analysis,
+                        flowId: committedPresentation.FlowId,
+                        load: committedPresentation.Load,
+                        cancellationToken: committedPresentation.Token,
                         notifyClinician: true,
                         successReason: "result_routed_to_triage",
                         cohort: committedPresentation.Cohort ?? "core20plus5",
@@ -319,60 +319,5 @@ public partial class MainWindow : Window, IMainWindow
                 alertWindowService.CloseWindow<ProactiveAlertWebView>();
             }
         }
-    }
-
-    internal async Task<bool> TryStartMwlProactiveAlertForLoadAsync(
-        Patient patient,
-        PatientLoadTrace load,
-        bool force,
-        string caller,
-        ProactiveAlertAttemptGate.Reservation? reservedAttempt = null,
-        ProactiveAlertPatientSnapshot? resultSnapshot = null)
-    {
-        ArgumentNullException.ThrowIfNull(patient);
-        ArgumentNullException.ThrowIfNull(load);
-
-        // Clinician and organisation are captured before building the snapshot so a sign-in or
-        // practice change while it is built can be detected below.
-        var expectedClinicianId = _sessionManager.CurrentUser?.Identifier;
-        var expectedOrganizationId = _sessionManager.CurrentOrganization?.NorriFen;
-        var snapshot = resultSnapshot ?? BuildProactiveAlertPatientSnapshot(
-            patient, "mwl_main_menu", GetProactiveAlertOrganizationId(), load, GetPatchErrorBarService());
-
-        // A reserved attempt that was cancelled stops here with OperationCanceledException rather
-        // than a false result.
-        reservedAttempt?.Token.ThrowIfCancellationRequested();
-
-        if (!string.Equals(expectedOrganizationId, _sessionManager.CurrentOrganization?.NorriFen, StringComparison.Ordinal) ||
-            !string.Equals(expectedClinicianId, _sessionManager.CurrentUser?.Identifier, StringComparison.Ordinal))
-        {
-            load.Complete("cancelled", "context_changed");
-            return false;
-        }
-
-        // Without a reservation, this load must still be the current patient's load; a newer load
-        // supersedes it and is named by its id.
-        if (reservedAttempt is null &&
-            !ReferenceEquals(_sessionManager.CurrentPatient?.ProactiveCareLoad, load))
-        {
-            load.Supersede(_sessionManager.CurrentPatient?.ProactiveCareLoad?.LoadId, "superseded_load");
-            return false;
-        }
-
-        // The alert needs the full clinical record; the load is marked as waiting and false is
-        // returned so a later call can retry.
-        if (!patient.IsClinicalRecordLoadComplete)
-        {
-            load.Progress("awaiting_clinical_record");
-            return false;
-        }
-
-        load.Progress("ingress_requested");
-        return await ShowProactiveAlertForLoadAsync(
-            force,
-            caller,
-            load,
-            snapshot,
-            reservedAttempt);
     }
 }

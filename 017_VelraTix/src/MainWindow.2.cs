@@ -199,7 +199,7 @@ namespace VelraTix
           }
 
           UpdateProactiveCareProgress(snapshot, load);
-          bool shown = await ShowProactiveCareAlertAsync(force, snapshot, attempt, null, load);
+          bool shown = await ShowProactiveCareAlertAsync(force, snapshot, attempt, _clinicalManager.CurrentService, load);
           // Cancellation is checked after the alert call returns, because a newer attempt can
           // supersede this one while it awaits; the result is then dropped even if an alert was
           // shown.

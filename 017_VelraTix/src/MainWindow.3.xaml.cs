@@ -114,7 +114,7 @@ public partial class MainWindow : Window, IMainWindow
 
         try
         {
-            _ledgerService.IngestEvent(flowId, "velratix", phase: "UI_PRESENTED", action: "MIDATO_RECORD_SAVE_STARTED", result: "info");
+            _ledgerService.IngestEvent(flowId, "velratix", stateCode: "UI_PRESENTED", eventCode: "MIDATO_RECORD_SAVE_STARTED", status: "info");
             // The clinical context is checked again just before the save, since it may have
             // changed while the analysis was running; a mismatch throws
             // ProactiveAlertContextChangedException and is handled in the catch below.
@@ -140,8 +140,8 @@ public partial class MainWindow : Window, IMainWindow
                 Pathway = string.IsNullOrWhiteSpace(pathway) ? null : pathway,
             }, cancellationToken);
 
-            _ledgerService.IngestEvent(flowId, "velratix", phase: "UI_PRESENTED", action: "MIDATO_RECORD_SAVE_COMPLETED", result: "success");
-            _ledgerService.IngestEvent(flowId, "velratix", phase: "EXITED", action: "FLOW_EXITED", result: "terminal", next: "FLOW_EXIT_RESULT_ROUTED_TO_TRIAGE");
+            _ledgerService.IngestEvent(flowId, "velratix", stateCode: "UI_PRESENTED", eventCode: "MIDATO_RECORD_SAVE_COMPLETED", status: "success");
+            _ledgerService.IngestEvent(flowId, "velratix", stateCode: "EXITED", eventCode: "FLOW_EXITED", status: "terminal", outcomeCode: "FLOW_EXIT_RESULT_ROUTED_TO_TRIAGE");
             _logger.LogInformation(
                 "[MainWindow:BackgroundTriage] Positive result routed to Triage; identityKind={IdentityKind}",
                 snapshot.Identity.Kind);
@@ -153,7 +153,7 @@ public partial class MainWindow : Window, IMainWindow
         }
         catch (Exception ex)
         {
-            _ledgerService.IngestEvent(flowId, "velratix", phase: "UI_PRESENTED", action: "MIDATO_RECORD_SAVE_FAILED", result: "failure");
+            _ledgerService.IngestEvent(flowId, "velratix", stateCode: "UI_PRESENTED", eventCode: "MIDATO_RECORD_SAVE_FAILED", status: "failure");
             RecordBackgroundTriageTerminalFailure(flowId, "triage_save_failed");
             _logger.LogWarning(
                 "[MainWindow:BackgroundTriage] Save failed; identityKind={IdentityKind} exceptionType={ExceptionType}",
@@ -173,14 +173,12 @@ public partial class MainWindow : Window, IMainWindow
         // Context is attached before the early returns, so even skipped loads carry journal
         // context.
         load.SetContext(new PatientLoadContext(
-            CorrelationId: null,
-            IngressAttemptId: null,
             ClinicalSystem: ClinicalSystemJournalValue(_apiService?.ClinicalSystem),
-            OrganizationIdentity: snapshot.OrganizationId,
+            OrganizationId: snapshot.OrganizationId,
             IngressMode: IngressModeJournalValue(context.IngressMode),
-            Caller: "server_driven"));
-        // Out of scope is a terminal skip.
-        if (context.IngressMode == AltatecJcwProactiveCareIngressMode.NotInScope) return false;
+            Route: "server_driven"));
+        // Off, the out-of-scope mode, is a terminal skip.
+        if (context.IngressMode == AltatecJcwProactiveCareIngressMode.Off) return false;
         // Already-terminal load: no evaluation, no downstream work.
         if (load.IsTerminal) return false;
         // Context invalidation before any preflight/assessment/save.
@@ -202,9 +200,9 @@ public partial class MainWindow : Window, IMainWindow
         }
         // This is the last cancellation check before the load commits to background continuation.
         cancellationToken.ThrowIfCancellationRequested();
-        // Only SharedFoundation ingress continues in the background here; every other in-scope
+        // Only Active ingress continues in the background here; every other in-scope
         // mode returns true to its caller with no further work.
-        if (context.IngressMode != AltatecJcwProactiveCareIngressMode.SharedFoundation)
+        if (context.IngressMode != AltatecJcwProactiveCareIngressMode.Active)
         {
             return true;
         }
@@ -247,7 +245,7 @@ public partial class MainWindow : Window, IMainWindow
     /// Presents a validated model decision for the current patient load, or
     /// completes the load with a single outcome.
     /// </summary>
-    internal async Task PresentServerDrivenResultAsync(
+    internal Task PresentServerDrivenResultAsync(
         PatientEvaluationContext context,
         ProactiveAlertDecision decision,
         Action showForeground,
@@ -255,279 +253,35 @@ public partial class MainWindow : Window, IMainWindow
     {
         var snapshot = context.Snapshot!;
         var load = snapshot.Patient.ProactiveCareLoad!;
-        // With no preloaded response there is nothing to present, so the result is routed straight
-        // to the triage save with an empty analysis and no alert shown.
-        if (decision.PreloadedRisingRiskResponse == null)
-        {
-            await RouteBackgroundTriageResultAsync(
-                snapshot,
-                new RisingRiskConfirmationResponse(),
-                snapshot.FlowId,
-                load,
-                cancellationToken,
-                alertWasShown: false);
-            return;
-        }
-
-        var savePhaseStarted = false;
-        var displayPhaseStarted = false;
-        try
-        {
-            // Services on the preloaded response are cleared first so that only services hydrated
-            // below can be presented; stale entries from the preload never reach the dialog.
-            decision.PreloadedRisingRiskResponse.RecommendedServices.Clear();
-            // A load that cannot continue in the background is completed as cancelled here, before
-            // the services are hydrated.
-            if (!load.MayContinueInBackground)
-            {
-                load.Complete("cancelled", "pharmacy_displayed");
-            }
-
-            // Waits the longer of the two primary-service timeouts, so neither limit can cut the
-            // hydration short of the other.
-            var hydrationTimeout = TimeSpan.FromMilliseconds(Math.Max(
-                ProactiveAlertDecisionFactory.PrimaryServiceReadyTimeoutMilliseconds,
-                AppConstants.PrimaryServiceFetchTimeout));
-            var hydrationWatch = Stopwatch.StartNew();
-            var hydratedServices = await ProactiveAlertDecisionFactory.EnsureAtLeastOneValidatedPrimaryServiceAsync(
-                (timeToken) => _api.GetSlippedPatientService(snapshot.Patient, decision.RawAnalysis, timeToken),
-                decision.PreloadedRisingRiskResponse,
-                hydrationTimeout,
-                cancellationToken: cancellationToken);
-            var hydrationSkipReason = ProactiveAlertDecisionRevalidator.PrimaryServiceHydrationSkipReason(
-                hydratedServices,
-                hydrationWatch.ElapsedMilliseconds,
-                hydrationTimeout);
-
-            if (hydrationSkipReason != null)
-            {
-                _logger.LogWarning(
-                    "[MainWindow:ProactiveAlert] Primary service hydration not ready; skip reason={SkipReason} identityKind={IdentityKind} elapsedMs={ElapsedMs} sequence={Sequence}",
-                    hydrationSkipReason,
-                    snapshot.Identity.Kind,
-                    hydrationWatch.ElapsedMilliseconds,
-                    decision.HydrationSequence);
-                load.Complete("skipped", hydrationSkipReason);
-                return;
-            }
-
-            var primaryService = ProactiveAlertDecisionFactory.ResolvePrimaryService(decision.PreloadedRisingRiskResponse);
-            var patientEthnicity = snapshot.Patient.Ethnicity ?? string.Empty;
-            var presentationRequest = new ProactiveAlertPatientPresentationRequest
-            {
-                Snapshot = snapshot,
-                Decision = decision,
-                Load = load,
-                CancellationToken = cancellationToken,
-                Caller = "proactive_auto",
-                TriggerReason = decision.TriggerReason,
-                Source = "server_driven",
-            };
-
-            SecurityPreference.RecordModernAltatecSuccessfulSaveFromProactiveIngress();
-            var pharmacyPresentation = load.Begin(ProactiveCareState.PharmacyPresenting);
-            var presentationOutcome = await _proactiveAlertPatientPresentationService!
-                .TryPresentAsync(presentationRequest);
-            var dialogStarted = presentationOutcome.Sequence is { };
-            if (!presentationOutcome.Success)
-            {
-                // Complete is called here only when no dialog sequence was assigned; with a
-                // sequence, the dialog that was started owns its own completion.
-                if (!dialogStarted)
-                {
-                    _proactiveAlertPatientPresentationService.Complete(
-                        presentationOutcome.Sequence,
-                        "proactive_triage_completed",
-                        presentationOutcome.FailureReason ?? "presentation_not_ready");
-                }
-                pharmacyPresentation.TransitionTo(ProactiveCareState.Failed, "presentation_not_ready");
-                _logger.LogWarning(
-                    "[MainWindow:S2Presentation] Bridge presentation not ready at positives; reason={Reason} dialogStarted={DialogStarted} identityKind={IdentityKind}",
-                    presentationOutcome.FailureReason,
-                    dialogStarted,
-                    snapshot.Identity.Kind);
-                // A setup failure records its specific outcome first and the generic Failed
-                // outcome after it, so the load carries both.
-                if (presentationOutcome.FailureReason == ProactiveAlertPatientPresentationFailureReasons.SetupUnavailable)
-                {
-                    load.RecordOutcome(ProactiveCareLoadOutcomes.PresentationSetupFailure);
-                }
-                load.RecordOutcome(ProactiveCareLoadOutcomes.Failed);
-                return;
-            }
-
-            // Once the context asks for supersession, the pharmacy presentation moves to Saving
-            // instead of staying in the presenting state.
-            presentationOutcome.Context!.SupersessionRequested += _ =>
-            {
-                pharmacyPresentation.TransitionTo(ProactiveCareState.Saving, "proactive_supersession_requested");
-            };
-
-            if (dialogStarted)
-            {
-                // The foreground is only brought forward while the load is still open; a load that
-                // finished meanwhile must not raise the window.
-                if (!load.IsTerminal)
-                {
-                    showForeground();
-                }
-                load.EnableBackgroundContinuation();
-                // If the Resume event cannot be queued, the started dialog is closed at once, so
-                // it does not stay open with nothing to continue it.
-                if (!load.Queue(ProactiveCareEventTypes.Resume).Enqueued)
-                {
-                    pharmacyPresentation.TransitionTo(ProactiveCareState.Failed, "pharmacy_display_queue_unavailable");
-                    _proactiveAlertPatientPresentationService.Complete(
-                        presentationOutcome.Sequence,
-                        "proactive_triage_completed",
-                        "pharmacy_display_queue_unavailable");
-                    load.RecordOutcome(ProactiveCareLoadOutcomes.Failed);
-                    return;
-                }
-            }
-
-            var servicesResponse = await _api.GetSlippedPatientService(
-                snapshot.Patient,
-                decision.RawAnalysis,
-                cancellationToken,
-                primaryService?.ListingId,
-                allowIntermediateStatus: false);
-            // Only RiskConfirmed or Completed counts as final detail; any other status, including
-            // a null response, fails the presentation.
-            if (servicesResponse?.Status != MidaToResponseStatus.RiskConfirmed &&
-                servicesResponse?.Status != MidaToResponseStatus.Completed)
-            {
-                await _proactiveAlertPatientPresentationService.CompleteContextAsync(
-                    presentationOutcome.Context,
-                    success: false,
-                    reason: "detail_not_completed");
-                pharmacyPresentation.TransitionTo(ProactiveCareState.Failed, "pharmacy_display_detail_not_completed");
-                load.Complete("failed", nameof(ProactiveCareLoadOutcomes.Failed));
-                return;
-            }
-
-            await ProactiveCareValidatedShellHydrator.HydrateRequiredValidatedShellAsync(
-                snapshot.Patient,
-                (string) _api.ClinicalSystem,
-                _apiService,
-                servicesResponse,
-                (timeToken) => _api.GetValidatedProactiveShell(primaryService, timeToken),
-                patientEthnicity);
-            ProactiveAlertDecisionFactory.ApplyValidatedShellToResponse(servicesResponse);
-            var validation = ProactiveAlertDecisionRevalidator.Validate(
-                ProactiveAlertDecisionValidationStage.BeforeRestoreAndShow,
-                snapshot.Patient,
+        if (ClassifyServerDrivenTerminalAudit(
                 decision,
-                servicesResponse,
-                primaryService,
-                load,
-                _sessionManager,
-                _apiService,
-                validationTimeUtc: DateTime.UtcNow);
-            if (!validation.CanRestoreAndShow)
-            {
-                // A rejected shell ends the presentation as a failure.
-                await _proactiveAlertPatientPresentationService.CompleteContextAsync(
-                    presentationOutcome.Context,
-                    success: false,
-                    reason: $"joy_shell_{validation.Reason}");
-                pharmacyPresentation.TransitionTo(
-                    ProactiveCareState.Failed,
-                    $"joy_shell_{validation.Reason}");
-                load.Complete(
-                    "failed",
-                    nameof(ProactiveCareLoadOutcomes.Failed));
-                return;
-            }
+                context.IngressMode == AltatecJcwProactiveCareIngressMode.Shadow) is { } audit)
+        {
+            load.Complete(audit.Outcome, audit.Reason);
+            return Task.CompletedTask;
+        }
 
-            var staleRelease = false;
-            await _proactiveAlertPatientPresentationService.CompleteContextAsync(
-                presentationOutcome.Context,
-                success: true,
-                beforeShow: () =>
-                {
-                    // Validation runs a second time inside beforeShow because time has passed
-                    // during the detail fetch and shell hydration; the patient, session or
-                    // decision may have changed since the first check.
-                    var staleValidation = ProactiveAlertDecisionRevalidator.Validate(
-                        ProactiveAlertDecisionValidationStage.BeforeRestoreAndShow,
-                        snapshot.Patient,
-                        decision,
-                        servicesResponse,
-                        primaryService,
-                        load,
-                        _sessionManager,
-                        _apiService,
-                        validationTimeUtc: DateTime.UtcNow);
-                    if (!staleValidation.CanRestoreAndShow)
-                    {
-                        // The flag is read after CompleteContextAsync returns, because a return
-                        // from the lambda cannot stop the outer method.
-                        staleRelease = true;
-                        return;
-                    }
-                    displayPhaseStarted = true;
-                    _logger.LogInformation(
-                        "[MainWindow:BridgePresentation] Bridge presentation completed identityKind={IdentityKind} sequence={Sequence}",
-                        snapshot.Identity.Kind,
-                        decision.HydrationSequence);
-                });
-            // A stale release ends the load as failed without the Presented outcome, so stale data
-            // is neither shown nor saved.
-            if (staleRelease)
-            {
-                // Stale data is neither shown nor saved.
-                pharmacyPresentation.TransitionTo(ProactiveCareState.Failed, "presentation_stale_release");
-                load.Complete("failed", nameof(ProactiveCareLoadOutcomes.Failed));
-                return;
-            }
-            pharmacyPresentation.TransitionTo(ProactiveCareState.Presented, "pharmacy_displayed");
-            load.RecordOutcome(ProactiveCareLoadOutcomes.Presented);
-            load.Complete("succeeded", ProactiveCareLoadOutcomes.Presented);
-            return;
-        }
-        catch (ProactiveAlertContextChangedException)
+        // A load that finished meanwhile must not raise the window, and the snapshot must still
+        // match the patient, practice and clinician before UI is shown.
+        if (load.IsTerminal)
         {
-            // Cleanup uses CancellationToken.None so that the context is still released after the
-            // caller's token has fired; a cancellation during cleanup is swallowed so the load is
-            // still completed.
-            try
-            {
-                await _proactiveAlertPatientPresentationService!.CompleteContextAsync(
-                    null,
-                    success: false,
-                    reason: "patient_ingress_cancelled",
-                    cancellationToken: CancellationToken.None);
-            }
-            catch (OperationCanceledException)
-            {
-            }
-            load.Complete("cancelled", "proactive_ingress_cancelled");
-            return;
+            return Task.CompletedTask;
         }
-        catch (Exception ex)
+        if (cancellationToken.IsCancellationRequested ||
+            !snapshot.Matches(
+                _sessionManager.CurrentPatient,
+                _sessionManager.CurrentOrganization?.NorriFen,
+                _sessionManager.CurrentUser?.Identifier))
         {
-            // Same cleanup as for a context change, but the load ends as failed and the exception
-            // is logged.
-            try
-            {
-                await _proactiveAlertPatientPresentationService!.CompleteContextAsync(
-                    null,
-                    success: false,
-                    reason: "patient_ingress_exception",
-                    cancellationToken: CancellationToken.None);
-            }
-            catch (OperationCanceledException)
-            {
-            }
-            load.Complete("failed", nameof(ProactiveCareLoadOutcomes.Failed));
-            _logger.LogError(
-                ex,
-                "[MainWindow:ProactiveAlert] Server-driven presentation failed identityKind={IdentityKind} savePhaseStarted={SavePhaseStarted} displayPhaseStarted={DisplayPhaseStarted}",
-                snapshot.Identity.Kind,
-                savePhaseStarted,
-                displayPhaseStarted);
+            load.Complete("cancelled", "context_changed");
+            return Task.CompletedTask;
         }
+
+        // Shown first and completed after, so a failed show is still recorded by the presenter
+        // on an open load.
+        showForeground();
+        load.Complete("assessed", "evaluation_positive");
+        return Task.CompletedTask;
     }
 
     /// <summary>
@@ -561,75 +315,6 @@ public partial class MainWindow : Window, IMainWindow
             new Dictionary<string, object> { ["reason"] = reason },
             null,
             null);
-    }
-
-    /// <summary>
-    /// Routes a background-triage result to the Triage save and completes
-    /// the load with its outcome.
-    /// </summary>
-    private async Task RouteBackgroundTriageResultAsync(
-        ProactiveAlertPatientSnapshot snapshot,
-        RisingRiskConfirmationResponse analysis,
-        string flowId,
-        PatientLoadTrace load,
-        CancellationToken cancellationToken,
-        bool notifyClinician = true,
-        string successReason = "result_routed_to_triage",
-        string cohort = "core20plus5",
-        string? pathway = null,
-        bool alertWasShown = false)
-    {
-        var foreground = SecurityPreference.InspectVisibleSlippedPatient(
-            snapshot.Patient,
-            modelReviewStarted: true);
-        // The triage is saved only while the visible slipped patient still matches this snapshot.
-        if (!foreground.CanSaveTriage)
-        {
-            RecordBackgroundTriageTerminalFailure(flowId, "visible_slipped_patient_mismatch");
-            load.Complete("failed", "visible_slipped_patient_mismatch");
-            return;
-        }
-
-        // When an alert was shown, the save waits until the queued presentation has been validated
-        // and the display has been confirmed.
-        if (alertWasShown)
-        {
-            await _proactiveAlertPatientPresentationService!
-                .CompleteQueuedPresentationValidatedAsync(
-                    snapshot,
-                    foreground.SourceDescriptor!,
-                    cancellationToken);
-            await load.AwaitDisplayValidatedAsync(cancellationToken);
-        }
-
-        // Saved is recorded before the save is attempted, so it is also present on loads whose
-        // save then fails.
-        load.RecordOutcome(ProactiveCareLoadOutcomes.Saved);
-        var saveResult = await SaveBackgroundTriageRecordAsync(snapshot, analysis, flowId, cancellationToken, cohort, pathway);
-        if (saveResult.Record == null)
-        {
-            // A failed save is reported with a deferred-restart prefix in front of the save
-            // failure reason, for example "positive_triage_restart_deferred_triage_save_failed".
-            var reason = "positive_triage_restart_deferred_" + (saveResult.FailureReason ?? "triage_save_failed");
-            load.Complete("failed", reason);
-            return;
-        }
-
-        load.Complete("succeeded", successReason);
-
-        // Identity fields are intentionally omitted from telemetry.
-        if (notifyClinician)
-        {
-            _joy.TrackEvent(new AmplitudeItem(
-                "jc_proactive_alert_slipped_patient_positive_background_completed",
-                _apiService!.ClinicalSystem.ToString(), "",
-                new
-                {
-                    ClinicalSystem = _apiService.ClinicalSystem.ToString(),
-                    HashedPatientId = HashPatientId(snapshot.Patient.NHSNumber),
-                    SemanticallySafe = true
-                }));
-        }
     }
 
     private void EnsureModernAltatecBackgroundContextCurrent(
@@ -748,6 +433,34 @@ public partial class MainWindow : Window, IMainWindow
             ingressAttempt ?? throw new InvalidOperationException("modern-ALTATEC ingress requires its attempt reservation"),
             legacyRuntimeService ?? throw new InvalidOperationException("modern-ALTATEC ingress requires its owning runtime service"),
             load);
+    }
+
+    /// <summary>
+    /// Evaluates an authorised modern-ALTATEC attempt as the server-driven route does: the
+    /// patient's record is built into an evaluation context and the coordinator prepares this
+    /// window, asks the model and presents the result. True when the alert was presented.
+    /// </summary>
+    private async Task<bool> EvaluateAndHandleModernAltatecIngressAsync(
+        bool force,
+        ProactiveAlertPatientSnapshot snapshot,
+        ProactiveAlertAttemptGate.Reservation attempt,
+        IApiService runtimeService,
+        PatientLoadTrace load)
+    {
+        EnsureProactiveAlertAttemptCurrent(
+            snapshot, attempt.Token, runtimeService, snapshot.Patient, load, null, null);
+        var context = await _serviceProvider
+            .GetRequiredService<VelraTix.ProactiveAlert.ProactiveAlertTriggerHost>()
+            .BuildContextAsync(runtimeService.ClinicalSystem, attempt.Token);
+        if (context is null)
+        {
+            return false;
+        }
+
+        await _serviceProvider
+            .GetRequiredService<ProactiveCareAlertCoordinator>()
+            .InitiateAsync(context with { IsForce = force }, attempt.Token);
+        return string.Equals(load.TerminalReason, "evaluation_positive", StringComparison.Ordinal);
     }
 
 

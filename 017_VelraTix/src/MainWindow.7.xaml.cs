@@ -396,6 +396,10 @@ public partial class MainWindow : Window, IMainWindow
     #region Authentication
     private void Window_Loaded(object sender, RoutedEventArgs e)
     {
+        // The server-driven proactive-care triggers start once this window, the one their
+        // presenter prepares and presents on, is loaded; the host stays inert when the flag is off.
+        _serviceProvider.GetService<VelraTix.ProactiveAlert.ProactiveAlertTriggerHost>()?.Start();
+
         /// When web mode is active and no organization is known yet, seed the org from the
         /// bootstrap config so OrganizationSettings and FeatureFlags can load.
         if (_showVelraTixWeb

@@ -404,7 +404,7 @@ public partial class MainWindow : Window, IMainWindow
     private async void SessionManagerOnNonActionedRisingRiskAnalysisOnPatientSwop(object sender, NonActionedRisingRiskEventArgs e)
     {
         // Server-driven alerts and modern ALTATEC take the presentation-claim path. Everything else,
-        // and any result that is not a rising risk, falls through to SaveTriageRecord.
+        // and any result that is not a rising risk, falls through to RecordNonActionedRisingRiskAsync.
         if (UseServerDrivenProactiveAlert || VelraTix.Configuration.AltatecJcwProactiveCareIngressFeatureGate.IsModernAltatec(_clinicalManager.CurrentService))
         {
             if (e.RisingRiskAnalysis.IsRisingRisk)
@@ -421,17 +421,17 @@ public partial class MainWindow : Window, IMainWindow
                         // result.
                         if (ShouldRoutePresentationToBackgroundTriage(e.RisingRiskAnalysis))
                         {
-                            await RouteBackgroundTriageResultAsync(
+                            await CompleteBackgroundTriageSaveAsync(
                                 presentation.Snapshot,
-                                e.RisingRiskAnalysis,
-                                presentation.FlowId,
-                                presentation.Load,
-                                presentation.Token,
-                                true,
-                                "result_routed_to_triage",
-                                presentation.Cohort ?? "core20plus5",
-                                presentation.Pathway,
-                                presentation.WasShown);
+                                analysis: e.RisingRiskAnalysis,
+                                flowId: presentation.FlowId,
+                                load: presentation.Load,
+                                cancellationToken: presentation.Token,
+                                notifyClinician: true,
+                                successReason: "result_routed_to_triage",
+                                cohort: presentation.Cohort ?? "core20plus5",
+                                pathway: presentation.Pathway,
+                                alertWasShown: presentation.WasShown);
                         }
                         else
                         {
@@ -453,7 +453,7 @@ public partial class MainWindow : Window, IMainWindow
                         // later presentation can be claimed again.
                         ReleaseModernAltatecForegroundPresentation(presentation, false);
                     }
-                    // Claimed results never also go through SaveTriageRecord.
+                    // Claimed results never also go through RecordNonActionedRisingRiskAsync.
                     return;
                 }
 
@@ -466,7 +466,7 @@ public partial class MainWindow : Window, IMainWindow
         }
         // The save is not awaited. The handler returns before it completes, and its outcome is not
         // observed here.
-        _ = SaveTriageRecord(e);
+        _ = RecordNonActionedRisingRiskAsync(e);
     }
 
     #endregion

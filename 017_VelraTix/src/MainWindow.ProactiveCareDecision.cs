@@ -98,8 +98,8 @@ namespace VelraTix
         private readonly SemaphoreSlim _organizationSettingsSemaphore = new SemaphoreSlim(1, 1);
         private readonly IRisingRiskAnalyticsService _risingRiskAnalyticsService;
         private readonly ILedgerService _ledgerService;
-        private readonly ProactiveAlertAttemptGate _altatecJcwProactiveAlertAttempts;
-        private readonly ProactiveCareTriagePreflightCoordinator _proactiveCareTriagePreflights;
+        private readonly ProactiveAlertAttemptGate _altatecJcwProactiveAlertAttempts = new ProactiveAlertAttemptGate();
+        private readonly ProactiveCareTriagePreflightCoordinator _proactiveCareTriagePreflights = new ProactiveCareTriagePreflightCoordinator();
         private readonly object _ingressModeGate = new object();
         private System.Threading.Timer _proactiveCareTelemetryHealthTimer;
         private CancellationTokenSource _proactiveAlertCts;
@@ -111,9 +111,9 @@ namespace VelraTix
         private string _clinicalEventsMissingForNhs;
         private int _clinicalEventsMissingCount;
         private string _authToken;
-        private readonly ProactiveCareLoadCoordinator _pacLoads;
+        private readonly ProactiveCareLoadCoordinator _pacLoads = new ProactiveCareLoadCoordinator();
         private readonly object _proactiveCareProgressGate = new object();
-        private readonly ProactiveCareProgressQueue _proactiveCareProgress;
+        private readonly ProactiveCareProgressQueue _proactiveCareProgress = new ProactiveCareProgressQueue();
         private readonly Dictionary<string, IDisposable> _proactiveCareProgressTerminalSubscriptions = new Dictionary<string, IDisposable>();
         private readonly HashSet<string> _proactiveCareProgressLingering = new HashSet<string>();
         private readonly Dictionary<string, PatientLoadTrace> _proactiveCareProgressLoads = new Dictionary<string, PatientLoadTrace>();

@@ -147,6 +147,8 @@ public partial class App : Application
         services.AddAIService();
         services.AddVelraTixServices();
         services.AddProactiveCareAlert();
+        services.AddSingleton<VelraTix.ProactiveCareAlert.Ports.IProactiveAlertPresenter, VelraTix.ProactiveAlert.WpfProactiveAlertPresenter>();
+        services.AddSingleton<VelraTix.ProactiveAlert.ProactiveAlertTriggerHost>();
         services.AddClinicalObserver();
         if (DiagnosticSnapshotFeatureGate.IsEnabled(configuration))
         {

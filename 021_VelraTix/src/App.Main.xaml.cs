@@ -165,6 +165,8 @@ public partial class App : Application
         services.AddRisingRisk();
         services.AddDiagnostics();
         services.AddFilebackQueue();
+        services.AddConsultationRecorder();
+        services.AddSingleton<VelraTix.Core.Events.IEventService, VelraTix.SharedPlatformLibrary.MessageBroker>();
 
         // What the parts leave out.
         services.AddSingleton<Rollbar.IRollbar>(Rollbar.RollbarLocator.RollbarInstance);

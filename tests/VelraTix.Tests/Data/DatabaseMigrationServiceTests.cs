@@ -7,6 +7,8 @@ using VelraTix.Core.Models;
 
 namespace VelraTix.Tests.Data;
 
+using SystemSettings = VelraTix.Core.Models.SystemSettings;
+
 public sealed class DatabaseMigrationServiceTests : IDisposable
 {
     private readonly TempStore _store = new();

@@ -28,7 +28,8 @@ public class SnomedCacheService : ISnomedCacheService
 
     public Task<List<SnomedCode>> GetCachedSnomedCodesAsync() => ReadAsync(null);
 
-    public Task CacheSnomedCodesAsync(int listingId, List<SnomedCode> snomedCodes) => WriteAsync(listingId, snomedCodes);
+    /// <summary>A write that fails (e.g. the listing is not cached) is logged, not thrown: the caller keeps the codes it fetched.</summary>
+    public Task CacheSnomedCodesAsync(int listingId, List<SnomedCode> snomedCodes) => CacheSnomedCodesForListingAsync(listingId, snomedCodes);
 
     public Task CacheSnomedCodesAsync(List<SnomedCode> snomedCodes) => WriteAsync(null, snomedCodes);
 

@@ -547,6 +547,8 @@ namespace VelraTix.PlatformServices
                 }
 
                 var newPatient = ParseAndCreatePatient(patientInformationString);
+                // Each load of a new patient carries its own trace, which the checks below compare.
+                if (newPatient != null) newPatient.ProactiveCareLoad ??= VelraTix.Core.ProactiveCare.PatientLoadTrace.Begin("altatec");
 
                 // Context guard: ALTATEC may have switched patient during the demographics call above.
                 if (!await IsLiveAltatecPatientCurrentAsync(patientId.Value, capturedSessionId, capturedOrganisationId))

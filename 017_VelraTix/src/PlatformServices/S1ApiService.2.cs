@@ -418,6 +418,9 @@ namespace VelraTix.PlatformServices
                         City = town,
                         PostCode = postCode,
                         SmsConsent = smsConsent == "Yes",
+                        // Each load of a new patient carries its own trace, which the checks below
+                        // capture and compare (as S1ClientService's loads do).
+                        ProactiveCareLoad = VelraTix.Core.ProactiveCare.PatientLoadTrace.Begin("systmone"),
                     };
                     if (!IsPatientLoadContextCurrent(contextVersion))
                     {

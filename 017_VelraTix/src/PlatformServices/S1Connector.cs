@@ -35,7 +35,7 @@ namespace VelraTix.PlatformServices
     /// Handles communication with SystmOne Integration API via C# socket client.
     /// Maintains a persistent socket connection to avoid TIME_WAIT port exhaustion.
     /// </summary>
-    public class S1Connector : IDisposable
+    public class S1Connector : IDisposable, VelraTix.SystmOne.Interfaces.IS1ProcessProvider
     {
         #region Constants
 
@@ -61,7 +61,8 @@ namespace VelraTix.PlatformServices
         private long _socketReuseCount = 0;
         private long _socketCreateCount = 0;
 
-        private static readonly Semaphore Semaphore = new Semaphore(1, 1, "GetDeviceIdSemaphore");
+        // Named (machine-wide) where the platform has named semaphores, i.e. on Windows.
+        private static readonly Semaphore Semaphore = OperatingSystem.IsWindows() ? new Semaphore(1, 1, "GetDeviceIdSemaphore") : new Semaphore(1, 1);
 
         private readonly TimeSpan _orgNameCacheDuration = TimeSpan.FromSeconds(30);
         private DateTime _lastOrgCheckUtc = DateTime.MinValue;
@@ -75,8 +76,8 @@ namespace VelraTix.PlatformServices
         // Persistent socket for connection reuse (protected by _socketLock)
         private VelraTix.Core.Providers.SafeSocketProvider? _persistentSocket;
         // The SystmOne local API, from the SystmOne:Host/SystmOne:Port settings the modern client reads too.
-        private static readonly string SystmOneHost = ConfigurationManager.AppSettings["SystmOne:Host"] ?? "127.0.0.1";
-        private static readonly int SystmOnePort = int.TryParse(ConfigurationManager.AppSettings["SystmOne:Port"], out var port) ? port : 40700;
+        private readonly string SystmOneHost = ConfigurationManager.AppSettings["SystmOne:Host"] ?? "127.0.0.1";
+        private readonly int SystmOnePort = int.TryParse(ConfigurationManager.AppSettings["SystmOne:Port"], out var port) ? port : 40700;
         private readonly SemaphoreSlim _socketLock = new SemaphoreSlim(1, 1);
         private readonly object _socketStateLock = new object();
         private DateTime _lastSocketActivity = DateTime.MinValue;
@@ -1240,6 +1241,24 @@ namespace VelraTix.PlatformServices
         /// Checks if SystmOne process is running.
         /// </summary>
         /// <returns>True if SystmOne process is running.</returns>
+        // IS1ProcessProvider: the running SystmOne process and the practice its window names.
+        public bool IsSystmOneRunning() => IsSystmOneProcessRunning();
+
+        public string GetCurrentOrganizationName() => OrganisationName;
+
+        /// <summary>True when the foreground window belongs to this process.</summary>
+        public bool CheckVelraTixFocusGained()
+        {
+            GetWindowThreadProcessId(GetForegroundWindow(), out var processId);
+            return processId == (uint)Environment.ProcessId;
+        }
+
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        private static extern IntPtr GetForegroundWindow();
+
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        private static extern uint GetWindowThreadProcessId(IntPtr hWnd, out uint processId);
+
         public bool IsSystmOneProcessRunning()
         {
             try

@@ -215,7 +215,7 @@ public static class MidaToRoutes
                 var content = string.Join("\n", questionnaire.Concat(answers)
                     .Where(kv => kv.Key != "origin")
                     .Select(kv => $"{kv.Key}: {kv.Value?.ToJsonString(J.Options).Trim('"')}"));
-                var record = NewRecord(store, "referral", J.Str(questionnaire, "nhs_number"), $"Referral to {J.Str(listing, "title")}",
+                var record = NewRecord(store, "referral", J.Str(questionnaire, "nhs"), $"Referral to {J.Str(listing, "title")}",
                     content, SnomedCodes(J.Arr(body, "snomed_codes")), person, J.Get(J.Get(body, "ByUser"), "email"));
                 record["listing_ids"] = new JsonArray(J.Int(listing, "id"));
                 record["origin"] = J.Str(body, "origin");

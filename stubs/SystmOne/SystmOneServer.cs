@@ -149,7 +149,8 @@ public sealed class SystmOneServer
         {
             response = _records.Handle(
                 function,
-                request.Element("DeviceID")?.Value ?? string.Empty,
+                // The client's hand-written requests spell it DeviceID, its serialized ones DeviceId.
+                (request.Element("DeviceID") ?? request.Element("DeviceId"))?.Value ?? string.Empty,
                 request.Element("FunctionParameters") ?? new XElement("FunctionParameters"));
         }
         catch (SystmOneException ex)

@@ -44,7 +44,7 @@ public class FilebackQueueServiceTests
         using var response = await client.PostAsJsonAsync("refer", new
         {
             listing_id = 101,
-            questionnaire = new { nhs_number = nhsNumber, first_name = "Margaret", last_name = "Ellison" },
+            questionnaire = new { nhs = nhsNumber, first_name = "Margaret", last_name = "Ellison" },
             answers = new { message = "Would enjoy group walks" },
             snomed_codes = new[] { "228524006" }
         });

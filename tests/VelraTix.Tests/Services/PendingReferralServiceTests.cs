@@ -78,7 +78,7 @@ public class PendingReferralServiceTests
         using var response = await client.PostAsJsonAsync("refer", new
         {
             listing_id = referral.ListingId,
-            questionnaire = new { nhs_number = referral.PatientNhsNumber },
+            questionnaire = new { nhs = referral.PatientNhsNumber },
             answers = answers.Where(a => !string.IsNullOrEmpty(a.Value)).ToDictionary(a => a.FormField, a => a.Value),
             snomed_codes = JsonConvert.DeserializeObject<List<SnomedCode>>(referral.SnomedCodesJson)!.Select(c => c.Code)
         });

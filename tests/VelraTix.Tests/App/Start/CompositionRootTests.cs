@@ -1,0 +1,129 @@
+using System.Configuration;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
+using VelraTix.ClinicalObserver;
+using VelraTix.ClinicalObserver.Diagnostics;
+using VelraTix.ConsultationManager.Interface;
+using VelraTix.Core.EventArguments.Connectivity;
+using VelraTix.Core.Events;
+using VelraTix.Core.Interfaces;
+using VelraTix.Core.Models;
+using VelraTix.Core.Models.Connectivity;
+using VelraTix.Core.Telemetry;
+using VelraTix.Data;
+using VelraTix.PlatformServices;
+using VelraTix.ProactiveAlert;
+using VelraTix.ProactiveCareAlert;
+using VelraTix.ProactiveCareAlert.Ports;
+using VelraTix.Providers.Interfaces;
+using VelraTix.Services;
+using VelraTix.Services.Interfaces;
+using VelraTix.SessionManager.Interface;
+using VelraTix.SharedPlatformLibrary.Notifications;
+using VelraTix.SharedPlatformLibrary.ProactiveCare;
+using VelraTix.SystmOne.Interfaces;
+using VelraTix.ViewModels;
+using ConfigurationManager = System.Configuration.ConfigurationManager;
+
+namespace VelraTix.Tests.App;
+
+/// <summary>
+/// App.ConfigureServices's configuration and registrations (AppServices) under VelraTix's own
+/// App.config, over a temporary folder. AddAppWindows names WPF types and cannot run here, so the
+/// main window, the windows, the window service and the view models built on WPF types are left out.
+/// </summary>
+[Collection("AppSettings")]
+public sealed class CompositionRootTests
+{
+    /// <summary>ConnectivityService needs WPF's Dispatcher, as in Services/ServicesHost.</summary>
+    private sealed class Online : IConnectivityService
+    {
+        public bool IsOnline => true;
+        public bool IsMidaToAvailable => true;
+        public DateTime LastChecked => DateTime.UtcNow;
+        public event EventHandler<ConnectivityChangedEventArgs> ConnectivityChanged { add { } remove { } }
+        public Task<bool> CheckInternetConnectivityAsync() => Task.FromResult(true);
+        public Task<bool> CheckMidaToAvailabilityAsync() => Task.FromResult(true);
+        public Task<ConnectivityResult> CheckConnectivityAsync() => Task.FromResult(new ConnectivityResult { IsOnline = true, IsMidaToAvailable = true });
+        public string GetConnectivityMessage() => string.Empty;
+        public Task ForceConnectivityCheckAsync() => Task.CompletedTask;
+    }
+
+
+    /// <summary>What App_OnStartup, ConfigureServices and MainWindow's constructor ask the provider for.</summary>
+    private static readonly Type[] Asked =
+    [
+        typeof(IConfiguration), typeof(IDbContextFactory<VelraTixDbContext>), typeof(IApplicationInsightsProvider),
+        typeof(IClinicalObserver), typeof(IDiagnosticSnapshotService), typeof(HostEventReporter), typeof(IHostEventReporter),
+        typeof(IBrokerApiClient), typeof(HeartbeatBackgroundService), typeof(GrpcHeartbeatService), typeof(FileBackProcessorService),
+        typeof(AltatecAppointmentBookService), typeof(AppointmentSlotsRelayService), typeof(SystmOneDiaryRelayService),
+        typeof(IEhrRetrievalCoordinator), typeof(PatientSearchService), typeof(AltatecApiService), typeof(S1ApiService),
+        typeof(S1ClientService), typeof(IHttpClientFactory), typeof(ProactiveAlertTriggerHost),
+        typeof(ISessionManager), typeof(IClinicalManager), typeof(IListingsService), typeof(MidaToService),
+        typeof(S1ResilienceService), typeof(LogCaptureService), typeof(IConsultationManager), typeof(FilebackService),
+        typeof(IEventService), typeof(IConnectivityService), typeof(IRisingRiskAnalyticsService), typeof(IFatController),
+        typeof(IMidaToService), typeof(ILedgerService),
+    ];
+
+    /// <summary>
+    /// Registered here but built on WPF at run time: a window-service or WPF-type dependency, the
+    /// Dispatcher, a COM tray icon, or the payload store AddRisingRisk registers with its windows.
+    /// </summary>
+    private static readonly Type[] WpfAtRunTime =
+    [
+        typeof(IFatController), typeof(ITrayNotificationService), typeof(IProactiveAlertPresenter),
+        typeof(ProactiveAlertTriggerHost), typeof(ProactiveCareAlertCoordinator), typeof(ActivityVM), typeof(AppsVM),
+        typeof(DetailsWindowVM), typeof(ExternalReferralsVM), typeof(InsightsVM), typeof(ListingsVM), typeof(ReferralsVM),
+        typeof(SignpostingVM), typeof(JoyChatVM),
+    ];
+
+    [Fact]
+    public async Task EveryServiceStartUpAndTheMainWindowAskForIsRegistered_AndEachOneWithoutWpfIsCreated()
+    {
+        var folder = Path.Combine(Path.GetTempPath(), "vt-app-" + Guid.NewGuid().ToString("N"));
+        var host = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+        var appConfig = ConfigurationManager.OpenExeConfiguration(Path.Combine(AppContext.BaseDirectory, "VelraTix.dll"));
+        var saved = host.AppSettings.Settings.AllKeys.ToDictionary(key => key, key => host.AppSettings.Settings[key].Value);
+        foreach (var key in appConfig.AppSettings.Settings.AllKeys)
+        {
+            host.AppSettings.Settings.Remove(key);
+            host.AppSettings.Settings.Add(key, appConfig.AppSettings.Settings[key].Value);
+        }
+        host.Save(ConfigurationSaveMode.Modified);
+        ConfigurationManager.RefreshSection("appSettings");
+        try
+        {
+            var configuration = AppServices.BuildConfiguration(folder, "local");
+            var services = new ServiceCollection().AddLogging()
+                .AddAppServices(configuration, CommandLineArgs.Parse([]), folder, new HostEventReporterOptions())
+                .AddSingleton<IConnectivityService, Online>();
+            await using var provider = services.BuildServiceProvider();
+            // ConfigureServices brings the database to the current schema before anything resolves.
+            await using (var context = await provider.GetRequiredService<IDbContextFactory<VelraTixDbContext>>().CreateDbContextAsync())
+                await context.Database.MigrateAsync();
+
+            Assert.Empty(Asked.Where(type => services.All(d => d.ServiceType != type)));
+            Assert.Empty(WpfAtRunTime.Where(type => services.All(d => d.ServiceType != type)));
+            var failed = new List<string>();
+            foreach (var type in services.Select(d => d.ServiceType).Where(t => !t.IsGenericTypeDefinition).Except(WpfAtRunTime).Distinct())
+            {
+                try { provider.CreateAsyncScope().ServiceProvider.GetRequiredService(type); }
+                catch (Exception ex) { failed.Add($"{type.Name}: {ex.GetBaseException().Message}"); }
+            }
+            Assert.Empty(failed);
+        }
+        finally
+        {
+            foreach (var key in appConfig.AppSettings.Settings.AllKeys)
+            {
+                host.AppSettings.Settings.Remove(key);
+                if (saved.TryGetValue(key, out var value)) host.AppSettings.Settings.Add(key, value);
+            }
+            host.Save(ConfigurationSaveMode.Modified);
+            ConfigurationManager.RefreshSection("appSettings");
+            Microsoft.Data.Sqlite.SqliteConnection.ClearAllPools();
+            try { Directory.Delete(folder, true); } catch { }
+        }
+    }
+}

@@ -1,4 +1,3 @@
-using System.Configuration;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using Microsoft.Extensions.DependencyInjection;
@@ -44,7 +43,7 @@ internal sealed class AltatecStandInSession : IDisposable
         CopyDirectory(Path.Combine(AppContext.BaseDirectory, "AltatecData"), DataDir);
         _stub = AltatecStub.Start(0, 0, DataDir);
 
-        SetAppSettings(
+        VelraTix.Tests.App.SystmOneStandIn.SetAppSettings(
             ("Altatec.SupplierId", "3f0c2a9e-7b41-4d6a-9e15-2c8b7d4f6a10"),
             ("Altatec.Address", _stub.Address),
             ("Altatec.FramePort", _stub.FramePort.ToString()));
@@ -92,18 +91,6 @@ internal sealed class AltatecStandInSession : IDisposable
 
     [DllImport("libc", EntryPoint = "setenv")]
     private static extern int SetNativeEnvironmentVariable(string name, string value, int overwrite);
-
-    private static void SetAppSettings(params (string Key, string Value)[] values)
-    {
-        var config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-        foreach (var (key, value) in values)
-        {
-            config.AppSettings.Settings.Remove(key);
-            config.AppSettings.Settings.Add(key, value);
-        }
-        config.Save(ConfigurationSaveMode.Modified);
-        ConfigurationManager.RefreshSection("appSettings");
-    }
 
     private static void CopyDirectory(string from, string to)
     {

@@ -42,7 +42,7 @@ public sealed class ServicesHost : IAsyncDisposable
         public Task LoadPatientDetails(bool forceLoad = false) => Task.CompletedTask;
     }
 
-    private sealed class Online : IConnectivityService
+    internal sealed class Online : IConnectivityService
     {
         public bool IsOnline => true;
         public bool IsMidaToAvailable => true;

@@ -36,21 +36,6 @@ namespace VelraTix.Tests.App;
 [Collection("AppSettings")]
 public sealed class CompositionRootTests
 {
-    /// <summary>ConnectivityService needs WPF's Dispatcher, as in Services/ServicesHost.</summary>
-    private sealed class Online : IConnectivityService
-    {
-        public bool IsOnline => true;
-        public bool IsMidaToAvailable => true;
-        public DateTime LastChecked => DateTime.UtcNow;
-        public event EventHandler<ConnectivityChangedEventArgs> ConnectivityChanged { add { } remove { } }
-        public Task<bool> CheckInternetConnectivityAsync() => Task.FromResult(true);
-        public Task<bool> CheckMidaToAvailabilityAsync() => Task.FromResult(true);
-        public Task<ConnectivityResult> CheckConnectivityAsync() => Task.FromResult(new ConnectivityResult { IsOnline = true, IsMidaToAvailable = true });
-        public string GetConnectivityMessage() => string.Empty;
-        public Task ForceConnectivityCheckAsync() => Task.CompletedTask;
-    }
-
-
     /// <summary>What App_OnStartup, ConfigureServices and MainWindow's constructor ask the provider for.</summary>
     private static readonly Type[] Asked =
     [
@@ -97,7 +82,7 @@ public sealed class CompositionRootTests
             var configuration = AppServices.BuildConfiguration(folder, "local");
             var services = new ServiceCollection().AddLogging()
                 .AddAppServices(configuration, CommandLineArgs.Parse([]), folder, new HostEventReporterOptions())
-                .AddSingleton<IConnectivityService, Online>();
+                .AddSingleton<IConnectivityService, VelraTix.Tests.Services.ServicesHost.Online>(); // ConnectivityService needs WPF's Dispatcher
             await using var provider = services.BuildServiceProvider();
             // ConfigureServices brings the database to the current schema before anything resolves.
             await using (var context = await provider.GetRequiredService<IDbContextFactory<VelraTixDbContext>>().CreateDbContextAsync())

@@ -14,13 +14,6 @@ namespace VelraTix.Tests.Session;
 
 public class JesterAIServiceTests : IAsyncLifetime
 {
-    private sealed class NoEvents : IEventService
-    {
-        public void Publish<T>(T data, string type = null) { }
-        public void Subscribe<T>(Action<T> handler, string type = null) { }
-        public void Unsubscribe<T>(Action<T> handler, string type = null) { }
-    }
-
     private Microsoft.AspNetCore.Builder.WebApplication _backend;
 
     public Task InitializeAsync()
@@ -34,7 +27,7 @@ public class JesterAIServiceTests : IAsyncLifetime
     /// <summary>The service as AddAIService registers it, its "Jester.Url" pointed at baseUrl.</summary>
     private static IAIService NewService(string baseUrl)
     {
-        var services = new ServiceCollection().AddSingleton<IEventService, NoEvents>().AddAIService();
+        var services = new ServiceCollection().AddSingleton<IEventService, VelraTix.SharedPlatformLibrary.MessageBroker>().AddAIService();
         services.Configure<HttpClientFactoryOptions>("JesterClient",
             o => o.HttpClientActions.Add(c => c.BaseAddress = new Uri(baseUrl)));
         return services.BuildServiceProvider().GetRequiredService<IAIService>();

@@ -72,6 +72,12 @@ namespace VelraTix.Core.Models
         [JsonPropertyName("selected")]
         public bool IsSelected { get; set; }
 
+        /// <summary>
+        /// Whether the code counts towards QOF; SnomedCodeConverter does not carry it.
+        /// </summary>
+        [JsonPropertyName("isQOF")]
+        public bool IsQOF { get; set; }
+
         [JsonPropertyName("qualifiers")]
         public List<SnomedQualifier> Qualifiers { get; set; }
 

@@ -242,7 +242,7 @@ namespace VelraTix.SharedPlatformLibrary.RisingRisk.ViewModels
                 // Owner is null because the window lookup may itself have failed.
                 var errorDialog = new MessageBoxDialog(
                     null,
-                    Core.Enums.WindowOpenPosition.CENTER,
+                    Core.Enums.WindowOpenPosition.Centre,
                     0, 0)
                 {
                     Title = "Error",
@@ -328,7 +328,7 @@ namespace VelraTix.SharedPlatformLibrary.RisingRisk.ViewModels
                     Log.Error("[ExecuteReferralSubmission] Invalid ListingId: {ListingId}", selectedService.ListingId);
                     var errorDialog = new MessageBoxDialog(
                         parentWindow,
-                        Core.Enums.WindowOpenPosition.CENTER,
+                        Core.Enums.WindowOpenPosition.Centre,
                         0, 0)
                     {
                         Title = "Error",
@@ -367,7 +367,7 @@ namespace VelraTix.SharedPlatformLibrary.RisingRisk.ViewModels
                     // Show success message
                     var successDialog = new MessageBoxDialog(
                         parentWindow,
-                        Core.Enums.WindowOpenPosition.CENTER,
+                        Core.Enums.WindowOpenPosition.Centre,
                         0, 0)
                     {
                         Title = "Referral submitted",
@@ -393,7 +393,7 @@ namespace VelraTix.SharedPlatformLibrary.RisingRisk.ViewModels
                     // Show error message
                     var errorDialog = new MessageBoxDialog(
                         parentWindow,
-                        Core.Enums.WindowOpenPosition.CENTER,
+                        Core.Enums.WindowOpenPosition.Centre,
                         0, 0)
                     {
                         Title = "Submission failed",
@@ -414,7 +414,7 @@ namespace VelraTix.SharedPlatformLibrary.RisingRisk.ViewModels
                     {
                         var errorDialog = new MessageBoxDialog(
                             parentWindow,
-                            Core.Enums.WindowOpenPosition.CENTER,
+                            Core.Enums.WindowOpenPosition.Centre,
                             0, 0)
                         {
                             Title = "Error",
@@ -443,7 +443,7 @@ namespace VelraTix.SharedPlatformLibrary.RisingRisk.ViewModels
                 Log.Warning("[ExecuteSignpostSubmission] No services selected");
                 var warningDialog = new MessageBoxDialog(
                     parentWindow,
-                    Core.Enums.WindowOpenPosition.CENTER,
+                    Core.Enums.WindowOpenPosition.Centre,
                     0, 0)
                 {
                     Title = "No services selected",
@@ -483,7 +483,7 @@ namespace VelraTix.SharedPlatformLibrary.RisingRisk.ViewModels
                 Log.Error("[ExecuteSignpostSubmission] No valid listing IDs found");
                 var errorDialog = new MessageBoxDialog(
                     parentWindow,
-                    Core.Enums.WindowOpenPosition.CENTER,
+                    Core.Enums.WindowOpenPosition.Centre,
                     0, 0)
                 {
                     Title = "Error",
@@ -534,7 +534,7 @@ namespace VelraTix.SharedPlatformLibrary.RisingRisk.ViewModels
                     // Show success message
                     var successDialog = new MessageBoxDialog(
                         parentWindow,
-                        Core.Enums.WindowOpenPosition.CENTER,
+                        Core.Enums.WindowOpenPosition.Centre,
                         0, 0)
                     {
                         Title = "Signpost submitted",
@@ -558,7 +558,7 @@ namespace VelraTix.SharedPlatformLibrary.RisingRisk.ViewModels
                     // Show error message
                     var errorDialog = new MessageBoxDialog(
                         parentWindow,
-                        Core.Enums.WindowOpenPosition.CENTER,
+                        Core.Enums.WindowOpenPosition.Centre,
                         0, 0)
                     {
                         Title = "Submission failed",
@@ -574,7 +574,7 @@ namespace VelraTix.SharedPlatformLibrary.RisingRisk.ViewModels
                 // Show error message
                 var errorDialog = new MessageBoxDialog(
                     parentWindow,
-                    Core.Enums.WindowOpenPosition.CENTER,
+                    Core.Enums.WindowOpenPosition.Centre,
                     0, 0)
                 {
                     Title = "Error",

@@ -3,6 +3,7 @@ using System.Windows;
 using System.Windows.Input;
 using VelraTix.Core.Enums;
 using VelraTix.Core.Interfaces;
+using VelraTix.Core.Models.RisingRisk;
 using VelraTix.Services.Interfaces;
 using VelraTix.SessionManager.Interface;
 
@@ -58,7 +59,7 @@ namespace VelraTix.SharedPlatformLibrary.RisingRisk.ViewModels
                 if (parameter is FrameworkElement element)
                 {
                     var parentWindow = Window.GetWindow(element);
-                    var optOutReasonsDialog = new RisingRisk.Dialogs.OptOutReasonsDialog(parentWindow, Core.Enums.WindowOpenPosition.CENTER, 0, 0)
+                    var optOutReasonsDialog = new RisingRisk.Dialogs.OptOutReasonsDialog(parentWindow, Core.Enums.WindowOpenPosition.Centre, 0, 0)
                     {
                         MessageTitle = "Close without referring?",
                         Message = "Please select a reason for closing this alert:"

@@ -8,6 +8,7 @@ using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using VelraTix.SessionManager.Interface;
+using VelraTix.Core.Models.RisingRisk;
 
 namespace VelraTix.SharedPlatformLibrary.RisingRisk.ViewModels
 {
@@ -102,7 +103,7 @@ namespace VelraTix.SharedPlatformLibrary.RisingRisk.ViewModels
             get => _selectedService;
             set
             {
-                // The field is written directly and IsSelected is raised by hand. Because
+                // IsSelected is set, and raised again by hand. Because
                 // _selectedService is assigned before the new item raises IsSelected,
                 // ServiceOption_PropertyChanged runs this setter again (stopped by the guard) and
                 // pushes the item to the session. The session therefore already holds the new
@@ -113,13 +114,13 @@ namespace VelraTix.SharedPlatformLibrary.RisingRisk.ViewModels
                     // Update IsSelected properties on all service options
                     if (_selectedService != null)
                     {
-                        _selectedService._isSelected = false;
+                        _selectedService.IsSelected = false;
                         _selectedService.OnPropertyChanged(nameof(ServiceOption.IsSelected));
                     }
                     _selectedService = value;
                     if (_selectedService != null)
                     {
-                        _selectedService._isSelected = true;
+                        _selectedService.IsSelected = true;
                         _selectedService.OnPropertyChanged(nameof(ServiceOption.IsSelected));
                     }
                     OnPropertyChanged(nameof(SelectedService));

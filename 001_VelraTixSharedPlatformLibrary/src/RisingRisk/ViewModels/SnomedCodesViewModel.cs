@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using VelraTix.SessionManager.Interface;
+using VelraTix.Core.Models;
 
 namespace VelraTix.SharedPlatformLibrary.RisingRisk.ViewModels;
 

@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using VelraTix.SharedPlatformLibrary.RisingRisk.ViewModels;
 using VelraTix.SharedAssets.Icons;
-using VelraTix.Core.Models.DTO.RisingRisk;
+using VelraTix.Core.Models.RisingRisk;
 using VelraTix.Core.Enums;
 
 namespace VelraTix.SharedPlatformLibrary.RisingRisk.Views

@@ -178,7 +178,7 @@ public sealed class SystmOneClientTests : IAsyncLifetime
         Assert.True(before.IsSuccess, before.ErrorMessage);
         Assert.True(after.IsSuccess, after.ErrorMessage);
         Assert.Equal("apatel", after.GetValue<string>("//User/UserName"));
-        Assert.Equal("Y99001", after.GetValue<string>("//Site/ID"));
+        Assert.Equal("A81001", after.GetValue<string>("//Site/ID"));
         var stats = Client.GetConnectionPoolStats();
         Assert.Equal((1, 0, 1, _server.Port), (stats.TotalConnections, stats.ActiveConnections, stats.AvailableConnections, stats.Port));
     }

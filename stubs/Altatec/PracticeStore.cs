@@ -50,6 +50,7 @@ internal sealed class PracticeStore
                     new XElement("RequiresAltatecActivation", Keys(user).Count == 0 ? "true" : "false"))),
                 "GetOrganisation" => Require(user, "CONFIG_VIEW_ORGANISATIONS", "VIEW_DETAILED_CARERECORD") ?? Organisation(practice),
                 "GetPatientDemographics" => Require(user, "PATIENT_FIND") ?? WithRecord(request, Demographics),
+                "GetMatchedPatient" => Require(user, "PATIENT_FIND") ?? MatchedPatients(request.Field("MatchedTerms")),
                 "GetMedicalRecord" => Require(user, "VIEW_CARERECORD_SUMMARY") ?? WithRecord(request, record => record),
                 "GetEvents" => Require(user, "VIEW_CARERECORD_SUMMARY") ?? WithRecord(request, record => Events(record, Days(request))),
                 "GetMedicationIssues" => Require(user, "VIEW_CARERECORD_SUMMARY") ?? WithRecord(request, record => Medications(record, Days(request))),
@@ -87,6 +88,21 @@ internal sealed class PracticeStore
     {
         XNamespace ns = record.Name.Namespace;
         return new XElement(ns + "MedicalRecord", record.Element(ns + "PatientID"), record.Element(ns + "Registration"));
+    }
+
+    /// <summary>
+    /// The patients whose NHS number is the match term, as PatientMatches: each one's registration
+    /// (DBID, names, NHS number, address) in a PatientList.
+    /// </summary>
+    private InteropReply MatchedPatients(string term)
+    {
+        XNamespace ns = "http://www.altatec.com/emisopen/MedicalRecord";
+        var nhsNumber = term.Replace(" ", string.Empty);
+        var matches = Directory.GetFiles(Path.Combine(_dataDir, "patients"), "*.xml")
+            .Select(file => XElement.Load(file).Element(ns + "Registration"))
+            .Where(registration => registration?.Element(ns + "NhsNumber")?.Value.Replace(" ", string.Empty) == nhsNumber && nhsNumber.Length > 0)
+            .Select(registration => new XElement(ns + "Patient", registration.Elements()));
+        return InteropReply.Ok(new XElement(ns + "PatientMatches", new XElement(ns + "PatientList", matches)));
     }
 
     private static XElement Events(XElement record, int days)

@@ -1,5 +1,6 @@
 // Stand-in for the MidaTo backend, the rising-risk analytics API, the HTTP and gRPC broker, the AI
 // summariser, the WhatsApp signposting and Pebble chat services and the updater: one ASP.NET Core server on 127.0.0.1 over the data set in backend-data.json.
+// The MidaTo WebSocket (/ws) the desktop joins for file-back requests is served here too (SocketRoutes).
 using System.Net;
 using Microsoft.AspNetCore.Server.Kestrel.Core;
 
@@ -35,6 +36,7 @@ public static class BackendStub
         BrokerRoutes.Map(app, store);
         AiRoutes.Map(app, store);
         OtherRoutes.Map(app, store);
+        SocketRoutes.Map(app);
         if (grpcPort != null) app.MapGrpcService<JoyBrokerStub>();
         app.StartAsync().GetAwaiter().GetResult();
         return app;

@@ -48,24 +48,34 @@ internal sealed class AltatecStandInSession : IDisposable
             ("Altatec.Address", _stub.Address),
             ("Altatec.FramePort", _stub.FramePort.ToString()));
 
+        Run = run;
         var services = new ServiceCollection();
         services.AddLogging();
         services.AddAltatec("2.1");
-        // The repository's own seams: the desktop client counts as running (the stand-in is its
-        // frame), and activation sentinels live in this run's folder.
+        UseStandInRepository(services);
+        _provider = services.BuildServiceProvider();
+        _scope = _provider.CreateScope();
+    }
+
+    public string DataDir { get; }
+
+    private string Run { get; }
+
+    /// <summary>
+    /// The repository's own seams over what AddAltatec registered: the desktop client counts as
+    /// running (the stand-in is its frame), and activation sentinels live in this run's folder.
+    /// </summary>
+    public void UseStandInRepository(IServiceCollection services) =>
         services.AddScoped<IAltatecRepository>(sp => new AltatecRepository(
             sp.GetRequiredService<IAltatecFrameClient>(),
             sp.GetRequiredService<IAltatecInteropClient>(),
             sp.GetRequiredService<ILogger<AltatecRepository>>())
         {
             IsAltatecRunning = () => true,
-            ActivationFilePathFor = (product, cdb) => Path.Combine(run, "activation", product, cdb + ".activated"),
+            ActivationFilePathFor = (product, cdb) => Path.Combine(Run, "activation", product, cdb + ".activated"),
         });
-        _provider = services.BuildServiceProvider();
-        _scope = _provider.CreateScope();
-    }
 
-    public string DataDir { get; }
+    public int FramePort => _stub.FramePort;
 
     public T Get<T>() => _scope.ServiceProvider.GetRequiredService<T>();
 

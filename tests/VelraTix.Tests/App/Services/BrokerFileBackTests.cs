@@ -44,7 +44,7 @@ public sealed class BrokerFileBackTests : IAsyncLifetime
         return Task.CompletedTask;
     }
 
-    private static string EncodedEnvelope(string payload = null)
+    internal static string EncodedEnvelope(string payload = null)
     {
         var record = new UpdatePatientRecord
         {

@@ -66,49 +66,18 @@ public sealed class CompositionRootTests
     [Fact]
     public async Task EveryServiceStartUpAndTheMainWindowAskForIsRegistered_AndEachOneWithoutWpfIsCreated()
     {
-        var folder = Path.Combine(Path.GetTempPath(), "vt-app-" + Guid.NewGuid().ToString("N"));
-        var host = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-        var appConfig = ConfigurationManager.OpenExeConfiguration(Path.Combine(AppContext.BaseDirectory, "VelraTix.dll"));
-        var saved = host.AppSettings.Settings.AllKeys.ToDictionary(key => key, key => host.AppSettings.Settings[key].Value);
-        foreach (var key in appConfig.AppSettings.Settings.AllKeys)
-        {
-            host.AppSettings.Settings.Remove(key);
-            host.AppSettings.Settings.Add(key, appConfig.AppSettings.Settings[key].Value);
-        }
-        host.Save(ConfigurationSaveMode.Modified);
-        ConfigurationManager.RefreshSection("appSettings");
-        try
-        {
-            var configuration = AppServices.BuildConfiguration(folder, "local");
-            var services = new ServiceCollection().AddLogging()
-                .AddAppServices(configuration, CommandLineArgs.Parse([]), folder, new HostEventReporterOptions())
-                .AddSingleton<IConnectivityService, VelraTix.Tests.Services.ServicesHost.Online>(); // ConnectivityService needs WPF's Dispatcher
-            await using var provider = services.BuildServiceProvider();
-            // ConfigureServices brings the database to the current schema before anything resolves.
-            await using (var context = await provider.GetRequiredService<IDbContextFactory<VelraTixDbContext>>().CreateDbContextAsync())
-                await context.Database.MigrateAsync();
+        List<ServiceDescriptor> services = null;
+        // AppStandIns brings the database to the current schema before anything resolves, as ConfigureServices does.
+        await using var app = new AppStandIns(configure: s => services = s.ToList());
 
-            Assert.Empty(Asked.Where(type => services.All(d => d.ServiceType != type)));
-            Assert.Empty(WpfAtRunTime.Where(type => services.All(d => d.ServiceType != type)));
-            var failed = new List<string>();
-            foreach (var type in services.Select(d => d.ServiceType).Where(t => !t.IsGenericTypeDefinition).Except(WpfAtRunTime).Distinct())
-            {
-                try { provider.CreateAsyncScope().ServiceProvider.GetRequiredService(type); }
-                catch (Exception ex) { failed.Add($"{type.Name}: {ex.GetBaseException().Message}"); }
-            }
-            Assert.Empty(failed);
-        }
-        finally
+        Assert.Empty(Asked.Where(type => services.All(d => d.ServiceType != type)));
+        Assert.Empty(WpfAtRunTime.Where(type => services.All(d => d.ServiceType != type)));
+        var failed = new List<string>();
+        foreach (var type in services.Select(d => d.ServiceType).Where(t => !t.IsGenericTypeDefinition).Except(WpfAtRunTime).Distinct())
         {
-            foreach (var key in appConfig.AppSettings.Settings.AllKeys)
-            {
-                host.AppSettings.Settings.Remove(key);
-                if (saved.TryGetValue(key, out var value)) host.AppSettings.Settings.Add(key, value);
-            }
-            host.Save(ConfigurationSaveMode.Modified);
-            ConfigurationManager.RefreshSection("appSettings");
-            Microsoft.Data.Sqlite.SqliteConnection.ClearAllPools();
-            try { Directory.Delete(folder, true); } catch { }
+            try { app.Provider.CreateAsyncScope().ServiceProvider.GetRequiredService(type); }
+            catch (Exception ex) { failed.Add($"{type.Name}: {ex.GetBaseException().Message}"); }
         }
+        Assert.Empty(failed);
     }
 }

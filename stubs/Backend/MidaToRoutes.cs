@@ -1,5 +1,6 @@
-// Stand-in for the MidaTo backend API (/api/v1/velratix/ and /api/v1/velratix-universal/search), as
-// called by MidaToService (017/021), TokenService and FilebackQueueService (016).
+// Stand-in for the MidaTo backend API (/api/v1/velratix/ and /api/v1/velratix-universal/search) and the
+// services directory's categories (/directory/api/v1/categories at Directory.Url), as called by
+// MidaToService (017/021), TokenService and FilebackQueueService (016).
 using System.Globalization;
 using System.Text.Json.Nodes;
 
@@ -371,6 +372,27 @@ public static class MidaToRoutes
                     {
                         ["id"] = "search", ["type"] = "listing_search",
                         ["attributes"] = new JsonObject { ["listings"] = new JsonArray(listings), ["results_count"] = hits.Count }
+                    }
+                });
+            }
+        });
+
+        // The directory's categories: each id the listings carry once, with the name beside it in
+        // "categories" (names and ids pair by position; a name without an id is not a category here).
+        app.MapGet("/directory/api/v1/categories", () =>
+        {
+            lock (store.Gate)
+            {
+                var categories = store.Items("listings")
+                    .SelectMany(l => J.Arr(l, "category_ids").Zip(J.Arr(l, "categories"), (id, title) => (id: id!.GetValue<int>(), title: title?.ToString())))
+                    .DistinctBy(c => c.id).OrderBy(c => c.id)
+                    .Select(c => (JsonNode)new JsonObject { ["id"] = c.id, ["title"] = c.title }).ToArray();
+                return J.Json(new JsonObject
+                {
+                    ["data"] = new JsonObject
+                    {
+                        ["id"] = "categories", ["type"] = "listing_categories",
+                        ["attributes"] = new JsonObject { ["categories"] = new JsonArray(categories) }
                     }
                 });
             }

@@ -1,3 +1,4 @@
+using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.DependencyInjection;
 using VelraTix.Core.Enums;
@@ -82,5 +83,45 @@ public sealed class MidaToServiceTests
 
         Assert.Equal("Referral", Assert.Single(await midaTo.GetActivities(Nhs)).Type);
         Assert.True(Assert.Single(await pending.GetPendingReferralsAsync()).MidaToSynced);
+    }
+
+    [Fact]
+    public async Task Token_sign_in_and_token_registration_get_a_token_with_App_config_secret_and_none_with_another()
+    {
+        await using var host = new ServicesHost(s => s.AddSingleton<MidaToService>());
+        SystmOneStandIn.SetAppSettings(("VelraTix.Url", host.BackendUrl));
+        var midaTo = host.Get<MidaToService>();
+
+        var token = await midaTo.SignInWithToken(ClinicalSystem.SystmOne, "ORG-1001", "S1-USR-0001");
+        Assert.False(string.IsNullOrEmpty(token));
+        midaTo.ApplyAuthToken(token);
+        Assert.Equal("amira.khan@riverside.example", (await midaTo.FetchPersonDetails())?.Email);
+        var person = new PersonDetails { given_name = "Priya", family_name = "Shah", email = "priya.shah@riverside.example" };
+        Assert.False(string.IsNullOrEmpty(await midaTo.RegisterPersonWithToken(person, ClinicalSystem.SystmOne, "ORG-1001", "S1-USR-0042")));
+
+        // A backend whose secret is another: 401 on every attempt, so no token.
+        var data = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "backend-data.json")))!;
+        data["sign_in_secret"] = "another-secret";
+        var file = Path.Combine(Path.GetTempPath(), "vt-backend-" + Guid.NewGuid().ToString("N") + ".json");
+        File.WriteAllText(file, data.ToJsonString());
+        await using (WebApplication other = BackendStub.Start(0, file))
+        {
+            SystmOneStandIn.SetAppSettings(("VelraTix.Url", other.Urls.First().TrimEnd('/')));
+            Assert.Null(await midaTo.SignInWithToken(ClinicalSystem.SystmOne, "ORG-1001", "S1-USR-0001"));
+            Assert.Null(await midaTo.RegisterPersonWithToken(person, ClinicalSystem.SystmOne, "ORG-1001", "S1-USR-0043"));
+        }
+        File.Delete(file);
+    }
+
+    [Fact]
+    public async Task The_directory_categories_are_those_of_the_stand_in_listings()
+    {
+        await using var host = new ServicesHost(s => s.AddSingleton<MidaToService>());
+        SystmOneStandIn.SetAppSettings(("Directory.Url", host.BackendUrl));
+
+        var categories = (await host.Get<MidaToService>().GetCategories()).Categories;
+
+        Assert.Equal(new[] { "1 Physical activity", "2 Debt", "3 Housing", "4 Social isolation", "5 Smoking", "6 Mental health" },
+            categories.Select(c => $"{c.Id} {c.Title}"));
     }
 }

@@ -1,4 +1,5 @@
 using System.Configuration;
+using System.Runtime.CompilerServices;
 using Stubs.SystmOne;
 
 namespace VelraTix.Tests.App;
@@ -30,6 +31,17 @@ internal sealed class SystmOneStandIn : IDisposable
     }
 
     public string PatientRecord(string nhsNumber) => File.ReadAllText(Path.Combine(DataDir, "Patients", nhsNumber + ".xml"));
+
+    /// <summary>
+    /// MidaToService reads VelraTix.SignInSecret once, when first used: the testhost carries App.config's
+    /// value from the start, as the program does.
+    /// </summary>
+    [ModuleInitializer]
+    internal static void SignInSecretFromAppConfig()
+    {
+        var app = ConfigurationManager.OpenExeConfiguration(Path.Combine(AppContext.BaseDirectory, "VelraTix.dll"));
+        SetAppSettings(("VelraTix.SignInSecret", app.AppSettings.Settings["VelraTix.SignInSecret"]?.Value ?? ""));
+    }
 
     public static void SetAppSettings(params (string Key, string Value)[] values)
     {

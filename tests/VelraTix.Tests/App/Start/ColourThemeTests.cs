@@ -34,5 +34,14 @@ public sealed class ColourThemeTests
         Assert.Empty(missing);
     }
 
+    /// <summary>001's ThemeInfo sends WPF to themes/generic.baml for the BaseWindow template its windows take.</summary>
+    [Fact]
+    public void TheSharedPlatformThemeIsBuiltWhereThemeInfoSendsWpf()
+    {
+        var assembly = System.Reflection.Assembly.Load("VelraTix.SharedPlatformLibrary");
+        using var reader = new ResourceReader(assembly.GetManifestResourceStream("VelraTix.SharedPlatformLibrary.g.resources")!);
+        Assert.Contains("themes/generic.baml", reader.Cast<DictionaryEntry>().Select(e => (string)e.Key));
+    }
+
     private static string SourceDir([CallerFilePath] string path = "") => Path.GetDirectoryName(path)!;
 }

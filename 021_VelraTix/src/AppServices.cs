@@ -111,6 +111,7 @@ internal static class AppServices
         services.AddSingleton<Rollbar.IRollbar>(Rollbar.RollbarLocator.RollbarInstance);
         services.AddSingleton<IFatController, FatController>();
         services.AddSingleton<MidaToService>();
+        services.AddSingleton<IHealthCheckProvider, HealthCheckProvider>();
         services.AddSingleton<S1Connector>();
         services.AddSingleton<VelraTix.SystmOne.Interfaces.IS1ProcessProvider>(sp => sp.GetRequiredService<S1Connector>());
         services.AddSingleton<S1ResilienceService>();

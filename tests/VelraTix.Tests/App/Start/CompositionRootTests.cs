@@ -36,7 +36,10 @@ namespace VelraTix.Tests.App;
 [Collection("AppSettings")]
 public sealed class CompositionRootTests
 {
-    /// <summary>What App_OnStartup, ConfigureServices and MainWindow's constructor ask the provider for.</summary>
+    /// <summary>
+    /// What App_OnStartup, ConfigureServices and MainWindow's constructor ask the provider for, and
+    /// the services the widget's windows take (the health check's IHealthCheckProvider).
+    /// </summary>
     private static readonly Type[] Asked =
     [
         typeof(IConfiguration), typeof(IDbContextFactory<VelraTixDbContext>), typeof(IApplicationInsightsProvider),
@@ -48,7 +51,7 @@ public sealed class CompositionRootTests
         typeof(ISessionManager), typeof(IClinicalManager), typeof(IListingsService), typeof(MidaToService),
         typeof(S1ResilienceService), typeof(LogCaptureService), typeof(IConsultationManager), typeof(FilebackService),
         typeof(IEventService), typeof(IConnectivityService), typeof(IRisingRiskAnalyticsService), typeof(IFatController),
-        typeof(IMidaToService), typeof(ILedgerService),
+        typeof(IMidaToService), typeof(ILedgerService), typeof(IHealthCheckProvider),
     ];
 
     /// <summary>

@@ -240,8 +240,8 @@ namespace VelraTix
                         // null when the last authenticated practice was a different one.
                         var publishedIngressMode = KnownIngressModeFor(snapshot.OrganizationId);
                         load.SetContext(new PatientLoadContext(
-                            OrganizationId: snapshot.OrganizationId,
-                            IngressMode: IngressModeJournalValue(publishedIngressMode)));
+                            organizationId: snapshot.OrganizationId,
+                            ingressMode: IngressModeJournalValue(publishedIngressMode)));
                         return Task.CompletedTask;
                     },
                     ShowProgressAsync = candidate => Dispatcher.InvokeAsync(() =>

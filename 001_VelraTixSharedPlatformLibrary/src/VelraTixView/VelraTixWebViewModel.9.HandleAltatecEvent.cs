@@ -22,14 +22,14 @@ using System.Threading.Tasks;
 
 namespace VelraTix.SharedPlatformLibrary.VelraTixView;
 
-public partial class VelraTixWebViewModel
+public partial class VelraTixWebViewModel : System.IDisposable
 {
     private async Task HandleAltatecEvent(string type, string method, JsonElement root, string? requestId, DateTime hostStartedAt)
     {
         // If ALTATEC is not live, immediately return a typed error ack with stage=eventDispatch.
-        if (_altatecService is null)
+        if (agp is null)
         {
-            _flow.Log($"[ehr:altatec] GUARD: '{type}' blocked — _altatecService null. Transport dead. Returning typed error ack.");
+            _flow.Log($"[ehr:altatec] GUARD: '{type}' blocked — agp null. Transport dead. Returning typed error ack.");
             PostAck(type, requestId, false, BridgeAckCode.AltatecUnavailable,
                 "ALTATEC integration not available",
                 hostStartedAt, patientId: 0,
@@ -43,8 +43,8 @@ public partial class VelraTixWebViewModel
         // The recovery path blocks the caller until the dormant process is back, so a relaunch
         // request only proceeds on a live transport.
         var transportReady = restartRecovery
-            ? _altatecService.RecoverAfterDormantAsync(CancellationToken.None).GetAwaiter().GetResult()
-            : _altatecService.EnsureStarted();
+            ? agp.RecoverAfterDormantAsync(CancellationToken.None).GetAwaiter().GetResult()
+            : agp.EnsureStarted();
         if (!transportReady)
         {
             _flow.Log($"[ehr:altatec] GUARD: '{type}' blocked — EnsureStarted=false (transport dead). Returning typed error ack.");
@@ -56,7 +56,7 @@ public partial class VelraTixWebViewModel
         }
         // We're about to touch ALTATEC. Pin the patient permanently — ALTATEC is a stateful COM
         // engine and Reset() is the only safe way to change the active user.
-        sm.Lock();
+        agk.Lock();
 
         // InitializeUser and InitializePatient use a strict-validation Request
         // envelope — ALTATEC does not honour the requestId shape. Send attempt 1 with
@@ -75,8 +75,8 @@ public partial class VelraTixWebViewModel
             _pendingCredentialedAltatecSwitchCdb = null;
         }
 
-        // Captured for the closure; the compiler cannot narrow _altatecService across the guard above.
-        var agpAtDispatch = _altatecService!;
+        // Captured for the closure; the compiler cannot narrow agp across the guard above.
+        var agpAtDispatch = agp!;
         string fullPayloadJson = SerializeAltatecInvocationPayload(root);
         var invokeTask = Task.Run(() => InvokeAltatecMethodWithLogging(
             agpAtDispatch, method, "with-arg", argsForAttempt1, omitRequestIdOnAttempt1, hostStartedAt).Result);

@@ -455,6 +455,33 @@ namespace VelraTix.PlatformServices
             }
         }
 
+        /// <summary>
+        /// An app's catalogue details, read from service_details, which answers an app listing's
+        /// details as it does a service's. Null on no connectivity, a non-success status or any other
+        /// error.
+        /// </summary>
+        public async Task<AppDetails> GetAppDetails(int appId)
+        {
+            string url = $"{VelraTixApiUrl}/service_details?id={appId}";
+            try
+            {
+                _logger.LogInformation("GetAppDetails: Sending Joy request: {url}", url);
+                using var response = await _safeHttp.GetSafeAsync(_client, url, "GetAppDetails");
+
+                if (response == null) return null;
+
+                _logger.LogInformation("GetAppDetails: Response: {code}", response.StatusCode);
+                response.EnsureSuccessStatusCode();
+                return JsonConvert.DeserializeObject<AppDetails>(await response.Content.ReadAsStringAsync());
+            }
+            catch (Exception ex)
+            {
+                _logger.LogError("Error fetching app details: {ex}", ex);
+                RollbarLocator.RollbarInstance.Error("Error fetching app details: " + ex.Message);
+                return null;
+            }
+        }
+
         public async Task<string> RegisterPerson(PersonDetails personDetails, ClinicalSystem system, string organizationId, string csIdentifier)
         {
             string url = VelraTixApiUrl + "/register_person";

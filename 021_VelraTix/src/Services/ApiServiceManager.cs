@@ -1,5 +1,5 @@
 using VelraTix.Core.Interfaces;
-using VelraTix.Data.Interfaces;
+using VelraTix.PlatformServices;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
@@ -47,8 +47,8 @@ namespace VelraTix.Services
 
             // The choice is persisted before CurrentService changes, so the saved setting always
             // names a registered key.
-            VelraTix.SharedLibrary.Settings.UserDataSettings.SelectedService = name;
-            VelraTix.SharedLibrary.Settings.UserDataSettings.SaveSettings(serviceProvider);
+            VelraTix.Data.Settings.UserDataSettings.SelectedService = name;
+            VelraTix.Data.Settings.UserDataSettings.SaveSettings(serviceProvider);
 
             CurrentService = _services[name];
         }
@@ -57,7 +57,7 @@ namespace VelraTix.Services
         /// fall back to registry detection (ALTATEC ↔ SystmOne).
         public void SetDefaultService()
         {
-            string name = VelraTix.SharedLibrary.Settings.UserDataSettings.SelectedService;
+            string name = VelraTix.Data.Settings.UserDataSettings.SelectedService;
 
             // A saved name skips detection. Because SwitchService saves the detected name, later
             // runs do not read the registry again.
@@ -92,11 +92,5 @@ namespace VelraTix.Services
 
             SwitchService(name);   // set CurrentService and persist
         }
-    }
-
-    /// Event data used by IApiService.InstanceChanged
-    public class InstanceChangedEventArgs
-    {
-        public int instanceCount { get; set; }
     }
 }

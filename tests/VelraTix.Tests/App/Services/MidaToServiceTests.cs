@@ -8,6 +8,7 @@ using VelraTix.PlatformServices;
 using VelraTix.Services.Interfaces;
 using VelraTix.Stubs.Backend;
 using VelraTix.Tests.Services;
+using VelraTix.ViewModels;
 using VelraTix.ViewModels.Inputs;
 
 namespace VelraTix.Tests.App;
@@ -82,5 +83,22 @@ public sealed class MidaToServiceTests
 
         Assert.Equal("Referral", Assert.Single(await midaTo.GetActivities(Nhs)).Type);
         Assert.True(Assert.Single(await pending.GetPendingReferralsAsync()).MidaToSynced);
+    }
+
+    [Fact]
+    public async Task The_app_details_page_shows_what_the_backend_gives_for_the_app()
+    {
+        var (host, midaTo) = await SignedInAsync();
+        await using var _ = host;
+        var page = new AppDetailsVM(midaTo);
+        var loaded = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
+        page.PropertyChanged += (_, e) => { if (e.PropertyName == nameof(AppDetailsVM.ConditionAreas)) loaded.TrySetResult(); };
+
+        page.App = new Listing { Id = 104 };
+        await loaded.Task.WaitAsync(TimeSpan.FromSeconds(10));
+
+        Assert.Equal("Mind Space Talking Therapies", page.Title);
+        Assert.Equal("Riverside Wellbeing", page.Organization);
+        Assert.False(page.ShowConditionAreas);
     }
 }

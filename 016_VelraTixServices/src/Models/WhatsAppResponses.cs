@@ -49,7 +49,4 @@ public class WhatsAppSummaryFileBackResponse
 {
     [JsonPropertyName("id")]
     public int Id { get; set; }
-
-    [JsonPropertyName("filed_back")]
-    public bool FiledBack { get; set; }
 }

@@ -50,8 +50,6 @@ public sealed class WebRuntimeService : IDisposable
         _installDirectory = installDirectory;
     }
 
-    internal WebRuntimeRelaunchPolicy Policy => _policy;
-
     public void Start()
     {
         lock (_gate)

@@ -18,12 +18,12 @@ public class RisingRiskAnalyticsServiceTests
 
         var (eligibility, raw) = await analytics.VerifyEligibilityAsync(record, strictResponseValidation: true);
         var confirmation = await analytics.ConfirmRisingRiskAsync(record, (eligibility, raw), strictResponseValidation: true);
-        var alerts = await analytics.GetProactiveAlertsAsync("ORG-1001");
+        var alerts = await analytics.GetProactiveAlertsAsync("ORG-1001", "Anxiety");
 
         Assert.True(eligibility.IsSuitable);
         Assert.True(confirmation.IsRisingRisk);
         Assert.Contains(confirmation.RecommendedServices, s => s.ListingId == "104");
-        Assert.Contains(alerts, a => a.PatientNhsNumber == "9990001234" && a.ServiceCategory == "Anxiety");
+        Assert.Contains(alerts, a => a.PatientNhsNumber == "9990001234");
         Assert.Empty(await analytics.GetProactiveAlertsAsync("ORG-2002"));
     }
 }

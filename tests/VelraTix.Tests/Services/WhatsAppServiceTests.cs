@@ -1,6 +1,8 @@
 using System.Configuration;
 using System.Net.Http.Json;
+using Microsoft.Extensions.DependencyInjection;
 using VelraTix.Services.Interfaces;
+using VelraTix.Stubs.Backend;
 
 namespace VelraTix.Tests.Services;
 
@@ -35,13 +37,13 @@ public class WhatsAppServiceTests
 
         var signpost = Assert.Single((await whatsApp.GetAllWhatsAppSignpostConversations("9990005678")).Conversations);
         var details = await whatsApp.GetWhatsAppSignpostConversationDetailsById(signpost.Id);
-        var filed = await whatsApp.UpdateSummaryFileBackStatusById(details.Summary.Id, true, signpost.Product);
+        await whatsApp.UpdateSummaryFileBackStatusById(details.Summary.Id, true, signpost.Product);
         var chat = Assert.Single((await whatsApp.GetAllPebbleConversations("9990005678")).Conversations);
         var chatDetails = await whatsApp.GetPebbleConversationDetailsById(chat.Id);
 
         Assert.Contains("Walking for Health", details.Summary.FreeText);
         Assert.Contains("Walks start on Tuesdays", details.Summary.FreeText);
-        Assert.True(filed.FiledBack);
+        Assert.True(host.Backend.Services.GetRequiredService<StubStore>().FiledBackSummaries[$"signpost/{details.Summary.Id}"]);
         Assert.Contains("Amira Khan", Assert.Single(chatDetails.Summaries).FreeText);
         Assert.Empty((await whatsApp.GetAllWhatsAppSignpostConversations("9990000000")).Conversations);
     }

@@ -63,9 +63,26 @@ public sealed class WebRuntimeLaunchTests : IDisposable
     }
 
     [Fact]
-    public void WithTheRuntimeOnAndNoSupervisorBesideTheApp_TheLaunchIsMissingAndRetriedEveryThirtySeconds()
+    public void AMissingSupervisorIsRetriedEveryThirtySecondsWithoutCountingAnAttempt()
+    {
+        var policy = new WebRuntimeRelaunchPolicy();
+        policy.OnLaunching(T0);
+        policy.OnLaunching(T0);
+
+        Assert.False(policy.OnLaunchOutcome(BootstrapLaunchOutcome.Missing, T0));
+        Assert.Equal(1, policy.AttemptsWithoutSession);
+        Assert.Equal(T0 + TimeSpan.FromSeconds(30), policy.NextAttempt);
+    }
+
+    [Fact]
+    public async Task WithTheRuntimeOn_TheSupervisorBesideTheAppIsLaunchedOnTheDataRoot_AndWhileOffNothingIs()
     {
         var install = Directory.CreateDirectory(Path.Combine(_root, "install")).FullName;
+        var launches = Path.Combine(_root, "launches.txt");
+        // A script in the supervisor's place notes each launch's arguments.
+        var supervisor = Path.Combine(install, WebRuntimeService.SupervisorExeName);
+        File.WriteAllText(supervisor, $"#!/bin/sh\necho \"$@\" >> '{launches}'\n");
+        File.SetUnixFileMode(supervisor, UnixFileMode.UserRead | UnixFileMode.UserWrite | UnixFileMode.UserExecute);
         var configuration = new ConfigurationBuilder()
             .AddInMemoryCollection(new Dictionary<string, string> { [WebRuntimeService.RuntimeFlagKey] = "false" })
             .Build();
@@ -73,17 +90,14 @@ public sealed class WebRuntimeLaunchTests : IDisposable
 
         // Off for the organisation: no launch, and the flag is asked again five minutes later.
         service.Tick(T0);
-        Assert.Equal(DateTimeOffset.MinValue, service.Policy.NextAttempt);
         configuration[WebRuntimeService.RuntimeFlagKey] = "true";
         service.Tick(T0 + TimeSpan.FromMinutes(4));
-        Assert.Equal(DateTimeOffset.MinValue, service.Policy.NextAttempt);
+        service.Tick(T0 + TimeSpan.FromMinutes(5));
 
-        var now = T0 + TimeSpan.FromMinutes(5);
-        service.Tick(now);
-        service.Tick(now + TimeSpan.FromSeconds(29));
-        service.Tick(now + TimeSpan.FromSeconds(30));
-        // Missing is not a failed worker: the attempt is handed back and the 30 s retry replaces the backoff.
-        Assert.Equal(0, service.Policy.AttemptsWithoutSession);
-        Assert.Equal(now + TimeSpan.FromSeconds(60), service.Policy.NextAttempt);
+        for (var i = 0; i < 200 && !File.Exists(launches); i++)
+            await Task.Delay(50);
+        var launch = Assert.Single(File.ReadAllLines(launches));
+        Assert.Contains("--bundled-dir " + install, launch);
+        Assert.Contains("--data-root " + Path.Combine(_root, "web"), launch);
     }
 }

@@ -13,9 +13,6 @@ public class ProactiveAlert
     [JsonPropertyName("patient_name")]
     public string PatientName { get; set; } = string.Empty;
 
-    [JsonPropertyName("service_category")]
-    public string ServiceCategory { get; set; } = string.Empty;
-
     [JsonPropertyName("risk_score")]
     public double RiskScore { get; set; }
 

@@ -66,11 +66,12 @@ namespace VelraTix.SharedPlatformLibrary.ConnectivityStatus
         {
             InitializeComponent();
 
-            // In the designer, no Unloaded handler is attached. Service wiring still happens
+            // In the designer, no Loaded or Unloaded handler is attached. Service wiring still happens
             // through the property callback if a value is set.
             if (System.ComponentModel.DesignerProperties.GetIsInDesignMode(this))
                 return;
 
+            Loaded += OnLoaded;
             Unloaded += OnUnloaded;
         }
         #endregion
@@ -110,6 +111,15 @@ namespace VelraTix.SharedPlatformLibrary.ConnectivityStatus
                 // in.
                 SetFallbackState();
             }
+        }
+
+        private void OnLoaded(object sender, RoutedEventArgs e)
+        {
+            var service = ConnectivityService;
+            if (service == null) return;
+            service.ConnectivityChanged -= OnConnectivityChanged;
+            service.ConnectivityChanged += OnConnectivityChanged;
+            UpdateDisplay(service.IsOnline, service.IsMidaToAvailable, isInitial: true);
         }
 
         private void OnUnloaded(object sender, RoutedEventArgs e)

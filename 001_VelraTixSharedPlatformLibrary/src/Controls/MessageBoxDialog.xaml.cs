@@ -43,10 +43,10 @@ namespace VelraTix.SharedPlatformLibrary.Controls
                 if (OwnerWindow != null)
                 {
                     // Runs after layout, so when an owner was set these coordinates replace the
-                    // position from the constructor. For example, owner Top 100 and Width 300 give
+                    // position from the constructor. For example, owner Top 100 and Height 300 give
                     // top = 100 - (223 - 150) = 27.
-                    var top = OwnerWindow.Top - (446/2 - OwnerWindow.Width/2);
-                    var left = OwnerWindow.Left - (1100/2 - OwnerWindow.Height/2) + 16;
+                    var top = OwnerWindow.Top - (446/2 - OwnerWindow.Height/2);
+                    var left = OwnerWindow.Left - (1100/2 - OwnerWindow.Width/2) + 16;
                     Top = top;
                     Left = left;
                 }

@@ -128,10 +128,10 @@ namespace VelraTix.SharedPlatformLibrary.Controls
                 if (OwnerWindow != null)
                 {
                     // Your existing custom centering logic
-                    double ownerTop = OwnerWindow.Top - (223 - OwnerWindow.Width / 2);
-                    // Example: owner Top 100 and Width 800 give Top 100 - (223 - 400) = 277. Owner
-                    // Left 200 and Height 600 give Left 200 - (550 - 300) + 16 = -34.
-                    double ownerLeft = OwnerWindow.Left - (550 - OwnerWindow.Height / 2) + 16;
+                    double ownerTop = OwnerWindow.Top - (223 - OwnerWindow.Height / 2);
+                    // Example: owner Top 100 and Height 600 give Top 100 - (223 - 300) = 177. Owner
+                    // Left 200 and Width 800 give Left 200 - (550 - 400) + 16 = 66.
+                    double ownerLeft = OwnerWindow.Left - (550 - OwnerWindow.Width / 2) + 16;
                     Top = ownerTop;
                     Left = ownerLeft;
                 }

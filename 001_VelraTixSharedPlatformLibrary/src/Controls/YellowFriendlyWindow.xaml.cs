@@ -138,10 +138,17 @@ public partial class HyperlinkTextBlock : UserControl
                 }
 
                 var url = match.Value;
+                if (!System.Uri.TryCreate(url.StartsWith("http") ? url : "https://" + url, System.UriKind.Absolute, out var navigateUri))
+                {
+                    paragraph.Inlines.Add(new System.Windows.Documents.Run(url));
+                    lastIndex = match.Index + match.Length;
+                    continue;
+                }
+
                 var hyperlink = new System.Windows.Documents.Hyperlink(
                     new System.Windows.Documents.Run(url))
                 {
-                    NavigateUri = new System.Uri(url.StartsWith("http") ? url : "https://" + url),
+                    NavigateUri = navigateUri,
                     ToolTip = url
                 };
 

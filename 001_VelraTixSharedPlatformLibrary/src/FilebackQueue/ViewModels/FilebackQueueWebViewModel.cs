@@ -40,7 +40,7 @@ private int _currentPage = 1;
     {
         try
         {
-            var doc = JsonDocument.Parse(json);
+            using var doc = JsonDocument.Parse(json);
             var root = doc.RootElement;
             // A missing or non-string field throws and is caught below. A null type falls through
             // to the default case.

@@ -420,13 +420,15 @@ public partial class HealthCheckExaminationViewModel : HealthCheckBaseViewModel
             OnPropertyChanged(nameof(QRiskVersionUsedDisplay));
             QRisk2ErrorMessage = !string.IsNullOrWhiteSpace(result.FailureReason) ? $"Unable to calculate {qriskVersion}: {result.FailureReason}" : $"Unable to calculate {qriskVersion}.";
             HeartAgeErrorMessage = string.Empty;
+            FoundFactors = Array.Empty<string>();
+            OnPropertyChanged(nameof(HasFoundFactors));
+            OnPropertyChanged(nameof(FoundFactorsText));
             _logger.LogError("[HealthCheckViewModel:CalculateQRisk] => {QRiskVersion} calculation failed: {FailureReason}", qriskVersion, result.FailureReason);
             return;
         }
 
-        // An empty factor list leaves the factors from an earlier calculation in place rather than
-        // clearing them.
-        if (result.FoundFactors.Any())
+        // The factor list is replaced on every calculation, so an empty list clears the factors
+        // from an earlier calculation.
         {
             FoundFactors = result.FoundFactors;
             OnPropertyChanged(nameof(HasFoundFactors));

@@ -886,7 +886,14 @@ public partial class HealthCheckInformationViewModel : HealthCheckBaseViewModel
         // again next time.
         if (!_allOccupations.Any())
         {
-            _allOccupations = await _occupationService.GetAllOccupationsAsync();
+            try
+            {
+                _allOccupations = await _occupationService.GetAllOccupationsAsync();
+            }
+            catch (Exception)
+            {
+                return;
+            }
         }   
 
         var items = _allOccupations.ConvertAll(x => new SnomedSearchItem

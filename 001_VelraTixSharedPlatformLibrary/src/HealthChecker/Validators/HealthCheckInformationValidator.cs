@@ -98,8 +98,8 @@ public class HealthCheckInformationValidator : AbstractValidator<HealthCheckInfo
     internal static bool IsPhysicalActivityInactive(HealthCheckInformation? x)
     {
         var title = x?.PhysicalActivityIndex?.Title ?? String.Empty;
-        // Matching "Moderately" means any title containing it counts, e.g. "Moderately active" as
-        // well as "Moderately inactive".
-        return title.Contains("Inactive", StringComparison.OrdinalIgnoreCase) || title.Contains("Moderately", StringComparison.OrdinalIgnoreCase);
+        // Matching "Moderately inactive" counts only that category; "Moderately active" does not
+        // count.
+        return title.Contains("Inactive", StringComparison.OrdinalIgnoreCase) || title.Contains("Moderately inactive", StringComparison.OrdinalIgnoreCase);
     }
 }

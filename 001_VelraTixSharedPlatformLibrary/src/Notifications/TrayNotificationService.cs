@@ -132,12 +132,16 @@ public sealed class TrayNotificationService : ITrayNotificationService, IDisposa
         if (_disposed) return;
         Exception? caught = null;
         var done = new ManualResetEventSlim(false);
-        _queue.Add(() =>
+        try
         {
-            try { action(); }
-            catch (Exception ex) { caught = ex; }
-            finally { done.Set(); }
-        });
+            _queue.Add(() =>
+            {
+                try { action(); }
+                catch (Exception ex) { caught = ex; }
+                finally { done.Set(); }
+            });
+        }
+        catch (InvalidOperationException) { return; }
         done.Wait();
         if (caught is not null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(caught).Throw();
     }

@@ -64,9 +64,9 @@ namespace VelraTix.SharedPlatformLibrary.PatientIdentity
             // Only the listed exact formats are accepted, read in the invariant culture, so "MMM"
             // means English month abbreviations. Any time part is dropped, keeping just the date.
             return string.IsNullOrWhiteSpace(value) ||
-                        !DateTime.TryParseExact(value.Trim(), DateOfBirthFormats, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime parsed)
+                        !DateTimeOffset.TryParseExact(value.Trim(), DateOfBirthFormats, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTimeOffset parsed)
                 ? null
-                : DateOnly.FromDateTime(parsed);
+                : DateOnly.FromDateTime(parsed.DateTime);
         }
 
         /// <summary>Whether two statements name both and name them differently.</summary>

@@ -60,7 +60,7 @@ namespace VelraTix.SharedPlatformLibrary.ProactiveCare
         private readonly ILogger<AltatecAppointmentBookService> _logger;
         private readonly string _machineId;
         private readonly SemaphoreSlim _gate = new(1, 1);
-        private readonly CancellationTokenSource _stopping = new();
+        private CancellationTokenSource _stopping = new();
         private Timer? _timer;
         private bool _disposed;
 
@@ -101,19 +101,26 @@ namespace VelraTix.SharedPlatformLibrary.ProactiveCare
         #endregion
 
         public AltatecAppointmentBookService(IAltatecService altatec, ISessionManager sessionManager, IServiceScopeFactory scopeFactory, ILogger<AltatecAppointmentBookService> logger)
-            : this(altatec, sessionManager, () =>
-                  {
-                      // Each call creates a new scope, so each run resolves its own
-                      // IMidaToService.
-                      IServiceScope scope = scopeFactory.CreateScope();
-
-                      return scope.ServiceProvider.GetRequiredService<IMidaToService>();
-                  }, logger)
+            : this(altatec, sessionManager, ScopedApiFactory(scopeFactory), logger)
         {
             // Only this constructor reads app.config. The internal one keeps the defaults, which
             // lets a test build the service without config.
             Interval = ReadInterval() ?? DefaultInterval;
             SiteId = ReadSiteId();
+        }
+
+        private static Func<IMidaToService> ScopedApiFactory(IServiceScopeFactory scopeFactory)
+        {
+            IServiceScope? scope = null;
+            return () =>
+            {
+                // Each call creates a new scope, so each run resolves its own
+                // IMidaToService. The scope of the previous run is disposed here.
+                IServiceScope next = scopeFactory.CreateScope();
+                Interlocked.Exchange(ref scope, next)?.Dispose();
+
+                return next.ServiceProvider.GetRequiredService<IMidaToService>();
+            };
         }
 
         /// <summary>
@@ -131,6 +138,11 @@ namespace VelraTix.SharedPlatformLibrary.ProactiveCare
             if (_disposed || _timer is not null)
             {
                 return;
+            }
+
+            if (_stopping.IsCancellationRequested)
+            {
+                _stopping = new CancellationTokenSource();
             }
 
             _timer = new Timer(_ =>
@@ -195,7 +207,13 @@ namespace VelraTix.SharedPlatformLibrary.ProactiveCare
             {
                 // The gate must be released on every path. Otherwise every later tick would fail
                 // WaitAsync(0) and the book would never be read again.
-                _gate.Release();
+                try
+                {
+                    _gate.Release();
+                }
+                catch (ObjectDisposedException)
+                {
+                }
             }
         }
 

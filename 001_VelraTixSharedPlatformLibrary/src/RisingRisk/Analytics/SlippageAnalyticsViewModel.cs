@@ -31,7 +31,17 @@ namespace VelraTix.SharedPlatformLibrary.RisingRisk.Analytics
 
             // Loading is not awaited here, so SlippageRecords stays null until the first fetch
             // finishes.
-            Task.Run(async () => await RetrieveOpportunities(_apiService, _sessionManager));
+            Task.Run(async () =>
+            {
+                try
+                {
+                    await RetrieveOpportunities(_apiService, _sessionManager);
+                }
+                catch (Exception ex)
+                {
+                    Application.Current?.Dispatcher.Invoke(() => MessageBox.Show(ex.Message, Title, MessageBoxButton.OK, MessageBoxImage.Error));
+                }
+            });
         }
         #endregion
 
@@ -80,7 +90,17 @@ namespace VelraTix.SharedPlatformLibrary.RisingRisk.Analytics
         {
             // A reload started before an earlier one ends may finish in either order; the last to
             // finish wins.
-            Task.Run(async () => await RetrieveOpportunities(_apiService, _sessionManager));
+            Task.Run(async () =>
+            {
+                try
+                {
+                    await RetrieveOpportunities(_apiService, _sessionManager);
+                }
+                catch (Exception ex)
+                {
+                    Application.Current?.Dispatcher.Invoke(() => MessageBox.Show(ex.Message, Title, MessageBoxButton.OK, MessageBoxImage.Error));
+                }
+            });
         }
 
         Boolean CanExecuteReloadCommand()

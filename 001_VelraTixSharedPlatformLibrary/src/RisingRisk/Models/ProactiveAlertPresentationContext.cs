@@ -79,7 +79,7 @@ internal sealed class ProactiveAlertPresentationContext
         var settings = sessionManager.OrganizationSettings?.FeatureFlags;
         // A bound patient is deep-cloned; a missing patient becomes an empty one, so the snapshot
         // never holds a null patient.
-        var patient = binding?.Patient.DeepClone() ??
+        var patient = binding?.Patient?.DeepClone() ??
                       sessionManager.CurrentPatient?.DeepClone() ??
                       new Patient();
         var user = CloneUser(binding?.User ?? sessionManager.CurrentUser);

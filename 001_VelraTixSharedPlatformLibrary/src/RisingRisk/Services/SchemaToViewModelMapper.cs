@@ -80,10 +80,10 @@ public static class SchemaToViewModelMapper
                 FormField = fieldSchema.ApiFieldName,
                 IsRequired = fieldSchema.IsRequired,
                 FieldTypeId = 2,
-                Value = fieldSchema.PrePopulatedValue ?? string.Empty,
                 Placeholder = fieldSchema.Placeholder,
                 ValidationPattern = fieldSchema.Validation.Pattern,
-                ErrorMessage = fieldSchema.Validation.ErrorMessage
+                ErrorMessage = fieldSchema.Validation.ErrorMessage,
+                Value = fieldSchema.PrePopulatedValue ?? string.Empty
             },
             FieldType.TextArea => new TextAreaFieldViewModel
             {
@@ -92,11 +92,11 @@ public static class SchemaToViewModelMapper
                 FormField = fieldSchema.ApiFieldName,
                 IsRequired = fieldSchema.IsRequired,
                 FieldTypeId = 8,
-                Value = fieldSchema.PrePopulatedValue ?? string.Empty,
                 Placeholder = fieldSchema.Placeholder,
                 MinHeight = 80,
                 ValidationPattern = fieldSchema.Validation.Pattern,
-                ErrorMessage = fieldSchema.Validation.ErrorMessage
+                ErrorMessage = fieldSchema.Validation.ErrorMessage,
+                Value = fieldSchema.PrePopulatedValue ?? string.Empty
             },
             FieldType.Date => new DateFieldViewModel
             {

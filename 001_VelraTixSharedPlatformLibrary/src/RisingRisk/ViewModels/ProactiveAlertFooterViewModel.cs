@@ -474,7 +474,10 @@ namespace VelraTix.SharedPlatformLibrary.RisingRisk.ViewModels
                 .Where(id => id > 0)
                 .ToList();
 
-            var serviceNames = selectedServices.Select(s => s.Name).ToList();
+            var serviceNames = selectedServices
+                .Where(s => int.TryParse(s.ListingId, out var id) && id > 0)
+                .Select(s => s.Name)
+                .ToList();
 
             // Only fails when every selected ID is invalid; a partly valid selection still goes
             // ahead.
@@ -612,7 +615,17 @@ namespace VelraTix.SharedPlatformLibrary.RisingRisk.ViewModels
             }
 
             // Fire-and-forget: close UI first, then save with correct reason
-            _ = Task.Run(async () => await ExecuteIgnoreWithReasonAsync(reason).ConfigureAwait(false));
+            _ = Task.Run(async () =>
+            {
+                try
+                {
+                    await ExecuteIgnoreWithReasonAsync(reason).ConfigureAwait(false);
+                }
+                catch (Exception ex)
+                {
+                    Log.Error(ex, "[ExecuteIgnoreWithReason] Failed to save dismissal reason {Reason}", reason);
+                }
+            });
         }
 
         /// <summary>

@@ -95,6 +95,8 @@ namespace VelraTix.SharedPlatformLibrary.RisingRisk.ViewModels
             _ = System.Threading.Tasks.Task.Run(async () =>
             {
                 var selectedService = _sessionManager.SelectedRiskService as ServiceOption;
+                try
+                {
                 await _apiService.SavePatientRecordAsync(new VelraTix.Core.Models.RisingRisk.SavePatientRecordRequest
                 {
                     Code = _sessionManager.CurrentOrganization?.Code,
@@ -106,6 +108,12 @@ namespace VelraTix.SharedPlatformLibrary.RisingRisk.ViewModels
                     WhyHelp = selectedService?.Description,
                     WhyService = selectedService?.ExpandedDetails,
                 });
+                }
+                catch (Exception ex)
+                {
+                    Application.Current?.Dispatcher?.BeginInvoke(new Action(() =>
+                        MessageBox.Show("The alert outcome could not be saved: " + ex.Message, "Save failed", MessageBoxButton.OK, MessageBoxImage.Error)));
+                }
             });
         }
 

@@ -351,8 +351,8 @@ namespace VelraTix.SharedPlatformLibrary.RisingRisk.ViewModels
                 {
                     // Update "Why this service" section
                     WhyThisServiceTitle = $"Why this service ({matchingService.Title})";
-                    // ServiceReasons is cleared only here and in the first-service branch; the
-                    // unmatched branch below leaves its contents as they were.
+                    // ServiceReasons is cleared here, in the unmatched branch below and in the
+                    // first-service branch.
                     ServiceReasons.Clear();
                     
                     // Add reason from WhyRecommended (prefer ReasonShort if available, otherwise use Reason)
@@ -378,6 +378,7 @@ namespace VelraTix.SharedPlatformLibrary.RisingRisk.ViewModels
                 {
                     // If no matching service found, use the selected service name from overview
                     WhyThisServiceTitle = $"Why this service ({selectedService.Name})";
+                    ServiceReasons.Clear();
                     SuggestedWordingText = GetDefaultSuggestedWording(patientName, selectedService.Name);
                 }
             }
@@ -457,6 +458,10 @@ namespace VelraTix.SharedPlatformLibrary.RisingRisk.ViewModels
                 // No ConfigureAwait(false) is used, so when started on the UI thread the code
                 // below resumes there, which the bound FormSections collection needs.
                 var referralFormResponse = await _apiService.GetReferralFormFromApiAsync(listingId);
+
+                // A newer request for another listing has started; its result decides what is shown.
+                if (_loadedForListingId != listingId)
+                    return;
 
                 if (referralFormResponse != null)
                 {

@@ -82,7 +82,7 @@ namespace VelraTix.SharedPlatformLibrary.RisingRisk.ViewModels
 
         // True when the patient's triage record already exists server-side.
         // Gates the record save so a reopen doesn't POST a second record.
-        private bool IsExistingTriagePresentation => _presentation.Analysis.ExistingTriageRecordId.HasValue;
+        private bool IsExistingTriagePresentation => _presentation.Analysis.ExistingTriageRecordId.HasValue || _presentation.Lease.SavedTriageRecordId.HasValue;
 
         /// <summary>
         /// EnsureInitialized with a factory may run the factory more than once under a race, but

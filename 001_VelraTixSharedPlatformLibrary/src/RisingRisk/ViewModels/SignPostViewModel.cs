@@ -197,6 +197,11 @@ public class SignPostViewModel : INotifyPropertyChanged
 
         // Trigger property changed after loading services to update ServiceCount
         OnPropertyChanged(nameof(ServiceCount));
+        OnPropertyChanged(nameof(SelectedServices));
+        if (Services.Count > 0)
+        {
+            GeneratePersonalisedMessage();
+        }
     }
 
     /// <summary>

@@ -35,6 +35,9 @@ namespace VelraTix.SharedPlatformLibrary.RisingRisk.Views
                 
                 // Calculate available space below button
                 var buttonScreenPosition = button.PointToScreen(new Point(0, 0));
+                var presentationSource = PresentationSource.FromVisual(button);
+                if (presentationSource?.CompositionTarget != null)
+                    buttonScreenPosition = presentationSource.CompositionTarget.TransformFromDevice.Transform(buttonScreenPosition);
                 // For example, a button top at screen Y 900 with height 30 on a 1080-high screen
                 // leaves 150 below, which is not under 150, so the menu opens below; at Y 901 it
                 // leaves 149 and the menu opens above.
@@ -125,6 +128,9 @@ namespace VelraTix.SharedPlatformLibrary.RisingRisk.Views
                 
                 // Calculate available space below button
                 var buttonScreenPosition = button.PointToScreen(new Point(0, 0));
+                var presentationSource = PresentationSource.FromVisual(button);
+                if (presentationSource?.CompositionTarget != null)
+                    buttonScreenPosition = presentationSource.CompositionTarget.TransformFromDevice.Transform(buttonScreenPosition);
                 double buttonBottom = buttonScreenPosition.Y + button.ActualHeight;
                 double screenHeight = SystemParameters.PrimaryScreenHeight;
                 double availableSpaceBelow = screenHeight - buttonBottom;

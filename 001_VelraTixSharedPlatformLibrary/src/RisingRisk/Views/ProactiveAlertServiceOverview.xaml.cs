@@ -25,7 +25,7 @@ namespace VelraTix.SharedPlatformLibrary.RisingRisk.Views
             e.Handled = true;
             if (sender is RadioButton rb)
             {
-                rb.IsChecked = true;
+                rb.IsChecked = rb.IsChecked != true;
             }
         }
 

@@ -223,9 +223,12 @@ internal static class SystmOneAttachments
 
         var resolved = TokenPattern.Replace(resolvedXml, match =>
         {
-            // The pattern captures only digits, so the value is never negative, but a very long
-            // digit run would overflow int.Parse and throw.
-            var index = int.Parse(match.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture);
+            // The pattern captures only digits, so the value is never negative; a digit run that
+            // does not parse as an int is treated as an unknown index.
+            if (!int.TryParse(match.Groups[1].Value, System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture, out var index))
+            {
+                index = -1;
+            }
             if (index < 0 || index >= paths.Count)
             {
                 unknown.Add(index);
@@ -266,7 +269,7 @@ internal static class SystmOneAttachments
         // Only 1 to 64 letters, digits, dash or underscore pass, so the key cannot carry
         // separators or dots; anything else gets a fresh 32-character hex Guid, and the caller
         // must keep the returned key to clean up later.
-        return !string.IsNullOrEmpty(requestId) && requestId!.Length <= 64 && Regex.IsMatch(requestId, "^[A-Za-z0-9_-]+$")
+        return !string.IsNullOrEmpty(requestId) && requestId!.Length <= 64 && Regex.IsMatch(requestId, @"^[A-Za-z0-9_-]+\z")
             ? requestId
             : Guid.NewGuid().ToString("N");
     }

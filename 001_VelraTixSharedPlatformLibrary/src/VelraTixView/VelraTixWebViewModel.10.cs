@@ -246,6 +246,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                 }
                 var sw = Stopwatch.StartNew();
                 bool timedOut = false;
+                string? refreshError = null;
                 try {
                     // The refresh starts before the budget check. On timeout it keeps running, and
                     // no late success is acked for it.
@@ -259,6 +260,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                     }
                 } catch (Exception reEx) {
                     _flow.Log($"[ehr:altatec:RefreshPatient] threw: {reEx.GetType().Name}: {reEx.Message}");
+                    refreshError = reEx.Message;
                 }
                 sw.Stop();
                 // The echo is pushed whether the refresh finished, timed out or threw.
@@ -272,9 +274,9 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                         ehrDurationMs: (int)sw.ElapsedMilliseconds);
                     return;
                 }
-                PostAltatecAck(type, requestId, ok: true,
-                    code: BridgeAckCode.Ok,
-                    message: null,
+                PostAltatecAck(type, requestId, ok: refreshError is null,
+                    code: refreshError is null ? BridgeAckCode.Ok : BridgeAckCode.AltatecDependencyFailed,
+                    message: refreshError,
                     hostStartedAt: hostStartedAt,
                     sessionId: null,
                     ehrDurationMs: (int)sw.ElapsedMilliseconds);
@@ -511,7 +513,8 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                 var json = JsonSerializer.Serialize(innerResult.Value, _jsonOpts);
                 // Serialising and parsing again turns the typed result into a JsonElement. For
                 // example, a value with Id 5 becomes {"Id":5} under _jsonOpts naming.
-                var data = JsonDocument.Parse(json).RootElement;
+                JsonElement data;
+                using (var doc = JsonDocument.Parse(json)) data = doc.RootElement.Clone();
                 _flow.Log($"[ehr:altatec:{method}] success → ack ok=true ({durationMs}ms)");
                 PostAltatecAck(type, requestId, ok: true,
                     code: BridgeAckCode.Ok,
@@ -545,7 +548,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                 if (isDispatchWriter)
                 {
                     _altatecWrites.Complete(ownHostKey,
-                        new AltatecWriteAck(false, BridgeAckCode.Unknown,
+                        new AltatecWriteAck(false, BridgeAckCode.AltatecDependencyFailed,
                             innerResult.Error?.Message, null, durationMs, patientId));
                     ownHostKey = null;
                 }

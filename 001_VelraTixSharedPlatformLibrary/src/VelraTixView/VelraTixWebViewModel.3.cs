@@ -50,8 +50,8 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                 try
                 {
                     // The lookup task is stored on first use and reused by every later push, so
-                    // concurrent pushes share one read; a faulted task stays cached and each later
-                    // await rethrows into the catch below.
+                    // concurrent pushes share one read; a faulted task is cleared in the catch below
+                    // so a later push starts a fresh read.
                     _modernSystmOneDeviceIdLookup ??= _s1ClientApiService.GetCachedDeviceIdAsync(apiKey, CancellationToken.None);
                     // ConfigureAwait(true) resumes on the captured context, so the snapshot build
                     // and Post below continue on the dispatcher when the push started there.
@@ -63,6 +63,10 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
                     // A failed read leaves the modern id null, so the snapshot still goes out and
                     // falls through to the org lookup and last-bound id.
                     _flow.Log($"PushObserverInstances: modern SystmOne device cache read failed: {ex.GetType().Name}");
+                    if (_modernSystmOneDeviceIdLookup is { } failedLookup && (failedLookup.IsFaulted || failedLookup.IsCanceled))
+                    {
+                        _modernSystmOneDeviceIdLookup = null;
+                    }
                 }
             }
 

@@ -193,20 +193,21 @@ public partial class VelraTixWebViewModel : IDisposable
 
             // The delay never completes on its own; it only ends through cancellation after 30
             // seconds. So the winner is the fileback task exactly when fileback finished first. A
-            // faulted fileback task also counts as the winner and is acked as ok.
+            // faulted fileback task is rethrown below and acked as a failure.
             var winner = await Task.WhenAny(filebackTask, Task.Delay(Timeout.Infinite, cts.Token));
             stopwatch.Stop();
 
-            // Only completion order is checked here. The fileback result or exception is not
-            // observed, and on timeout the fileback task keeps running after the ack.
-            var ok      = winner == filebackTask;
-            var errMsg  = ok ? null : "Fileback timed out after 30 seconds";
+            // A fileback that finished first is awaited so its result is read and its exception is
+            // observed. On timeout the fileback task keeps running after the ack.
+            var done    = winner == filebackTask;
+            var ok      = done && await filebackTask;
+            var errMsg  = ok ? null : done ? "Fileback failed" : "Fileback timed out after 30 seconds";
 
             Post("record:submitted:ack", new
             {
                 requestId,
                 ok,
-                code          = (ok ? BridgeAckCode.Ok : BridgeAckCode.FilebackTimeout).ToString(),
+                code          = (ok ? BridgeAckCode.Ok : done ? BridgeAckCode.Unknown : BridgeAckCode.FilebackTimeout).ToString(),
                 message       = errMsg,
                 hostStartedAt = hostStartedAt.ToString("O"),
                 hostEndedAt   = DateTime.UtcNow.ToString("O"),

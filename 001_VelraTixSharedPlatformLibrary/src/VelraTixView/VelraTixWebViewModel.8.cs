@@ -303,7 +303,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView {
                 int bytes=response.Document?.OuterXml?.Length??0;
                 _flow.Log($"[ehr:systmone:{method}] SendAsync ← success in {sendMs}ms, xmlBytes={bytes}, "
                     +$"requestUID={(string.IsNullOrEmpty(response.RequestUID)?"<null>":"<set>")} → PostSystmOneAck ok=true");
-                PostSystmOneAck(type,requestId, true, BridgeAckCode.Ok, null, hostStartedAt, response.Document.OuterXml, response.RequestUID, sendMs, attachmentAckData);
+                PostSystmOneAck(type,requestId, true, BridgeAckCode.Ok, null, hostStartedAt, response.Document?.OuterXml, response.RequestUID, sendMs, attachmentAckData);
             } else {
                 _flow.Log($"[ehr:systmone:{method}] SendAsync ← failure in {sendMs}ms, error='{response.ErrorMessage}' → PostSystmOneAck ok=false");
                 PostSystmOneAck(type,requestId, false, BridgeAckCode.Unknown, response.ErrorMessage, hostStartedAt, null, response.RequestUID, sendMs, attachmentAckData);

@@ -470,7 +470,7 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
             // The connection is gone and the patient with it. The database id
             // belongs to that session and no other: carried forward, it lands on
             // whichever patient is open after the next bind.
-            RetainAltatecPatientDbId("ALTATEC transport lost");
+            ForgetAltatecPatientDbId("ALTATEC transport lost");
 
             PushCurrentState("altatec-transport-lost");
         }

@@ -385,12 +385,13 @@ public partial class VelraTixWebViewModel : IDisposable
 
             // The first navigation happens only after every handler is attached, so no message or
             // new-window request from the first page goes unhandled. Any exception in this method
-            // is swallowed, so a failed initialisation leaves the view blank and logs nothing
-            // here.
+            // is logged and passed on to the caller.
             webView.CoreWebView2.Navigate(GetInitialNavigationUrl());
         }
-        catch (Exception)
+        catch (Exception ex)
         {
+            _flow.Log($"InitializeAsync failed: {ex.GetType().Name}: {ex.Message}", nameof(InitializeAsync));
+            throw;
         }
     }
 

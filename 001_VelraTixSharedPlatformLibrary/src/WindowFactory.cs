@@ -52,6 +52,7 @@ public class WindowFactory(IServiceProvider serviceProvider) : IWindowFactory
             }
             catch (Exception )
             {
+                throw;
             }
 
             // Special handling for specific windows with known ViewModels

@@ -161,7 +161,7 @@ public static class WorkstationIdentityChallengeRegistry
         lock (Gate)
         {
             if (Challenges.TryGetValue(challenge, out var entry)
-                && entry.Publication == publication)
+                && ReferenceEquals(entry.Publication, publication))
             {
                 entry.Delivered = true;
             }

@@ -33,7 +33,7 @@ public static class AltatecClinicalEventMapper
             Date = ev.Date.HasValue ? ev.Date.Value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) : null,
             Value = NullIfEmpty(ev.Value),
             Units = NullIfEmpty(ev.Units),
-            DescriptiveText = ev.DescriptiveText ?? NullIfEmpty(ev.Description),
+            DescriptiveText = NullIfEmpty(ev.DescriptiveText) ?? NullIfEmpty(ev.Description),
             ProblemStatus = ev.Problem?.ProblemStatus.ToString(CultureInfo.InvariantCulture),
             ProblemType = ev.Problem?.ProblemType.ToString(CultureInfo.InvariantCulture)
         };

@@ -126,11 +126,14 @@ public sealed class AltatecSystemAdapter : IClinicalSystemService, IDisposable
     /// </summary>
     public Task<Result<ClinicalStaff>> GetUserById(int dbId, CancellationToken ct = default)
     {
-        var currentUser = _altatecService.GetCurrentUser();
-        if (currentUser.IsSuccess && currentUser.Value.UserInRoleId == dbId)
-            return Task.FromResult(Result<ClinicalStaff>.Ok(MapCurrentUserAsStaff(currentUser.Value)));
+        return Execute(async () =>
+        {
+            var currentUser = _altatecService.GetCurrentUser();
+            if (currentUser.IsSuccess && currentUser.Value.UserInRoleId == dbId)
+                return Result<ClinicalStaff>.Ok(MapCurrentUserAsStaff(currentUser.Value));
 
-        return Execute(async () => (await _altatecService.GetUserById(dbId, ct)).Map(MapStaff));
+            return (await _altatecService.GetUserById(dbId, ct)).Map(MapStaff);
+        });
     }
 
     /// <summary>

@@ -120,6 +120,10 @@ public sealed class AltatecDispatchApiDispatcher
             // Reached when the method is not async or its result lacks IsSuccess, Value and Error.
             return Result<object>.Fail($"Unable to extract result from method '{methodName}'");
         }
+        catch (TargetInvocationException ex) when (ex.InnerException != null)
+        {
+            return Result<object>.Fail($"Error invoking method '{methodName}': {ex.InnerException.Message}");
+        }
         catch (Exception ex)
         {
             // Only the message is kept, so the inner exception and stack trace are lost here.

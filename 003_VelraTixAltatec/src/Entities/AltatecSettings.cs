@@ -24,7 +24,7 @@ public sealed class AltatecSettings
 		// The configured address is captured on the first call, just like the product identifier.
 		// An empty Address on that call leaves ConfiguredAddress empty, so the capture is
 		// attempted again.
-		if (string.IsNullOrEmpty(this.ConfiguredAddress))
+		if (string.IsNullOrEmpty(this.ConfiguredAddress) && this.Address != AltatecTestOrganisations.TestAddress)
 		{
 			this.ConfiguredAddress = this.Address;
 		}

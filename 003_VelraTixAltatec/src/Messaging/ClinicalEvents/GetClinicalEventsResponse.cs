@@ -133,8 +133,11 @@ internal static class GetClinicalEventsResponse
             // section.
             int eventListDepth = -1;
 
-            while (reader.Read())
+            // Set when ReadFrom has already moved the reader onto the next node.
+            bool advanced = false;
+            while (advanced || reader.Read())
             {
+                advanced = false;
                 // Names are matched by local name, so namespace prefixes do not affect recovery.
                 if (reader.NodeType == XmlNodeType.Element && reader.LocalName == "EventList")
                 {
@@ -154,6 +157,7 @@ internal static class GetClinicalEventsResponse
                         // ReadFrom consumes the whole Event subtree and throws if that subtree is
                         // itself broken.
                         XElement evt = (XElement)XNode.ReadFrom(reader);
+                        advanced = true;
                         // Each event uses its own namespace, because there is no parsed root to
                         // take one from.
                         XNamespace ns = evt.Name.Namespace;

@@ -65,7 +65,7 @@ internal sealed class AltatecInteropClient : IAltatecInteropClient
 
         // Headers-only completion lets the body be streamed to disk or the parser rather than
         // buffered by HttpClient.
-        var response = await _httpClient.SendAsync(httpRequest, HttpCompletionOption.ResponseHeadersRead, cancellationToken);
+        using var response = await _httpClient.SendAsync(httpRequest, HttpCompletionOption.ResponseHeadersRead, cancellationToken);
 
         // HTTP failures return the "-1" failure shape instead of throwing; the error body is read
         // whole, so it is not size-bounded.
@@ -105,7 +105,7 @@ internal sealed class AltatecInteropClient : IAltatecInteropClient
         httpRequest.Headers.Add("ExternalPartyKey", _settings.SecureKey);
         httpRequest.Headers.Add("MessageName", request.MethodName);
 
-        var response = await _httpClient.SendAsync(httpRequest, HttpCompletionOption.ResponseHeadersRead, cancellationToken);
+        using var response = await _httpClient.SendAsync(httpRequest, HttpCompletionOption.ResponseHeadersRead, cancellationToken);
 
         if (!response.IsSuccessStatusCode)
         {
@@ -132,16 +132,27 @@ internal sealed class AltatecInteropClient : IAltatecInteropClient
         string? responseDiagPath = diagDir is null ? null : Path.Combine(diagDir, $"{slug}-response.xml");
         if (responseDiagPath is not null)
         {
+            bool copyStarted = false;
             try
             {
                 // Channel the wire straight to disk: no in-memory copy of the response body.
                 await using var diagFile = File.Create(responseDiagPath);
+                copyStarted = true;
                 await response.Content.CopyToAsync(diagFile, ct);
+            }
+            catch (OperationCanceledException)
+            {
+                throw;
+            }
+            catch (Exception e) when (copyStarted)
+            {
+                // The body has been partly consumed and cannot be read again, so it cannot be parsed.
+                return new EwdsResponse("-1", false, $"Response capture failed ({e.Message})", string.Empty);
             }
             catch
             {
-                // Diagnostics are best-effort: a failed capture must not fail the call, and a
-                // partially-written file is useless for parsing, so fall back to the live stream.
+                // Diagnostics are best-effort: when the file cannot be created the body is still
+                // unread, so fall back to the live stream.
                 responseDiagPath = null;
             }
         }

@@ -5,7 +5,7 @@ namespace VelraTix.Altatec.Messaging.Medication;
 
 /// <summary>
 /// Parses every MedicationIssue element of the response into a medication record,
-/// skipping issues without a DrugDescription. Returns an empty list when the XML cannot be read.
+/// skipping issues without a DrugDescription. Throws a FormatException when the XML cannot be read.
 /// </summary>
 internal static class GetMedicationsResponse
 {
@@ -13,7 +13,7 @@ internal static class GetMedicationsResponse
     {
         try
         {
-            // Any parse failure is caught below and turned into an empty list, so callers cannot
+            // Any parse failure is caught below and rethrown as a FormatException, so callers can
             // tell malformed XML from no issues.
             var doc = XDocument.Parse(xml);
             XNamespace ns = doc.Root?.GetDefaultNamespace() ?? XNamespace.None;
@@ -42,9 +42,9 @@ internal static class GetMedicationsResponse
             }
             return issues;
         }
-        catch
+        catch (Exception ex)
         {
-            return Array.Empty<AltatecMedication>();
+            throw new FormatException("The medication response could not be parsed.", ex);
         }
     }
 }

@@ -43,7 +43,7 @@ public class ApplicationInsightsProvider : IApplicationInsightsProvider
         _logger = logger;
 
         // The same connection string is also used below for the OpenTelemetry trace exporter,
-        // which is built regardless of the disabled branch.
+        // which is added only when telemetry is enabled.
         var connectionString = GetInstrumentationKey();
 
         _environment = GetEnvironment();
@@ -93,13 +93,14 @@ public class ApplicationInsightsProvider : IApplicationInsightsProvider
 
         // Traces from the "VelraTix" activity source are exported separately from the
         // TelemetryClient and are disposed with the provider.
-        _traceProvider = Sdk.CreateTracerProviderBuilder()
-            .AddSource("VelraTix") // Custom activity source
-            .AddAzureMonitorTraceExporter(o =>
+        var traceBuilder = Sdk.CreateTracerProviderBuilder()
+            .AddSource("VelraTix"); // Custom activity source
+        if (!_telemetryClient.TelemetryConfiguration.DisableTelemetry)
+            traceBuilder.AddAzureMonitorTraceExporter(o =>
             {
                 o.ConnectionString = GetInstrumentationKey();
-            })
-            .Build();
+            });
+        _traceProvider = traceBuilder.Build();
 
 
 
@@ -598,6 +599,7 @@ public class ApplicationInsightsProvider : IApplicationInsightsProvider
                 // Flush sends data asynchronously, so this blocks for two seconds to give the
                 // channel time to transmit before the process exits.
                 Task.Delay(2000).Wait();
+                _telemetryClient?.TelemetryConfiguration.Dispose();
             }
             catch (Exception ex)
             {

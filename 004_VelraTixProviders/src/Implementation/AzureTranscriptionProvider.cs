@@ -342,20 +342,34 @@ public class AzureTranscriptionProvider : IAzureTranscriptionProvider
             using (var audioInput = AudioConfig.FromWavFileInput(audioFilePath))
             using (var recognizer = new SpeechRecognizer(tempConfig, audioInput))
             {
-                // RecognizeOnceAsync returns one utterance, so only the first stretch of speech in
-                // the file comes back.
-                var result = await recognizer.RecognizeOnceAsync();
+                // Continuous recognition runs until the session stops, so every utterance in
+                // the file is collected.
+                var fileText = new StringBuilder();
+                var stopped = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
+                recognizer.Recognized += (s, e) =>
+                {
+                    if (e.Result.Reason == ResultReason.RecognizedSpeech && !string.IsNullOrEmpty(e.Result.Text))
+                    {
+                        fileText.Append(fileText.Length > 0 ? " " : string.Empty).Append(e.Result.Text);
+                    }
+                };
+                recognizer.Canceled += (s, e) => stopped.TrySetResult(true);
+                recognizer.SessionStopped += (s, e) => stopped.TrySetResult(true);
+                
+                await recognizer.StartContinuousRecognitionAsync();
+                await stopped.Task;
+                await recognizer.StopContinuousRecognitionAsync();
                 
                 // No speech, cancellation and similar outcomes all return an empty string rather
                 // than throw; only setup failures throw.
-                if (result.Reason == ResultReason.RecognizedSpeech)
+                if (fileText.Length > 0)
                 {
                     Serilog.Log.Information("[AzureTranscriptionProvider::TranscribeFileAsync] Transcription completed successfully");
-                    return result.Text;
+                    return fileText.ToString();
                 }
                 else
                 {
-                    Serilog.Log.Warning("[AzureTranscriptionProvider::TranscribeFileAsync] Failed to recognize speech: {Reason}", result.Reason);
+                    Serilog.Log.Warning("[AzureTranscriptionProvider::TranscribeFileAsync] Failed to recognize speech in file: {FilePath}", audioFilePath);
                     return string.Empty;
                 }
             }

@@ -40,7 +40,7 @@ namespace VelraTix.SharedResources.Converters
                     return DependencyProperty.UnsetValue;
                 }
 
-                if (double.TryParse(strValue, NumberStyles.Any, CultureInfo.InvariantCulture, out double result))
+                if (double.TryParse(strValue.Replace(',', '.'), NumberStyles.Any, CultureInfo.InvariantCulture, out double result))
                 {
                     return result;
                 }

@@ -24,6 +24,7 @@ public sealed class S1Connection : IAsyncDisposable
     private readonly PipeReader _reader;
     private readonly PipeWriter _writer;
     private int _isConnected;
+    private int _isDisposed;
 
     /// <summary>
     /// Set (once, sticky) when a SendRequestAsync times out or is cancelled without a reply:
@@ -351,13 +352,13 @@ public sealed class S1Connection : IAsyncDisposable
     /// </summary>
     public async ValueTask DisposeAsync()
     {
-        // Exchange makes disposal run once; it also returns early when the read loop already
-        // marked the socket disconnected, in which case the client and token source are not
-        // disposed here.
-        if (Interlocked.Exchange(ref _isConnected, 0) == 0)
+        // Exchange on a separate flag makes disposal run once, even when the read loop already
+        // marked the socket disconnected.
+        if (Interlocked.Exchange(ref _isDisposed, 1) == 1)
         {
             return;
         }
+        Interlocked.Exchange(ref _isConnected, 0);
         Log.Information("[S1Connection:{ConnectionId}] Disposing connection", ConnectionId);
         // Cancelling first ends the read loop's pending ReadAsync before the pipes are completed.
         _cts.Cancel();

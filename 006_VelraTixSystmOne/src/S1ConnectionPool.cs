@@ -116,9 +116,8 @@ public sealed class S1ConnectionPool : IAsyncDisposable
 
             // Only live connections go back into the channel, and only while the pool is open.
             // Anything else is closed and dropped from tracking.
-            if (connection.IsConnected && _isDisposed == 0)
+            if (connection.IsConnected && _isDisposed == 0 && _availableConnections.Writer.TryWrite(connection))
             {
-                await _availableConnections.Writer.WriteAsync(connection);
                 Log.Debug("[S1ConnectionPool] Returned connection {ConnectionId} to pool", connection.ConnectionId);
             }
             else
@@ -131,7 +130,11 @@ public sealed class S1ConnectionPool : IAsyncDisposable
         finally
         {
             // Runs in finally so the slot is freed even if closing the connection throws.
-            _connectionSemaphore.Release();
+            try
+            {
+                _connectionSemaphore.Release();
+            }
+            catch (ObjectDisposedException) { }
         }
     }
 
@@ -182,11 +185,21 @@ public sealed class S1ConnectionPool : IAsyncDisposable
                 // not block acquire or return.
                 lock (_lock)
                 {
-                    // Picks connections that are closed or have been idle longer than the timeout.
+                    // Picks queued connections that are closed or have been idle longer than the timeout.
                     // With a 5 minute timeout, a connection last used 6 minutes ago is removed.
-                    var idleConnections = _allConnections
+                    var queued = new List<S1Connection>();
+                    while (_availableConnections.Reader.TryRead(out var queuedConn))
+                        queued.Add(queuedConn);
+
+                    var idleConnections = queued
                         .Where(conn => !conn.IsConnected || (now - conn.LastActivityUtc > _connectionIdleTimeout))
                         .ToList();
+
+                    foreach (var conn in queued.Except(idleConnections).ToList())
+                    {
+                        if (!_availableConnections.Writer.TryWrite(conn))
+                            idleConnections.Add(conn);
+                    }
 
                     foreach (var conn in idleConnections)
                     {
@@ -199,7 +212,14 @@ public sealed class S1ConnectionPool : IAsyncDisposable
                 foreach (var conn in toDispose)
                 {
                     Log.Information("[S1ConnectionPool] Disposing idle connection {ConnectionId}", conn.ConnectionId);
-                    await conn.DisposeAsync();
+                    try
+                    {
+                        await conn.DisposeAsync();
+                    }
+                    catch (Exception ex)
+                    {
+                        Log.Error(ex, "[S1ConnectionPool] Failed to dispose idle connection {ConnectionId}", conn.ConnectionId);
+                    }
                 }
 
                 Log.Debug("[S1ConnectionPool] Active connections: {Count}/{Max}", _allConnections.Count, _maxConnections);

@@ -472,10 +472,9 @@ public class JesterAIService : IAIService, IDisposable
             {
                 var jsonString = await result.Content.ReadAsStringAsync();
                 var responseObj = System.Text.Json.JsonSerializer.Deserialize<JesterResponseModel>(jsonString);
-                // A successful status with a missing or null summary leaves a null result. Callers
-                // then call Replace on it, so a null here would fail in the caller and not in this
-                // method.
-                final_response = responseObj?.Summary;
+                // A successful status with a missing or null summary leaves an empty result, the
+                // same as the failure path, so callers can always call Replace on it.
+                final_response = responseObj?.Summary ?? String.Empty;
                 Log.Information($"[JesterAIService:GetChatResponse] => HTTP respone was successful, total token count is {responseObj?.TokenCount}.");
             }
             else
@@ -650,7 +649,7 @@ public class JesterAIService : IAIService, IDisposable
                         ]
                     }
                 ]
-            }" : "") + @"
+            }," : "") + @"
                 ""Examination"": {
                 ""Summary"": ""Description of the examination section"",
                 ""Codes"": [

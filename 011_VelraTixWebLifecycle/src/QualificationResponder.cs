@@ -123,7 +123,17 @@ public static class QualificationResponder
         {
             var parent = Process.GetProcessById(parentPid);
             parent.EnableRaisingEvents = true;
-            parent.Exited += (_, _) => cancellation.Cancel();
+            parent.Exited += (_, _) =>
+            {
+                try
+                {
+                    cancellation.Cancel();
+                }
+                catch (ObjectDisposedException)
+                {
+                }
+            };
+            cancellation.Token.Register(parent.Dispose);
             // Checked after subscribing so an exit just before the handler was attached is not
             // missed.
             if (parent.HasExited)

@@ -51,9 +51,8 @@ namespace Altatec.MessageFramework.Xml
 					{
 						if(((XmlEnumAttribute)attrs[0]).Name==value)
 						{
-							// Returns i, the position in GetNames boxed as an int, not an enum
-							// value: for enum { A = 5, B = 10 }, matching B yields 1.
-							return i;
+							// Returns the enum member whose identifier is names[i].
+							return Enum.Parse(enumType,names[i]);
 						}
 					}
 				}

@@ -81,9 +81,17 @@ namespace Altatec.MessageFramework.Xml
             if (xmlDoc != null)
             {
                 // This flag lives on the options object shared by every object in the same tree,
-                // so it stays false for all of them after this call.
+                // so its earlier value is put back once this serialization is done.
+                var header = xmlDoc._AltatecOpts.OutputOpts.XmlVersionHeader;
                 xmlDoc._AltatecOpts.OutputOpts.XmlVersionHeader = false;
-                reason = EmfXMLSerializer.ToXml(xmlDoc, xmlDoc.GetType());
+                try
+                {
+                    reason = EmfXMLSerializer.ToXml(xmlDoc, xmlDoc.GetType());
+                }
+                finally
+                {
+                    xmlDoc._AltatecOpts.OutputOpts.XmlVersionHeader = header;
+                }
 
                 XmlDocument xDoc = new XmlDocument();
                 // The pattern removes attribute text such as xmlns="..." and xmlns:p="...", so

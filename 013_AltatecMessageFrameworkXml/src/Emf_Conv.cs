@@ -324,9 +324,16 @@ namespace Altatec.MessageFramework.Xml
             }
 
             System.Xml.Serialization.XmlSerializer mySerializer = XmlSerializerCache.GetXmlSerializer(ObjType);
-            // The resource stream is not closed if Deserialize throws.
-            System.Object deserVal = mySerializer.Deserialize(xmlStream);
-            xmlStream.Close();
+            // The resource stream is closed even if Deserialize throws.
+            System.Object deserVal;
+            try
+            {
+                deserVal = mySerializer.Deserialize(xmlStream);
+            }
+            finally
+            {
+                xmlStream.Close();
+            }
 
             Altatec.MessageFramework.Xml.IEmfXML ret = (Altatec.MessageFramework.Xml.IEmfXML)deserVal;
             ret._DeserializeFixParents(null);

@@ -82,7 +82,7 @@ namespace Altatec.MessageFramework.Xml
                 xSchemaSet.XmlResolver = urlResolver;
 
                 // read the root schema from the resources
-                xSchemaSet.Add(XmlSchema.Read(urlResolver.GetResourceSchema(xsdName), null));
+                using (Stream xsdStream = urlResolver.GetResourceSchema(xsdName)) { xSchemaSet.Add(XmlSchema.Read(xsdStream, null)); }
 
                 // Configure validation.
                 XmlReaderSettings settings = new XmlReaderSettings();

@@ -76,9 +76,11 @@ internal sealed class AuthenticodeVerifier : IAuthenticodeVerifier
         // The file-info struct is marshalled to unmanaged memory because WINTRUST_DATA only
         // carries a pointer to it. It is freed in finally, after WinVerifyTrust has returned.
         var fileInfoPointer = Marshal.AllocHGlobal(Marshal.SizeOf<WINTRUST_FILE_INFO>());
+        var structureMarshalled = false;
         try
         {
             Marshal.StructureToPtr(fileInfo, fileInfoPointer, false);
+            structureMarshalled = true;
             var trustData = new WINTRUST_DATA
             {
                 cbStruct = (uint)Marshal.SizeOf<WINTRUST_DATA>(),
@@ -94,6 +96,11 @@ internal sealed class AuthenticodeVerifier : IAuthenticodeVerifier
         }
         finally
         {
+            if (structureMarshalled)
+            {
+                Marshal.DestroyStructure<WINTRUST_FILE_INFO>(fileInfoPointer);
+            }
+
             Marshal.FreeHGlobal(fileInfoPointer);
         }
     }

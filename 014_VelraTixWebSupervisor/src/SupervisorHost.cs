@@ -37,6 +37,7 @@ internal sealed class SupervisorHost
     private string? _appVersion;
     private string? _appGeneration;
     private bool _appReady;
+    private string? _selectedPointerVersion;
     private readonly string _instanceId = Guid.NewGuid().ToString("N");
     private readonly bool _startupTakeoverEnabled;
     private readonly Dictionary<string, long> _takeoverAttemptedGenerations = new(StringComparer.Ordinal);
@@ -359,6 +360,7 @@ internal sealed class SupervisorHost
     private (string? ExePath, string Generation) SelectApplication()
     {
         var active = ActivePointer.TryRead(_options.Paths.AppPointer, out _);
+        _selectedPointerVersion = active?.Version ?? "bundled";
         if (active is not null)
         {
             var candidateDirectory = Path.Combine(_options.Paths.AppGenerations, active.Directory);
@@ -540,15 +542,14 @@ internal sealed class SupervisorHost
                     }
 
                     var reason = health.Evaluate();
-                    // If the active pointer no longer names the generation being run (a missing
-                    // pointer counts as "bundled"), returning true ends this run. The outer loop
-                    // then relaunches whatever SelectApplication now picks, without the 10 second
-                    // back-off.
-                    if (string.Equals(
-                            ActivePointer.TryRead(_options.Paths.AppPointer, out _)?.Version
-                                ?? "bundled",
-                            generation,
-                            StringComparison.Ordinal) == false)
+                    // If the active pointer names neither the generation being run nor the version
+                    // seen when it was selected (a missing pointer counts as "bundled"), returning
+                    // true ends this run. The outer loop then relaunches whatever SelectApplication
+                    // now picks, without the 10 second back-off.
+                    var pointerVersion = ActivePointer.TryRead(_options.Paths.AppPointer, out _)?.Version
+                        ?? "bundled";
+                    if (string.Equals(pointerVersion, generation, StringComparison.Ordinal) == false
+                        && string.Equals(pointerVersion, _selectedPointerVersion, StringComparison.Ordinal) == false)
                     {
                         return true;
                     }
@@ -579,13 +580,13 @@ internal sealed class SupervisorHost
                         var clearedEarlierFailure = false;
                         lock (_stateGate)
                         {
-                            // The earlier failure is cleared only if it was recorded at or before
-                            // this process's epoch. A rollback reason stamped by a later process,
+                            // The earlier failure is cleared only if it was recorded before this
+                            // process's epoch. A rollback reason stamped by a later process,
                             // or by the update engine after this run started, is left in place.
                             // Example: reason stamped at epoch 4, this run is epoch 5, so it
                             // clears; stamped at epoch 6, it stays.
                             if (_lastApplicationRollbackReason != RollbackReason.None
-                                && processEpoch >= _lastApplicationRollbackReasonEpoch)
+                                && processEpoch > _lastApplicationRollbackReasonEpoch)
                             {
                                 _lastApplicationRollbackReason = RollbackReason.None;
                                 _lastApplicationRollbackReasonEpoch = 0;

@@ -23,7 +23,7 @@ namespace VelraTix.Data.Interceptors
         }
 
         /// <summary>
-        /// Only commands whose text contains both ALTER TABLE and ADD COLUMN get the
+        /// Only commands whose text contains both ALTER TABLE and ADD get the
         /// duplicate-column handling; every other command passes straight to the base class.
         /// </summary>
         public override InterceptionResult<int> NonQueryExecuting(DbCommand command, CommandEventData eventData, InterceptionResult<int> result)
@@ -32,11 +32,11 @@ namespace VelraTix.Data.Interceptors
             // Check if this is an ALTER TABLE ADD COLUMN command that might fail due to duplicate
             if (IsAddColumnCommand(command.CommandText))
             {
-                // The base call only runs before the command executes, so this catch covers only
-                // what the base interceptor throws, not errors from the database itself.
+                // The command is executed here so that a database error for a duplicate column
+                // is caught before it reaches the caller.
                 try
                 {
-                    return base.NonQueryExecuting(command, eventData, result);
+                    return InterceptionResult<int>.SuppressWithResult(command.ExecuteNonQuery());
                 }
                 catch (SqliteException ex) when (IsDuplicateColumnError(ex))
                 {
@@ -61,7 +61,7 @@ namespace VelraTix.Data.Interceptors
             {
                 try
                 {
-                    return await base.NonQueryExecutingAsync(command, eventData, result, cancellationToken);
+                    return InterceptionResult<int>.SuppressWithResult(await command.ExecuteNonQueryAsync(cancellationToken));
                 }
                 catch (SqliteException ex) when (IsDuplicateColumnError(ex))
                 {
@@ -130,7 +130,7 @@ namespace VelraTix.Data.Interceptors
         private static bool IsAddColumnCommand(string commandText)
         {
             return commandText.Contains("ALTER TABLE", StringComparison.OrdinalIgnoreCase) &&
-                   commandText.Contains("ADD COLUMN", StringComparison.OrdinalIgnoreCase);
+                   commandText.Contains(" ADD ", StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>

@@ -138,7 +138,7 @@ namespace VelraTix.Services.Implementation
             {
                 // GetSecretAsync turns most failures into null, but it rethrows cancellation. If
                 // any fetch is cancelled, WhenAll throws, the loop below never runs, and the
-                // method returns an empty dictionary instead of partial results.
+                // cancellation propagates to the caller.
                 var secrets = await Task.WhenAll(tasks);
                 foreach (var (name, value) in secrets)
                 {
@@ -149,7 +149,7 @@ namespace VelraTix.Services.Implementation
                 
                 _logger.LogInformation("[AzureKeyVaultService] Retrieved {Count} secrets in parallel", results.Count);
             }
-            catch (Exception ex)
+            catch (Exception ex) when (ex is not OperationCanceledException)
             {
                 _logger.LogError(ex, "[AzureKeyVaultService] Error retrieving multiple secrets");
             }

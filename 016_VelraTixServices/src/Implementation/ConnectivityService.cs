@@ -32,6 +32,7 @@ public class ConnectivityService : IConnectivityService, IDisposable
     private bool _isOnline;
     private bool _isMidaToAvailable;
     private bool _disposed;
+    private readonly object _stateLock = new();
 
     /// <summary>
     /// Event raised when connectivity status changes
@@ -152,8 +153,11 @@ public class ConnectivityService : IConnectivityService, IDisposable
         var midaToAvailable = internetConnected && await CheckMidaToAvailabilityAsync();
 
         // Update properties (this will trigger events if values changed)
-        IsOnline = internetConnected;
-        IsMidaToAvailable = midaToAvailable;
+        lock (_stateLock)
+        {
+            IsOnline = internetConnected;
+            IsMidaToAvailable = midaToAvailable;
+        }
 
         var result = new ConnectivityResult
         {

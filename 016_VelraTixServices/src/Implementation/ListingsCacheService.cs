@@ -114,9 +114,7 @@ public class ListingsCacheService : IListingsCacheService
             ImageUrl = cachedListing.ImageUrl ?? string.Empty,
             ReferralType = cachedListing.ReferralType ?? string.Empty,
             ReferTo = cachedListing.ReferTo ?? string.Empty,
-            Categories = !string.IsNullOrEmpty(cachedListing.Description)
-            ? cachedListing.Description.Split(',').Select(c => c.Trim()).ToList()
-            : new List<string>()
+            Categories = new List<string>()
         };
     }
 
@@ -331,6 +329,12 @@ public class ListingsCacheService : IListingsCacheService
                     _logger.LogDebug("[ListingsCacheService::UpdateCacheWithDeltaAsync] Added new listing {Id}: {Title}",
                         apiListing.Id, apiListing.Title);
                 }
+            }
+
+            foreach (var staleListing in existingListings.Values.Where(cl => cl.IsActive && cl.OrganizationNorriFen == organizationNorriFen && !apiListingsDict.ContainsKey(cl.ListingId)))
+            {
+                staleListing.IsActive = false;
+                staleListing.UpdatedAt = DateTime.UtcNow;
             }
 
             var cacheInfo = await context.SyncStatuses

@@ -98,8 +98,12 @@ namespace VelraTix.Services.Implementation
             catch (Exception ex)
             {
                 _logger.LogError(ex, "[OrganizationSettingsCacheService::GetOrganizationSettingsWithCacheAsync] Error accessing cache");
-                // A database failure yields config defaults rather than null, so the caller cannot
-                // tell "cache broken" from "cache fresh" and will not try the API on this path.
+                // A database failure while online returns null so the caller fetches from the API;
+                // offline it yields config defaults.
+                if (_connectivityService.IsOnline)
+                {
+                    return null;
+                }
                 return GetFallbackSettingsFromConfig();
             }
         }

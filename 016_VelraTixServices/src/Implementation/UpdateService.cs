@@ -245,6 +245,7 @@ namespace VelraTix.Services.Implementation
                 if (process.Start())
                 {
                     _logger?.LogInformation("{Header} AutoUpdater launched (PID {Pid}) — shutting down VelraTix", LOGGER_HEADER, process.Id);
+                    IsUpdateAvailable = true;
                     UpdateAvailable?.Invoke(this, true);
                     Application.Current.Shutdown();
                     return;
@@ -297,15 +298,17 @@ namespace VelraTix.Services.Implementation
                 LOGGER_HEADER, serverVersion, InstalledVersion ?? "none", versionDoc.AutoUpdaterUrl);
 
             IsDownloading = true;
+            string tempPath = AutoUpdaterPath + ".download";
             try
             {
                 await using (var stream = await _httpClient.GetStreamAsync(versionDoc.AutoUpdaterUrl, cancellationToken))
-                await using (var fs = new FileStream(AutoUpdaterPath, FileMode.Create, FileAccess.Write, FileShare.None))
+                await using (var fs = new FileStream(tempPath, FileMode.Create, FileAccess.Write, FileShare.None))
                 {
                     await stream.CopyToAsync(fs, cancellationToken);
-                    _logger?.LogInformation("{Header} AutoUpdater binary updated successfully", LOGGER_HEADER);
-                    UpdateDownloaded?.Invoke(this, EventArgs.Empty);
                 }
+                File.Move(tempPath, AutoUpdaterPath, overwrite: true);
+                _logger?.LogInformation("{Header} AutoUpdater binary updated successfully", LOGGER_HEADER);
+                UpdateDownloaded?.Invoke(this, EventArgs.Empty);
             }
             catch (Exception ex)
             {
@@ -313,7 +316,7 @@ namespace VelraTix.Services.Implementation
                 _rollbar?.Error($"{LOGGER_HEADER} Failed to download AutoUpdater binary: {ex.Message} | {ex.StackTrace}");
 
                 // If the app itself requires an update, treat this as a blocking error.
-                Exception exception = !string.IsNullOrEmpty(InstalledVersion) && UpdateRequired(versionDoc, new Version(InstalledVersion))
+                Exception exception = !string.IsNullOrEmpty(InstalledVersion) && !string.IsNullOrEmpty(versionDoc.ApplicationVersion) && UpdateRequired(versionDoc, new Version(InstalledVersion))
                     ? new Exception("We are unable to install the automated updater. If this problem persists, please contact support@updates.example.", ex)
                     : new Exception(ex.Message, ex);
 
@@ -322,6 +325,15 @@ namespace VelraTix.Services.Implementation
             finally
             {
                 IsDownloading = false;
+                try
+                {
+                    if (File.Exists(tempPath))
+                        File.Delete(tempPath);
+                }
+                catch (Exception)
+                {
+                    // Leftover partial download is harmless; it is overwritten next time.
+                }
             }
         }
 

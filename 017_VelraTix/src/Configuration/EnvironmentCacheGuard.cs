@@ -68,10 +68,12 @@ namespace VelraTix.Configuration
             // ReadWrite mode does not create a missing database file.
             var csb = new SqliteConnectionStringBuilder { DataSource = dbPath, Mode = SqliteOpenMode.ReadWrite };
             var total = 0;
+            var failed = false;
             using var connection = new SqliteConnection(csb.ToString());
             connection.Open();
 
-            // A failing table is logged and skipped so the other caches are still cleared.
+            // A failing table is logged and skipped so the other caches are still cleared; the
+            // flush then fails as a whole so the old marker is kept.
             foreach (var table in EnvironmentBlindCaches)
             {
                 try
@@ -85,8 +87,12 @@ namespace VelraTix.Configuration
                 catch (Exception ex)
                 {
                     Log.Warning("[EnvironmentCacheGuard] Could not flush {Table}: {Message}", table, ex.Message);
+                    failed = true;
                 }
             }
+
+            if (failed)
+                throw new InvalidOperationException("Environment-blind cache flush incomplete");
 
             return total;
         }

@@ -252,14 +252,15 @@ namespace VelraTix.Diagnostics
             // Running is set only after validation, so an early return never leaves the command
             // disabled.
             Running = true;
-            StatusText = $"Invoking {_selectedMethod.Name}…";
+            var methodName = _selectedMethod.Name;
+            StatusText = $"Invoking {methodName}…";
             var sw = System.Diagnostics.Stopwatch.StartNew();
 
             try
             {
                 // CancellationToken.None is used because the harness offers no cancel; a hung call
                 // keeps Running true until it completes.
-                var result = await _invoke(_selectedMethod.Name, args, CancellationToken.None);
+                var result = await _invoke(methodName, args, CancellationToken.None);
                 sw.Stop();
 
                 if (result.IsSuccess)
@@ -279,7 +280,7 @@ namespace VelraTix.Diagnostics
 
                 // History is recorded only for calls that actually ran, whether the returned
                 // Result failed or the call threw.
-                AddHistory(_selectedMethod.Name, result.IsSuccess, sw.ElapsedMilliseconds);
+                AddHistory(methodName, result.IsSuccess, sw.ElapsedMilliseconds);
             }
             catch (Exception ex)
             {
@@ -290,7 +291,7 @@ namespace VelraTix.Diagnostics
                     success: false,
                     text: $"{ex.GetType().Name}: {ex.Message}\n\n{ex}",
                     elapsedMs: sw.ElapsedMilliseconds);
-                AddHistory(_selectedMethod.Name, false, sw.ElapsedMilliseconds);
+                AddHistory(methodName, false, sw.ElapsedMilliseconds);
             }
             finally
             {

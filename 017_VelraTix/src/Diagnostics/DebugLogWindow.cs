@@ -358,8 +358,7 @@ namespace VelraTix.Diagnostics
             Content = outer;
 
             // The view is created before the Verbose and Debug levels are added to _hiddenLevels
-            // below, so those two levels are only hidden because ApplyFilter reads the set at each
-            // Refresh and the first Refresh happens later.
+            // below, so the view is refreshed again once those two levels are added.
             _view = CollectionViewSource.GetDefaultView(InMemoryLogSink.Entries);
             _view.Filter = ApplyFilter;
             _listView.ItemsSource = _view;
@@ -368,6 +367,7 @@ namespace VelraTix.Diagnostics
             // because LevelFilter_Changed only runs once a toggle actually changes.
             _hiddenLevels.Add(LogEventLevel.Verbose);
             _hiddenLevels.Add(LogEventLevel.Debug);
+            _view.Refresh();
 
             // Every add or clear on the sink triggers a full Refresh plus a count of the filtered
             // view, so the cost per new entry grows with the number of captured entries.
@@ -534,6 +534,8 @@ namespace VelraTix.Diagnostics
         {
             // Rebuilt from all six toggles rather than adjusted for the sender, so the set always
             // mirrors the current check state. A null IsChecked counts as hidden.
+            if (sender is ToggleButton toggled)
+                toggled.Opacity = toggled.IsChecked == true ? 1.0 : 0.45;
             _hiddenLevels.Clear();
             if (_toggleVrb.IsChecked != true) _hiddenLevels.Add(LogEventLevel.Verbose);
             if (_toggleDbg.IsChecked != true) _hiddenLevels.Add(LogEventLevel.Debug);

@@ -59,9 +59,9 @@ namespace VelraTix
 
         ServiceOption selectedRiskService = e.SelectedRiskService;
         List<RecommendedServiceLean> list = new List<RecommendedServiceLean>();
-        // Each listing id is parsed as an integer, so a non-numeric or empty id throws here, even
-        // though the loop below skips empty ids.
-        List<int>? suggestedServiceIds = e.RisingRiskAnalysis?.RecommendedServices.Select(x => int.Parse(x.ListingId)).ToList();
+        // Each listing id is parsed as an integer; non-numeric or empty ids are left out, as the
+        // loop below skips empty ids.
+        List<int>? suggestedServiceIds = e.RisingRiskAnalysis?.RecommendedServices.Where(x => int.TryParse(x.ListingId, out _)).Select(x => int.Parse(x.ListingId)).ToList();
         foreach (RecommendedService recommendedService in e.RisingRiskAnalysis.RecommendedServices)
         {
           if (recommendedService != null && !string.IsNullOrEmpty(recommendedService.ListingId))

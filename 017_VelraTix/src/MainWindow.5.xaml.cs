@@ -412,8 +412,8 @@ namespace VelraTix
                 childwindow.Topmost = false;
                 childwindow.ShowInTaskbar = true;
                 var workArea = System.Windows.SystemParameters.WorkArea;
-                this.Left = workArea.Right - this.Width - 10;
-                this.Top = workArea.Bottom - this.Height - 10;
+                childwindow.Left = workArea.Right - childwindow.Width - 10;
+                childwindow.Top = workArea.Bottom - childwindow.Height - 10;
                 childwindow.Show();
 
                 _joy?.TrackEvent(new AmplitudeItem("jc_intercom_opened", _apiService.ClinicalSystem.ToString(), ""));

@@ -140,7 +140,7 @@ public partial class MainWindow : Window, IMainWindow
             {
                 UserId = _sessionManager.CurrentUser?.FullName,
                 UserFullName = _sessionManager.CurrentUser?.FullName,
-                OrganizationId = _sessionManager.CurrentOrganization?.Name,
+                OrganizationId = _sessionManager.CurrentOrganization?.NorriFen,
                 OrganizationName = _sessionManager.CurrentOrganization?.Name,
                 OrganizationCode = _sessionManager.CurrentOrganization?.Code,
                 ClinicalSystem = _clinicalManager?.ClinicalSystem.ToString(),

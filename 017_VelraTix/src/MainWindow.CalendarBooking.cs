@@ -116,9 +116,9 @@ public partial class MainWindow
             // skipped.
             if (_sessionManager.CurrentPatient == null) return;
 
-            // Not awaited, so a fault inside the refresh is not caught here and the handler
-            // returns before appointments are updated.
-            _ = GetUpcomingAppointments();
+            // Awaited, so a fault inside the refresh is caught and logged here before the
+            // handler returns.
+            await GetUpcomingAppointments();
         }
         catch (Exception ex)
         {

@@ -20,7 +20,8 @@ public partial class MultipleInstancesDialog : Window
     /// </summary>
     private void UIElement_OnMouseDown(object sender, MouseButtonEventArgs e)
     {
-        DragMove();
+        if (e.ChangedButton == MouseButton.Left)
+            DragMove();
     }
 
     private void btnRestart_Click(object sender, RoutedEventArgs e)

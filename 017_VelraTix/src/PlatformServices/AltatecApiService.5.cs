@@ -261,8 +261,9 @@ internal partial class AltatecApiService : IApiService
             HandleXmlParsingError(demographicXml, exX);
             return null;
         }
-        catch (Exception)
+        catch (Exception ex)
         {
+            _logger.LogError(ex, "[AltatecApiService::ParseAndCreatePatient] Unexpected error creating patient from demographic record");
             return null;
         }
     }
@@ -619,10 +620,10 @@ internal partial class AltatecApiService : IApiService
                     if (mapCode != "699237001" && mapCode != "513631000000106") continue;
 
                     var dateText = eventNode.SelectSingleNode("mr:AssignedDate", nsmgr)?.InnerText;
-                    // DateTime.TryParse uses the current culture and ignores time zones, while the
+                    // The date is read as the record's dd/MM/yyyy and ignores time zones, while the
                     // threshold is based on UtcNow. Events with an unreadable or missing date are
                     // skipped rather than treated as recent.
-                    if (string.IsNullOrEmpty(dateText) || !DateTime.TryParse(dateText, out var eventDate) || eventDate < recencyThreshold)
+                    if (string.IsNullOrEmpty(dateText) || !DateTime.TryParseExact(dateText, DATEFORMAT_PATTERN, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out var eventDate) || eventDate < recencyThreshold)
                         continue;
 
                     // The newest qualifying event decides the outcome across both the top-level

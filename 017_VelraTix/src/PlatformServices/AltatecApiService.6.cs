@@ -317,7 +317,7 @@ internal partial class AltatecApiService : IApiService
             GUID = organization.LocationGUID,
             RefID = organization.LocationRefId,
             LocationName = organization.Name,
-            LocationTypeID = new IdentType { RefID = organization.LocationRefId }
+            LocationTypeID = new IdentType { RefID = organization.LocationTypeRefId }
         };
     }
 
@@ -348,7 +348,7 @@ internal partial class AltatecApiService : IApiService
         var response = altatec.FileRecord(
             _sessionId,
             "PASS",
-            ((ALTATECPatient)_sessionManager.CurrentPatient!).DBId.ToString(),
+            medicalRecord.PatientID,
             medicalRecord.Xml,
             null,
             out var requestXml,

@@ -109,8 +109,16 @@ namespace VelraTix.PlatformServices
                 return (apiResult, msgDetail, msgAdditionalDetail, msgExtendedDetail);
             });
 
-            // Unlike the other two calls, this one is awaited with no timeout, so a hung COM call
-            // blocks the caller indefinitely.
+            // Shares the current-patient timeout value.
+            var timeoutTask = Task.Delay(GetCurrentComCallTimeoutMss);
+            var completedTask = await Task.WhenAny(comTask, timeoutTask).ConfigureAwait(false);
+
+            if (completedTask == timeoutTask)
+            {
+                _logger.LogWarning("[AltatecApiService::GetPatientDemographicsAsync] GetPatientDemographics timed out after {TimeoutMs}ms", GetCurrentComCallTimeoutMss);
+                return null;
+            }
+
             var (apiResult, msgDetail, msgAdditionalDetail, msgExtendedDetail) = await comTask.ConfigureAwait(false);
           
             if (apiResult == 1)

@@ -178,6 +178,7 @@ namespace VelraTix.PlatformServices
         private readonly VelraTix.SessionManager.Interface.ISessionManager _sessionManager;
 
         private Task _mainTask;
+        private System.Threading.CancellationTokenSource? _pollingCts;
 
         // Runtime kill-switch for the ALTATEC fileback write path. Defaults to false (write enabled).
         private static bool _altatecFilebackKillSwitchEnabled = false;
@@ -188,6 +189,7 @@ namespace VelraTix.PlatformServices
             // clears the task so that a later Start creates a new one.
             if (_mainTask == null)
             {
+                _pollingCts = new System.Threading.CancellationTokenSource();
                 _mainTask = Task.Run(() => StartAsync());
             }
 
@@ -233,6 +235,7 @@ namespace VelraTix.PlatformServices
                 }
             }
 
+            _pollingCts?.Cancel();
             _mainTask = null;
             _logger?.LogInformation("[AltatecApiService] Service stopped successfully");
 
@@ -245,6 +248,7 @@ namespace VelraTix.PlatformServices
         {
             // If the COM object cannot be created, polling never starts, and _mainTask stays set,
             // so a later Start will not retry until Stop has run.
+            var token = _pollingCts?.Token ?? System.Threading.CancellationToken.None;
             if (!InitializeComObjectAsync())
             {
                 return;
@@ -253,9 +257,8 @@ namespace VelraTix.PlatformServices
 
 
             var pollingState = new AltatecPollingState();
-            // The loop never exits. Stop only pauses it through _isRunning, which is checked once
-            // a second.
-            while (true)
+            // The loop runs until Stop cancels it; _isRunning is checked once a second.
+            while (!token.IsCancellationRequested)
             {
                 if (_isRunning)
                 {
@@ -558,7 +561,7 @@ namespace VelraTix.PlatformServices
                 }
 
                 // Cache patient for offline use if we have NHS number and NorriFen
-                if (!string.IsNullOrEmpty(norriFen) && !string.IsNullOrEmpty(newPatient.NHSNumber))
+                if (newPatient != null && !string.IsNullOrEmpty(norriFen) && !string.IsNullOrEmpty(newPatient.NHSNumber))
                 {
                     try
                     {

@@ -87,10 +87,10 @@ internal static class AltatecCodedRecordParser
                     }
 
                     var assignedDateText = node.SelectSingleNode("mr:AssignedDate", nsmgr)?.InnerText;
-                    // Dates are parsed with the current culture, unlike the fixed dd/MM/yyyy used
-                    // for examinations. An unparseable date skips the event.
+                    // Dates are parsed as the fixed dd/MM/yyyy used for examinations. An
+                    // unparseable date skips the event.
                     if (string.IsNullOrEmpty(assignedDateText) ||
-                        !DateTime.TryParse(assignedDateText, out var assignedDate) ||
+                        !DateTime.TryParseExact(assignedDateText, DATEFORMAT_PATTERN, CultureInfo.InvariantCulture, DateTimeStyles.None, out var assignedDate) ||
                         assignedDate < twoMonthsAgo)
                     {
                         continue;
@@ -637,12 +637,12 @@ internal static class AltatecCodedRecordParser
         DateTime? candidateDate = null;
         DateTime? existingDate = null;
 
-        if (!string.IsNullOrEmpty(candidate) && DateTime.TryParse(candidate, out var cDate))
+        if (!string.IsNullOrEmpty(candidate) && DateTime.TryParseExact(candidate, DATEFORMAT_PATTERN, CultureInfo.InvariantCulture, DateTimeStyles.None, out var cDate))
         {
             candidateDate = cDate;
         }
 
-        if (!string.IsNullOrEmpty(existing) && DateTime.TryParse(existing, out var eDate))
+        if (!string.IsNullOrEmpty(existing) && DateTime.TryParseExact(existing, DATEFORMAT_PATTERN, CultureInfo.InvariantCulture, DateTimeStyles.None, out var eDate))
         {
             existingDate = eDate;
         }

@@ -70,6 +70,10 @@ namespace VelraTix.PlatformServices
             {
                 _logger.LogInformation("Connecting to JoyBroker gRPC server at {Address}", _serverAddress);
 
+                // Resources left over from a lost connection are released before new ones are made.
+                if (_connectionCts != null)
+                    await CleanupAsync();
+
                 // Linked to the caller's token, so cancelling that token also tears down both
                 // background loops and the streaming call.
                 _connectionCts = CancellationTokenSource.CreateLinkedTokenSource(cancellationToken);
@@ -85,15 +89,15 @@ namespace VelraTix.PlatformServices
                 // Create send channel for outbound messages
                 _sendChannel = Channel.CreateUnbounded<ClientMessage>();
 
-                // Start background tasks for sending and receiving
-                _sendTask = SendLoopAsync(_connectionCts.Token);
-                // Both loops start before the connected flag is set; a receive loop that fails at
-                // once finds the flag still false and raises no "Connection lost" event.
-                _receiveTask = ReceiveLoopAsync(_connectionCts.Token);
-
                 _isConnected = true;
                 _logger.LogInformation("Connected to JoyBroker gRPC server");
                 ConnectionStateChanged?.Invoke(this, new GrpcConnectionStateChangedEventArgs(true));
+
+                // Start background tasks for sending and receiving
+                _sendTask = SendLoopAsync(_connectionCts.Token);
+                // Both loops start after the connected flag is set; a receive loop that fails at
+                // once finds the flag true and raises a "Connection lost" event.
+                _receiveTask = ReceiveLoopAsync(_connectionCts.Token);
             }
             catch (Exception ex)
             {
@@ -112,9 +116,13 @@ namespace VelraTix.PlatformServices
         public async Task DisconnectAsync(string reason = "shutdown")
         {
             // Never connected, or already cleaned up, means nothing to send and nothing to
-            // release.
+            // release; a lost connection still has resources to release.
             if (!_isConnected)
+            {
+                if (_connectionCts != null)
+                    await CleanupAsync();
                 return;
+            }
 
             try
             {

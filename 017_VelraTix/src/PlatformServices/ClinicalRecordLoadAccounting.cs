@@ -127,10 +127,11 @@ namespace VelraTix.PlatformServices
             Action<Patient, Patient> copyRecord)
         {
             var current = sessionManager.CurrentPatient;
-            // Keep the source when nothing is on screen, when the source is itself on screen, or
-            // when the on-screen patient belongs to another load.
+            // Keep the source when nothing is on screen, when the source is itself on screen, when
+            // the on-screen patient belongs to another load, or when it has already settled its record.
             if (current is null || ReferenceEquals(current, sourcePatient)
-                || !ReferenceEquals(current.ProactiveCareLoad, load))
+                || !ReferenceEquals(current.ProactiveCareLoad, load)
+                || current.IsClinicalRecordLoadComplete)
             {
                 return sourcePatient;
             }

@@ -142,6 +142,7 @@ public class FileBackProcessorService
             return;
         }
 
+        xmlPayload = EnsureLeaveRecordOpen(xmlPayload, envelope, _logger);
         var (response, errorMessage) = await SendToSystmOneAsync(xmlPayload, request.RequestId);
         string? message = errorMessage;
         // A returned response is taken as "SystmOne accepted and saved it" — mark those filed.

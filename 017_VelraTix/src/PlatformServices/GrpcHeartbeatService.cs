@@ -15,9 +15,8 @@ namespace VelraTix.PlatformServices
     public class GrpcHeartbeatService : IDisposable
     {
         /// <summary>
-        /// The logger is also passed on to BrokerGrpcClient; the "as" cast there only succeeds if
-        /// this instance also implements ILogger&lt;BrokerGrpcClient&gt;, otherwise the client gets
-        /// NullLogger and logs nothing.
+        /// The logger is also passed on to BrokerGrpcClient through a forwarding wrapper, so the
+        /// client writes its entries to this same logger.
         /// </summary>
         private readonly ILogger<GrpcHeartbeatService> _logger;
         private readonly string _grpcServerAddress;
@@ -207,9 +206,17 @@ namespace VelraTix.PlatformServices
             {
                 _logger.LogInformation("[GrpcHeartbeatService] Connecting to {Server}", _grpcServerAddress);
 
+                if (_grpcClient != null)
+                {
+                    _grpcClient.FileBackRequestReceived -= OnFileBackRequestReceived;
+                    _grpcClient.ConnectionStateChanged -= OnConnectionStateChanged;
+                    _grpcClient.PushMessageReceived -= OnPushMessageReceived;
+                    _grpcClient.Dispose();
+                }
+
                 // Create gRPC client
                 _grpcClient = new BrokerGrpcClient(
-                    _logger as ILogger<BrokerGrpcClient> ?? NullLogger<BrokerGrpcClient>.Instance,
+                    _logger != null ? new ForwardingLogger(_logger) : NullLogger<BrokerGrpcClient>.Instance,
                     _grpcServerAddress,
                     _machineId,
                     _machineName,
@@ -391,6 +398,20 @@ namespace VelraTix.PlatformServices
             };
 
             await _grpcClient.SendFileBackResultAsync(result);
+        }
+
+        private sealed class ForwardingLogger : ILogger<BrokerGrpcClient>
+        {
+            private readonly ILogger _inner;
+
+            public ForwardingLogger(ILogger inner) => _inner = inner;
+
+            public IDisposable? BeginScope<TState>(TState state) where TState : notnull => _inner.BeginScope(state);
+
+            public bool IsEnabled(LogLevel logLevel) => _inner.IsEnabled(logLevel);
+
+            public void Log<TState>(LogLevel logLevel, EventId eventId, TState state, Exception? exception, Func<TState, Exception?, string> formatter)
+                => _inner.Log(logLevel, eventId, state, exception, formatter);
         }
 
         public void Dispose()

@@ -79,6 +79,7 @@ namespace VelraTix.PlatformServices
                 }
 
                 _logger.LogInformation("MidaToService:GetServiceDetails => Response: {code}", response.StatusCode);
+                response.EnsureSuccessStatusCode();
 
                 var result = await response.Content.ReadAsStringAsync();
                 if (string.IsNullOrEmpty(result))
@@ -519,11 +520,9 @@ namespace VelraTix.PlatformServices
                 using var jsonContent = new StringContent(jsonString, Encoding.UTF8, "application/json");
 
                 _logger.LogInformation("[MidaToService:ReferJotChat] => Sending JoyChat refer request: {Url}", url);
-                // The key header is removed before adding it because Add on DefaultRequestHeaders
-                // appends rather than replaces; the header stays on the shared client for every
-                // later request.
-                _client.DefaultRequestHeaders.Remove("X-API-Key");
-                _client.DefaultRequestHeaders.Add("X-API-Key", PebbleApiKey);
+                // The key header is attached to this request's content only, so the shared
+                // client's default headers are left untouched.
+                jsonContent.Headers.Add("X-API-Key", PebbleApiKey);
 
                 using var response = await _safeHttp.PostSafeAsync(_client, url, jsonContent, "ReferJoyChat");
                 if (response == null)
@@ -541,9 +540,10 @@ namespace VelraTix.PlatformServices
             }
             catch (HttpRequestException ex)
             {
-                // HTTP failures here are logged only; they are not reported to Rollbar and do not
-                // raise AuthFailed, unlike the other referral methods.
+                // HTTP failures here are logged and passed to HandleUnsuccessfulResponse, so a 401
+                // raises AuthFailed as in the other referral methods.
                 _logger.LogError("[MidaToService:ReferJotChat] => Could not submit JoyChat referral because repsonse from server was: {ex}", ex.StatusCode);
+                HandleUnsuccessfulResponse(ex);
             }
             catch (Exception ex)
             {

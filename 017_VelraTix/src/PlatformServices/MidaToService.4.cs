@@ -158,10 +158,9 @@ namespace VelraTix.PlatformServices
                     {
                         List<SnomedCode> fallbackCodes;
 
-                        // This fallback accepts any id that parses, including 0 or a negative
-                        // number, so it reads the listing-scoped cache in cases where the main
-                        // path used the general one.
-                        if (!string.IsNullOrEmpty(listingId) && int.TryParse(listingId, out int parsedListingId))
+                        // Only a positive numeric id reads the listing-scoped cache, matching
+                        // the main path.
+                        if (!string.IsNullOrEmpty(listingId) && int.TryParse(listingId, out int parsedListingId) && parsedListingId > 0)
                         {
                             fallbackCodes = await _snomedCacheService.GetCachedSnomedCodesAsync(parsedListingId);
                         }
@@ -321,7 +320,7 @@ namespace VelraTix.PlatformServices
             OrganizationSettings? organizationSettings = new OrganizationSettings();
             try
             {
-                var response = await _safeHttp.GetSafeAsync(_client, apiUrl, nameof(FetchOrganizationSettings));
+                using var response = await _safeHttp.GetSafeAsync(_client, apiUrl, nameof(FetchOrganizationSettings));
 
                 if (response == null)
                 {
@@ -388,25 +387,28 @@ namespace VelraTix.PlatformServices
                 // Try cache first if service is available
                 if (_organizationSettingsCacheService != null)
                 {
-                    // When the cache service exists, this branch always returns, and the
-                    // organisation API is not called from this method.
+                    // No cached settings, or a stale cache while online, comes back null: the
+                    // organisation API is then called below and its answer cached.
                     var cachedSettings = await _organizationSettingsCacheService.GetOrganizationSettingsWithCacheAsync(organizationId, forceRefresh);
-
-                    _logger?.LogInformation("[MidaToService::FetchOrganizationSettingsWithCache] Using cached organization settings");
-
-                    // Apply JoyChat setting
-                    if (cachedSettings.FeatureFlags != null)
+                    if (cachedSettings != null)
                     {
-                        bool enableJoychat = cachedSettings.FeatureFlags.EnableJoyChat;
-                        bool appConfigFlag = Convert.ToBoolean(ConfigurationManager.AppSettings["FeatureFlags:EnableJoyChat"]);
-                        if (!enableJoychat && appConfigFlag)
-                        {
-                            enableJoychat = appConfigFlag;
-                        }
-                        MidaToService.enableJoyChat = enableJoychat;
-                    }
 
-                    return cachedSettings;
+                        _logger?.LogInformation("[MidaToService::FetchOrganizationSettingsWithCache] Using cached organization settings");
+
+                        // Apply JoyChat setting
+                        if (cachedSettings.FeatureFlags != null)
+                        {
+                            bool enableJoychat = cachedSettings.FeatureFlags.EnableJoyChat;
+                            bool appConfigFlag = Convert.ToBoolean(ConfigurationManager.AppSettings["FeatureFlags:EnableJoyChat"]);
+                            if (!enableJoychat && appConfigFlag)
+                            {
+                                enableJoychat = appConfigFlag;
+                            }
+                            MidaToService.enableJoyChat = enableJoychat;
+                        }
+
+                        return cachedSettings;
+                    }
                 }
 
                 // Fallback to original method if caching service is not available
@@ -506,7 +508,7 @@ namespace VelraTix.PlatformServices
                 using StringContent jsonContentObj = new StringContent(jsonContent, Encoding.UTF8, "application/json");
 
                 // Send the POST request
-                var response = await _client.PostAsync(apiUrl, jsonContentObj);
+                using var response = await _client.PostAsync(apiUrl, jsonContentObj);
 
                 // Ensure the request was successful
                 response.EnsureSuccessStatusCode();
@@ -586,7 +588,7 @@ namespace VelraTix.PlatformServices
                 _logger.LogInformation("[MidaToService:TrackAnonymousEvent] => Anonymous event captured: {json}", jsonContent);
 
                 using StringContent jsonContentObj = new StringContent(jsonContent, Encoding.UTF8, "application/json");
-                var response = await _client.PostAsync(apiUrl, jsonContentObj);
+                using var response = await _client.PostAsync(apiUrl, jsonContentObj);
                 response.EnsureSuccessStatusCode();
             }
             catch (Exception ex)

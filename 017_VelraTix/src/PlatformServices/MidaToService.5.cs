@@ -58,7 +58,7 @@ public partial class MidaToService
                 }
 
                 var content = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
-                _logger.LogInformation("[MidaToService::GetInsights] {Full}", content);
+                _logger.LogInformation("[MidaToService::GetInsights] Response length: {Length}", content?.Length ?? 0);
 
                 if (string.IsNullOrWhiteSpace(content))
                 {
@@ -150,12 +150,11 @@ public partial class MidaToService
         try
         {
             _logger.LogInformation("[MidaToService:GetJoyChatActivity] => Sending JoyChat request: {url}", url);
-            // Default headers apply to every later request sent through the shared _client.
-            // Removing the key first stops a second value from being added to the same header on
-            // repeated calls.
-            _client.DefaultRequestHeaders.Remove("X-API-Key");
-            _client.DefaultRequestHeaders.Add("X-API-Key", PebbleApiKey);
-            using (var response = await _safeHttp.GetSafeAsync(_client, url, "GetJoyChatActivity"))
+            // The key is set on this request only, so the shared _client's default headers are
+            // left untouched.
+            using var request = new HttpRequestMessage(HttpMethod.Get, url);
+            request.Headers.Add("X-API-Key", PebbleApiKey);
+            using (var response = await _safeHttp.SendSafeAsync(() => _client.SendAsync(request), "GetJoyChatActivity"))
             {
                 if (response == null) return activity;
 
@@ -190,11 +189,10 @@ public partial class MidaToService
         var url = (System.Configuration.ConfigurationManager.AppSettings["JoyChat.CategoriesUrl"] ?? "https://chat-api.example/api/categories");
         try
         {
-            // Same header reset as in GetJoyChatActivity, because the key stays on the shared
-            // client for later requests.
-            _client.DefaultRequestHeaders.Remove("X-API-Key");
-            _client.DefaultRequestHeaders.Add("X-API-Key", PebbleApiKey);
-            using (var response = await _safeHttp.GetSafeAsync(_client, url, "GetJoyChatCategories"))
+            // The key is set on this request only, as in GetJoyChatActivity.
+            using var request = new HttpRequestMessage(HttpMethod.Get, url);
+            request.Headers.Add("X-API-Key", PebbleApiKey);
+            using (var response = await _safeHttp.SendSafeAsync(() => _client.SendAsync(request), "GetJoyChatCategories"))
             {
                 if (response == null) return null;
 

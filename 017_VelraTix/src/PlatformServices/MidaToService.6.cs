@@ -112,7 +112,7 @@ namespace VelraTix.PlatformServices
                             try
                             {
                                 using var jsonContent = new StringContent(json, Encoding.UTF8, "application/json");
-                                var response = await _client.PostAsync(url, jsonContent);
+                                using var response = await _client.PostAsync(url, jsonContent);
                                 response.EnsureSuccessStatusCode();
                                 success = true;
                                 _logger.LogInformationWithContext($"Synced anonymous event {pendingEvent.Id} to MidaTo");
@@ -132,7 +132,7 @@ namespace VelraTix.PlatformServices
                             try
                             {
                                 using var jsonContent = new StringContent(json, Encoding.UTF8, "application/json");
-                                var response = await _client.PostAsync(url, jsonContent);
+                                using var response = await _client.PostAsync(url, jsonContent);
                                 response.EnsureSuccessStatusCode();
                                 success = true;
                                 _logger.LogInformationWithContext($"Synced event {pendingEvent.Id} to MidaTo");

@@ -109,10 +109,12 @@ namespace VelraTix.PlatformServices
 
                 // The receive timeout is given in milliseconds, so 180000 is three minutes.
                 response = await GetResponseFromSystmOne(message, 180000); // Give 3 minutes
-                // The stopwatch restarts after every fetch that returns, not only after a failure.
-                // Any LoadClinicalEvents call within 30 seconds of a previous fetch is therefore
-                // deferred as S1Throttled.
-                codedRecordStopwatch.Restart();
+                // The stopwatch restarts only after a failed fetch. Any LoadClinicalEvents call
+                // within 30 seconds of a failure is therefore deferred as S1Throttled.
+                if (string.IsNullOrEmpty(response))
+                    codedRecordStopwatch.Restart();
+                else
+                    codedRecordStopwatch.Reset();
 
                 if (!IsPatientLoadContextCurrent(contextVersion, patient, capturedLoad))
                 {
@@ -252,10 +254,10 @@ namespace VelraTix.PlatformServices
                     {
                         var drugName = medicationNode.SelectSingleNode("Drug")?.Attributes?["Name"]?.Value;
                         var endDateNode = medicationNode.SelectSingleNode("EndDate");
-                        // Only drugs with a parseable EndDate of now or later are listed. A drug
+                        // Only drugs with a parseable EndDate of today or later are listed. A drug
                         // with no EndDate is left out, and the same drug name can appear more than
                         // once.
-                        if (drugName != null && endDateNode != null && DateTime.TryParse(endDateNode.InnerText, out DateTime medicationDateTime) && medicationDateTime >= DateTime.Now)
+                        if (drugName != null && endDateNode != null && DateTime.TryParse(endDateNode.InnerText, out DateTime medicationDateTime) && medicationDateTime.Date >= DateTime.Today)
                         {
                             medication.Add(drugName);
                         }
@@ -287,6 +289,7 @@ namespace VelraTix.PlatformServices
             }
             catch (Exception ex) when (Regex.IsMatch(ex.Message, "unexpected end of file|elements are not closed", RegexOptions.IgnoreCase))
             {
+                codedRecordStopwatch.Restart();
                 patient.IsClinicalRecordLoadComplete = false;
                 ClinicalRecordLoadAccounting.Complete(
                     patient,
@@ -304,11 +307,12 @@ namespace VelraTix.PlatformServices
                     _logger.LogInformation("Corrupted XML for clinical events logged to `/Logs`");
 
                     // Log the exception to Rollbar
-                    Rollbar.RollbarLocator.RollbarInstance.Info("Corrupted XML for clinical events logged to `/Logs`, look for machine ID: " + VelraTix.Core.Helpers.Helpers.GetMachineId() + " for user " + _sessionManager.CurrentUser.FullName);
+                    Rollbar.RollbarLocator.RollbarInstance.Info("Corrupted XML for clinical events logged to `/Logs`, look for machine ID: " + VelraTix.Core.Helpers.Helpers.GetMachineId() + " for user " + _sessionManager.CurrentUser?.FullName);
                 }
             }
             catch (Exception ex)
             {
+                codedRecordStopwatch.Restart();
                 patient.IsClinicalRecordLoadComplete = false;
                 ClinicalRecordLoadAccounting.Complete(
                     patient,

@@ -250,7 +250,7 @@ internal partial class S1ApiService : IApiService
                     if (medication != null &&
                         endDate != null &&
                         DateTime.TryParse(endDate.InnerText, out var date) &&
-                        date >= DateTime.Now)
+                        date.Date >= DateTime.Today)
                     {
                         medicationCodes.Add(medication);
                     }
@@ -347,7 +347,7 @@ internal partial class S1ApiService : IApiService
         _logger.LogInformation("Corrupted XML for clinical events logged to `/Logs`");
         // The machine ID and user name let the saved file be matched to a specific workstation.
         RollbarLocator.RollbarInstance
-            .Info("Corrupted XML for clinical events logged to `/Logs`, look for machine ID: " + Helpers.GetMachineId() + " for user " + _sessionManager.CurrentUser.FullName);
+            .Info("Corrupted XML for clinical events logged to `/Logs`, look for machine ID: " + Helpers.GetMachineId() + " for user " + _sessionManager.CurrentUser?.FullName);
 
         return false;
     }

@@ -14,6 +14,7 @@ namespace VelraTix.PlatformServices;
 
 internal partial class S1ApiService : IApiService
 {
+    private SystmOneWindowState? _lastHandledWindowState;
     /// <summary>
     /// This is an event handler, so it is async void. Anything thrown after the first await is not
     /// returned to the caller that raised the event.
@@ -25,10 +26,11 @@ internal partial class S1ApiService : IApiService
         lock (_windowStateChangeLock)
         {
             var now = DateTime.UtcNow;
-            // Any change within 500 ms of the last handled one is dropped, whatever the new state
-            // is. So a quick Home then PatientRecord pair only acts on the first state.
-            if ((now - _lastWindowStateChangeHandled).TotalMilliseconds < 500) return;
+            // A repeat of the last handled state within 500 ms is dropped. A change to a
+            // different state is always handled.
+            if (newState == _lastHandledWindowState && (now - _lastWindowStateChangeHandled).TotalMilliseconds < 500) return;
             _lastWindowStateChangeHandled = now;
+            _lastHandledWindowState = newState;
         }
         // Any state other than an open patient record invalidates the load context. This runs
         // before the session work, including for states the switch does not handle.

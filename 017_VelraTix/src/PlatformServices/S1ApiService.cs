@@ -162,6 +162,8 @@ namespace VelraTix.PlatformServices
             }
         }
         
+        private static SystmOneWindowState? _lastHandledWindowState;
+
         /// <summary>
         /// Handle SystmOne window state changes in real-time
         /// </summary>
@@ -170,14 +172,15 @@ namespace VelraTix.PlatformServices
             lock (_windowStateChangeLock)
             {
                 var now = DateTime.UtcNow;
-                // Window-state events arriving within 500 ms of the last handled one are dropped,
-                // so a burst of title changes runs the clear logic once; the timestamp is read and
-                // set under the lock so two threads cannot both pass.
-                if ((now - _lastWindowStateChangeHandled).TotalMilliseconds < 500)
+                // A repeat of the last handled state within 500 ms is dropped, so a burst of title
+                // changes runs the clear logic once; a change to a different state is always
+                // handled. The timestamp is read and set under the lock so two threads cannot both pass.
+                if (newState == _lastHandledWindowState && (now - _lastWindowStateChangeHandled).TotalMilliseconds < 500)
                 {
                     return;
                 }
                 _lastWindowStateChangeHandled = now;
+                _lastHandledWindowState = newState;
             }
             
             // Invalidate any in-flight patient load unless this change is the intentional
@@ -284,6 +287,7 @@ namespace VelraTix.PlatformServices
         }
 
         private Task _mainTask;
+        private int _loopGeneration;
 
         /// <summary>
         /// Start the Polling Service. 
@@ -342,8 +346,9 @@ namespace VelraTix.PlatformServices
             _logger.LogInformation("Start polling for 'SystmOne.*:'");
             Stopwatch loginStopWatch = new Stopwatch();
             Stopwatch patientStopWatch = new Stopwatch();
+            var loopGeneration = System.Threading.Interlocked.Increment(ref _loopGeneration);
             _isRunning = true;
-            while (_isRunning)
+            while (_isRunning && loopGeneration == System.Threading.Volatile.Read(ref _loopGeneration))
             {
                 bool isSystmOneRunning;
                 
@@ -539,6 +544,11 @@ namespace VelraTix.PlatformServices
                 case FilebackType.Consultation:
                     {
                         functionParameters = CreateConsultationPatientRecord(fbrequest.RequestedDateTime, fbrequest.ConsultationObject);
+                        if (nhsNumberOverrideSupplied)
+                        {
+                            functionParameters.NHSNumber = nhsIdToUse;
+                            functionParameters.LeaveRecordOpen = leaveRecordOpenStatus;
+                        }
                         break;
                     }
                 case FilebackType.Alert:
@@ -696,7 +706,15 @@ namespace VelraTix.PlatformServices
             }
 
             XmlDocument doc = new XmlDocument();
-            doc.LoadXml(returnValue);
+            try
+            {
+                doc.LoadXml(returnValue);
+            }
+            catch (XmlException ex)
+            {
+                _logger.LogWarning(ex, "[S1ApiService::LoadLoginDetails] => Could not parse SystmOne response");
+                return;
+            }
 
             XmlNodeList site = doc.GetElementsByTagName("Site");
 

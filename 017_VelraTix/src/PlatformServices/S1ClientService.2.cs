@@ -24,6 +24,7 @@ namespace VelraTix.PlatformServices
     partial class S1ClientService : IModernApiService
     {
         private DateTime _lastPatientRecordCheck = DateTime.MinValue;
+        private int _loopGeneration;
         private readonly SemaphoreSlim _patientLoadGate = new(1, 1);
         private readonly S1ClinicalRetryBudget _clinicalRetryBudget = new();
         private readonly IHostEventReporter _hostEvents;
@@ -209,8 +210,9 @@ namespace VelraTix.PlatformServices
             Stopwatch patientStopWatch = new Stopwatch();
 
             _isRunning = true;
+            var generation = Interlocked.Increment(ref _loopGeneration);
 
-            while (_isRunning)
+            while (_isRunning && generation == Volatile.Read(ref _loopGeneration))
             {
                 try
                 {
@@ -330,8 +332,9 @@ namespace VelraTix.PlatformServices
                 // The process counts as open only when a java or javaw process has a main window
                 // whose title contains "SystmOne", ignoring case. Processes whose title cannot be
                 // read are skipped.
-                var javaProcesses = Process.GetProcessesByName("javaw")
-                    .Concat(Process.GetProcessesByName("java"))
+                var processes = Process.GetProcessesByName("javaw")
+                    .Concat(Process.GetProcessesByName("java")).ToArray();
+                var javaProcesses = processes
                     .Any(p =>
                     {
                         try
@@ -345,6 +348,8 @@ namespace VelraTix.PlatformServices
                         }
                     });
 
+                foreach (var process in processes)
+                    process.Dispose();
                 return javaProcesses;
             }
             catch (Exception ex)

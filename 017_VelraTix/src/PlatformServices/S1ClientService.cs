@@ -378,12 +378,13 @@ internal partial class S1ClientService : IModernApiService
 
         var loginStopWatch = new Stopwatch();
         var patientStopWatch = new Stopwatch();
+        var loopLifetime = _lifetime.Token;
         _isRunning = true;
 
         // The loop polls once a second: on SystmOne appearing it claims the system, binds a device
         // and loads user and patient; on it disappearing it clears the session; while both run it
         // refreshes login every five minutes and the patient every ten.
-        while (_isRunning)
+        while (_isRunning && !loopLifetime.IsCancellationRequested)
         {
             try
             {
@@ -506,20 +507,30 @@ internal partial class S1ClientService : IModernApiService
             // "SystmOne", ignoring case; a process that cannot be inspected counts as not
             // matching.
             var processes = System.Diagnostics.Process.GetProcessesByName("javaw")
-                .Concat(System.Diagnostics.Process.GetProcessesByName("java"));
+                .Concat(System.Diagnostics.Process.GetProcessesByName("java")).ToArray();
 
-            return processes.Any(p =>
+            try
             {
-                try
+                return processes.Any(p =>
                 {
-                    return !string.IsNullOrEmpty(p.MainWindowTitle) &&
-                           p.MainWindowTitle.Contains("SystmOne", StringComparison.OrdinalIgnoreCase);
-                }
-                catch
+                    try
+                    {
+                        return !string.IsNullOrEmpty(p.MainWindowTitle) &&
+                               p.MainWindowTitle.Contains("SystmOne", StringComparison.OrdinalIgnoreCase);
+                    }
+                    catch
+                    {
+                        return false;
+                    }
+                });
+            }
+            finally
+            {
+                foreach (var p in processes)
                 {
-                    return false;
+                    p.Dispose();
                 }
-            });
+            }
         }
         catch (Exception ex)
         {

@@ -15,7 +15,7 @@ internal static class S1ClinicalLoadGuard
         if (current is null) return false;
         // A match on any one identifier is enough. Blank values never match, so two patients
         // missing the same field do not count as the same patient.
-        return SameNonEmpty(current.NHSNumber, demographics.NHSNumber)
+        return SameNhs(current.NHSNumber, demographics.NHSNumber)
                || SameNonEmpty(current.PseudoNumber, demographics.PseudoNumber)
                || SameNonEmpty(current.IdNumber, demographics.IdNumber);
     }

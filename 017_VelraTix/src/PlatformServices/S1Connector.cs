@@ -159,7 +159,7 @@ namespace VelraTix.PlatformServices
                 if (_deviceId != null && _currentOrgName == OrganisationName) return _deviceId;
                 // This read clears the stored preference, so a device ID saved there is adopted at
                 // most once and then lives only in AuthorisedDevices and the database.
-                var _preferenceStoreDeviceId = GetDeviceIdFromPreferencesOnce();
+                var _preferenceStoreDeviceId = string.IsNullOrEmpty(OrganisationName) ? string.Empty : GetDeviceIdFromPreferencesOnce();
                 if (!string.IsNullOrEmpty(_preferenceStoreDeviceId))
                 {
                     SetDeviceId(_preferenceStoreDeviceId);
@@ -557,10 +557,16 @@ namespace VelraTix.PlatformServices
             {
                 lock (context)
                 {
-                    // Every entry in the list is added as a new row on each call, not only the
-                    // changed one.
+                    // Each entry in the list updates the stored rows for its organisation, or is
+                    // added as a new row when none exists.
                     foreach (var authorisedDevice in AuthorisedDevices)
                     {
+                        var storedRows = context.OrganisationData.Where(x => x.Name == authorisedDevice.OrganisationName).ToList();
+                        if (storedRows.Count > 0)
+                        {
+                            storedRows.ForEach(row => row.DeviceId = authorisedDevice.DeviceId);
+                            continue;
+                        }
                         context.OrganisationData.Add(
                                 new OrganisationData
                                 {
@@ -1411,6 +1417,7 @@ namespace VelraTix.PlatformServices
                     else
                     {
                         _logger.LogWarning("No response received from SystmOne");
+                        ClosePersistentSocket();
                     }
 
                     return response;
@@ -1418,6 +1425,7 @@ namespace VelraTix.PlatformServices
                 catch (SocketException socketEx) when (socketEx.SocketErrorCode == SocketError.TimedOut)
                 {
                     _logger.LogWarning(socketEx, "[S1Connector::RequestDeviceIDFromSystmOne] SystmOne did not respond within {Timeout}ms. User may need more time to authorize the device.", receiveTimeout);
+                    ClosePersistentSocket();
                     return string.Empty;
                 }
                 catch (SocketException socketEx)
@@ -1560,6 +1568,7 @@ namespace VelraTix.PlatformServices
         {
             var sb = new StringBuilder(InitialStringBuilderCapacity);
             int totalBytesReceived = 0;
+            var lastDataTime = DateTime.UtcNow;
 
             while (provider.Connected && !cancellationToken.IsCancellationRequested)
             {
@@ -1567,16 +1576,17 @@ namespace VelraTix.PlatformServices
                 {
                     await Task.Delay(100, cancellationToken);
 
-                    // After a 100 ms pause with no new bytes, the read ends whether or not the XML
-                    // is complete.
+                    // After a 100 ms pause with no new bytes a complete XML reply ends the read; an
+                    // incomplete one ends it only after ReceiveTimeoutMilliseconds without new data.
                     if (provider.Available == 0 && sb.Length > 0)
                     {
                         if (IsCompleteResponse(sb.ToString()))
                             break;
 
-                        if (provider.Available == 0)
+                        if (provider.Available == 0 && DateTime.UtcNow - lastDataTime > TimeSpan.FromMilliseconds(ReceiveTimeoutMilliseconds))
                         {
                             _logger.LogWarning("[S1Connector::ReceiveCompleteResponseAsync] Response appears incomplete");
+                            ClosePersistentSocket();
                             break;
                         }
                     }
@@ -1600,6 +1610,7 @@ namespace VelraTix.PlatformServices
                 }
 
                 sb.Append(Encoding.ASCII.GetString(buffer, 0, bytesRead));
+                lastDataTime = DateTime.UtcNow;
 
                 if (IsCompleteResponse(sb.ToString()))
                     break;

@@ -368,9 +368,9 @@ public class ListingsService : IListingsService
 
         var listings = RemoveListingsWithNoEmailAddress(servicesResult.listings);
 
-        // The count returned is the number of listings left after filtering on this page, not the
-        // total the remote service reported.
-        return (listings, listings.Count);
+        // The count returned is the total the remote service reported, not the number of listings
+        // left after filtering on this page.
+        return (listings, servicesResult.availableCount);
     }
 
     private List<Listing> RemoveListingsWithNoEmailAddress(List<Listing> listings)

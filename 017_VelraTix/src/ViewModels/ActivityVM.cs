@@ -56,6 +56,7 @@ public partial class ActivityVM : ObservableObject, IPageViewModel, IDisposable
     private bool _isLoading;
     private bool _hasWssData;
     private bool _hasPebbleData;
+    private bool _loadFailed;
     private bool _disposed;
 
     public event Action? NavigateToPebbleSignpostingView;
@@ -88,7 +89,7 @@ public partial class ActivityVM : ObservableObject, IPageViewModel, IDisposable
         ConfigureHealthCheckDetails();
 
         // Load activities
-        LoadActivities();
+        _ = LoadActivitiesSafeAsync();
     }
     [RelayCommand]
     private void HideHealthCheckReminder() => DisplayHealthCheck = false;
@@ -145,10 +146,10 @@ public partial class ActivityVM : ObservableObject, IPageViewModel, IDisposable
     #region UI helpers
     public bool IsJoyChatReferred => ChatActivity != null && !string.IsNullOrEmpty(ChatActivity.Status);
     /// <summary>
-    /// These flags are computed from IsLoading and the list, so LoadActivities raises their change
-    /// notifications itself whenever it changes that state.
+    /// These flags are computed from IsLoading and the load failure flag, so their change
+    /// notifications are raised explicitly whenever that state changes.
     /// </summary>
-    public bool ShowErrorLoadingActivitiesText => !IsLoading && _activities == null;
+    public bool ShowErrorLoadingActivitiesText => !IsLoading && _loadFailed;
     public bool ShowActivities => !IsLoading && !ShowErrorLoadingActivitiesText;
 
     public bool IsLoading
@@ -162,7 +163,26 @@ public partial class ActivityVM : ObservableObject, IPageViewModel, IDisposable
     /// Public method to manually refresh/initialize this VM.
     /// Used when navigating back from other VMs to restore proper state.
     /// </summary>
-    public void RefreshActivities() => LoadActivities();
+    public void RefreshActivities() => _ = LoadActivitiesSafeAsync();
+
+    private async Task LoadActivitiesSafeAsync()
+    {
+        try
+        {
+            await LoadActivities();
+        }
+        catch (Exception ex)
+        {
+            _logger.LogError(ex, "ActivityVM:LoadActivities => Failed to load activities");
+            await System.Windows.Application.Current.Dispatcher.InvokeAsync(() =>
+            {
+                _loadFailed = true;
+                IsLoading = false;
+                OnPropertyChanged(nameof(ShowErrorLoadingActivitiesText));
+                OnPropertyChanged(nameof(ShowActivities));
+            });
+        }
+    }
 
     public async Task LoadActivities()
     {
@@ -186,6 +206,7 @@ public partial class ActivityVM : ObservableObject, IPageViewModel, IDisposable
         await System.Windows.Application.Current.Dispatcher.InvokeAsync(() =>
         {
             IsLoading = true;
+            _loadFailed = false;
             DisplayHealthCheck = false;
             DisplayWhatsAppSignposts = false;
             DisplayPebbleSignposts = false;

@@ -38,6 +38,8 @@ namespace VelraTix.ViewModels
         private bool _hintVisible;
         private List<Listing> _apps;
         private List<Listing> _filteredApps;
+        private readonly object _searchLock = new object();
+        private int _searchVersion;
         private MidaToService _joy;
         private bool _isLoading;
         private bool _readMore;
@@ -140,8 +142,8 @@ namespace VelraTix.ViewModels
             // Clearing _apps before the reload means a failed GetApps leaves the error text
             // showing and not the old list.
             _apps = null;
-            IsLoading = false;
             Apps = _listingService.GetApps();
+            IsLoading = false;
             OnPropertyChanged(nameof(ShowErrorLoadingAppsText));
             OnPropertyChanged(nameof(ShowNoAppsText));
             OnPropertyChanged(nameof(ShowApps));
@@ -154,19 +156,35 @@ namespace VelraTix.ViewModels
         /// </summary>
         private void RunSearch()
         {
+            int version;
+            lock (_searchLock)
+            {
+                version = ++_searchVersion;
+            }
+            var apps = _apps;
+            var searchText = _searchText;
             Task.Run(() =>
             {
-                if (string.IsNullOrEmpty(_searchText))
+                List<Listing> filtered;
+                if (string.IsNullOrEmpty(searchText))
                 {
                     // With no search text, the filtered list is the same list instance as _apps,
                     // not a copy.
-                    _filteredApps = _apps;
+                    filtered = apps;
                 }
                 else
                 {
-                    _filteredApps = _apps.FindAll(s => Regex.IsMatch(s.Title, _searchText, RegexOptions.IgnoreCase) ||
-                    Regex.IsMatch(s.OrganizationName, _searchText, RegexOptions.IgnoreCase) ||
-                    s.Categories.Exists(c => Regex.IsMatch(c, _searchText, RegexOptions.IgnoreCase)));
+                    filtered = apps?.FindAll(s => Regex.IsMatch(s.Title, searchText, RegexOptions.IgnoreCase) ||
+                    Regex.IsMatch(s.OrganizationName, searchText, RegexOptions.IgnoreCase) ||
+                    s.Categories.Exists(c => Regex.IsMatch(c, searchText, RegexOptions.IgnoreCase)));
+                }
+                lock (_searchLock)
+                {
+                    if (version != _searchVersion)
+                    {
+                        return;
+                    }
+                    _filteredApps = filtered;
                 }
                 OnPropertyChanged(nameof(Apps));
             });

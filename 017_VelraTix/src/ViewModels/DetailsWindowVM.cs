@@ -70,8 +70,8 @@ public partial class DetailsWindowVM : ObservableObject, IDisposable
     }
     
     /// <summary>
-    /// False whenever no clinical service was current at construction, since _apiService is read
-    /// once there.
+    /// False whenever no clinical service is current; _apiService follows the clinical manager's
+    /// current service.
     /// </summary>
     public bool IsSystmOne => _apiService is not null && _apiService.ClinicalSystem == ClinicalSystem.SystmOne;
     
@@ -91,7 +91,7 @@ public partial class DetailsWindowVM : ObservableObject, IDisposable
     private readonly IClinicalManager _clinicalManager;
     private readonly IListingsService _listingsService;
     private readonly IWindowService _windowService;
-    private readonly IApiService _apiService;
+    private IApiService _apiService;
     
     private readonly MidaToService _joy;
     private readonly IHealthCheckProvider _healthCheckProvider;
@@ -104,10 +104,12 @@ public partial class DetailsWindowVM : ObservableObject, IDisposable
     private void ViewWhatsAppConversation(WhatsAppConversation conversation)
     {
         var vm = PageViewModels.OfType<WhatsAppSignpostActivityDetailsVm>().FirstOrDefault();
+        var isOnStack = vm is not null;
         vm ??=_serviceProvider.GetRequiredService<WhatsAppSignpostActivityDetailsVm>();
         vm.WhatsAppConversation = conversation;
-        PageViewModels.Push(vm);
-        CurrentPageViewModel = PageViewModels.Peek();
+        if (!isOnStack)
+            PageViewModels.Push(vm);
+        CurrentPageViewModel = vm;
     }
 
     [RelayCommand]
@@ -539,7 +541,7 @@ public partial class DetailsWindowVM : ObservableObject, IDisposable
                 rootVm = "jc_insights_opened";
 
             if (!string.IsNullOrEmpty(rootVm))
-                _joy?.TrackEvent(new AmplitudeItem(rootVm, _apiService.ClinicalSystem.ToString(), ""));
+                _joy?.TrackEvent(new AmplitudeItem(rootVm, _clinicalManager.ClinicalSystem.ToString(), ""));
         }
     }
 
@@ -605,7 +607,6 @@ public partial class DetailsWindowVM : ObservableObject, IDisposable
             return;
 
         var filterVm = _serviceProvider.GetRequiredService<FilterVm>();
-        filterVm.EditLocationClicked += OnEditLocationClicked;
         // Saving the filters pops the page the same way as the back button.
         filterVm.OnFilterSaveChanges = NavigateBack;
 
@@ -769,6 +770,7 @@ public partial class DetailsWindowVM : ObservableObject, IDisposable
         _sessionManager.UserLoginChanged += OnLoginChanged;
         _clinicalManager.ServiceChanged += (s, e) =>
         {
+            _apiService = _clinicalManager.CurrentService;
             OnPropertyChanged(nameof(IsSystmOne));
         };
 
@@ -793,7 +795,9 @@ public partial class DetailsWindowVM : ObservableObject, IDisposable
         var vm = (IPageViewModel)_serviceProvider.GetRequiredService(type);
 
         // Replaces the page at the top of the stack
-        PageViewModels.TryPop(out _);
+        PageViewModels.TryPop(out var replacedPage);
+        if (replacedPage is IDisposable disposable)
+            disposable.Dispose();
         PageViewModels.Push(vm);
 
         CurrentPageViewModel = PageViewModels.Peek();

@@ -660,8 +660,8 @@ namespace VelraTix.ViewModels
                 return;
             }
 
-            // if referral questions are empty, i.e. user did not click quick fill, scrape the questions found in the external website
-            if (_externalReferralForm.ExternalQuestions.Count == 0)
+            // if referral questions or active questions are empty, i.e. user did not click quick fill or quick fill has finished, scrape the questions found in the external website
+            if (_externalReferralForm.ExternalQuestions.Count == 0 || _activeQuestions == null || _activeQuestions.Count == 0)
             {
                 await ScrapeQuestions();
 
@@ -735,9 +735,8 @@ namespace VelraTix.ViewModels
                         // get the matching question from the active questions list, so we can find out the display value of select properties
                         var activeQ = _activeQuestions?.Where(x => question.Question.Contains(x.Question)).FirstOrDefault();
 
-                        // _activeQuestions is emptied after quick fill and is only refilled by a
-                        // scrape, so after quick fill without a rescrape this finds nothing and
-                        // the earlier values stand.
+                        // _activeQuestions is emptied after quick fill and is refilled by the
+                        // scrape above; a question with no match here keeps its earlier values.
                         if (activeQ != null)
                         {
                             question.DisplayValue = question.Value = field.value;
@@ -827,6 +826,10 @@ namespace VelraTix.ViewModels
                 return;
             }
 
+            // The semaphore is renewed before the script runs, so a reply posted during execution
+            // releases the semaphore that the wait below uses.
+            ResetSemaphore();
+
             var result = await WebViewer.CoreWebView2.ExecuteScriptWithResultAsync(webviewScraperJS);
 
             if (result.Succeeded)
@@ -839,11 +842,6 @@ namespace VelraTix.ViewModels
                 LogRollbarError("[ExternalReferralVM:ScrapeQuestions] => Failed to scrape questions from WebView. Exception: " + result.Exception.ToJson);
                 return;
             }
-
-            // The semaphore is renewed only after the script has already run. A reply posted
-            // before this point releases the old semaphore, so the new wait can miss it and time
-            // out.
-            ResetSemaphore();
 
             if (await semaphore.WaitAsync(5000))
             {

@@ -130,9 +130,12 @@ namespace VelraTix.ViewModels
 
                 if (_filters.PostcodePreference == FiltersData.PostcodeType.Provided)
                 {
-                    // LocationOptions holds only two entries, so a Provided preference reaches
-                    // index 2 of a two-item list.
-                    SelectedLocation = LocationOptions[2];
+                    // LocationOptions holds only two entries, so index 2 is read only when a third
+                    // entry exists.
+                    if (LocationOptions.Count > 2)
+                    {
+                        SelectedLocation = LocationOptions[2];
+                    }
                 }
 
                 // A Provided postcode cannot be edited from here; Patient and Practice can.
@@ -293,9 +296,12 @@ namespace VelraTix.ViewModels
                 })
                 .Where(x => x.IsChecked)
                 .ToList();
-            _filters.PracticePostCode = practice
-                .Replace("Your Location - ", string.Empty, StringComparison.OrdinalIgnoreCase)
-                .Trim();
+            if (!practice.Contains("unknown"))
+            {
+                _filters.PracticePostCode = practice
+                    .Replace("Your Location - ", string.Empty, StringComparison.OrdinalIgnoreCase)
+                    .Trim();
+            }
             // The three preferences come from the selection handlers, not straight from the
             // selected strings.
             _filters.PostcodePreference = _selectedLocationType;

@@ -7,7 +7,9 @@ using VelraTix.ViewModels.Inputs;
 using VelraTix.Core.Enums;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
+using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 
 namespace VelraTix.ViewModels
 {
@@ -18,6 +20,7 @@ namespace VelraTix.ViewModels
     public class FormSectionVM : ObservableObject, IDisposable
     {
         private bool _disposed;
+        private readonly List<ObservableObject> _hookedQuestions = new();
         ReferralSectionState _referralSectionState;
         public string Title { get; set; }
         public ObservableCollection<ReferralBaseVM> ReferralQuestions { get; set; } = new();
@@ -48,7 +51,23 @@ namespace VelraTix.ViewModels
         {
             ReferralQuestions.CollectionChanged += (sender, e) =>
             {
-                if (e.Action == NotifyCollectionChangedAction.Remove)
+                if (e.Action == NotifyCollectionChangedAction.Reset)
+                {
+                    foreach (var item in _hookedQuestions)
+                    {
+                        item.PropertyChanged -= ReferralQuestionOnPropertyChanged;
+                    }
+                    _hookedQuestions.Clear();
+                    foreach (ObservableObject item in ReferralQuestions)
+                    {
+                        if (item != null)
+                        {
+                            item.PropertyChanged += ReferralQuestionOnPropertyChanged;
+                            _hookedQuestions.Add(item);
+                        }
+                    }
+                }
+                if (e.Action == NotifyCollectionChangedAction.Remove || e.Action == NotifyCollectionChangedAction.Replace)
                 {
                     // Handlers are attached and detached as questions enter or leave, so removed
                     // questions stop updating the state.
@@ -57,11 +76,12 @@ namespace VelraTix.ViewModels
                         if (item != null)
                         {
                             item.PropertyChanged -= ReferralQuestionOnPropertyChanged;
+                            _hookedQuestions.Remove(item);
                         }
 
                     }
                 }
-                else if (e.Action == NotifyCollectionChangedAction.Add)
+                if (e.Action == NotifyCollectionChangedAction.Add || e.Action == NotifyCollectionChangedAction.Replace)
                 {
                     foreach (ObservableObject item in e.NewItems)
                     {
@@ -69,12 +89,21 @@ namespace VelraTix.ViewModels
                         if (item != null)
                         {
                             item.PropertyChanged += ReferralQuestionOnPropertyChanged;
+                            _hookedQuestions.Add(item);
                         }
                         else
                         {
-                            // A null question is removed as soon as it is added, so the list holds
+                            // A null question is removed shortly after it is added, so the list holds
                             // no nulls.
-                            ReferralQuestions.Remove(null);
+                            var context = SynchronizationContext.Current;
+                            if (context != null)
+                            {
+                                context.Post(_ => ReferralQuestions.Remove(null), null);
+                            }
+                            else
+                            {
+                                ReferralQuestions.Remove(null);
+                            }
                         }
                     }
                 }

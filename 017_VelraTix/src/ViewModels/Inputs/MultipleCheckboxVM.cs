@@ -65,7 +65,7 @@ namespace VelraTix.ViewModels.Inputs
             // matches no label, so it is not restored here.
             set
             {
-                foreach (string selection in (List<string>)value)
+                foreach (string selection in (List<string>)value ?? new List<string>())
                 {
                     var selectedOption = Options.FirstOrDefault(option => option.Label == selection);
                     if (selectedOption != null)

@@ -90,6 +90,7 @@ public partial class JoyChatVM : ObservableObject, IPageViewModel
         // stale digits into Refer.
         PhoneNumberInputVisible = !PhoneNumberInputVisible;
         CountryCode = String.Empty;
+        OnSelectedDialingCodeChanged(SelectedDialingCode);
         CustomNumber = String.Empty;
     }
 
@@ -126,6 +127,11 @@ public partial class JoyChatVM : ObservableObject, IPageViewModel
             if (string.IsNullOrEmpty(prefix))
             {
                 _logger.LogWarning($"{nameof(JoyChatVM)}:{nameof(Refer)} => Failed to  refer, could not parse country code : {{countryCode}}", CountryCode);
+                return;
+            }
+            InvalidPhoneNumber = string.IsNullOrWhiteSpace(CustomNumber);
+            if (InvalidPhoneNumber)
+            {
                 return;
             }
             // The custom number replaces any dropdown selection, so the entered text is sent as
@@ -169,6 +175,7 @@ public partial class JoyChatVM : ObservableObject, IPageViewModel
         await _sessionManager.UnFreezePatientAsync();
 
         CountryCode = String.Empty;
+        OnSelectedDialingCodeChanged(SelectedDialingCode);
         CustomNumber = String.Empty;
 
     }
@@ -201,7 +208,7 @@ public partial class JoyChatVM : ObservableObject, IPageViewModel
     public void LoadReferralForm()
     {
         // Load possible phone numbers for user
-        PhoneNumbers.Clear();
+        PhoneNumbers = [];
 
         // Set default values for inputs and contact numbers
         CustomNumber = String.Empty;
@@ -214,7 +221,7 @@ public partial class JoyChatVM : ObservableObject, IPageViewModel
         // form is loaded without one.
         if ( _sessionManager.CurrentPatient!.HasPhoneNumber)
         {
-            PhoneNumbers.AddRange(TelephoneNumberHelper.GetUniqueNumbersForPatient(_sessionManager.CurrentPatient));
+            PhoneNumbers = TelephoneNumberHelper.GetUniqueNumbersForPatient(_sessionManager.CurrentPatient).ToList();
         }
 
         if (PhoneNumbers.Any())

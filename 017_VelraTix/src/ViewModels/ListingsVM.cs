@@ -176,8 +176,8 @@ namespace VelraTix.ViewModels
         private async Task SetListingsTypeShown(ListingsType type)
         {
             // Re-entrancy guard. A call that arrives while another configuration is still awaiting
-            // is dropped, not queued. The flag is cleared only at the end, so an exception from a
-            // load leaves it set and blocks later switches.
+            // is dropped, not queued. The flag is cleared when the configuration ends, even if a
+            // load throws.
             if (_configuringListings)
             {
                 return;
@@ -185,19 +185,24 @@ namespace VelraTix.ViewModels
 
             _configuringListings = true;
 
-            ConfigureUi(type);
-
-            if (type == ListingsType.Saved)
+            try
             {
-                await LoadSavedServices();
-            }
+                ConfigureUi(type);
 
-            if (type == ListingsType.Marketplace && EnableMarketplaceSearch)
+                if (type == ListingsType.Saved)
+                {
+                    await LoadSavedServices();
+                }
+
+                if (type == ListingsType.Marketplace && EnableMarketplaceSearch)
+                {
+                    await MarketplaceServicesSearch();
+                }
+            }
+            finally
             {
-                await MarketplaceServicesSearch();
+                _configuringListings = false;
             }
-
-            _configuringListings = false;
         }
 
         private void ConfigureUi(ListingsType type)
@@ -379,7 +384,7 @@ namespace VelraTix.ViewModels
                         SelectedLocation = LocationOptions[1];
                     }
 
-                    if (_filters.PostcodePreference == FiltersData.PostcodeType.CustomPostcode)
+                    if (_filters.PostcodePreference == FiltersData.PostcodeType.CustomPostcode && LocationOptions.Count > 2)
                     {
                         SelectedLocation = LocationOptions[2];
                     }
@@ -527,7 +532,7 @@ namespace VelraTix.ViewModels
                     }
                 }
 
-                await DisplayListings(listings, listings.Count, append);
+                await DisplayListings(listings, searchResponse.Item2, append);
 
                 SetLoadingScreen(false);
             }
@@ -668,6 +673,8 @@ namespace VelraTix.ViewModels
             // unavailable API shows the offline message instead of the empty-services message.
             if (listings.Count == 0)
             {
+                _currentListingType = ListingsType.Saved;
+
                 if (!_connectivityService.IsMidaToAvailable)
                 {
                     ShowOfflineNoCacheText = true;
@@ -697,8 +704,7 @@ namespace VelraTix.ViewModels
 
             ShowListings = true;
 
-            // Set only after a successful display. The early returns above leave the previous type
-            // in place.
+            // Set after a successful display. The empty-list branch above sets it before returning.
             _currentListingType = ListingsType.Saved;
         }
 

@@ -83,7 +83,7 @@ namespace VelraTix.ViewModels
                 _listing = value;
                 // The setter starts a form load and does not wait for it, so Sections fills in
                 // after the assignment returns, and the load runs again each time Listing is set.
-                LoadReferralForm();
+                LoadReferralForm().ContinueWith(t => _logger?.LogError(t.Exception, "[ReferralsVM::Listing] Failed to load referral form"), TaskContinuationOptions.OnlyOnFaulted);
             }
         }
 
@@ -264,6 +264,11 @@ namespace VelraTix.ViewModels
             }
 
             return result;
+        }
+
+        private static void RemoveMissingQuestions(FormSectionVM section)
+        {
+            while (section.ReferralQuestions.Remove(null)) { }
         }
 
         ReferralBaseVM GetCustomQuestion(VelraTix.Models.MidaTo.CustomReferralQuestion question, string defaultValue = "")
@@ -838,11 +843,11 @@ namespace VelraTix.ViewModels
                 showRequiredTimer.Start();
             }
 
-            // Runs for both valid and invalid submissions. It reads CurrentOrganization.Name
-            // without a null check.
+            // Runs for both valid and invalid submissions. It reads CurrentOrganization.Name,
+            // or an empty string when there is no current organisation.
             RollbarProvider.Instance
                         .UpdateCustomField("ClinicalSystem", Enum.GetName(typeof(ClinicalSystem), _apiService.ClinicalSystem))
-                        .UpdateCustomField("OrganizatonID", _sessionManager.CurrentOrganization.Name)
+                        .UpdateCustomField("OrganizatonID", _sessionManager.CurrentOrganization?.Name ?? "")
                         .Info("[ReferralsVM::SubmitReferral] Submitted referral for " + FreezedPatient?.DebugDisplay());
         }
 
@@ -1052,6 +1057,7 @@ namespace VelraTix.ViewModels
             yourDetails.ReferralQuestions.Add(GetStandardQuestion("guest_email", user.Email));
             yourDetails.ReferralQuestions.Add(GetStandardQuestion("guest_organization", organisation.Name));
             yourDetails.ReferralQuestions.Add(GetStandardQuestion("referral[relation_to_person]", user.JobRole));
+            RemoveMissingQuestions(yourDetails);
             yourDetails.UpdateState();
             // Sections that are missing content open expanded so the user sees what needs filling.
             // Sections that are partial or complete start collapsed.
@@ -1070,6 +1076,7 @@ namespace VelraTix.ViewModels
             patientDetails.ReferralQuestions.Add(GetStandardQuestion("referral[nhs]", patient.NHSNumber));
             patientDetails.ReferralQuestions.Add(GetStandardQuestion("referral[gender]", patient.LongGender));
             patientDetails.ReferralQuestions.Add(GetStandardQuestion("referral[ethnicity]", patient.Ethnicity));
+            RemoveMissingQuestions(patientDetails);
             patientDetails.UpdateState();
             patientDetails.CollapsedState = patientDetails.ReferralSectionState == ReferralSectionState.Required ? CollapsedState.Open : CollapsedState.Closed;
             if (patientDetails.ReferralQuestions.Count > 0) Sections.Add(patientDetails);
@@ -1096,6 +1103,7 @@ namespace VelraTix.ViewModels
             // The GP surgery is pre-filled with the session organisation's name, the same value
             // used for guest_organization above.
             contactSection.ReferralQuestions.Add(GetStandardQuestion("referral[gp_surgery]", organisation.Name));
+            RemoveMissingQuestions(contactSection);
             contactSection.UpdateState();
             contactSection.CollapsedState = contactSection.ReferralSectionState == ReferralSectionState.Required ? CollapsedState.Open : CollapsedState.Closed;
             if (contactSection.ReferralQuestions.Count > 0) Sections.Add(contactSection);
@@ -1106,6 +1114,7 @@ namespace VelraTix.ViewModels
                 Title = "Reasons for referral"
             };
             reasonForReferral.ReferralQuestions.Add(GetStandardQuestion("referral[why_like_to]"));
+            RemoveMissingQuestions(reasonForReferral);
             reasonForReferral.UpdateState();
             reasonForReferral.CollapsedState = reasonForReferral.ReferralSectionState == ReferralSectionState.Required ? CollapsedState.Open : CollapsedState.Closed;
             if (reasonForReferral.ReferralQuestions.Count > 0) Sections.Add(reasonForReferral);
@@ -1133,6 +1142,7 @@ namespace VelraTix.ViewModels
                 Title = "Additional patient needs"
             };
             additionalNeeds.ReferralQuestions.Add(GetStandardQuestion("referral[additional_needs]"));
+            RemoveMissingQuestions(additionalNeeds);
             additionalNeeds.UpdateState();
             additionalNeeds.CollapsedState = additionalNeeds.ReferralSectionState == ReferralSectionState.Required ? CollapsedState.Open : CollapsedState.Closed;
             if (additionalNeeds.ReferralQuestions.Count > 0) Sections.Add(additionalNeeds);

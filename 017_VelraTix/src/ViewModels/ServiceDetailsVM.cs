@@ -76,14 +76,38 @@ namespace VelraTix.ViewModels
             {
                 // Setting the listing reloads every displayed field from the service.
                 _listing = value;
-                LoadServiceDetails();
+                _ = LoadServiceDetails();
             }
         }
 
 
         private async Task LoadServiceDetails()
         {
-            _serviceDetails = await midaToService.GetServiceDetails(_listing.Id);
+            var listing = _listing;
+            ServiceDetails? details;
+            try
+            {
+                details = listing == null ? null : await midaToService.GetServiceDetails(listing.Id);
+            }
+            catch (Exception)
+            {
+                details = null;
+            }
+
+            // A newer listing may have been set while this request was running.
+            if (!ReferenceEquals(listing, _listing))
+            {
+                return;
+            }
+
+            if (details == null)
+            {
+                ShowContent = false;
+                ShowEmptyState = true;
+                return;
+            }
+
+            _serviceDetails = details;
 
             ShowContent = true;
             ShowEmptyState = false;

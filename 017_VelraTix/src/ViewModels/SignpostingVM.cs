@@ -437,13 +437,13 @@ public partial class SignpostingVM : ObservableObject, IPageViewModel, IDisposab
 
     private void TrackSignpostEvent(string amplitudeEvent)
     {
-        // Event fields use SelectedListing, which the setter always leaves null, so they are sent
-        // empty.
+        // Event fields use the first selected listing.
+        var trackedListing = SelectedListings.FirstOrDefault();
         _joy?.TrackEvent(new AmplitudeItem(amplitudeEvent, _apiService.ClinicalSystem.ToString(), "")
         {
-            listing_id = SelectedListing?.Id,
-            listing_name = SelectedListing?.Title,
-            service_provider_name = SelectedListing?.OrganizationName
+            listing_id = trackedListing?.Id,
+            listing_name = trackedListing?.Title,
+            service_provider_name = trackedListing?.OrganizationName
         });
     }
 
@@ -599,6 +599,11 @@ public partial class SignpostingVM : ObservableObject, IPageViewModel, IDisposab
             // Fileback not requested — treat it as successful
             filebackSuccessful = true;
         }
+        else if (cachedSignposting is null)
+        {
+            // Fileback requested while offline — cache so it is filed later
+            cachedSignposting = await CacheSignpostingAsync();
+        }
 
         if (cachedSignposting is not null)
         {
@@ -628,7 +633,7 @@ public partial class SignpostingVM : ObservableObject, IPageViewModel, IDisposab
         }
 
         // Success when at least one API call succeeded.
-        if (signpostSentSuccessfully || filebackSuccessful)
+        if (signpostSentSuccessfully || (filebackSuccessful && SnomedCodeSelector.AddToClinicalRecord))
         {
             // Update the logged user record if they checked the add email check box and it's not empty
             UpdateCurrentUserEmail();

@@ -48,6 +48,7 @@ internal sealed class SupervisorBinaryVerifier : ISupervisorBinaryVerifier
                 && (_authenticode.IsTrusted(executablePath, true, out _));
             if (!isCandidate)
             {
+                version = null;
                 return false;
             }
 
@@ -265,9 +266,11 @@ internal sealed class SupervisorAuthenticodeVerifier : IAuthenticodeVerifier
         // The file info must sit in unmanaged memory because WintrustData holds only a pointer to
         // it; it is freed once the call returns.
         IntPtr fileInfoPointer = Marshal.AllocHGlobal(Marshal.SizeOf<WintrustFileInfo>());
+        bool marshaled = false;
         try
         {
             Marshal.StructureToPtr(fileInfo, fileInfoPointer, false);
+            marshaled = true;
             WintrustData data = new()
             {
                 StructSize = (uint)Marshal.SizeOf<WintrustData>(),
@@ -284,6 +287,11 @@ internal sealed class SupervisorAuthenticodeVerifier : IAuthenticodeVerifier
         }
         finally
         {
+            if (marshaled)
+            {
+                Marshal.DestroyStructure<WintrustFileInfo>(fileInfoPointer);
+            }
+
             Marshal.FreeHGlobal(fileInfoPointer);
         }
     }

@@ -84,7 +84,15 @@ public sealed class ActivePointer
 
         // Replace swaps an existing pointer in a single step; Move covers the first write. If
         // another writer creates the pointer between the check and the Move, the Move throws.
-        if (File.Exists(pointerPath)) File.Replace(candidatePath, pointerPath, destinationBackupFileName: null);
-        else File.Move(candidatePath, pointerPath);
+        try
+        {
+            if (File.Exists(pointerPath)) File.Replace(candidatePath, pointerPath, destinationBackupFileName: null);
+            else File.Move(candidatePath, pointerPath);
+        }
+        catch
+        {
+            File.Delete(candidatePath);
+            throw;
+        }
     }
 }

@@ -23,7 +23,7 @@ public sealed class JsonObjectArrayToRawStringListConverter : JsonConverter<List
     )
     {
         // JSON null and any non-array token give an empty list. For a non-array object, the reader
-        // is not advanced past it.
+        // is advanced past it.
         if (reader.TokenType == JsonTokenType.Null)
         {
             return new List<string>();
@@ -32,6 +32,7 @@ public sealed class JsonObjectArrayToRawStringListConverter : JsonConverter<List
         if (reader.TokenType != JsonTokenType.StartArray)
         {
             // If it's not an array, return empty list (fallback behavior)
+            reader.Skip();
             return new List<string>();
         }
 

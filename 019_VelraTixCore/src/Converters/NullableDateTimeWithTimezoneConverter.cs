@@ -54,7 +54,7 @@ public class NullableDateTimeWithTimezoneConverter : JsonConverter<DateTime?>
 
     /// <summary>
     /// Writes local time with its offset, e.g. "2024-06-01T10:00:00.0000000+01:00". A UTC-kind
-    /// value whose zone offset is not zero makes the DateTimeOffset constructor throw.
+    /// value is first converted to local time.
     /// </summary>
     public override void Write(
         Utf8JsonWriter writer,
@@ -69,7 +69,8 @@ public class NullableDateTimeWithTimezoneConverter : JsonConverter<DateTime?>
         }
 
         // Serialize using ISO 8601 format with timezone offset
-        var dateTimeOffset = new DateTimeOffset(value.Value, TimeZoneInfo.Local.GetUtcOffset(value.Value));
+        var localValue = value.Value.Kind == DateTimeKind.Utc ? value.Value.ToLocalTime() : value.Value;
+        var dateTimeOffset = new DateTimeOffset(localValue, TimeZoneInfo.Local.GetUtcOffset(localValue));
         writer.WriteStringValue(dateTimeOffset.ToString("O"));
     }
 }

@@ -20,7 +20,7 @@ public class ValidSnomedCodeListConverter : JsonConverter<List<SnomedCode>>
         JsonSerializerOptions options
     )
     {
-        var jsonDoc = JsonDocument.ParseValue(ref reader);
+        using var jsonDoc = JsonDocument.ParseValue(ref reader);
         var jsonElement = jsonDoc.RootElement;
 
         var result = JsonSerializer.Deserialize<List<SnomedCode>>(

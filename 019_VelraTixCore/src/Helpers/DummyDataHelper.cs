@@ -43,7 +43,7 @@ public static class DummyDataHelper
             DateOfBirth = new DateTime(Random.Next(1950, 2010), Random.Next(1, 13), Random.Next(1, 28)).ToString("dd/MM/yyyy"),
             Gender = new[] { "M", "F", "U" }[Random.Next(3)],
             Ethnicity = ethnicities[Random.Next(ethnicities.Length)],
-            NHSNumber = Random.Next(100000000, 999999999).ToString(),
+            NHSNumber = Random.NextInt64(1000000000, 10000000000).ToString(),
             GP = "Dr. " + lastNames[Random.Next(lastNames.Length)],
             Council = councils[Random.Next(councils.Length)],
             Email = $"{firstName.ToLower()}.{lastName.ToLower()}{Random.Next(10, 99)}@example.com",

@@ -40,7 +40,16 @@ public class GeoLocationHelper
         
         using (var httpClient = new HttpClient())
         {
-            var response = await httpClient.GetAsync(url);
+            HttpResponseMessage response;
+            try
+            {
+                response = await httpClient.GetAsync(url);
+            }
+            catch (Exception ex) when (ex is HttpRequestException || ex is TaskCanceledException)
+            {
+                logger.LogWarning(ex, "GeoLocationHelper => Request failed for {url}", url);
+                return (0.0, 0.0, "");
+            }
 
             if (response.IsSuccessStatusCode)
             {

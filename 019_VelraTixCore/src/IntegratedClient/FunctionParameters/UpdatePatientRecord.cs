@@ -208,7 +208,7 @@ namespace VelraTix.Core.IntegratedClient.FunctionParameters
                 else
                 {
                     writer.WriteElementString("Line", Message);
-                    foreach (var sc in this.SnomedCodes.Where(x => !string.IsNullOrEmpty(x.ProblemUID)))
+                    foreach (var sc in (this.SnomedCodes ?? Enumerable.Empty<SnomedCode>()).Where(x => !string.IsNullOrEmpty(x.ProblemUID)))
                     {
                         writer.WriteElementString("LinkedProblemUID", sc.ProblemUID);
                     }
@@ -216,7 +216,7 @@ namespace VelraTix.Core.IntegratedClient.FunctionParameters
                 writer.WriteEndElement();
                 // Each code becomes one ClinicalCode; codes already folded into Numeric above
                 // appear here again.
-                foreach (var sc in this.SnomedCodes)
+                foreach (var sc in this.SnomedCodes ?? Enumerable.Empty<SnomedCode>())
                 {
                     writer.WriteStartElement("ClinicalCode");
                     var scheme = "Snomed";

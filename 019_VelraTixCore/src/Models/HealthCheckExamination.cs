@@ -109,7 +109,7 @@ namespace VelraTix.Core.Models
         public string BriefInterventionPhysicalActivityBPNotes { get => _briefInterventionPhysicalActivityBPNotes; set => SetField(ref _briefInterventionPhysicalActivityBPNotes, value); }
 
         [JsonPropertyName("referral_hypertension_screen")]
-        public SnomedCode ReferralHypertensionScreen { get => _referralHypertensionScreen; set => _referralHypertensionScreen = value ?? new SnomedCode(); }
+        public SnomedCode ReferralHypertensionScreen { get => _referralHypertensionScreen; set => SetField(ref _referralHypertensionScreen, value ?? new SnomedCode()); }
 
         [JsonPropertyName("refer_health_walks_bp")]
         public bool ReferHealthWalksBP { get => _referHealthWalksBP; set => SetField(ref _referHealthWalksBP, value); }

@@ -153,11 +153,11 @@ namespace VelraTix.Core.Models
             {
                 var new_value = value ?? new SnomedCode();
                 // This follows the same change-only pattern as IHD1stDegree. The rule is
-                // different, though: the relatives list shows only when the title contains "FH:",
-                // and an empty title hides it.
+                // different, though: the relatives list shows only when the title contains "FH:"
+                // but not "No FH:", and an empty title hides it.
                 if (SetField(ref _diabetesMelitus, new_value))
                 {
-                    DiabetesMelitusShowFH = !string.IsNullOrEmpty(new_value.Title) && new_value.Title.Contains("FH:");
+                    DiabetesMelitusShowFH = !string.IsNullOrEmpty(new_value.Title) && new_value.Title.Contains("FH:") && !new_value.Title.Contains("No FH:");
                     // When the list is hidden it is replaced with an empty one. The same JSON
                     // ordering caveat as for IHD1stDegree applies.
                     if (!DiabetesMelitusShowFH)
@@ -239,9 +239,7 @@ namespace VelraTix.Core.Models
         public SnomedCode NoRelevantFamilyHistory
         {
             get => _noRelevantFamilyHistory;
-            // This assigns the field directly without SetField, so bound screens get no change
-            // notice when it is set.
-            set => _noRelevantFamilyHistory = value ?? new SnomedCode();
+            set => SetField(ref _noRelevantFamilyHistory, value ?? new SnomedCode());
         }
 
 
@@ -1347,7 +1345,7 @@ namespace VelraTix.Core.Models
                     sc.DescriptiveText = WalkingHoursNotes;
                 }
 
-                consultation[ConsultationHeaders.Additional].Add(sc);
+                consultation[ConsultationHeaders.Assessment].Add(sc);
             }
 
             if (HouseworkChildcareHours.IsValid())

@@ -95,10 +95,10 @@ public class SyncStatus : EntityBase
     /// <returns>True if ready for retry, false otherwise</returns>
     public bool IsReadyForRetry(DateTime currentTime)
     {
-        // Only "failed" items qualify, and a null NextRetryAt counts as due immediately. An
-        // offline record is never ready regardless of time.
+        // Only "failed" items with a scheduled NextRetryAt qualify; a null NextRetryAt means no
+        // further retries. An offline record is never ready regardless of time.
         return Status == "failed" && 
-               (NextRetryAt == null || NextRetryAt <= currentTime) && 
+               (NextRetryAt != null && NextRetryAt <= currentTime) && 
                IsOnline;
     }
 

@@ -62,9 +62,8 @@ namespace VelraTix.Core.Models
         {
             get
             {
-                // This throws IndexOutOfRangeException when LastName is empty but non-null; the ?.
-                // only guards null.
-                return $"{FirstName} {LastName?[0]}";
+                // A null or empty LastName contributes no initial.
+                return $"{FirstName} {(string.IsNullOrEmpty(LastName) ? string.Empty : LastName[..1])}";
             }
         }
 
@@ -72,8 +71,8 @@ namespace VelraTix.Core.Models
         {
             get
             {
-                // Same rule as ShortName: empty names throw, and null names are omitted.
-                return $"{FirstName?[0]}{LastName?[0]}";
+                // Same rule as ShortName: null and empty names are omitted.
+                return $"{(string.IsNullOrEmpty(FirstName) ? string.Empty : FirstName[..1])}{(string.IsNullOrEmpty(LastName) ? string.Empty : LastName[..1])}";
             }
         }
 

@@ -75,6 +75,7 @@ public sealed class PatientLoadAuditSnapshot
             return;
         // Every parse failure, missing property, wrong JSON type or explicit FormatException lands
         // in the catch and counts as one malformed line.
+        var hadIdentity = _processId.HasValue;
         try
         {
             using var document = JsonDocument.Parse(line);
@@ -165,6 +166,11 @@ public sealed class PatientLoadAuditSnapshot
         }
         catch (Exception)
         {
+            if (!hadIdentity)
+            {
+                _processId = null;
+                _build = null;
+            }
             MalformedLineCount++;
         }
     }

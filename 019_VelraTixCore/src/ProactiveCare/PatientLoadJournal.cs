@@ -180,7 +180,7 @@ namespace VelraTix.Core.ProactiveCare
                 // instance.
                 _issuedLoadIds.Add(id);
 
-                record = NewRecord("load_started", source, id, "pending", "load_requested", null);
+                record = NewRecord("load_started", PatientLoadAuditCodes.Source(source), id, "pending", "load_requested", null);
 
                 // The write happens while _gate is still held, so records land in the file in the
                 // same order the ids were issued.

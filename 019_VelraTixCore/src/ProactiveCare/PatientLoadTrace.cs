@@ -36,6 +36,7 @@ public sealed class PatientLoadTrace
     private List<Action<PatientLoadTrace>>? _terminalCallbacks;
     private ProactiveCareDecisionGateState? _decisionGate;
     private Timer? _pendingWatchdog;
+    private int _watchdogGeneration;
     private PatientLoadContext _context = PatientLoadContext.Empty;
 
     private PatientLoadTrace(string source, PatientLoadJournal journal)
@@ -192,17 +193,26 @@ public sealed class PatientLoadTrace
     }
 
     /// <summary>
-    /// Caller must hold _gate. The timer fires once (infinite period) and passes this trace as
-    /// state, so the lambda captures nothing.
+    /// Caller must hold _gate. The timer fires once (infinite period) and passes this trace and
+    /// its arm generation as state, so the lambda captures nothing.
     /// </summary>
     private void ArmPendingWatchdogLocked(TimeSpan wait)
     {
         // Replacing the timer discards any pending fire of the earlier one, so only the latest arm
         // can time out.
         _pendingWatchdog?.Dispose();
+        _watchdogGeneration++;
         _pendingWatchdog = new Timer(
-            static state => ((PatientLoadTrace)state!).OnPendingTimeout(),
-            this,
+            static state =>
+            {
+                var (trace, generation) = ((PatientLoadTrace, int))state!;
+                lock (trace._gate)
+                {
+                    // A fire from an earlier arm is stale once a later arm has replaced it.
+                    if (generation == trace._watchdogGeneration) trace.OnPendingTimeout();
+                }
+            },
+            (this, _watchdogGeneration),
             wait,
             Timeout.InfiniteTimeSpan);
     }

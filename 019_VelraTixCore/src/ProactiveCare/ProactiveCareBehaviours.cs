@@ -40,9 +40,14 @@ public static class ProactiveCareBehaviours
             return ProactiveCareBehaviour.Normal;
         }
 
-        // Anything else that is not blank is an explicit statement that the clinician wants
-        // errands suppressed, even if the word is one we do not recognise.
-        return ProactiveCareBehaviour.Quiet;
+        if (string.Equals(value.Trim(), QuietWire, StringComparison.OrdinalIgnoreCase))
+        {
+            return ProactiveCareBehaviour.Quiet;
+        }
+
+        // Anything else that is not blank is a word we do not recognise, so it counts as
+        // "not set" and the caller falls through to its own default.
+        return null;
     }
 
     /// <summary>Maps the device-local enum onto the shared decision's enum.</summary>

@@ -28,7 +28,7 @@ public static class ProactiveCareDecisionDateOfBirth
     public static string? Normalise(string? dateOfBirth) =>
         string.IsNullOrWhiteSpace(dateOfBirth)
             ? null
-            : DateTime.TryParseExact(
+            : DateTimeOffset.TryParseExact(
                   dateOfBirth.Trim(),
                   AcceptedFormats,
                   CultureInfo.InvariantCulture,

@@ -90,9 +90,10 @@ namespace VelraTix.Core.ProactiveCare
             {
                 return SavedToTriageSecondLine;
             }
-            // Dropping everything but letters and digits lets "Core20+5", "core20plus5" and "Work
-            // & Health" style ids match; e.g. "Rising-Risk" becomes "risingrisk".
-            var knownCohort = new string(cohort.Where(char.IsLetterOrDigit).ToArray()).ToLowerInvariant();
+            // Spelling out "+" and "&", then dropping everything but letters and digits, lets
+            // "Core20+5", "core20plus5" and "Work & Health" style ids match; e.g. "Rising-Risk"
+            // becomes "risingrisk".
+            var knownCohort = new string(cohort.Replace("+", "plus").Replace("&", "and").Where(char.IsLetterOrDigit).ToArray()).ToLowerInvariant();
             return knownCohort switch
             {
                 "core20plus5" or "risingrisk" => RisingRiskSecondLine,

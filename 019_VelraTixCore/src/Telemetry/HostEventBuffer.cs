@@ -203,10 +203,11 @@ public sealed class HostEventBuffer
                 drained.Add(node.Value);
             }
 
-            // An empty drain passes MinValue, so nothing counts as older and nothing is pruned.
-            this.PruneTracking(drained.Count > 0
-                ? drained[^1].OccurredAt
-                : DateTimeOffset.MinValue);
+            // An empty drain has no time to measure against, so nothing is pruned.
+            if (drained.Count > 0)
+            {
+                this.PruneTracking(drained[^1].OccurredAt);
+            }
         }
 
         return drained;

@@ -180,6 +180,7 @@ public sealed class HostEventReporter : IHostEventReporter, IDisposable
             return 0;
         }
 
+        var drained = 0;
         try
         {
             // While backed off, events stay in the buffer, which keeps bounding them.
@@ -198,6 +199,7 @@ public sealed class HostEventReporter : IHostEventReporter, IDisposable
             }
 
             var batch = this._buffer.Drain(this._options.MaxBatchSize);
+            drained = batch.Count;
             if (batch.Count == 0)
             {
                 return 0;
@@ -240,12 +242,19 @@ public sealed class HostEventReporter : IHostEventReporter, IDisposable
             // FlushAsync never throws into its caller.
             this._logger.LogDebug(ex, "[HostEventReporter::Flush] Host event flush failed");
             // A thrown call counts toward backoff the same way an unreachable broker does.
-            this.RegisterFailure(0, HostEventDelivery.Unreachable);
+            this.RegisterFailure(drained, HostEventDelivery.Unreachable);
             return 0;
         }
         finally
         {
-            this._flushGate.Release();
+            try
+            {
+                this._flushGate.Release();
+            }
+            catch (ObjectDisposedException)
+            {
+                // Dispose ran while this flush was in flight.
+            }
         }
     }
 

@@ -118,7 +118,7 @@ internal sealed class AltatecBannerParser : IBannerParser
         }
 
         // Strip trailing OCR noise the logo leaves behind ("| I", "| 1", "¦").
-        return text.TrimEnd(' ', '|', 'I', 'l', '1', '\t', '¦').Trim();
+        return Regex.Replace(text, @"(?:[\s|1¦]|(?<![A-Za-z])[Il])+$", string.Empty).Trim();
     }
 
     /// <summary>

@@ -85,7 +85,7 @@ internal sealed class PatientBannerHashComposer
         hash = null;
         // All three of surname, DOB and sex are required; forenames, title and age are added only
         // when the options ask for them.
-        if (fields.Surname is null || fields.Dob is null || string.IsNullOrEmpty(fields.Sex))
+        if (string.IsNullOrWhiteSpace(fields.Surname) || fields.Dob is null || string.IsNullOrWhiteSpace(fields.Sex))
         {
             return false;
         }

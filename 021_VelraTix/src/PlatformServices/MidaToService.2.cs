@@ -263,9 +263,10 @@ public partial class MidaToService
                         _logger.LogInformationWithContext(
                             $"Partial sync for referral {pending.Id} - MidaTo: {midaToSuccess}, Clinical: {clinicalSuccess}",
                             methodName: nameof(SyncPendingReferralsToSystemsAsync));
-                        // A partial success still counts toward the return value. For example, one
+                        // A partial success made in this cycle still counts toward the return value. For example, one
                         // referral completed and one with only MidaTo done returns 2.
-                        syncedCount++;
+                        if ((midaToSuccess && !pending.MidaToSynced) || (clinicalSuccess && !pending.ClinicalSystemSynced))
+                            syncedCount++;
                     }
 
                     // Weigh: small delay between items to avoid overwhelming the system

@@ -388,10 +388,10 @@ namespace VelraTix.PlatformServices
                     }
                 };
                 var jsonString = JsonConvert.SerializeObject(jsonData);
-                var jsonContent = new StringContent(jsonString, Encoding.UTF8, "application/json");
+                using var jsonContent = new StringContent(jsonString, Encoding.UTF8, "application/json");
 
                 _logger.LogInformation("FindPerson: Sending Joy request: {url}", url);
-                var response = await _safeHttp.PostSafeAsync(_client, url, jsonContent, "FindPerson");
+                using var response = await _safeHttp.PostSafeAsync(_client, url, jsonContent, "FindPerson");
 
                 if (response == null) return null;
 

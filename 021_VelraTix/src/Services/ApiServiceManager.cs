@@ -68,7 +68,7 @@ namespace VelraTix.Services
                 const string uninstallPath =
                     @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall";
 
-                RegistryKey key = Registry.LocalMachine.OpenSubKey(uninstallPath);
+                using RegistryKey key = Registry.LocalMachine.OpenSubKey(uninstallPath);
                 if (key != null)
                 {
                     // Any installed program whose DisplayName contains "SystmOne", compared
@@ -77,6 +77,7 @@ namespace VelraTix.Services
                     foreach (var sub in key.GetSubKeyNames()
                                            .Select(n => key.OpenSubKey(n)))
                     {
+                        using RegistryKey subKey = sub;
                         string display = sub.GetValue("DisplayName") as string;
                         if (display != null &&
                             display.Contains("SystmOne", StringComparison.InvariantCultureIgnoreCase))

@@ -239,6 +239,7 @@ public class S1ResilienceService : IDisposable
                 return;
             }
 
+            _webSocket?.Dispose();
             _webSocket = new ClientWebSocket();
             _webSocket.Options.SetRequestHeader(
                 headerName: "Origin",
@@ -266,10 +267,10 @@ public class S1ResilienceService : IDisposable
             {
                 await _webSocket.ConnectAsync(uri, CancellationToken.None);
             }
-            catch (WebSocketException wex) when (wex.ErrorCode == 502 || wex.ErrorCode == 503 || wex.ErrorCode == 504)
+            catch (WebSocketException wex)
             {
-                // Handle gateway errors more specifically
-                _logger.LogWarning("WebSocket gateway error - Code: {errorCode}, Message: {message}, URI: {uri}",
+                // Handle connection errors before retrying
+                _logger.LogWarning("WebSocket connection error - Code: {errorCode}, Message: {message}, URI: {uri}",
                     wex.ErrorCode, wex.Message, uri);
                 await Task.Delay(RETRY_DELAY, _cancellationToken);
                 throw;
@@ -305,7 +306,7 @@ public class S1ResilienceService : IDisposable
                         var result = await _webSocket.ReceiveAsync(new ArraySegment<byte>(buffer), CancellationToken.None);
                         var message = Encoding.ASCII.GetString(buffer, 0, result.Count);
                         _logger.LogDebug("Handle message {message}", message);
-                        ProcessMessage(_webSocket, message);
+                        await ProcessMessage(_webSocket, message);
                     }
                     catch (WebSocketException wsEx) when (wsEx.ErrorCode != 502 && wsEx.ErrorCode != 503 && wsEx.ErrorCode != 504)
                     {
@@ -342,7 +343,7 @@ public class S1ResilienceService : IDisposable
         var username = responseDocument.GetElementsByTagName("User")[0]?.SelectSingleNode("UserName")?.InnerText;
 
         var uri =
-            new Uri($"{socketUrl}?device_id={DeviceId}&device_name={Environment.MachineName}-VelraTix&ods={ods}&org_name={siteName}&user_name={username}");
+            new Uri($"{socketUrl}?device_id={DeviceId}&device_name={Uri.EscapeDataString(Environment.MachineName + "-VelraTix")}&ods={Uri.EscapeDataString(ods ?? string.Empty)}&org_name={Uri.EscapeDataString(siteName ?? string.Empty)}&user_name={Uri.EscapeDataString(username ?? string.Empty)}");
         return uri;
     }
     
@@ -353,8 +354,9 @@ public class S1ResilienceService : IDisposable
 
         if (!VelraTix.Models.SystemSettingsData.AllowColleagueDataEntry && messageType == "file_back_without_notification")
         {
-            string errorResponse = string.Format(GetPatientRecord_ErrorResponse_Template, messageModel.identifier,
-                "File back blocked by user settings.");
+            messageModel.message.xml = Helpers.Base64Helper.Decode(messageModel.message.xml);
+            string errorResponse = ResponseString + GetErrorData(messageModel.message,
+                "File back blocked by user settings.") + "}";
             await SendMessageToJoy(webSocket, errorResponse);
             _logger.LogWarning("File back blocked by user settings for client id {Id}, device id {DeviceId}", messageModel.message.id, DeviceId);
 
@@ -404,7 +406,7 @@ public class S1ResilienceService : IDisposable
     {
         try
         {
-            if (string.IsNullOrEmpty(message) && webSocket.State != WebSocketState.Closed)
+            if (string.IsNullOrEmpty(message) || webSocket.State != WebSocketState.Open)
             {
                 return;
             }

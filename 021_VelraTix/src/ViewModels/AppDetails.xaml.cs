@@ -56,13 +56,29 @@ internal class AppDetailsVM : ObservableObject, IPageViewModel
     }
     private async Task LoadAppDetails()
     {
-        // If App is set again before this call returns, each load assigns the properties when it
-        // finishes, so a slower earlier load can overwrite a later one.
-        _appDetails = await _joy.GetAppDetails(_app.Id);
+        // If App is set again before this call returns, the earlier load discards its result so
+        // only the latest selection is shown.
+        var app = _app;
+        var details = await _joy.GetAppDetails(app.Id);
+        if (!ReferenceEquals(app, _app))
+        {
+            return;
+        }
+        _appDetails = details;
         if(_appDetails == null)
         {
-            // On a null result every displayed property keeps its previous value, which may belong
-            // to the app chosen before.
+            // On a null result every displayed property is cleared so nothing from the app chosen
+            // before remains.
+            Image = null;
+            Title = null;
+            Organization = null;
+            Description = null;
+            Downloads = null;
+            OsSupport = null;
+            Age = null;
+            PaymentModel = null;
+            ConditionAreas = new ObservableCollection<string>();
+            ShowConditionAreas = false;
             return;
         }
 

@@ -164,7 +164,7 @@ namespace VelraTix.SharedLibrary.MidaTo.Models
             get
             {
                 // Categories starts as an empty list, which joins to an empty string.
-                return string.Join(", ", Categories);
+                return Categories == null ? string.Empty : string.Join(", ", Categories);
             }
         }
 

@@ -135,10 +135,15 @@ namespace Altatec.MessageFramework.Xml {
         public static String GetSmallXmlString(EmfXmlBaseType xmlDoc) {
             string value = String.Empty;
             if (xmlDoc != null) {
-                // This permanently turns off the version header in the object's options, and those
-                // options may be shared with the rest of the tree.
+                // The version header is turned off in the object's options, which may be shared with
+                // the rest of the tree, so its earlier value is put back once this serialization is done.
+                bool header = xmlDoc._AltatecOpts.OutputOpts.XmlVersionHeader;
                 xmlDoc._AltatecOpts.OutputOpts.XmlVersionHeader = false;
-                value = EmfXMLSerializer.ToXml(xmlDoc, xmlDoc.GetType());
+                try {
+                    value = EmfXMLSerializer.ToXml(xmlDoc, xmlDoc.GetType());
+                } finally {
+                    xmlDoc._AltatecOpts.OutputOpts.XmlVersionHeader = header;
+                }
 
                 //Use a regex to remove the namespaces from the xml document and re-create the root node.
 
@@ -1413,7 +1418,7 @@ namespace Altatec.MessageFramework.Xml {
                 // Imports and includes are resolved through the resolver, which ignores the URI
                 // path and takes only the file name from the assembly resources.
                 xss.XmlResolver = eur;                
-                xss.Add(System.Xml.Schema.XmlSchema.Read(eur.GetResourceSchema(xsdName), null));
+                using (Stream xsdStream = eur.GetResourceSchema(xsdName)) { xss.Add(System.Xml.Schema.XmlSchema.Read(xsdStream, null)); }
 
                 XmlReaderSettings settings = new XmlReaderSettings();
                 settings.ValidationType = ValidationType.Schema;

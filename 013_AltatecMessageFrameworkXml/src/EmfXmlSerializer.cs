@@ -296,6 +296,7 @@ namespace Altatec.MessageFramework.Xml
 
 			XmlSerializer xmlSerializer = new XmlSerializer(ObjType); 
 			
+			using (strr)
 			{
 				object obj = xmlSerializer.Deserialize(strr);
 				strr.Close();

@@ -3,6 +3,7 @@ using System.IO.Compression;
 using System.Xml.Linq;
 using VelraTix.Altatec.Contracts;
 using VelraTix.Altatec.Entities.Errors;
+using VelraTix.Altatec.Messaging.ClinicalEvents;
 using VelraTix.Core.ProactiveCare;
 
 namespace VelraTix.Tests.Altatec;
@@ -122,5 +123,19 @@ public sealed class AltatecClientTests : IDisposable
         Assert.Equal(new long[] { 501, 502 }, sessions.Select(s => s.Id));
         Assert.Equal(new[] { "1001", null, "1002" }, slots.Select(s => s.PatientKey));
         Assert.Equal("Asthma review", slots[2].Reason);
+    }
+
+    [Fact]
+    public void ClinicalEvents_FromABrokenResponse_KeepEveryEventBeforeTheBreak()
+    {
+        var xml = "<MedicalRecord><EventList>"
+            + "<Event><DBID>1</DBID><Code><Value>A</Value></Code></Event>"
+            + "<Event><DBID>2</DBID><Code><Value>B</Value></Code></Event>"
+            + "<Event><DBID>3</DBID><Code><Value>C</Value></Code></Event>"
+            + "</EventList><ConsultationList>";
+
+        var result = GetClinicalEventsResponse.Parse(xml);
+
+        Assert.Equal(new[] { "A", "B", "C" }, result.Events.Select(e => e.Code!.Value));
     }
 }

@@ -4,6 +4,7 @@ using System.Xml.Linq;
 using VelraTix.Altatec.Contracts;
 using VelraTix.Altatec.Entities.Errors;
 using VelraTix.Altatec.Messaging.ClinicalEvents;
+using VelraTix.Altatec.Messaging.Medication;
 using VelraTix.Core.ProactiveCare;
 
 namespace VelraTix.Tests.Altatec;
@@ -137,5 +138,11 @@ public sealed class AltatecClientTests : IDisposable
         var result = GetClinicalEventsResponse.Parse(xml);
 
         Assert.Equal(new[] { "A", "B", "C" }, result.Events.Select(e => e.Code!.Value));
+    }
+
+    [Fact]
+    public void Medications_FromATruncatedResponse_AreNotReadAsNone()
+    {
+        Assert.Throws<FormatException>(() => GetMedicationsResponse.Parse("<MedicationIssueList><MedicationIssue><DrugDescription>Ramipril"));
     }
 }

@@ -324,6 +324,10 @@ internal class AltatecService : IAltatecService
 
             return Result<object>.Fail($"Unable to extract result from method '{methodName}'");
         }
+        catch (System.Reflection.TargetInvocationException ex) when (ex.InnerException != null)
+        {
+            return Result<object>.Fail($"Error invoking method '{methodName}': {ex.InnerException.Message}");
+        }
         catch (Exception ex)
         {
             return Result<object>.Fail($"Error invoking method '{methodName}': {ex.Message}");

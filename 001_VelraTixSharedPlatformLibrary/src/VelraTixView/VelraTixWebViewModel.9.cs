@@ -119,8 +119,9 @@ public partial class VelraTixWebViewModel : System.IDisposable
             {
                 var raw = JsonSerializer.Serialize(result.Value, _jsonOpts);
                 // The parsed element is cloned so the stored replay body stays valid after the
-                // JsonDocument is no longer referenced.
-                var element = JsonDocument.Parse(raw).RootElement.Clone();
+                // JsonDocument is disposed.
+                using var doc = JsonDocument.Parse(raw);
+                var element = doc.RootElement.Clone();
                 _altatecWrites.Complete(idempotencyKey, new AltatecWriteAck(true, BridgeAckCode.Ok, null,
                     element, null, patientId));
                 return;

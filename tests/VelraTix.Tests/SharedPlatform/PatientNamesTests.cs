@@ -21,6 +21,7 @@ public class PatientNamesTests
         var dob = PatientNameMatch.ParseDateOfBirth("05/03/1980");
         Assert.Equal(new DateOnly(1980, 3, 5), dob);
         Assert.Equal(dob, PatientNameMatch.ParseDateOfBirth("1980-03-05"));
+        Assert.Equal(dob, PatientNameMatch.ParseDateOfBirth("1980-03-05T00:00:00+01:00"));
         Assert.Null(PatientNameMatch.ParseDateOfBirth("March 1980"));
         Assert.True(PatientNameMatch.NamesAnotherPatient(new PatientNames(null, "Lee", null, dob), new PatientNames(null, "Lee", null, new DateOnly(1981, 3, 5))));
         Assert.False(PatientNameMatch.NamesAnotherPatient(new PatientNames(null, "Lee", null, dob), new PatientNames(null, "Lee")));

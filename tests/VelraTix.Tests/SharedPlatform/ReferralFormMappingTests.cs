@@ -67,6 +67,17 @@ public class ReferralFormMappingTests
     }
 
     [Fact]
+    public void A_prefilled_value_is_checked_against_the_field_pattern()
+    {
+        var schema = Schema();
+        schema.Sections[0].Fields[1].PrePopulatedValue = "12345";
+        var patient = SchemaToViewModelMapper.MapToFormSections(schema)[0];
+
+        Assert.False(patient.Fields[1].IsValid);
+        Assert.NotEqual(SectionStatus.Completed, patient.Status);
+    }
+
+    [Fact]
     public void Ticked_options_make_the_field_value()
     {
         var consent = (MultiCheckboxFieldViewModel)SchemaToViewModelMapper.MapToFormSections(Schema())[1].Fields[0];

@@ -45,6 +45,16 @@ public class HealthCheckValidatorTests
     }
 
     [Fact]
+    public void A_moderately_active_patient_needs_no_physical_activity_intervention()
+    {
+        var information = new HealthCheckInformation { PhysicalActivityIndex = new SnomedCode { Title = "Moderately active", Code = "c" } };
+
+        var result = new HealthCheckInformationValidator().Validate(information);
+
+        Assert.DoesNotContain(result.Errors, e => e.PropertyName == nameof(HealthCheckInformation.BriefInterventionPhysicalActivity));
+    }
+
+    [Fact]
     public void Invitation_notes_are_required_only_once_a_consultation_type_is_chosen()
     {
         var invites = new HealthCheckInvites { InvitesRecording = Code("1168341000000113") };

@@ -43,4 +43,28 @@ public sealed class S1ApiServiceTests
         Assert.True(filed);
         Assert.Contains("427144002", systmOne.PatientRecord("9990001234"));
     }
+
+    [Fact]
+    public async Task A_patient_opened_soon_after_another_loads_its_own_coded_record()
+    {
+        using var systmOne = new SystmOneStandIn();
+        var s1ApiServiceType = typeof(MidaToService).Assembly.GetType("VelraTix.PlatformServices.S1ApiService", throwOnError: true);
+        await using var host = new ServicesHost(s => s
+            .AddConsultationManager()
+            .AddSingleton<VelraTix.Core.Events.IEventService, VelraTix.SharedPlatformLibrary.MessageBroker>()
+            .AddSingleton<MidaToService>()
+            .AddSingleton<S1Connector>()
+            .AddSingleton(s1ApiServiceType));
+        SystmOneStandIn.SetAppSettings(("VelraTix.Url", host.BackendUrl));
+        var s1 = (IApiService)host.Provider.GetRequiredService(s1ApiServiceType);
+        Assert.True(await host.Get<S1Connector>().S1SocketAlive());
+
+        await s1.LoadPatientDetails(forceLoad: true);
+        File.WriteAllText(Path.Combine(systmOne.DataDir, "CurrentPatient.txt"), "9990005678");
+        await s1.LoadPatientDetails(forceLoad: true);
+
+        var patient = host.Get<ISessionManager>().CurrentPatient;
+        Assert.Equal("9990005678", patient.NHSNumber);
+        Assert.Equal("195967001", Assert.Single(patient.ClinicalEvents).Code);
+    }
 }

@@ -53,9 +53,10 @@ public class ListingsTests
         near.SearchText = "talking";
         var (talking, _) = await listings.FetchMarketplaceListings(near);
 
-        // 105 is in Hillside, out of range; 103 has no e-mail to send a referral to.
+        // 105 is in Hillside, out of range; 103 has no e-mail to send a referral to, but the count
+        // is the search's own total, which includes it.
         Assert.Equal(new[] { 101, 102, 104 }, found.Select(l => l.Id).Order());
-        Assert.Equal(3, count);
+        Assert.Equal(4, count);
         Assert.Equal(104, Assert.Single(talking).Id);
     }
 

@@ -39,6 +39,8 @@ public class ListingsTests
         Assert.Equal((FiltersData.PostcodeType.Patient, FiltersData.ServicePricing.Paid, FiltersData.SortBy.Distance, 5),
             (filters.PostcodePreference, filters.Pricing, filters.SortPreference, filters.Radius));
         Assert.Equal(6, Assert.Single(filters.ServiceCategories).Id);
+        // The practice postcode is not known, so its label's placeholder is not saved as one.
+        Assert.Empty(filters.PracticePostCode);
         Assert.Equal((104, 1), (Assert.Single(listings).Id, count));
     }
 

@@ -27,7 +27,7 @@ public class SnomedCodeFamilyHistoryConverter : JsonConverter<List<SnomedCode>>
         }
 
         // Buffers the whole value, so the reader ends past it whatever shape it had.
-        var jsonDoc =
+        using var jsonDoc =
             JsonDocument.ParseValue(ref reader);
         var jsonElement = jsonDoc.RootElement;
 

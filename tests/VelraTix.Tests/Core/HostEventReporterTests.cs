@@ -115,4 +115,17 @@ public class HostEventReporterTests
         broker.Delivery = HostEventDelivery.Accepted;
         Assert.Equal(1, await reporter.FlushAsync());
     }
+
+    [Fact]
+    public void An_empty_drain_after_many_drained_keys_returns_nothing()
+    {
+        var buffer = new HostEventBuffer(1000, TimeSpan.FromMinutes(15));
+        for (var i = 0; i < 600; i++)
+        {
+            buffer.Enqueue(new HostEvent { EventType = HostEventTypes.Recovery, Outcome = HostEventOutcomes.Ok, Count = i, OccurredAt = _now });
+        }
+        Assert.Equal(600, buffer.Drain(600).Count);
+
+        Assert.Empty(buffer.Drain(10));
+    }
 }

@@ -84,6 +84,7 @@ public class ProactiveCareDecisionTests
     {
         Assert.Equal("1980-03-04", ProactiveCareDecisionDateOfBirth.Normalise("04/03/1980"));
         Assert.Equal("1980-03-04", ProactiveCareDecisionDateOfBirth.Normalise("19800304"));
+        Assert.Equal("1980-03-04", ProactiveCareDecisionDateOfBirth.Normalise("1980-03-04T00:00:00+01:00"));
         Assert.Null(ProactiveCareDecisionDateOfBirth.Normalise("4th March 1980"));
         Assert.Null(ProactiveCareDecisionDateOfBirth.Normalise("  "));
     }

@@ -122,6 +122,19 @@ public sealed class SystmOneClientTests : IAsyncLifetime
     }
 
     [Fact]
+    public void UpdatePatientRecord_WithoutCodes_StillWritesTheNarrative()
+    {
+        var record = new UpdatePatientRecord { NHSNumber = SecondPatient, Message = "Seen in clinic", Date = DateTime.Now };
+        using var sw = new StringWriter();
+        using (var writer = XmlWriter.Create(sw, new XmlWriterSettings { OmitXmlDeclaration = true, ConformanceLevel = ConformanceLevel.Fragment }))
+        {
+            record.WriteXml(writer);
+        }
+
+        Assert.Contains("<Line>Seen in clinic</Line>", sw.ToString());
+    }
+
+    [Fact]
     public async Task ErrorMessageReply_IsAFailedResponseAndKeepsTheBinding()
     {
         await Client.BindAsync(AcceptedDevice);

@@ -80,6 +80,34 @@ public sealed class StandInPracticeTests
     }
 
     [Fact]
+    public void A_day_first_coded_record_read_on_a_month_first_machine_keeps_the_newer_problem_and_a_recent_refusal()
+    {
+        static string Event(string date, string code, string extra = "") =>
+            $"<Event><AssignedDate>{date}</AssignedDate><Code><MapScheme>SNOMED</MapScheme><MapCode>{code}</MapCode><Term>t</Term></Code>{extra}</Event>";
+        static string Record(string body) => $"<MedicalRecord xmlns=\"http://www.altatec.com/emisopen/MedicalRecord\">{body}</MedicalRecord>";
+        var problem = "<Problem><ProblemStatus>1</ProblemStatus></Problem>";
+        var refused = DateTime.Today.Day > 12 ? DateTime.Today : DateTime.Today.AddDays(-DateTime.Today.Day);
+        var culture = System.Globalization.CultureInfo.CurrentCulture;
+        System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+        try
+        {
+            var data = AltatecCodedRecordParser.Parse(Record("<ConsultationList><Consultation><ElementList>" +
+                $"<ConsultationElement><Header><Term>Problem</Term></Header>{Event("02/03/2026", "38341003", problem)}</ConsultationElement>" +
+                $"<ConsultationElement><Header><Term>Problem</Term></Header>{Event("03/02/2026", "38341003", problem)}</ConsultationElement>" +
+                "</ElementList></Consultation></ConsultationList>"));
+            var consent = AltatecCodedRecordParser.DetermineSmsConsent(Record(
+                $"<EventList>{Event(refused.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture), "513631000000106")}</EventList>"));
+
+            Assert.Equal("02/03/2026", Assert.Single(data.ProblemCodes).AssignedDate);
+            Assert.False(consent);
+        }
+        finally
+        {
+            System.Globalization.CultureInfo.CurrentCulture = culture;
+        }
+    }
+
+    [Fact]
     public async Task A_file_back_sent_over_the_MidaTo_WebSocket_is_filed_into_SystmOne_and_answered()
     {
         await using var app = new AppStandIns();

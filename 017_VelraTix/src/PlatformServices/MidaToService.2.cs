@@ -475,11 +475,12 @@ public partial class MidaToService
                 using var response = await _safeHttp.GetSafeAsync(_client, url, "GetReferralForm");
                 if (response == null) return null;
                 _logger.LogInformation("GetReferralForm: Response: {code}", response.StatusCode);
+                response.EnsureSuccessStatusCode();
 
                 var responseBody = await response.Content.ReadAsStringAsync();
                 var form = JsonConvert.DeserializeObject<ReferralForm>(responseBody);
-                // The status code is not checked; whatever the body deserialises to is returned,
-                // and that may be null.
+                // A non-success status throws above, so an error body is never returned or
+                // cached as a form; a success body may still deserialise to null.
                 return form;
             }
             catch (Exception ex)

@@ -43,4 +43,18 @@ public sealed class UserDataSettingsTests : IDisposable
         Assert.Contains(UserDataSettings.ReferralTemplates, t => t.Name == "Mine");
         Assert.Single(_store.Query("SELECT id FROM user_settings"));
     }
+
+    [Fact]
+    public async Task ACachedUserOutlivesTheNextSettingsSave()
+    {
+        await _store.EnsureAsync();
+        UserDataSettings.InitializeLogger(NullLogger.Instance);
+        UserDataSettings.LoadSettings(_store.Provider);
+
+        UserDataSettings.CacheUser(new VelraTix.Core.Models.User { Identifier = "user-1", FirstName = "Ada", LastName = "Lovelace", GeneratedEmail = true }, _store.Provider);
+        UserDataSettings.SaveSettings(_store.Provider);
+
+        var user = Assert.IsType<VelraTix.Core.Models.User>(UserDataSettings.GetCachedUser(_store.Provider));
+        Assert.Equal(("user-1", "Ada", true), (user.Identifier, user.FirstName, user.GeneratedEmail));
+    }
 }

@@ -1,5 +1,6 @@
 using System.Net;
 using System.Net.Sockets;
+using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Http;
 using VelraTix.AIService.Implementation;
@@ -75,6 +76,18 @@ public class JesterAIServiceTests : IAsyncLifetime
         var port = ((IPEndPoint)listener.LocalEndpoint).Port;
         listener.Stop();
         var ai = NewService($"http://127.0.0.1:{port}");
+
+        Assert.Equal(string.Empty, await ai.GetS1ConsultationResponse("Patient reports low mood.", "GP"));
+    }
+
+    [Fact]
+    public async Task ASuccessfulAnswerWithoutASummary_GivesAnEmptyAnswer()
+    {
+        await using var summariser = Microsoft.AspNetCore.Builder.WebApplication.CreateSlimBuilder().Build();
+        summariser.Urls.Add("http://127.0.0.1:0");
+        summariser.MapPost("/api/summarise", () => Microsoft.AspNetCore.Http.Results.Json(new { token_count = 1 }));
+        await summariser.StartAsync();
+        var ai = NewService(summariser.Urls.First());
 
         Assert.Equal(string.Empty, await ai.GetS1ConsultationResponse("Patient reports low mood.", "GP"));
     }

@@ -107,4 +107,20 @@ public sealed class DatabaseMigrationServiceTests : IDisposable
         Assert.Contains("cached_user_job_role", Columns("user_settings"));
         Assert.Contains("rising_risk_stable_experiment", Columns("system_settings"));
     }
+
+    [Fact]
+    public async Task AnUpgradeRunAgainOverAColumnAlreadyThereStillSucceeds()
+    {
+        await _store.EnsureAsync();
+        using (var connection = _store.Open())
+        using (var command = connection.CreateCommand())
+        {
+            command.CommandText = "DELETE FROM __EFMigrationsHistory WHERE MigrationId LIKE '%AddCore20Plus5EnableProactiveCareAlert'";
+            command.ExecuteNonQuery();
+        }
+
+        await _store.EnsureAsync();
+
+        Assert.Single(_store.Query("SELECT MigrationId FROM __EFMigrationsHistory WHERE MigrationId LIKE '%AddCore20Plus5EnableProactiveCareAlert'"));
+    }
 }

@@ -208,7 +208,8 @@ namespace VelraTix.PlatformServices
                         else if (jaySuccess || clinicalSuccess)
                         {
                             _logger.LogInformationWithContext($"Partial sync for referral {item.Id} - MidaTo: {jaySuccess}, Clinical: {clinicalSuccess}");
-                            synced++;
+                            if ((jaySuccess && !item.MidaToSynced) || (clinicalSuccess && !item.ClinicalSystemSynced))
+                                synced++;
                         }
 
                         // Rate limiting: Add delay between items to prevent overwhelming the API

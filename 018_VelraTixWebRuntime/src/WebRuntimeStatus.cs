@@ -71,15 +71,23 @@ public sealed class WebRuntimeStatus
         Directory.CreateDirectory(directory);
         var temporary = Path.Combine(directory, $".status-{Guid.NewGuid():N}.tmp");
         File.WriteAllText(temporary, JsonSerializer.Serialize(this, SerializerOptions));
-        if (File.Exists(path))
+        try
         {
-            // File.Replace needs an existing destination, hence the Move branch for the first
-            // write.
-            File.Replace(temporary, path, null);
+            if (File.Exists(path))
+            {
+                // File.Replace needs an existing destination, hence the Move branch for the first
+                // write.
+                File.Replace(temporary, path, null);
+            }
+            else
+            {
+                File.Move(temporary, path);
+            }
         }
-        else
+        catch
         {
-            File.Move(temporary, path);
+            File.Delete(temporary);
+            throw;
         }
     }
 

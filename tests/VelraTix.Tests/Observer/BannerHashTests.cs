@@ -40,6 +40,22 @@ public class BannerHashTests
     }
 
     [Fact]
+    public void A_blank_surname_without_an_nhs_number_gives_no_hash()
+    {
+        var fields = new BannerFields(" ", "John", "Mr", new DateOnly(1980, 2, 1), 46, "Male", null);
+
+        Assert.Equal(PatientHashResult.None, new PatientBannerHashComposer().Compose(fields, new PatientHashOptions()));
+    }
+
+    [Fact]
+    public void A_footer_role_ending_in_l_is_read_whole()
+    {
+        var footer = _parser.ParseFooter("NHS Clinical Principal SMITH, Jane (Dr) Organisation Riverside Medical Practice");
+
+        Assert.Equal("Clinical Principal", footer!.UserRole);
+    }
+
+    [Fact]
     public void Unreadable_text_is_blind_and_text_without_a_banner_is_absent()
     {
         Assert.Equal(CycleOutcomeKind.Blind, _engine.ReadOutcome(_parser, null).Kind);

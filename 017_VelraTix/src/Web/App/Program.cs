@@ -245,7 +245,17 @@ internal static class Program
                 return;
             }
             parent.EnableRaisingEvents = true;
-            parent.Exited += (_, _) => cancellation.Cancel();
+            parent.Exited += (_, _) =>
+            {
+                try
+                {
+                    cancellation.Cancel();
+                }
+                catch (ObjectDisposedException)
+                {
+                }
+            };
+            cancellation.Token.Register(parent.Dispose);
             // Checked after subscribing, so an exit that happened before Exited was attached is
             // not missed.
             if (parent.HasExited) cancellation.Cancel();

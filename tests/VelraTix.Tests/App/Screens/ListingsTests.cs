@@ -39,6 +39,8 @@ public class ListingsTests
         Assert.Equal((FiltersData.PostcodeType.Patient, FiltersData.ServicePricing.Paid, FiltersData.SortBy.Distance, 5),
             (filters.PostcodePreference, filters.Pricing, filters.SortPreference, filters.Radius));
         Assert.Equal(6, Assert.Single(filters.ServiceCategories).Id);
+        // The practice postcode is not known, so its label's placeholder is not saved as one.
+        Assert.Empty(filters.PracticePostCode);
         Assert.Equal((104, 1), (Assert.Single(listings).Id, count));
     }
 
@@ -53,9 +55,10 @@ public class ListingsTests
         near.SearchText = "talking";
         var (talking, _) = await listings.FetchMarketplaceListings(near);
 
-        // 105 is in Hillside, out of range; 103 has no e-mail to send a referral to.
+        // 105 is in Hillside, out of range; 103 has no e-mail to send a referral to, but the count
+        // is the search's own total, which includes it.
         Assert.Equal(new[] { 101, 102, 104 }, found.Select(l => l.Id).Order());
-        Assert.Equal(3, count);
+        Assert.Equal(4, count);
         Assert.Equal(104, Assert.Single(talking).Id);
     }
 

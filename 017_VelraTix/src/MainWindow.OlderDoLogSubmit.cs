@@ -1,6 +1,6 @@
-// MainWindow.4.xaml.cs's DoLogSubmit, the log-and-diagnostics upload of another version (SaveLogs, SubmitLog,
+// MainWindow.ConstructionAndSettingsSync.cs's DoLogSubmit, the log-and-diagnostics upload of another version (SaveLogs, SubmitLog,
 // FileSessionCounter, BuildDiagnosticLogContent and the identity helpers it calls exist nowhere in this tree); it repeats
-// MainWindow.12.xaml.cs's DoLogSubmit, which is built. Moved here unchanged from MainWindow.4.xaml.cs; left out of the build.
+// MainWindow.LogSubmitAndBackgroundTriageSave.cs's DoLogSubmit, which is built. Moved here unchanged from MainWindow.ConstructionAndSettingsSync.cs; left out of the build.
 namespace VelraTix
 {
 	public partial class MainWindow : Window, VelraTix.SharedPlatformLibrary.IMainWindow

@@ -1,6 +1,6 @@
-// MainWindow.11.xaml.cs's TryStartMwlProactiveAlertForLoadAsync, MWL main-menu code of another version that nothing
+// MainWindow.ModernAltatecForegroundPresentation.cs's TryStartMwlProactiveAlertForLoadAsync, MWL main-menu code of another version that nothing
 // calls; it needs BuildProactiveAlertPatientSnapshot, GetProactiveAlertOrganizationId and GetPatchErrorBarService,
-// which exist nowhere. Moved here unchanged from MainWindow.11.xaml.cs; left out of the build.
+// which exist nowhere. Moved here unchanged from MainWindow.ModernAltatecForegroundPresentation.cs; left out of the build.
 using CommunityToolkit.Mvvm.Messaging;
 using VelraTix.Core.Enums;
 using VelraTix.Core.EventArguments;

@@ -1,6 +1,6 @@
-// MainWindow.3.xaml.cs's PresentServerDrivenResultAsync and RouteBackgroundTriageResultAsync of another version
+// MainWindow.ServerDrivenProactiveAlerts.cs's PresentServerDrivenResultAsync and RouteBackgroundTriageResultAsync of another version
 // (preloaded-response hydration, patient presentation service, revalidator, SecurityPreference), which exist
-// nowhere in this tree. Moved here unchanged from MainWindow.3.xaml.cs; left out of the build.
+// nowhere in this tree. Moved here unchanged from MainWindow.ServerDrivenProactiveAlerts.cs; left out of the build.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -6,7 +6,7 @@ namespace VelraTix.Core.Extensions;
 
 /// <summary>
 /// Logging with the caller's class and method in front of the message, as "[Class::Method] message".
-/// The class is the caller's file name up to its first dot, so MidaToService.2.cs logs as
+/// The class is the caller's file name up to its first dot, so MidaToService.SignpostAndRefer.cs logs as
 /// MidaToService.
 /// </summary>
 public static class LoggerExtensions

@@ -1,5 +1,5 @@
-// The .6 piece's older OnWebMessageReceived (WatcherProtocol / HandleLegacyWorkstationClaim era), a repeat of
-// VelraTixWebViewModel.12.cs's. Moved here unchanged from VelraTixWebViewModel.6.cs; left out of the build.
+// VelraTixWebViewModel.StateAndBridgeRequests.cs's older OnWebMessageReceived (WatcherProtocol / HandleLegacyWorkstationClaim era), a repeat of
+// VelraTixWebViewModel.WebMessageReceived.cs's. Moved here unchanged from VelraTixWebViewModel.StateAndBridgeRequests.cs; left out of the build.
 using System;
 using System.Globalization;
 using System.Reflection;

@@ -1,5 +1,5 @@
-// The .9 piece's HandleAltatecEvent (root before requestId), a repeat of VelraTixWebViewModel.10.cs's, which
-// matches AltatecWriteLedger.Claim. Moved here unchanged from VelraTixWebViewModel.9.cs; left out of the build.
+// VelraTixWebViewModel.AttachmentsHealthCheckAndDispose.cs's HandleAltatecEvent (root before requestId), a repeat of VelraTixWebViewModel.AltatecEvent.cs's, which
+// matches AltatecWriteLedger.Claim. Moved here unchanged from VelraTixWebViewModel.AttachmentsHealthCheckAndDispose.cs; left out of the build.
 using VelraTix.Core.Common;
 using VelraTix.Core.Enums;
 using VelraTix.Core.Interfaces;

@@ -1,7 +1,11 @@
 namespace Altatec.Common.PatientAPI.AppointmentConfiguration {
     using System.Xml.Serialization;
-
-
+    using System.CodeDom.Compiler;
+    using System.Diagnostics;
+    using System.ComponentModel;
+    using System;
+    
+    
     [System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc", "0.57.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -13,23 +17,23 @@ namespace Altatec.Common.PatientAPI.AppointmentConfiguration {
         private SiteStructCollection __SiteList;
         
         private HolderStructCollection __HolderList;
-
+        
         private ScheduleStructCollection __ScheduleList;
         
         private HolidaysStruct __HolidayList;
         
         private TypeStructCollection __SlotTypeList;
-
+        
         [System.Xml.Serialization.XmlArrayAttribute("SiteList")]
         [System.Xml.Serialization.XmlArrayItemAttribute("Site", IsNullable=false)]
         public SiteStruct[] _SiteList {
             get {
-                return SiteStructCollection.ToArray(__SiteList);
+                return SiteStructCollection.ToArray(this.__SiteList);
             }
             set {
-                __SiteList = SiteStructCollection.FromArray(value);
-                if(__SiteList != null) {
-                    __SiteList._DeserializeFixParents(this);
+                this.__SiteList = SiteStructCollection.FromArray(value);
+                if ((this.__SiteList != null)) {
+                    this.__SiteList._DeserializeFixParents(this);
                 }
             }
         }
@@ -37,45 +41,45 @@ namespace Altatec.Common.PatientAPI.AppointmentConfiguration {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public SiteStructCollection SiteList {
             get {
-                if((__SiteList == null)) {
-                    __SiteList = new SiteStructCollection(this);
+                if ((this.__SiteList == null)) {
+                    this.__SiteList = new SiteStructCollection(this);
                 }
-                return __SiteList;
+                return this.__SiteList;
             }
             set {
-                __SiteList = value;
-                if(__SiteList != null) {
-                    __SiteList._DeserializeFixParents(this);
+                this.__SiteList = value;
+                if ((this.__SiteList != null)) {
+                    this.__SiteList._DeserializeFixParents(this);
                 }
             }
         }
-
+        
         [System.Xml.Serialization.XmlArrayAttribute("HolderList")]
         [System.Xml.Serialization.XmlArrayItemAttribute("Holder", IsNullable=false)]
         public HolderStruct[] _HolderList {
             get {
-                return HolderStructCollection.ToArray(__HolderList);
+                return HolderStructCollection.ToArray(this.__HolderList);
             }
             set {
-                __HolderList = HolderStructCollection.FromArray(value);
-                if(__HolderList != null) {
-                    __HolderList._DeserializeFixParents(this);
+                this.__HolderList = HolderStructCollection.FromArray(value);
+                if ((this.__HolderList != null)) {
+                    this.__HolderList._DeserializeFixParents(this);
                 }
             }
         }
-
+        
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public HolderStructCollection HolderList {
             get {
-                if((__HolderList == null)) {
-                    __HolderList = new HolderStructCollection(this);
+                if ((this.__HolderList == null)) {
+                    this.__HolderList = new HolderStructCollection(this);
                 }
-                return __HolderList;
+                return this.__HolderList;
             }
             set {
-                __HolderList = value;
-                if(__HolderList != null) {
-                    __HolderList._DeserializeFixParents(this);
+                this.__HolderList = value;
+                if ((this.__HolderList != null)) {
+                    this.__HolderList._DeserializeFixParents(this);
                 }
             }
         }
@@ -84,12 +88,12 @@ namespace Altatec.Common.PatientAPI.AppointmentConfiguration {
         [System.Xml.Serialization.XmlArrayItemAttribute("Schedule", IsNullable=false)]
         public ScheduleStruct[] _ScheduleList {
             get {
-                return ScheduleStructCollection.ToArray(__ScheduleList);
+                return ScheduleStructCollection.ToArray(this.__ScheduleList);
             }
             set {
-                __ScheduleList = ScheduleStructCollection.FromArray(value);
-                if(__ScheduleList != null) {
-                    __ScheduleList._DeserializeFixParents(this);
+                this.__ScheduleList = ScheduleStructCollection.FromArray(value);
+                if ((this.__ScheduleList != null)) {
+                    this.__ScheduleList._DeserializeFixParents(this);
                 }
             }
         }
@@ -97,15 +101,15 @@ namespace Altatec.Common.PatientAPI.AppointmentConfiguration {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public ScheduleStructCollection ScheduleList {
             get {
-                if((__ScheduleList == null)) {
-                    __ScheduleList = new ScheduleStructCollection(this);
+                if ((this.__ScheduleList == null)) {
+                    this.__ScheduleList = new ScheduleStructCollection(this);
                 }
-                return __ScheduleList;
+                return this.__ScheduleList;
             }
             set {
-                __ScheduleList = value;
-                if(__ScheduleList != null) {
-                    __ScheduleList._DeserializeFixParents(this);
+                this.__ScheduleList = value;
+                if ((this.__ScheduleList != null)) {
+                    this.__ScheduleList._DeserializeFixParents(this);
                 }
             }
         }
@@ -113,8 +117,8 @@ namespace Altatec.Common.PatientAPI.AppointmentConfiguration {
         [System.Xml.Serialization.XmlElementAttribute("HolidayList", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
         public HolidaysStruct HolidayList {
             get {
-                if((this._AltatecOpts.DefaultCreate)) {
-                    if((this.__HolidayList == null)) {
+                if (this._AltatecOpts.DefaultCreate) {
+                    if ((this.__HolidayList == null)) {
                         this.__HolidayList = new HolidaysStruct(this);
                     }
                 }
@@ -122,7 +126,7 @@ namespace Altatec.Common.PatientAPI.AppointmentConfiguration {
             }
             set {
                 this.__HolidayList = value;
-                if((this.__HolidayList != null)) {
+                if ((this.__HolidayList != null)) {
                     this.__HolidayList._DeserializeFixParents(this);
                 }
             }
@@ -132,123 +136,123 @@ namespace Altatec.Common.PatientAPI.AppointmentConfiguration {
         [System.Xml.Serialization.XmlArrayItemAttribute("SlotType", IsNullable=false)]
         public TypeStruct[] _SlotTypeList {
             get {
-                return TypeStructCollection.ToArray(__SlotTypeList);
+                return TypeStructCollection.ToArray(this.__SlotTypeList);
             }
             set {
-                __SlotTypeList = TypeStructCollection.FromArray(value);
-            	if(__SlotTypeList != null) {
-            		__SlotTypeList._DeserializeFixParents(this);
-            	}
+                this.__SlotTypeList = TypeStructCollection.FromArray(value);
+                if ((this.__SlotTypeList != null)) {
+                    this.__SlotTypeList._DeserializeFixParents(this);
+                }
             }
         }
         
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public TypeStructCollection SlotTypeList {
             get {
-                if((__SlotTypeList == null)) {
-                    __SlotTypeList = new TypeStructCollection(this);
+                if ((this.__SlotTypeList == null)) {
+                    this.__SlotTypeList = new TypeStructCollection(this);
                 }
-                return __SlotTypeList;
+                return this.__SlotTypeList;
             }
             set {
-            	__SlotTypeList = value;
-            	if(__SlotTypeList != null) {
-            		__SlotTypeList._DeserializeFixParents(this);
-            	}
+                this.__SlotTypeList = value;
+                if ((this.__SlotTypeList != null)) {
+                    this.__SlotTypeList._DeserializeFixParents(this);
+                }
             }
         }
-        
+
         public virtual string Xml {
             get {
                 return Altatec.MessageFramework.Xml.EmfXMLSerializer.ToXml(this, this.GetType());
             }
         }
-        
+
         public static AppointmentConfiguration FromXml(string Xml) {
-            AppointmentConfiguration p = ((AppointmentConfiguration)(Altatec.MessageFramework.Xml.EmfXMLSerializer.FromXml(Xml, typeof(AppointmentConfiguration))));
-        	p._DeserializeFixParents(null);
-        	return p;
+            AppointmentConfiguration _local = ((AppointmentConfiguration)(Altatec.MessageFramework.Xml.EmfXMLSerializer.FromXml(Xml, typeof(AppointmentConfiguration))));
+            _local._DeserializeFixParents(null);
+            return _local;
         }
-        
+
         public static AppointmentConfiguration FromXml(string Xml, Altatec.MessageFramework.Xml.EmfXmlOptions xmlOptions) {
-            AppointmentConfiguration p = ((AppointmentConfiguration)(Altatec.MessageFramework.Xml.EmfXMLSerializer.FromXml(Xml, typeof(AppointmentConfiguration))));
-            p._AltatecOpts = xmlOptions;
-        	p._DeserializeFixParents(null);
-        	return p;
+            AppointmentConfiguration _local = ((AppointmentConfiguration)(Altatec.MessageFramework.Xml.EmfXMLSerializer.FromXml(Xml, typeof(AppointmentConfiguration))));
+            _local._AltatecOpts = xmlOptions;
+            _local._DeserializeFixParents(null);
+            return _local;
         }
-        
+
         public static AppointmentConfiguration FromLegacyXml(string Xml, Altatec.MessageFramework.Xml.EmfXmlOptions xmlOptions) {
-            AppointmentConfiguration p = new AppointmentConfiguration(xmlOptions);
-            Altatec.MessageFramework.Xml.EmfXMLSerializer.FromLegacyXml(Xml, p);
-            return p;
+            AppointmentConfiguration _local = new AppointmentConfiguration(xmlOptions);
+            Altatec.MessageFramework.Xml.EmfXMLSerializer.FromLegacyXml(Xml, _local);
+            return _local;
         }
-        
+
         public static AppointmentConfiguration FromLegacyXml(string Xml) {
-            AppointmentConfiguration p = new AppointmentConfiguration(true, false);
-            Altatec.MessageFramework.Xml.EmfXMLSerializer.FromLegacyXml(Xml, p);
-            return p;
+            AppointmentConfiguration _local = new AppointmentConfiguration(true, false);
+            Altatec.MessageFramework.Xml.EmfXMLSerializer.FromLegacyXml(Xml, _local);
+            return _local;
         }
-        
+
         public override void InitAttrs() {
             base.InitAttrs();
         }
-        
+
         public override void ClearAttributes() {
             base.ClearAttributes();
         }
         
         public AppointmentConfiguration(Altatec.MessageFramework.Xml.IEmfXML parentObj) : 
                 base(parentObj) {
-            ClearAttributes();
-            InitAttrs();
+            this.ClearAttributes();
+            this.InitAttrs();
         }
         
         public AppointmentConfiguration(Altatec.MessageFramework.Xml.EmfXmlOptions opts) : 
                 base(opts) {
-            ClearAttributes();
-            InitAttrs();
+            this.ClearAttributes();
+            this.InitAttrs();
         }
         
         public AppointmentConfiguration() : 
                 base(null) {
-            ClearAttributes();
-            InitAttrs();
+            this.ClearAttributes();
+            this.InitAttrs();
         }
         
         public AppointmentConfiguration(bool DefaultCreate, bool DefaultAttributes) : 
                 base(null) {
             this._AltatecOpts.DefaultCreate = DefaultCreate;
             this._AltatecOpts.DefaultAttributes = DefaultAttributes;
-            ClearAttributes();
-            InitAttrs();
+            this.ClearAttributes();
+            this.InitAttrs();
         }
-        
+
         public override void _DeserializeFixParents(Altatec.MessageFramework.Xml.IEmfXML parentObj) {
             base._DeserializeFixParents(parentObj);
-            if((this.__HolidayList != null)) {
-            	this.__HolidayList._DeserializeFixParents(this);
+            if ((this.__HolidayList != null)) {
+                this.__HolidayList._DeserializeFixParents(this);
             }
-            if((this.__SiteList != null)) {
-            	this.__SiteList._DeserializeFixParents(this);
+            if ((this.__SiteList != null)) {
+                this.__SiteList._DeserializeFixParents(this);
             }
-            if((this.__SlotTypeList != null)) {
-            	this.__SlotTypeList._DeserializeFixParents(this);
+            if ((this.__SlotTypeList != null)) {
+                this.__SlotTypeList._DeserializeFixParents(this);
             }
-            if((this.__ScheduleList != null)) {
-            	this.__ScheduleList._DeserializeFixParents(this);
+            if ((this.__ScheduleList != null)) {
+                this.__ScheduleList._DeserializeFixParents(this);
             }
-            if((this.__HolderList != null)) {
+            if ((this.__HolderList != null)) {
                 this.__HolderList._DeserializeFixParents(this);
             }
         }
-
+        
         public bool SiteList_IsDefined {
             get {
-                if((this.__SiteList == null)) {
+                if ((this.__SiteList == null)) {
                     return false;
                 }
                 else {
-                    if((this.__SiteList != null)) {
+                    if ((this.__SiteList != null)) {
                         return this.__SiteList._IsDefined();
                     }
                     else {
@@ -260,11 +264,11 @@ namespace Altatec.Common.PatientAPI.AppointmentConfiguration {
         
         public bool SlotTypeList_IsDefined {
             get {
-                if((this.__SlotTypeList == null)) {
+                if ((this.__SlotTypeList == null)) {
                     return false;
                 }
                 else {
-                    if((this.__SlotTypeList != null)) {
+                    if ((this.__SlotTypeList != null)) {
                         return this.__SlotTypeList._IsDefined();
                     }
                     else {
@@ -276,12 +280,12 @@ namespace Altatec.Common.PatientAPI.AppointmentConfiguration {
         
         public bool HolidayList_IsDefined {
             get {
-                if((this.__HolidayList == null)) {
+                if ((this.__HolidayList == null)) {
                     return false;
                 }
                 else {
-                    if((this.__HolidayList != null)) {
-                        return ((Altatec.MessageFramework.Xml.IEmfXML)this.__HolidayList)._IsDefined();
+                    if ((this.__HolidayList != null)) {
+                        return this.__HolidayList._IsDefined();
                     }
                     else {
                         return true;
@@ -292,11 +296,11 @@ namespace Altatec.Common.PatientAPI.AppointmentConfiguration {
         
         public bool ScheduleList_IsDefined {
             get {
-                if((this.__ScheduleList == null)) {
+                if ((this.__ScheduleList == null)) {
                     return false;
                 }
                 else {
-                    if((this.__ScheduleList != null)) {
+                    if ((this.__ScheduleList != null)) {
                         return this.__ScheduleList._IsDefined();
                     }
                     else {
@@ -305,10 +309,10 @@ namespace Altatec.Common.PatientAPI.AppointmentConfiguration {
                 }
             }
         }
-
+        
         public bool HolderList_IsDefined {
             get {
-                if((this.__HolderList == null)) {
+                if ((this.__HolderList == null)) {
                     return false;
                 }
                 else {
@@ -321,7 +325,7 @@ namespace Altatec.Common.PatientAPI.AppointmentConfiguration {
                 }
             }
         }
-
+        
         public string TargetNamespace() {
             return "";
         }
@@ -346,13 +350,13 @@ namespace Altatec.Common.PatientAPI.AppointmentConfiguration {
         }
         
         public bool Validate(out string error) {
-            Altatec.MessageFramework.Xml.EmfXmlValidation validation = new Altatec.MessageFramework.Xml.EmfXmlValidation();
-            return validation.Validate(this.Xml, this, System.Reflection.Assembly.GetExecutingAssembly(), out error);
+            Altatec.MessageFramework.Xml.EmfXmlValidation val = new Altatec.MessageFramework.Xml.EmfXmlValidation();
+            return val.Validate(this.Xml, this, System.Reflection.Assembly.GetExecutingAssembly(), out error);
         }
-        
+
         public static bool Validate(string xml, out string error) {
-            Altatec.MessageFramework.Xml.EmfXmlValidation v = new Altatec.MessageFramework.Xml.EmfXmlValidation();
-            return v.Validate(xml, "EomAppointmentConfiguration.xsd", System.Reflection.Assembly.GetExecutingAssembly(), out error);
+            Altatec.MessageFramework.Xml.EmfXmlValidation val = new Altatec.MessageFramework.Xml.EmfXmlValidation();
+            return val.Validate(xml, "EomAppointmentConfiguration.xsd", System.Reflection.Assembly.GetExecutingAssembly(), out error);
         }
         
         public string RootXML() {
@@ -360,22 +364,30 @@ namespace Altatec.Common.PatientAPI.AppointmentConfiguration {
         }
         
         public string _NameMangled(string elementName) {
-            if((elementName == "Schedule")) {
+            if ((elementName == "Schedule")) {
                 return "ScheduleList";
             }
-            if((elementName == "SlotType")) {
-                return "SlotTypeList";
+            else {
+                if ((elementName == "SlotType")) {
+                    return "SlotTypeList";
+                }
+                else {
+                    if ((elementName == "Site")) {
+                        return "SiteList";
+                    }
+                    else {
+                        if ((elementName == "Holder")) {
+                            return "HolderList";
+                        }
+                        else {
+                            return null;
+                        }
+                    }
+                }
             }
-            if((elementName == "Site")) {
-                return "SiteList";
-            }
-            if ((elementName == "Holder")) {
-                return "HolderList";
-            }
-            return null;
         }
     }
-
+    
     [System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc", "0.57.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -387,10 +399,10 @@ namespace Altatec.Common.PatientAPI.AppointmentConfiguration {
         private int __RefID;
         
         private string __Name;
-        
+
         public int DBID {
             get {
-                if((this._AltatecOpts.Filters.GetFilter == null)) {
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
                     return this.__DBID;
                 }
                 else {
@@ -398,16 +410,16 @@ namespace Altatec.Common.PatientAPI.AppointmentConfiguration {
                 }
             }
             set {
-                object f = this.SetFilter(value, "DBID");
-                if((f != null)) {
-                    this.__DBID = ((int)(f));
+                object obj1 = this.SetFilter(value, "DBID");
+                if ((obj1 != null)) {
+                    this.__DBID = ((int)(obj1));
                 }
             }
         }
         
         public int RefID {
             get {
-                if((this._AltatecOpts.Filters.GetFilter == null)) {
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
                     return this.__RefID;
                 }
                 else {
@@ -415,16 +427,16 @@ namespace Altatec.Common.PatientAPI.AppointmentConfiguration {
                 }
             }
             set {
-                object f = this.SetFilter(value, "RefID");
-                if((f != null)) {
-                    this.__RefID = ((int)(f));
+                object obj1 = this.SetFilter(value, "RefID");
+                if ((obj1 != null)) {
+                    this.__RefID = ((int)(obj1));
                 }
             }
         }
         
         public string Name {
             get {
-                if((this._AltatecOpts.Filters.GetFilter == null)) {
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
                     return this.__Name;
                 }
                 else {
@@ -432,9 +444,9 @@ namespace Altatec.Common.PatientAPI.AppointmentConfiguration {
                 }
             }
             set {
-                object f = this.SetFilter(value, "Name");
-                if((f != null)) {
-                    this.__Name = ((string)(f));
+                object obj1 = this.SetFilter(value, "Name");
+                if ((obj1 != null)) {
+                    this.__Name = ((string)(obj1));
                 }
             }
         }
@@ -444,78 +456,274 @@ namespace Altatec.Common.PatientAPI.AppointmentConfiguration {
                 return Altatec.MessageFramework.Xml.EmfXMLSerializer.ToXml(this, this.GetType());
             }
         }
-        
+
         public static SiteStruct FromXml(string Xml) {
-            SiteStruct p = ((SiteStruct)(Altatec.MessageFramework.Xml.EmfXMLSerializer.FromXml(Xml, typeof(SiteStruct))));
-        	p._DeserializeFixParents(null);
-        	return p;
+            SiteStruct _local = ((SiteStruct)(Altatec.MessageFramework.Xml.EmfXMLSerializer.FromXml(Xml, typeof(SiteStruct))));
+            _local._DeserializeFixParents(null);
+            return _local;
         }
-        
+
         public static SiteStruct FromXml(string Xml, Altatec.MessageFramework.Xml.EmfXmlOptions xmlOptions) {
-            SiteStruct p = ((SiteStruct)(Altatec.MessageFramework.Xml.EmfXMLSerializer.FromXml(Xml, typeof(SiteStruct))));
-            p._AltatecOpts = xmlOptions;
-        	p._DeserializeFixParents(null);
-        	return p;
+            SiteStruct _local = ((SiteStruct)(Altatec.MessageFramework.Xml.EmfXMLSerializer.FromXml(Xml, typeof(SiteStruct))));
+            _local._AltatecOpts = xmlOptions;
+            _local._DeserializeFixParents(null);
+            return _local;
         }
-        
+
         public static SiteStruct FromLegacyXml(string Xml, Altatec.MessageFramework.Xml.EmfXmlOptions xmlOptions) {
-            SiteStruct p = new SiteStruct(xmlOptions);
-            Altatec.MessageFramework.Xml.EmfXMLSerializer.FromLegacyXml(Xml, p);
-            return p;
+            SiteStruct _local = new SiteStruct(xmlOptions);
+            Altatec.MessageFramework.Xml.EmfXMLSerializer.FromLegacyXml(Xml, _local);
+            return _local;
         }
-        
+
         public static SiteStruct FromLegacyXml(string Xml) {
-            SiteStruct p = new SiteStruct(true, false);
-            Altatec.MessageFramework.Xml.EmfXMLSerializer.FromLegacyXml(Xml, p);
-            return p;
+            SiteStruct _local = new SiteStruct(true, false);
+            Altatec.MessageFramework.Xml.EmfXMLSerializer.FromLegacyXml(Xml, _local);
+            return _local;
         }
-        
+
         public override void InitAttrs() {
             base.InitAttrs();
         }
-        
+
         public override void ClearAttributes() {
             base.ClearAttributes();
         }
         
         public SiteStruct(Altatec.MessageFramework.Xml.IEmfXML parentObj) : 
                 base(parentObj) {
-            ClearAttributes();
-            InitAttrs();
+            this.ClearAttributes();
+            this.InitAttrs();
         }
         
         public SiteStruct(Altatec.MessageFramework.Xml.EmfXmlOptions opts) : 
                 base(opts) {
-            ClearAttributes();
-            InitAttrs();
+            this.ClearAttributes();
+            this.InitAttrs();
         }
         
         public SiteStruct() : 
                 base(null) {
-            ClearAttributes();
-            InitAttrs();
+            this.ClearAttributes();
+            this.InitAttrs();
         }
         
         public SiteStruct(bool DefaultCreate, bool DefaultAttributes) : 
                 base(null) {
             this._AltatecOpts.DefaultCreate = DefaultCreate;
             this._AltatecOpts.DefaultAttributes = DefaultAttributes;
-            ClearAttributes();
-            InitAttrs();
+            this.ClearAttributes();
+            this.InitAttrs();
         }
-        
+
         public override void _DeserializeFixParents(Altatec.MessageFramework.Xml.IEmfXML parentObj) {
             base._DeserializeFixParents(parentObj);
-            if((this._AltatecOpts.Filters.SetFilter != null)) {
+            if ((this._AltatecOpts.Filters.SetFilter != null)) {
                 this.Name = this.__Name;
                 this.RefID = this.__RefID;
                 this.DBID = this.__DBID;
             }
         }
-
-		public bool Name_IsDefined {
+        
+        public bool Name_IsDefined {
             get {
-                return (this.__Name != null);
+                return (this.__Name != default(string));
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc", "0.57.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class HolderStruct : Altatec.MessageFramework.Xml.EmfXmlBaseType {
+        
+        private int __DBID;
+        
+        private int __RefID;
+        
+        private string __Title;
+        
+        private string __FirstNames;
+        
+        private string __Surname;
+
+        public int DBID {
+            get {
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__DBID;
+                }
+                else {
+                    return ((int)(this._AltatecOpts.Filters.GetFilter(this, "DBID", this.__DBID)));
+                }
+            }
+            set {
+                object obj1 = this.SetFilter(value, "DBID");
+                if ((obj1 != null)) {
+                    this.__DBID = ((int)(obj1));
+                }
+            }
+        }
+        
+        public int RefID {
+            get {
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__RefID;
+                }
+                else {
+                    return ((int)(this._AltatecOpts.Filters.GetFilter(this, "RefID", this.__RefID)));
+                }
+            }
+            set {
+                object obj1 = this.SetFilter(value, "RefID");
+                if ((obj1 != null)) {
+                    this.__RefID = ((int)(obj1));
+                }
+            }
+        }
+        
+        public string Title {
+            get {
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__Title;
+                }
+                else {
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "Title", this.__Title)));
+                }
+            }
+            set {
+                object obj1 = this.SetFilter(value, "Title");
+                if ((obj1 != null)) {
+                    this.__Title = ((string)(obj1));
+                }
+            }
+        }
+        
+        public string FirstNames {
+            get {
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__FirstNames;
+                }
+                else {
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "FirstNames", this.__FirstNames)));
+                }
+            }
+            set {
+                object obj1 = this.SetFilter(value, "FirstNames");
+                if ((obj1 != null)) {
+                    this.__FirstNames = ((string)(obj1));
+                }
+            }
+        }
+        
+        public string Surname {
+            get {
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__Surname;
+                }
+                else {
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "Surname", this.__Surname)));
+                }
+            }
+            set {
+                object obj1 = this.SetFilter(value, "Surname");
+                if ((obj1 != null)) {
+                    this.__Surname = ((string)(obj1));
+                }
+            }
+        }
+
+        public virtual string Xml {
+            get {
+                return Altatec.MessageFramework.Xml.EmfXMLSerializer.ToXml(this, this.GetType());
+            }
+        }
+
+        public static HolderStruct FromXml(string Xml) {
+            HolderStruct _local = ((HolderStruct)(Altatec.MessageFramework.Xml.EmfXMLSerializer.FromXml(Xml, typeof(HolderStruct))));
+            _local._DeserializeFixParents(null);
+            return _local;
+        }
+
+        public static HolderStruct FromXml(string Xml, Altatec.MessageFramework.Xml.EmfXmlOptions xmlOptions) {
+            HolderStruct _local = ((HolderStruct)(Altatec.MessageFramework.Xml.EmfXMLSerializer.FromXml(Xml, typeof(HolderStruct))));
+            _local._AltatecOpts = xmlOptions;
+            _local._DeserializeFixParents(null);
+            return _local;
+        }
+
+        public static HolderStruct FromLegacyXml(string Xml, Altatec.MessageFramework.Xml.EmfXmlOptions xmlOptions) {
+            HolderStruct _local = new HolderStruct(xmlOptions);
+            Altatec.MessageFramework.Xml.EmfXMLSerializer.FromLegacyXml(Xml, _local);
+            return _local;
+        }
+
+        public static HolderStruct FromLegacyXml(string Xml) {
+            HolderStruct _local = new HolderStruct(true, false);
+            Altatec.MessageFramework.Xml.EmfXMLSerializer.FromLegacyXml(Xml, _local);
+            return _local;
+        }
+
+        public override void InitAttrs() {
+            base.InitAttrs();
+        }
+
+        public override void ClearAttributes() {
+            base.ClearAttributes();
+        }
+        
+        public HolderStruct(Altatec.MessageFramework.Xml.IEmfXML parentObj) : 
+                base(parentObj) {
+            this.ClearAttributes();
+            this.InitAttrs();
+        }
+        
+        public HolderStruct(Altatec.MessageFramework.Xml.EmfXmlOptions opts) : 
+                base(opts) {
+            this.ClearAttributes();
+            this.InitAttrs();
+        }
+        
+        public HolderStruct() : 
+                base(null) {
+            this.ClearAttributes();
+            this.InitAttrs();
+        }
+        
+        public HolderStruct(bool DefaultCreate, bool DefaultAttributes) : 
+                base(null) {
+            this._AltatecOpts.DefaultCreate = DefaultCreate;
+            this._AltatecOpts.DefaultAttributes = DefaultAttributes;
+            this.ClearAttributes();
+            this.InitAttrs();
+        }
+
+        public override void _DeserializeFixParents(Altatec.MessageFramework.Xml.IEmfXML parentObj) {
+            base._DeserializeFixParents(parentObj);
+            if ((this._AltatecOpts.Filters.SetFilter != null)) {
+                this.Title = this.__Title;
+                this.Surname = this.__Surname;
+                this.FirstNames = this.__FirstNames;
+                this.RefID = this.__RefID;
+                this.DBID = this.__DBID;
+            }
+        }
+        
+        public bool Title_IsDefined {
+            get {
+                return (this.__Title != default(string));
+            }
+        }
+        
+        public bool Surname_IsDefined {
+            get {
+                return (this.__Surname != default(string));
+            }
+        }
+        
+        public bool FirstNames_IsDefined {
+            get {
+                return (this.__FirstNames != default(string));
             }
         }
     }

@@ -1,184 +1,236 @@
-/*
- * Holds an ordered list of AllergyType items on top of EmfXmlBaseCollection and converts it to and
- * from arrays and XML strings. Items arrive by several routes. Add(item) passes through
- * AddToListAndApplyFilters, while Add(), AddRange and the indexer setter write to List directly.
- * FromXml deserializes a whole list and calls _DeserializeFixParents before returning it. The Xml
- * property goes the other way.
- */
 using System;
-using System.Collections;
 using Altatec.MessageFramework.Xml;
 
-
-namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37
-{
-    /// <summary>
-	/// Strongly typed collection of AllergyType
+namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
+	/// <summary>
+	/// Type ALTATECAdminVallarelTypeAllergy is a complexType that can  be implemented as a member of an array 
+	/// This class defines the typed collection
 	/// </summary>
-    [Serializable()]
+	[Serializable()]
 	public class AllergyTypeCollection : EmfXmlBaseCollection, System.Collections.Generic.IEnumerable<AllergyType>, IEmfComplexList
-    {
-        #region *** Constructors ***
-        public AllergyTypeCollection(IEmfXML parentObj) : base(parentObj) { }
+	{
 		/// <summary>
-		/// Makes a list with a null parent; FromArray builds its result from this constructor.
+		/// Implements an indexer into the EmfXmlBaseCollection
 		/// </summary>
-		public AllergyTypeCollection():base(null){ }
-		#endregion
-
-		#region *** Indexer ***
-
-		public virtual AllergyType this[int index] 
+		public virtual AllergyType this[int index]
 		{
-			get { return (AllergyType)List[index]; }
-			set { List[index] = value; }
-		}
-
-		#endregion
-
-		#region  --- Methods ---
-
-		public static AllergyType[] ToArray( AllergyTypeCollection AllergyTypeCollection)
-		{
-			// A null list yields a null array, whereas FromArray turns a null array into an empty
-			// list, so the pair differ on null.
-			if ( AllergyTypeCollection == null )
-				return null;
-			return (AllergyType[]) AllergyTypeCollection.InnerList.ToArray( typeof(AllergyType));
+			get
+			{    
+				// Casting throws InvalidCastException if an element of another type was stored in
+				// the list.
+				return(AllergyType) List[index];
+			}
+			set
+			{
+				// Writes through List, so CollectionBase's OnValidate and OnSet run. The index
+				// must be in 0..Count-1.
+				List[index] = value;
+			}
 		}
 		
-		public static AllergyTypeCollection FromArray( AllergyType[] Array)
-		{
-			AllergyTypeCollection collection = new AllergyTypeCollection();
-			if (Array == null)
-				return collection;
-			// Elements go through Add(item) in array order, so a three-element array makes three
-			// AddToListAndApplyFilters calls, for elements 0, 1 and 2.
-			for (int i = 0; i < Array.GetLength( 0); ++i)
-				collection.Add( Array[i]);
-			return collection;
-		}
-         
 		/// <summary>
-		/// Add method uses internally to fill child elements of the element
+		/// Returns Array of Objects created in AllergyTypeCollection instance.
 		/// </summary>
-		/// <param name="AllergyType"> AllergyType </param>
+		public static AllergyType[] ToArray(AllergyTypeCollection AllergyTypeCollection)
+		{
+			// A null collection yields a null array. FromArray, by contrast, turns null into an
+			// empty collection.
+			if (AllergyTypeCollection == null) return null;
+			// Produces a new array holding the same AllergyType references. With two items, Length
+			// is 2.
+			return (AllergyType[]) AllergyTypeCollection.InnerList.ToArray(typeof(AllergyType));
+		}
+		
+		/// <summary>
+		/// Returns AllergyTypeCollection Instance filled with the AllergyType Array.
+		/// </summary>
+		public static AllergyTypeCollection FromArray(AllergyType[] Array)
+		{
+			AllergyTypeCollection result = new AllergyTypeCollection();
+            if (Array == null)
+                return result; 
+			           
+            for (int nInd=0; nInd<Array.GetLength(0); nInd++)
+			{
+				// Every element goes through AddToListAndApplyFilters, as a single Add would.
+				result.Add(Array[nInd]);
+			}
+			return result;
+		}
+		
+		/// <summary>
+		/// Adds AllergyType to the AllergyTypeCollection ArrayList.
+		/// </summary>
 		public virtual int Add(AllergyType AllergyType)
 		{
-			return this.AddToListAndApplyFilters( AllergyType);
-		}
-         
-		/// <summary>
-		/// Add method uses internally to fill child elements of the element
-		/// </summary>		
-		public virtual new AllergyType Add()
-		{
-			// The new item receives this collection through its constructor before it is appended,
-			// and it comes back blank for the caller to fill.
-			AllergyType item = new AllergyType(this);				
-			this.List.Add( item);
-			return item;
-		}
-
-		public virtual void AddRange(AllergyTypeCollection AllergyTypeCollection)
-		{
-			// GetEnumerator resolves to the typed iterator below. Each item is appended with
-			// List.Add, so none of them passes through AddToListAndApplyFilters as Add(item)
-			// would.
-			IEnumerator enumerator = AllergyTypeCollection.GetEnumerator();
-			while ( enumerator.MoveNext())
-                List.Add( (AllergyType)enumerator.Current );
-		}
-
-		public virtual bool Contains(AllergyType AllergyType)
-		{				
-			return List.Contains( AllergyType);
-		}
-
-		public virtual void Remove(AllergyType AllergyType)
-		{
-			List.Remove(AllergyType);
+			return AddToListAndApplyFilters(AllergyType);
 		}
 		
+		/// <summary>
+		/// Adds instance of newly created AllergyType to the internal list.
+		/// </summary>
+		public virtual AllergyType Add()
+		{
+			// The new item's parent is this collection.
+			AllergyType instanceAllergyType = new AllergyType(this);
+			// Bypasses AddToListAndApplyFilters, which Add(AllergyType) applies.
+			List.Add(instanceAllergyType);
+			return instanceAllergyType;
+		}
+
+		/// <summary>
+		/// Adds AllergyTypeCollection to the AllergyTypeCollection ArrayList.
+		/// </summary>		
+		public virtual void AddRange(AllergyTypeCollection AllergyTypeCollection)
+		{
+			// Adding a collection to itself alters the list during enumeration, and the iterator
+			// then throws InvalidOperationException.
+			System.Collections.IEnumerator myEnumerator = AllergyTypeCollection.GetEnumerator();
+			while ( myEnumerator.MoveNext() )
+			{
+				AllergyType instAllergyType = (AllergyType) myEnumerator.Current;
+				// References are shared, not copied, and no filters run.
+				List.Add(instAllergyType);
+			}
+		}
+		/// <summary>
+		/// Determines whether AllergyType is present in AllergyTypeCollection ArrayList.
+		/// </summary>
+		public virtual bool Contains(AllergyType AllergyType)
+		{
+			return List.Contains(AllergyType);
+		}
+		/// <summary>
+		/// Removes specified AllergyType from the AllergyTypeCollection ArrayList.
+		/// </summary>
+		public virtual void Remove(AllergyType AllergyType)
+		{
+			// CollectionBase throws ArgumentException when the item is missing.
+			List.Remove(AllergyType);
+		}
+		/// <summary>
+		/// Inserts an AllergyType in the AllergyTypeCollection ArrayList at the specified index.
+		/// </summary>
 		public virtual void Insert(int index, AllergyType AllergyType)
 		{
+			// index can be Count to append. Less than 0 or more than Count throws
+			// ArgumentOutOfRangeException.
 			List.Insert(index, AllergyType);
 		}
-			
+		
+		/// <summary>
+		/// Determines the index of specific AllergyType in  the AllergyTypeCollection ArrayList.
+		/// </summary>
 		public virtual int IndexOf(AllergyType AllergyType)
 		{
 			return List.IndexOf(AllergyType);
 		}
+		
+		/// <summary>
+		/// Returns enumerator for the AllergyType collection.
+		/// </summary>
+		public virtual System.Collections.Generic.IEnumerator<AllergyType> GetEnumerator()
+		{
+		    // Hides CollectionBase.GetEnumerator for typed foreach. It runs lazily and does not
+		    // support Reset. Changing the list mid-loop throws InvalidOperationException.
+		    foreach (AllergyType data in InnerList)
+		    {
+		        yield return data;
+		    }
+		}
+		
+		//Constructor used for derived types to directly modify AllergyType.
+		public AllergyTypeCollection(IEmfXML parentObj) : base(parentObj) {}
+		
+		/// <summary>
+		/// Constructor of the AllergyTypeCollection class
+		/// </summary>
+		public AllergyTypeCollection() : base (null) { }
 
+		/// <summary>
+		/// Workaround for issue with generic IEmfComplexList call
+		/// </summary>
+		public IEmfXML AddToComplexList()
+		{
+			// Returns the item as IEmfXML for callers that only know IEmfComplexList.
+			return Add();
+		}
 
-		#endregion
+		/// <summary>
+		/// Used internally when deserializing 
+		/// </summary>
+		public override Type _GetArrayType()
+		{
+			// Keep in step with the indexer's cast type.
+			return typeof(AllergyType);
+		}
 
-        #region IEmfComplexList Members
-
-        public IEmfXML AddToComplexList()
-        {
-            return this.Add();
-        }
-
-        #endregion
-
-        public override Type _GetArrayType()
-        {
-            return typeof(AllergyType);
-        }
-
-        [System.Xml.Serialization.XmlIgnore()]
+     
+        /// <summary>
+        /// Returns last in the list
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
         public AllergyType LastInList
         {
             get
             {
-                // On an empty list this asks for index -1, which is out of range.
-                return this[Count - 1];
+                // Count 0 gives index -1, and the indexer throws ArgumentOutOfRangeException.
+                // XmlIgnore leaves this shortcut out of the XML.
+                return this[this.Count - 1];
             }
         }
 
-        public virtual string Xml
-        {
-            get
-            {
-                return EmfXMLSerializer.ToXml(this, this.GetType());
-            }
-        }
+        /// <summary>
+        /// Returns a Xml representation of the object
+        /// </summary>
+		public virtual string Xml 
+		{
+			get 
+			{
+				// GetType() lets a derived collection serialize under its own type.
+				return EmfXMLSerializer.ToXml(this, GetType());
+			}
+		}
 
-        public static AllergyTypeCollection FromXml(string Xml)
-        {
-            AllergyTypeCollection returnValue =  (AllergyTypeCollection) EmfXMLSerializer.FromXml(Xml, typeof(AllergyTypeCollection));
-            // Runs on every list read from XML before it is returned, with null as the parent.
-            returnValue._DeserializeFixParents(null);
-            return returnValue;
-        }
+        /// <summary>
+        /// Creates a new instance of the object, modified by XML passed to it and returns the new instance
+        /// </summary>
+		public static AllergyTypeCollection FromXml(string Xml) 
+		{
+			AllergyTypeCollection obj = (AllergyTypeCollection)EmfXMLSerializer.FromXml(Xml, typeof(AllergyTypeCollection));
+            // Runs after the object is fully read. null is passed since this collection has no
+            // parent.
+            obj._DeserializeFixParents(null);
+			return obj;
+		}
+	
+        /// <summary>
+        /// Creates a new instance of the object, modified by XML passed to it and returns the new instance
+        /// </summary>
+		public static AllergyTypeCollection FromXml(string Xml, EmfXmlOptions xmlOptions) 
+		{
+			AllergyTypeCollection obj = (AllergyTypeCollection)EmfXMLSerializer.FromXml(Xml, typeof(AllergyTypeCollection));
+			// Options come first so the parent pass can see them.
+			obj._AltatecOpts = xmlOptions;
+            obj._DeserializeFixParents(null);
+			return obj;
+		}
 
-        public static AllergyTypeCollection FromXml(string Xml, EmfXmlOptions xmlOptions)
-        {
-            AllergyTypeCollection returnValue = (AllergyTypeCollection)EmfXMLSerializer.FromXml(Xml, typeof(AllergyTypeCollection));
-            returnValue._AltatecOpts = xmlOptions;
-            returnValue._DeserializeFixParents(null);
-            return returnValue;
-        }
 
-        public static AllergyTypeCollection FromLegacyXml(string Xml, EmfXmlOptions xmlOptions)
-        {
-            return null;
-        }
-
-        public static AllergyTypeCollection FromLegacyXml(string Xml)
-        {
-            return null;
-        }
-
-        public virtual new System.Collections.Generic.IEnumerator<AllergyType> GetEnumerator()
-        {
-            // Yields lazily from InnerList, casting each stored object to AllergyType as it is
-            // reached.
-            foreach (AllergyType item in this.InnerList)
-            {
-                yield return item;
-            }
-        }
+        /// <summary>
+        /// Creates a new instance of the object, modified by XML passed to it and returns the new instance
+        /// </summary>
+		public static AllergyTypeCollection FromLegacyXml(string Xml, EmfXmlOptions xmlOptions)
+		{
+			return null;
+		}
+	
+		/// <summary>
+        /// Creates a new instance of the object, modified by XML passed to it and returns the new instance
+        /// </summary>
+		public static AllergyTypeCollection FromLegacyXml(string Xml)
+		{
+			return null;
+		}
 	}
 }

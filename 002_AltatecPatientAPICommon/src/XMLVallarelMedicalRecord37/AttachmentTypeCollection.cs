@@ -1,185 +1,235 @@
-/*
- * Keeps AttachmentType items in an EmfXmlBaseCollection and provides typed access, search, array
- * conversion, and XML reading and writing. The static ToArray and FromArray pair moves data
- * between plain arrays and the list. FromArray routes every element through Add(item), and so
- * through AddToListAndApplyFilters. The Xml property and the FromXml overloads serialize the whole
- * list, and FromXml always ends with _DeserializeFixParents.
- */
 using System;
-using System.Collections;
 using Altatec.MessageFramework.Xml;
 
-
-namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37
-{
-    /// <summary>
-	/// Strongly typed collection of AttachmentType
+namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
+	/// <summary>
+	/// Type ALTATECAdminVallarelTypeAttachment is a complexType that can  be implemented as a member of an array 
+	/// This class defines the typed collection
 	/// </summary>
-    [Serializable()]
+	[Serializable()]
 	public class AttachmentTypeCollection : EmfXmlBaseCollection, System.Collections.Generic.IEnumerable<AttachmentType>, IEmfComplexList
-    {
-        #region *** Constructors ***
-        public AttachmentTypeCollection(IEmfXML parentObj) : base(parentObj) { }
+	{
 		/// <summary>
-		/// The parameterless form leaves the parent null, and FromArray relies on it.
+		/// Implements an indexer into the EmfXmlBaseCollection
 		/// </summary>
-		public AttachmentTypeCollection():base(null){ }
-		#endregion
-
-		#region *** Indexer ***
-
-		public virtual AttachmentType this[int index] 
+		public virtual AttachmentType this[int index]
 		{
-			// Casts the stored object back to AttachmentType, so an object of another type fails
-			// the cast here.
-			get { return (AttachmentType)List[index]; }
-			set { List[index] = value; }
-		}
-
-		#endregion
-
-		#region  --- Methods ---
-
-		public static AttachmentType[] ToArray( AttachmentTypeCollection AttachmentTypeCollection)
-		{
-			if ( AttachmentTypeCollection == null )
-				return null;
-			// A null list returns null instead of an empty array.
-			return (AttachmentType[]) AttachmentTypeCollection.InnerList.ToArray( typeof(AttachmentType));
+			get
+			{    
+				// An element not of type AttachmentType in the list makes this cast throw
+				// InvalidCastException.
+				return(AttachmentType) List[index];
+			}
+			set
+			{
+				// Through List, so CollectionBase's hooks validate the value. An index outside
+				// 0..Count-1 throws ArgumentOutOfRangeException.
+				List[index] = value;
+			}
 		}
 		
-		public static AttachmentTypeCollection FromArray( AttachmentType[] Array)
-		{
-			AttachmentTypeCollection collection = new AttachmentTypeCollection();
-			if (Array == null)
-				return collection;
-			for (int i = 0; i < Array.GetLength( 0); ++i)
-				collection.Add( Array[i]);
-			return collection;
-		}
-         
 		/// <summary>
-		/// Add method uses internally to fill child elements of the element
+		/// Returns Array of Objects created in AttachmentTypeCollection instance.
 		/// </summary>
-		/// <param name="AttachmentType"> AttachmentType </param>
+		public static AttachmentType[] ToArray(AttachmentTypeCollection AttachmentTypeCollection)
+		{
+			// A null collection returns null, while FromArray returns an empty collection for a
+			// null array.
+			if (AttachmentTypeCollection == null) return null;
+			// A new array of the same references. Its length equals Count at the time of the call.
+			return (AttachmentType[]) AttachmentTypeCollection.InnerList.ToArray(typeof(AttachmentType));
+		}
+		
+		/// <summary>
+		/// Returns AttachmentTypeCollection Instance filled with the AttachmentType Array.
+		/// </summary>
+		public static AttachmentTypeCollection FromArray(AttachmentType[] Array)
+		{
+			AttachmentTypeCollection result = new AttachmentTypeCollection();
+            if (Array == null)
+                return result; 
+			           
+            for (int nInd=0; nInd<Array.GetLength(0); nInd++)
+			{
+				// Routed through AddToListAndApplyFilters like any single Add.
+				result.Add(Array[nInd]);
+			}
+			return result;
+		}
+		
+		/// <summary>
+		/// Adds AttachmentType to the AttachmentTypeCollection ArrayList.
+		/// </summary>
 		public virtual int Add(AttachmentType AttachmentType)
 		{
-			// Unlike Add(), AddRange and the indexer, this route applies AddToListAndApplyFilters
-			// and returns its index.
-			return this.AddToListAndApplyFilters( AttachmentType);
-		}
-         
-		/// <summary>
-		/// Add method uses internally to fill child elements of the element
-		/// </summary>		
-		public virtual new AttachmentType Add()
-		{
-			// This collection is passed to the new item's constructor, and the blank item is
-			// returned so the caller can fill it.
-			AttachmentType item = new AttachmentType(this);				
-			this.List.Add( item);
-			return item;
-		}
-
-		public virtual void AddRange(AttachmentTypeCollection AttachmentTypeCollection)
-		{
-			// Every source item is appended with List.Add in source order, so two source items
-			// land after the existing ones, at the old Count and the old Count + 1.
-			IEnumerator enumerator = AttachmentTypeCollection.GetEnumerator();
-			while ( enumerator.MoveNext())
-                List.Add( (AttachmentType)enumerator.Current );
-		}
-
-		public virtual bool Contains(AttachmentType AttachmentType)
-		{				
-			return List.Contains( AttachmentType);
-		}
-
-		public virtual void Remove(AttachmentType AttachmentType)
-		{
-			List.Remove(AttachmentType);
+			return AddToListAndApplyFilters(AttachmentType);
 		}
 		
+		/// <summary>
+		/// Adds instance of newly created AttachmentType to the internal list.
+		/// </summary>
+		public virtual AttachmentType Add()
+		{
+			// The new attachment gets this collection as its parent.
+			AttachmentType instanceAttachmentType = new AttachmentType(this);
+			// No AddToListAndApplyFilters here, unlike Add(AttachmentType).
+			List.Add(instanceAttachmentType);
+			return instanceAttachmentType;
+		}
+
+		/// <summary>
+		/// Adds AttachmentTypeCollection to the AttachmentTypeCollection ArrayList.
+		/// </summary>		
+		public virtual void AddRange(AttachmentTypeCollection AttachmentTypeCollection)
+		{
+			// Passing this same collection modifies the list mid-enumeration, and the iterator
+			// then throws InvalidOperationException.
+			System.Collections.IEnumerator myEnumerator = AttachmentTypeCollection.GetEnumerator();
+			while ( myEnumerator.MoveNext() )
+			{
+				AttachmentType instAttachmentType = (AttachmentType) myEnumerator.Current;
+				// Adds the same references without filtering.
+				List.Add(instAttachmentType);
+			}
+		}
+		/// <summary>
+		/// Determines whether AttachmentType is present in AttachmentTypeCollection ArrayList.
+		/// </summary>
+		public virtual bool Contains(AttachmentType AttachmentType)
+		{
+			return List.Contains(AttachmentType);
+		}
+		/// <summary>
+		/// Removes specified AttachmentType from the AttachmentTypeCollection ArrayList.
+		/// </summary>
+		public virtual void Remove(AttachmentType AttachmentType)
+		{
+			// CollectionBase throws ArgumentException when the attachment is absent.
+			List.Remove(AttachmentType);
+		}
+		/// <summary>
+		/// Inserts an AttachmentType in the AttachmentTypeCollection ArrayList at the specified index.
+		/// </summary>
 		public virtual void Insert(int index, AttachmentType AttachmentType)
 		{
+			// index == Count appends. Otherwise it must lie within 0..Count-1, or
+			// ArgumentOutOfRangeException is thrown.
 			List.Insert(index, AttachmentType);
 		}
-			
+		
+		/// <summary>
+		/// Determines the index of specific AttachmentType in  the AttachmentTypeCollection ArrayList.
+		/// </summary>
 		public virtual int IndexOf(AttachmentType AttachmentType)
 		{
 			return List.IndexOf(AttachmentType);
 		}
+		
+		/// <summary>
+		/// Returns enumerator for the AttachmentType collection.
+		/// </summary>
+		public virtual System.Collections.Generic.IEnumerator<AttachmentType> GetEnumerator()
+		{
+		    // This public method hides CollectionBase.GetEnumerator, giving foreach typed items.
+		    // It is lazy, Reset throws NotSupportedException, and list changes during a loop throw
+		    // InvalidOperationException.
+		    foreach (AttachmentType data in InnerList)
+		    {
+		        yield return data;
+		    }
+		}
+		
+		//Constructor used for derived types to directly modify AttachmentType.
+		public AttachmentTypeCollection(IEmfXML parentObj) : base(parentObj) {}
+		
+		/// <summary>
+		/// Constructor of the AttachmentTypeCollection class
+		/// </summary>
+		public AttachmentTypeCollection() : base (null) { }
 
+		/// <summary>
+		/// Workaround for issue with generic IEmfComplexList call
+		/// </summary>
+		public IEmfXML AddToComplexList()
+		{
+			// Returns IEmfXML so IEmfComplexList callers can add without knowing AttachmentType.
+			return Add();
+		}
 
-		#endregion
+		/// <summary>
+		/// Used internally when deserializing 
+		/// </summary>
+		public override Type _GetArrayType()
+		{
+			// Must equal the indexer's cast type.
+			return typeof(AttachmentType);
+		}
 
-        #region IEmfComplexList Members
-
-        public IEmfXML AddToComplexList()
-        {
-            return this.Add();
-        }
-
-        #endregion
-
-        public override Type _GetArrayType()
-        {
-            // Tells the base class that AttachmentType is the element type of this list.
-            return typeof(AttachmentType);
-        }
-
-        [System.Xml.Serialization.XmlIgnore()]
+     
+        /// <summary>
+        /// Returns last in the list
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
         public AttachmentType LastInList
         {
             get
             {
-                return this[Count - 1];
+                // Count 0 gives index -1, and the indexer throws ArgumentOutOfRangeException.
+                // XmlIgnore keeps it out of the XML.
+                return this[this.Count - 1];
             }
         }
 
-        public virtual string Xml
-        {
-            get
-            {
-                return EmfXMLSerializer.ToXml(this, this.GetType());
-            }
-        }
+        /// <summary>
+        /// Returns a Xml representation of the object
+        /// </summary>
+		public virtual string Xml 
+		{
+			get 
+			{
+				// GetType() keeps a derived collection serialized as itself.
+				return EmfXMLSerializer.ToXml(this, GetType());
+			}
+		}
 
-        public static AttachmentTypeCollection FromXml(string Xml)
-        {
-            AttachmentTypeCollection returnValue =  (AttachmentTypeCollection) EmfXMLSerializer.FromXml(Xml, typeof(AttachmentTypeCollection));
-            // Called on each deserialized list before it is returned, with null as the parent
-            // argument.
-            returnValue._DeserializeFixParents(null);
-            return returnValue;
-        }
+        /// <summary>
+        /// Creates a new instance of the object, modified by XML passed to it and returns the new instance
+        /// </summary>
+		public static AttachmentTypeCollection FromXml(string Xml) 
+		{
+			AttachmentTypeCollection obj = (AttachmentTypeCollection)EmfXMLSerializer.FromXml(Xml, typeof(AttachmentTypeCollection));
+            // After full reading. null because the collection stands alone.
+            obj._DeserializeFixParents(null);
+			return obj;
+		}
+	
+        /// <summary>
+        /// Creates a new instance of the object, modified by XML passed to it and returns the new instance
+        /// </summary>
+		public static AttachmentTypeCollection FromXml(string Xml, EmfXmlOptions xmlOptions) 
+		{
+			AttachmentTypeCollection obj = (AttachmentTypeCollection)EmfXMLSerializer.FromXml(Xml, typeof(AttachmentTypeCollection));
+			// Set before the parent pass so it already has the options.
+			obj._AltatecOpts = xmlOptions;
+            obj._DeserializeFixParents(null);
+			return obj;
+		}
 
-        public static AttachmentTypeCollection FromXml(string Xml, EmfXmlOptions xmlOptions)
-        {
-            AttachmentTypeCollection returnValue = (AttachmentTypeCollection)EmfXMLSerializer.FromXml(Xml, typeof(AttachmentTypeCollection));
-            returnValue._AltatecOpts = xmlOptions;
-            returnValue._DeserializeFixParents(null);
-            return returnValue;
-        }
 
-        public static AttachmentTypeCollection FromLegacyXml(string Xml, EmfXmlOptions xmlOptions)
-        {
-            return null;
-        }
-
-        public static AttachmentTypeCollection FromLegacyXml(string Xml)
-        {
-            return null;
-        }
-
-        public virtual new System.Collections.Generic.IEnumerator<AttachmentType> GetEnumerator()
-        {
-            // Hides the base enumerator with a typed one that yields lazily from InnerList,
-            // casting each object to AttachmentType.
-            foreach (AttachmentType item in this.InnerList)
-            {
-                yield return item;
-            }
-        }
+        /// <summary>
+        /// Creates a new instance of the object, modified by XML passed to it and returns the new instance
+        /// </summary>
+		public static AttachmentTypeCollection FromLegacyXml(string Xml, EmfXmlOptions xmlOptions)
+		{
+			return null;
+		}
+	
+		/// <summary>
+        /// Creates a new instance of the object, modified by XML passed to it and returns the new instance
+        /// </summary>
+		public static AttachmentTypeCollection FromLegacyXml(string Xml)
+		{
+			return null;
+		}
 	}
 }

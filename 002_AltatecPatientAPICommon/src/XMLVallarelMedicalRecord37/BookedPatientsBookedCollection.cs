@@ -1,187 +1,240 @@
-/*
- * Stores BookedPatientsBooked items as a typed list over EmfXmlBaseCollection, so they can be
- * indexed, searched, added, removed, and converted to and from arrays and XML. New items can come
- * in ready-made through Add(item), which calls AddToListAndApplyFilters. They can also be created
- * blank by Add(), with this list as their owner. Reading from XML casts the serializer's result to
- * this type and then runs _DeserializeFixParents before the list is used.
- */
 using System;
-using System.Collections;
 using Altatec.MessageFramework.Xml;
 
-
-namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37
-{
-    /// <summary>
-	/// Strongly typed collection of BookedPatientsBooked
+namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
+	/// <summary>
+	/// Type ALTATECScheduleTypeBookedPatientsBooked is a complexType that can  be implemented as a member of an array 
+	/// This class defines the typed collection
 	/// </summary>
-    [Serializable()]
+	[Serializable()]
 	public class BookedPatientsBookedCollection : EmfXmlBaseCollection, System.Collections.Generic.IEnumerable<BookedPatientsBooked>, IEmfComplexList
-    {
-        #region *** Constructors ***
-        public BookedPatientsBookedCollection(IEmfXML parentObj) : base(parentObj) { }
+	{
 		/// <summary>
-		/// Builds a list with a null parent; FromArray starts from it.
+		/// Implements an indexer into the EmfXmlBaseCollection
 		/// </summary>
-		public BookedPatientsBookedCollection():base(null){ }
-		#endregion
-
-		#region *** Indexer ***
-
-		public virtual BookedPatientsBooked this[int index] 
+		public virtual BookedPatientsBooked this[int index]
 		{
-			get { return (BookedPatientsBooked)List[index]; }
-			// Replaces the slot without calling AddToListAndApplyFilters.
-			set { List[index] = value; }
-		}
-
-		#endregion
-
-		#region  --- Methods ---
-
-		public static BookedPatientsBooked[] ToArray( BookedPatientsBookedCollection BookedPatientsBookedCollection)
-		{
-			if ( BookedPatientsBookedCollection == null )
-				return null;
-			// Asks InnerList for an array typed as BookedPatientsBooked, which is what makes the
-			// cast valid; a null list gives null.
-			return (BookedPatientsBooked[]) BookedPatientsBookedCollection.InnerList.ToArray( typeof(BookedPatientsBooked));
+			get
+			{    
+				// The cast fails with InvalidCastException if a non-BookedPatientsBooked element
+				// was stored.
+				return(BookedPatientsBooked) List[index];
+			}
+			set
+			{
+				// Assigning through List runs CollectionBase's OnValidate and OnSet hooks. An
+				// index outside 0..Count-1 throws ArgumentOutOfRangeException.
+				List[index] = value;
+			}
 		}
 		
-		public static BookedPatientsBookedCollection FromArray( BookedPatientsBooked[] Array)
-		{
-			BookedPatientsBookedCollection collection = new BookedPatientsBookedCollection();
-			if (Array == null)
-				return collection;
-			// Copies through Add(item) in index order, so a null array gives an empty list and a
-			// two-element array gives two filtered adds.
-			for (int i = 0; i < Array.GetLength( 0); ++i)
-				collection.Add( Array[i]);
-			return collection;
-		}
-         
 		/// <summary>
-		/// Add method uses internally to fill child elements of the element
+		/// Returns Array of Objects created in BookedPatientsBookedCollection instance.
 		/// </summary>
-		/// <param name="BookedPatientsBooked"> BookedPatientsBooked </param>
+		public static BookedPatientsBooked[] ToArray(BookedPatientsBookedCollection BookedPatientsBookedCollection)
+		{
+			// A null collection maps to a null array, but FromArray maps a null array to an empty
+			// collection, so the two differ on null.
+			if (BookedPatientsBookedCollection == null) return null;
+			// A fresh array of the same references. With three booked entries, Length is 3, and
+			// later adds do not change it.
+			return (BookedPatientsBooked[]) BookedPatientsBookedCollection.InnerList.ToArray(typeof(BookedPatientsBooked));
+		}
+		
+		/// <summary>
+		/// Returns BookedPatientsBookedCollection Instance filled with the BookedPatientsBooked Array.
+		/// </summary>
+		public static BookedPatientsBookedCollection FromArray(BookedPatientsBooked[] Array)
+		{
+			BookedPatientsBookedCollection result = new BookedPatientsBookedCollection();
+            if (Array == null)
+                return result; 
+			           
+            for (int nInd=0; nInd<Array.GetLength(0); nInd++)
+			{
+				// Each entry passes through AddToListAndApplyFilters, the same path as
+				// Add(BookedPatientsBooked).
+				result.Add(Array[nInd]);
+			}
+			return result;
+		}
+		
+		/// <summary>
+		/// Adds BookedPatientsBooked to the BookedPatientsBookedCollection ArrayList.
+		/// </summary>
 		public virtual int Add(BookedPatientsBooked BookedPatientsBooked)
 		{
-			return this.AddToListAndApplyFilters( BookedPatientsBooked);
-		}
-         
-		/// <summary>
-		/// Add method uses internally to fill child elements of the element
-		/// </summary>		
-		public virtual new BookedPatientsBooked Add()
-		{
-			// Passing this makes the collection the new item's owner. The item is appended before
-			// any field is set, and it is returned blank.
-			BookedPatientsBooked item = new BookedPatientsBooked(this);				
-			this.List.Add( item);
-			return item;
-		}
-
-		public virtual void AddRange(BookedPatientsBookedCollection BookedPatientsBookedCollection)
-		{
-			// GetEnumerator here is the typed iterator below. Items go straight into List,
-			// skipping AddToListAndApplyFilters.
-			IEnumerator enumerator = BookedPatientsBookedCollection.GetEnumerator();
-			while ( enumerator.MoveNext())
-                List.Add( (BookedPatientsBooked)enumerator.Current );
-		}
-
-		public virtual bool Contains(BookedPatientsBooked BookedPatientsBooked)
-		{				
-			return List.Contains( BookedPatientsBooked);
-		}
-
-		public virtual void Remove(BookedPatientsBooked BookedPatientsBooked)
-		{
-			List.Remove(BookedPatientsBooked);
+			return AddToListAndApplyFilters(BookedPatientsBooked);
 		}
 		
+		/// <summary>
+		/// Adds instance of newly created BookedPatientsBooked to the internal list.
+		/// </summary>
+		public virtual BookedPatientsBooked Add()
+		{
+			// The new entry is created with this collection as its parent.
+			BookedPatientsBooked instanceBookedPatientsBooked = new BookedPatientsBooked(this);
+			// Skips AddToListAndApplyFilters, which the typed Add applies.
+			List.Add(instanceBookedPatientsBooked);
+			return instanceBookedPatientsBooked;
+		}
+
+		/// <summary>
+		/// Adds BookedPatientsBookedCollection to the BookedPatientsBookedCollection ArrayList.
+		/// </summary>		
+		public virtual void AddRange(BookedPatientsBookedCollection BookedPatientsBookedCollection)
+		{
+			// Passing this same collection changes the list during enumeration, and the iterator
+			// then throws InvalidOperationException.
+			System.Collections.IEnumerator myEnumerator = BookedPatientsBookedCollection.GetEnumerator();
+			while ( myEnumerator.MoveNext() )
+			{
+				BookedPatientsBooked instBookedPatientsBooked = (BookedPatientsBooked) myEnumerator.Current;
+				// Shares references with the source collection and applies no filters.
+				List.Add(instBookedPatientsBooked);
+			}
+		}
+		/// <summary>
+		/// Determines whether BookedPatientsBooked is present in BookedPatientsBookedCollection ArrayList.
+		/// </summary>
+		public virtual bool Contains(BookedPatientsBooked BookedPatientsBooked)
+		{
+			return List.Contains(BookedPatientsBooked);
+		}
+		/// <summary>
+		/// Removes specified BookedPatientsBooked from the BookedPatientsBookedCollection ArrayList.
+		/// </summary>
+		public virtual void Remove(BookedPatientsBooked BookedPatientsBooked)
+		{
+			// CollectionBase throws ArgumentException when the entry is not present, so test
+			// Contains first if needed.
+			List.Remove(BookedPatientsBooked);
+		}
+		/// <summary>
+		/// Inserts an BookedPatientsBooked in the BookedPatientsBookedCollection ArrayList at the specified index.
+		/// </summary>
 		public virtual void Insert(int index, BookedPatientsBooked BookedPatientsBooked)
 		{
+			// An index equal to Count appends. Below 0 or above Count throws
+			// ArgumentOutOfRangeException.
 			List.Insert(index, BookedPatientsBooked);
 		}
-			
+		
+		/// <summary>
+		/// Determines the index of specific BookedPatientsBooked in  the BookedPatientsBookedCollection ArrayList.
+		/// </summary>
 		public virtual int IndexOf(BookedPatientsBooked BookedPatientsBooked)
 		{
+			// Returns -1 when the entry is absent.
 			return List.IndexOf(BookedPatientsBooked);
 		}
+		
+		/// <summary>
+		/// Returns enumerator for the BookedPatientsBooked collection.
+		/// </summary>
+		public virtual System.Collections.Generic.IEnumerator<BookedPatientsBooked> GetEnumerator()
+		{
+		    // Hides CollectionBase.GetEnumerator so foreach yields typed entries. The iterator is
+		    // lazy, Reset throws NotSupportedException, and list changes mid-loop throw
+		    // InvalidOperationException.
+		    foreach (BookedPatientsBooked data in InnerList)
+		    {
+		        yield return data;
+		    }
+		}
+		
+		//Constructor used for derived types to directly modify BookedPatientsBooked.
+		public BookedPatientsBookedCollection(IEmfXML parentObj) : base(parentObj) {}
+		
+		/// <summary>
+		/// Constructor of the BookedPatientsBookedCollection class
+		/// </summary>
+		public BookedPatientsBookedCollection() : base (null) { }
 
+		/// <summary>
+		/// Workaround for issue with generic IEmfComplexList call
+		/// </summary>
+		public IEmfXML AddToComplexList()
+		{
+			// Exposes the new entry as IEmfXML for IEmfComplexList callers.
+			return Add();
+		}
 
-		#endregion
+		/// <summary>
+		/// Used internally when deserializing 
+		/// </summary>
+		public override Type _GetArrayType()
+		{
+			// Must match the type the indexer casts to.
+			return typeof(BookedPatientsBooked);
+		}
 
-        #region IEmfComplexList Members
-
-        public IEmfXML AddToComplexList()
-        {
-            return this.Add();
-        }
-
-        #endregion
-
-        public override Type _GetArrayType()
-        {
-            return typeof(BookedPatientsBooked);
-        }
-
-        [System.Xml.Serialization.XmlIgnore()]
+     
+        /// <summary>
+        /// Returns last in the list
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
         public BookedPatientsBooked LastInList
         {
             get
             {
-                // Reads the last slot; on an empty list Count - 1 is -1, which is out of range.
-                return this[Count - 1];
+                // An empty collection gives index -1 and ArgumentOutOfRangeException. With 6
+                // entries it reads index 5. XmlIgnore keeps this out of the written XML.
+                return this[this.Count - 1];
             }
         }
 
-        public virtual string Xml
-        {
-            get
-            {
-                // Writes the list under its runtime type, so a subclass keeps its own type in the
-                // XML.
-                return EmfXMLSerializer.ToXml(this, this.GetType());
-            }
-        }
+        /// <summary>
+        /// Returns a Xml representation of the object
+        /// </summary>
+		public virtual string Xml 
+		{
+			get 
+			{
+				// GetType() keeps a derived collection serialized as its own type.
+				return EmfXMLSerializer.ToXml(this, GetType());
+			}
+		}
 
-        public static BookedPatientsBookedCollection FromXml(string Xml)
-        {
-            BookedPatientsBookedCollection returnValue =  (BookedPatientsBookedCollection) EmfXMLSerializer.FromXml(Xml, typeof(BookedPatientsBookedCollection));
-            returnValue._DeserializeFixParents(null);
-            return returnValue;
-        }
+        /// <summary>
+        /// Creates a new instance of the object, modified by XML passed to it and returns the new instance
+        /// </summary>
+		public static BookedPatientsBookedCollection FromXml(string Xml) 
+		{
+			BookedPatientsBookedCollection obj = (BookedPatientsBookedCollection)EmfXMLSerializer.FromXml(Xml, typeof(BookedPatientsBookedCollection));
+            // Runs once the object is fully read. null because a standalone collection has no
+            // parent.
+            obj._DeserializeFixParents(null);
+			return obj;
+		}
+	
+        /// <summary>
+        /// Creates a new instance of the object, modified by XML passed to it and returns the new instance
+        /// </summary>
+		public static BookedPatientsBookedCollection FromXml(string Xml, EmfXmlOptions xmlOptions) 
+		{
+			BookedPatientsBookedCollection obj = (BookedPatientsBookedCollection)EmfXMLSerializer.FromXml(Xml, typeof(BookedPatientsBookedCollection));
+			// Options precede the parent pass so that pass already sees them.
+			obj._AltatecOpts = xmlOptions;
+            obj._DeserializeFixParents(null);
+			return obj;
+		}
 
-        public static BookedPatientsBookedCollection FromXml(string Xml, EmfXmlOptions xmlOptions)
-        {
-            BookedPatientsBookedCollection returnValue = (BookedPatientsBookedCollection)EmfXMLSerializer.FromXml(Xml, typeof(BookedPatientsBookedCollection));
-            // Setting the options first means they are already on the list when
-            // _DeserializeFixParents runs.
-            returnValue._AltatecOpts = xmlOptions;
-            returnValue._DeserializeFixParents(null);
-            return returnValue;
-        }
 
-        public static BookedPatientsBookedCollection FromLegacyXml(string Xml, EmfXmlOptions xmlOptions)
-        {
-            return null;
-        }
-
-        public static BookedPatientsBookedCollection FromLegacyXml(string Xml)
-        {
-            return null;
-        }
-
-        public virtual new System.Collections.Generic.IEnumerator<BookedPatientsBooked> GetEnumerator()
-        {
-            // Yields lazily, casting each stored object to BookedPatientsBooked only when it is
-            // reached.
-            foreach (BookedPatientsBooked item in this.InnerList)
-            {
-                yield return item;
-            }
-        }
+        /// <summary>
+        /// Creates a new instance of the object, modified by XML passed to it and returns the new instance
+        /// </summary>
+		public static BookedPatientsBookedCollection FromLegacyXml(string Xml, EmfXmlOptions xmlOptions)
+		{
+			return null;
+		}
+	
+		/// <summary>
+        /// Creates a new instance of the object, modified by XML passed to it and returns the new instance
+        /// </summary>
+		public static BookedPatientsBookedCollection FromLegacyXml(string Xml)
+		{
+			return null;
+		}
 	}
 }

@@ -1,885 +1,898 @@
-#pragma warning disable 1591
-namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
-    using System.Xml.Serialization;
-    using System.Diagnostics;
-    using System.Xml.Schema;
-    using System.ComponentModel;
-    using System.CodeDom.Compiler;
-    using System;
-    using System.Xml;
-    using Altatec.MessageFramework.Xml;
-    
-    
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.medrecord-vendor.example/emisopen/MedicalRecord")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc", "0.57.0.0")]
-	[System.Serializable()]
-    public class PathologyReportType : IdentType, Altatec.MessageFramework.Xml.IEmfXMLNameManglerHandler {
-        
-        [System.Xml.Serialization.XmlElementAttribute(DataType="integer", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public string ReportDataType {
-			get {
-				if (_AltatecOpts.Filters.GetFilter == null) {
-					return __ReportDataType;
-				} else {
-					return (string)_AltatecOpts.Filters.GetFilter(this, "ReportDataType", __ReportDataType);
-				}
-			}
-			set {
-				object _filterResult = SetFilter(value, "ReportDataType");
-				if (_filterResult != null) {
-					__ReportDataType = ((string)(_filterResult));
-				}
-			}
-        }
+using System;
 
+namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37
+{
+    /// <summary>
+    /// A pathology report node in the medical record XML. Scalar fields are routed through the
+    /// option filters, child objects are re-parented to this instance, and each field has an
+    /// _IsDefined check that reports whether it was set.
+    /// </summary>
+    [global::System.Serializable()]
+    [global::System.Diagnostics.DebuggerStepThrough()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc", "0.57.0.0")]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.altatec.com/emisopen/MedicalRecord")]
+    public class PathologyReportType : IdentType, Altatec.MessageFramework.Xml.IEmfXMLNameManglerHandler
+    {
+        /// <summary>
+        /// All scalar backing fields start null. A null field means "not set", which is what the
+        /// matching _IsDefined property tests.
+        /// </summary>
         private string __ReportDataType;
-        
+
         private string __ReportID;
-        
+
         private string __ReportReceivedDateTime;
-        
+
         private string __ReportIssueDateTime;
-        
+
         private EDICommentCollection __ReportTextList;
 
-        public string ReportID {
-			get {
-				if (_AltatecOpts.Filters.GetFilter == null) {
-					return __ReportID;
-				} else {
-					return (string)_AltatecOpts.Filters.GetFilter(this, "ReportID", __ReportID);
-				}
-			}
-			set {
-				object _filterResult = SetFilter(value, "ReportID");
-				if (_filterResult != null) {
-					__ReportID = ((string)(_filterResult));
-				}
-			}
-        }
-
-        public string ReportReceivedDateTime {
-			get {
-				if (_AltatecOpts.Filters.GetFilter == null) {
-					return __ReportReceivedDateTime;
-				} else {
-					return (string)_AltatecOpts.Filters.GetFilter(this, "ReportReceivedDateTime", __ReportReceivedDateTime);
-				}
-			}
-			set {
-				object _filterResult = SetFilter(value, "ReportReceivedDateTime");
-				if (_filterResult != null) {
-					__ReportReceivedDateTime = ((string)(_filterResult));
-				}
-			}
-        }
-
-        public string ReportIssueDateTime {
-			get {
-				if (_AltatecOpts.Filters.GetFilter == null) {
-					return __ReportIssueDateTime;
-				} else {
-					return (string)_AltatecOpts.Filters.GetFilter(this, "ReportIssueDateTime", __ReportIssueDateTime);
-				}
-			}
-			set {
-				object _filterResult = SetFilter(value, "ReportIssueDateTime");
-				if (_filterResult != null) {
-					__ReportIssueDateTime = ((string)(_filterResult));
-				}
-			}
-        }
-
-        [System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false)]
-        [System.Xml.Serialization.XmlArray("ReportTextList")]
-        public EDIComment[] _ReportTextList {
-            get {
-                return EDICommentCollection.ToArray(__ReportTextList);
-            }
-            set {
-                __ReportTextList = EDICommentCollection.FromArray(value);
-				if (__ReportTextList != null) {
-					__ReportTextList._DeserializeFixParents(this);
-				}
-            }
-        }
-
-		[System.Xml.Serialization.XmlIgnore]
-        public EDICommentCollection ReportTextList {
-            get {
-				if (__ReportTextList == null) {
-					__ReportTextList = new EDICommentCollection(this);
-				}
-                return __ReportTextList;
-            }
-            set {
-				__ReportTextList = value;
-				if (__ReportTextList != null) {
-					__ReportTextList._DeserializeFixParents(this);
-				}
-            }
-        }
-        
         private string __Abnormal;
-        
+
         private string __RecordFileStatus;
-        
+
         private string __ConsultationRef;
 
-        [System.Xml.Serialization.XmlElementAttribute(DataType="integer", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public string Abnormal {
-			get {
-				if (_AltatecOpts.Filters.GetFilter == null) {
-					return __Abnormal;
-				} else {
-					return (string)_AltatecOpts.Filters.GetFilter(this, "Abnormal", __Abnormal);
-				}
-			}
-			set {
-				object _filterResult = SetFilter(value, "Abnormal");
-				if (_filterResult != null) {
-					__Abnormal = ((string)(_filterResult));
-				}
-			}
-        }
-
-        [System.Xml.Serialization.XmlElementAttribute(DataType="integer", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public string RecordFileStatus {
-			get {
-				if (_AltatecOpts.Filters.GetFilter == null) {
-					return __RecordFileStatus;
-				} else {
-					return (string)_AltatecOpts.Filters.GetFilter(this, "RecordFileStatus", __RecordFileStatus);
-				}
-			}
-			set {
-				object _filterResult = SetFilter(value, "RecordFileStatus");
-				if (_filterResult != null) {
-					__RecordFileStatus = ((string)(_filterResult));
-				}
-			}
-        }
-
-        public string ConsultationRef {
-			get {
-				if (_AltatecOpts.Filters.GetFilter == null) {
-					return __ConsultationRef;
-				} else {
-					return (string)_AltatecOpts.Filters.GetFilter(this, "ConsultationRef", __ConsultationRef);
-				}
-			}
-			set {
-				object _filterResult = SetFilter(value, "ConsultationRef");
-				if (_filterResult != null) {
-					__ConsultationRef = ((string)(_filterResult));
-				}
-			}
-        }
-        
         private string __Box;
-        
+
         private string __RequestID;
-        
+
         private string __RequestDateTime;
-        
+
         private StructuredIdentType __CurrentOwner;
-        
+
         private PathologyReportTypeIdentifiers __Identifiers;
-        
+
         private PathologyReportTypeOriginalRequestor __OriginalRequestor;
-        
+
         private StructuredIdentType __MessageRecepient;
-        
+
         private PathologyReportTypeServiceProvider __ServiceProvider;
-        
+
         private PathologyReportTypeOriginalMessageDetails __OriginalMessageDetails;
-        
+
         private EDICommentCollection __ClinicalInformationList;
-        
+
         private object __ViewedBy;
-        
+
         private object __TrueReportID;
-        
+
         private PathologySpecimenTypeCollection __SpecimenList;
 
-        [System.Xml.Serialization.XmlElementAttribute(DataType="integer", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public string Box {
-			get {
-				if (_AltatecOpts.Filters.GetFilter == null) {
-					return __Box;
-				} else {
-					return (string)_AltatecOpts.Filters.GetFilter(this, "Box", __Box);
-				}
-			}
-			set {
-				object _filterResult = SetFilter(value, "Box");
-				if (_filterResult != null) {
-					__Box = ((string)(_filterResult));
-				}
-			}
-        }
 
-        public string RequestID {
-			get {
-				if (_AltatecOpts.Filters.GetFilter == null) {
-					return __RequestID;
-				} else {
-					return (string)_AltatecOpts.Filters.GetFilter(this, "RequestID", __RequestID);
-				}
-			}
-			set {
-				object _filterResult = SetFilter(value, "RequestID");
-				if (_filterResult != null) {
-					__RequestID = ((string)(_filterResult));
-				}
-			}
-        }
-
-        public string RequestDateTime {
-			get {
-				if (_AltatecOpts.Filters.GetFilter == null) {
-					return __RequestDateTime;
-				} else {
-					return (string)_AltatecOpts.Filters.GetFilter(this, "RequestDateTime", __RequestDateTime);
-				}
-			}
-			set {
-				object _filterResult = SetFilter(value, "RequestDateTime");
-				if (_filterResult != null) {
-					__RequestDateTime = ((string)(_filterResult));
-				}
-			}
-        }
-
-        [System.Xml.Serialization.XmlElementAttribute("CurrentOwner", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public StructuredIdentType CurrentOwner {
-            get {
-                if ((_AltatecOpts.DefaultCreate && (__CurrentOwner == null))) {
-                    __CurrentOwner = new StructuredIdentType(this);
+        /// <summary>
+        /// DataType "integer" only shapes the XML element. The value is still held as a string, so
+        /// the content is never checked as a number here.
+        /// </summary>
+        [global::System.Xml.Serialization.XmlElementAttribute(DataType = "integer", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        public string ReportDataType
+        {
+            get
+            {
+                // When no get filter is configured, the stored value is returned unchanged.
+                if (_AltatecOpts.Filters.GetFilter == null)
+                {
+                    return this.__ReportDataType;
                 }
-                return __CurrentOwner;
+                return (string)this._AltatecOpts.Filters.GetFilter(this, "ReportDataType", this.__ReportDataType);
             }
-            set {
-                __CurrentOwner = value;
-				if (__CurrentOwner != null) {
-					__CurrentOwner._DeserializeFixParents(this);
-				}
+        set
+            {
+                // A null result from the set filter leaves the old value in place. This means
+                // assigning null through this setter never clears a field that is already set.
+                var filtVal = base.SetFilter(value, "ReportDataType");
+                if(filtVal != null) this.__ReportDataType = (string)filtVal;
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute("Identifiers", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public PathologyReportTypeIdentifiers Identifiers {
-            get {
-                if ((_AltatecOpts.DefaultCreate && (__Identifiers == null))) {
-                    __Identifiers = new PathologyReportTypeIdentifiers(this);
+
+        public string ReportID
+        {
+            get
+            {
+                if (_AltatecOpts.Filters.GetFilter == null)
+                {
+                    return this.__ReportID;
                 }
-                return __Identifiers;
+                return (string)this._AltatecOpts.Filters.GetFilter(this, "ReportID", this.__ReportID);
             }
-            set {
-                __Identifiers = value;
-				if (__Identifiers != null) {
-					__Identifiers._DeserializeFixParents(this);
-				}
+        set
+            {
+                var filtVal = base.SetFilter(value, "ReportID");
+                if(filtVal != null) this.__ReportID = (string)filtVal;
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute("OriginalRequestor", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public PathologyReportTypeOriginalRequestor OriginalRequestor {
-            get {
-                if ((_AltatecOpts.DefaultCreate && (__OriginalRequestor == null))) {
-                    __OriginalRequestor = new PathologyReportTypeOriginalRequestor(this);
+
+        public string ReportReceivedDateTime
+        {
+            get
+            {
+                if (_AltatecOpts.Filters.GetFilter == null)
+                {
+                    return this.__ReportReceivedDateTime;
                 }
-                return __OriginalRequestor;
+                return (string)this._AltatecOpts.Filters.GetFilter(this, "ReportReceivedDateTime", this.__ReportReceivedDateTime);
             }
-            set {
-                __OriginalRequestor = value;
-				if (__OriginalRequestor != null) {
-					__OriginalRequestor._DeserializeFixParents(this);
-				}
+        set
+            {
+                var filtVal = base.SetFilter(value, "ReportReceivedDateTime");
+                if(filtVal != null) this.__ReportReceivedDateTime = (string)filtVal;
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute("MessageRecepient", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public StructuredIdentType MessageRecepient {
-            get {
-                if ((_AltatecOpts.DefaultCreate && (__MessageRecepient == null))) {
-                    __MessageRecepient = new StructuredIdentType(this);
+
+        public string ReportIssueDateTime
+        {
+            get
+            {
+                if (_AltatecOpts.Filters.GetFilter == null)
+                {
+                    return this.__ReportIssueDateTime;
                 }
-                return __MessageRecepient;
+                return (string)this._AltatecOpts.Filters.GetFilter(this, "ReportIssueDateTime", this.__ReportIssueDateTime);
             }
-            set {
-                __MessageRecepient = value;
-				if (__MessageRecepient != null) {
-					__MessageRecepient._DeserializeFixParents(this);
-				}
+        set
+            {
+                var filtVal = base.SetFilter(value, "ReportIssueDateTime");
+                if(filtVal != null) this.__ReportIssueDateTime = (string)filtVal;
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute("ServiceProvider", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public PathologyReportTypeServiceProvider ServiceProvider {
-            get {
-                if ((_AltatecOpts.DefaultCreate && (__ServiceProvider == null))) {
-                    __ServiceProvider = new PathologyReportTypeServiceProvider(this);
+
+        /// <summary>
+        /// This array form exists only so XmlSerializer has a member to read and write. Code should
+        /// use the ReportTextList collection property instead.
+        /// </summary>
+        [global::System.Xml.Serialization.XmlArrayAttribute("ReportTextList")]
+        [global::System.Xml.Serialization.XmlArrayItemAttribute(IsNullable = false)]
+        public EDIComment[] _ReportTextList
+        {
+            get
+            {
+                return EDICommentCollection.ToArray(this.__ReportTextList);
+            }
+        set
+            {
+                // Each comment is re-parented to this report after it is read. A null array leaves
+                // the list null, and ReportTextList_IsDefined then returns false.
+                this.__ReportTextList = EDICommentCollection.FromArray(value);
+                if(this.__ReportTextList != null)
+                this.__ReportTextList._DeserializeFixParents(this);
+            }
+        }
+
+
+        /// <summary>
+        /// Reading this property creates an empty collection if there is none. After that the field
+        /// is no longer null, so ReportTextList_IsDefined depends on the collection's own
+        /// _IsDefined.
+        /// </summary>
+        [global::System.Xml.Serialization.XmlIgnore()]
+        public EDICommentCollection ReportTextList
+        {
+            get
+            {
+                if (this.__ReportTextList != null)
+                {
+                    return this.__ReportTextList;
                 }
-                return __ServiceProvider;
+                this.__ReportTextList = new EDICommentCollection(this);
+                return this.__ReportTextList;
             }
-            set {
-                __ServiceProvider = value;
-				if (__ServiceProvider != null) {
-					__ServiceProvider._DeserializeFixParents(this);
-				}
+            set
+            {
+                this.__ReportTextList = value;
+                if (this.__ReportTextList != null)
+                this.__ReportTextList._DeserializeFixParents(this);
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute("OriginalMessageDetails", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public PathologyReportTypeOriginalMessageDetails OriginalMessageDetails {
-            get {
-                if ((_AltatecOpts.DefaultCreate && (__OriginalMessageDetails == null))) {
-                    __OriginalMessageDetails = new PathologyReportTypeOriginalMessageDetails(this);
+
+        [global::System.Xml.Serialization.XmlElementAttribute(DataType = "integer", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        public string Abnormal
+        {
+            get
+            {
+                if (_AltatecOpts.Filters.GetFilter == null)
+                {
+                    return this.__Abnormal;
                 }
-                return __OriginalMessageDetails;
+                return (string)this._AltatecOpts.Filters.GetFilter(this, "Abnormal", this.__Abnormal);
             }
-            set {
-                __OriginalMessageDetails = value;
-				if (__OriginalMessageDetails != null) {
-					__OriginalMessageDetails._DeserializeFixParents(this);
-				}
-            }
-        }
-
-        [System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false)]
-        [System.Xml.Serialization.XmlArray("ClinicalInformationList")]
-        public EDIComment[] _ClinicalInformationList {
-            get {
-                return EDICommentCollection.ToArray(__ClinicalInformationList);
-            }
-            set {
-                __ClinicalInformationList = EDICommentCollection.FromArray(value);
-				if (__ClinicalInformationList != null) {
-					__ClinicalInformationList._DeserializeFixParents(this);
-				}
+        set
+            {
+                var filtVal = base.SetFilter(value, "Abnormal");
+                if(filtVal != null) this.__Abnormal = (string)filtVal;
             }
         }
 
-		[System.Xml.Serialization.XmlIgnore]
-        public EDICommentCollection ClinicalInformationList {
-            get {
-				if (__ClinicalInformationList == null) {
-					__ClinicalInformationList = new EDICommentCollection(this);
-				}
-                return __ClinicalInformationList;
-            }
-            set {
-				__ClinicalInformationList = value;
-				if (__ClinicalInformationList != null) {
-					__ClinicalInformationList._DeserializeFixParents(this);
-				}
-            }
-        }
 
-        public object ViewedBy {
-			get {
-				if (_AltatecOpts.Filters.GetFilter == null) {
-					return __ViewedBy;
-				} else {
-					return _AltatecOpts.Filters.GetFilter(this, "ViewedBy", __ViewedBy);
-				}
-			}
-			set {
-				object _filterResult = SetFilter(value, "ViewedBy");
-				if (_filterResult != null) {
-					__ViewedBy = _filterResult;
-				}
-			}
-        }
-
-        public object TrueReportID {
-			get {
-				if (_AltatecOpts.Filters.GetFilter == null) {
-					return __TrueReportID;
-				} else {
-					return _AltatecOpts.Filters.GetFilter(this, "TrueReportID", __TrueReportID);
-				}
-			}
-			set {
-				object _filterResult = SetFilter(value, "TrueReportID");
-				if (_filterResult != null) {
-					__TrueReportID = _filterResult;
-				}
-			}
-        }
-
-        [System.Xml.Serialization.XmlArrayItemAttribute("Specimen", IsNullable=false)]
-        [System.Xml.Serialization.XmlArray("SpecimenList")]
-        public PathologySpecimenType[] _SpecimenList {
-            get {
-                return PathologySpecimenTypeCollection.ToArray(__SpecimenList);
+        [global::System.Xml.Serialization.XmlElementAttribute(DataType = "integer", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        public string RecordFileStatus
+        {
+            get
+            {
+                if (_AltatecOpts.Filters.GetFilter == null)
+                {
+                    return this.__RecordFileStatus;
+                }
+                return (string)this._AltatecOpts.Filters.GetFilter(this, "RecordFileStatus", this.__RecordFileStatus);
             }
-            set {
-                __SpecimenList = PathologySpecimenTypeCollection.FromArray(value);
-				if (__SpecimenList != null) {
-					__SpecimenList._DeserializeFixParents(this);
-				}
+        set
+            {
+                var filtVal = base.SetFilter(value, "RecordFileStatus");
+                if(filtVal != null) this.__RecordFileStatus = (string)filtVal;
             }
         }
 
-		[System.Xml.Serialization.XmlIgnore]
-        public PathologySpecimenTypeCollection SpecimenList {
-            get {
-				if (__SpecimenList == null) {
-					__SpecimenList = new PathologySpecimenTypeCollection(this);
-				}
-                return __SpecimenList;
-            }
-            set {
-				__SpecimenList = value;
-				if (__SpecimenList != null) {
-					__SpecimenList._DeserializeFixParents(this);
-				}
-            }
-        }
 
-        public override string Xml {
-            get {
-                return (string)(EmfXMLSerializer.ToXml(((IEmfXML)(this)), this.GetType()));
+        public string ConsultationRef
+        {
+            get
+            {
+                if (_AltatecOpts.Filters.GetFilter == null)
+                {
+                    return this.__ConsultationRef;
+                }
+                return (string)this._AltatecOpts.Filters.GetFilter(this, "ConsultationRef", this.__ConsultationRef);
+            }
+        set
+            {
+                var filtVal = base.SetFilter(value, "ConsultationRef");
+                if(filtVal != null) this.__ConsultationRef = (string)filtVal;
             }
         }
 
-        public static PathologyReportType FromXml(string Xml) {
-            PathologyReportType _thisObject = ((PathologyReportType)(EmfXMLSerializer.FromXml(Xml, typeof(PathologyReportType))));
-            _thisObject._DeserializeFixParents(null);
-            return _thisObject;
+
+        [global::System.Xml.Serialization.XmlElementAttribute(DataType = "integer", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        public string Box
+        {
+            get
+            {
+                if (_AltatecOpts.Filters.GetFilter == null)
+                {
+                    return this.__Box;
+                }
+                return (string)this._AltatecOpts.Filters.GetFilter(this, "Box", this.__Box);
+            }
+        set
+            {
+                var filtVal = base.SetFilter(value, "Box");
+                if(filtVal != null) this.__Box = (string)filtVal;
+            }
         }
 
-        public static PathologyReportType FromXml(string Xml, Altatec.MessageFramework.Xml.EmfXmlOptions xmlOptions) {
-            PathologyReportType _thisObject = ((PathologyReportType)(EmfXMLSerializer.FromXml(Xml, typeof(PathologyReportType))));
-            _thisObject._AltatecOpts = xmlOptions;
-            _thisObject._DeserializeFixParents(null);
-            return _thisObject;
+
+        public string RequestID
+        {
+            get
+            {
+                if (_AltatecOpts.Filters.GetFilter == null)
+                {
+                    return this.__RequestID;
+                }
+                return (string)this._AltatecOpts.Filters.GetFilter(this, "RequestID", this.__RequestID);
+            }
+        set
+            {
+                var filtVal = base.SetFilter(value, "RequestID");
+                if(filtVal != null) this.__RequestID = (string)filtVal;
+            }
         }
 
-        public static PathologyReportType FromLegacyXml(string Xml, Altatec.MessageFramework.Xml.EmfXmlOptions xmlOptions) {
-            PathologyReportType _thisObject = new PathologyReportType(xmlOptions);
-            EmfXMLSerializer.FromLegacyXml(Xml, _thisObject);
-            return _thisObject;
+
+        public string RequestDateTime
+        {
+            get
+            {
+                if (_AltatecOpts.Filters.GetFilter == null)
+                {
+                    return this.__RequestDateTime;
+                }
+                return (string)this._AltatecOpts.Filters.GetFilter(this, "RequestDateTime", this.__RequestDateTime);
+            }
+        set
+            {
+                var filtVal = base.SetFilter(value, "RequestDateTime");
+                if(filtVal != null) this.__RequestDateTime = (string)filtVal;
+            }
         }
 
-        public static PathologyReportType FromLegacyXml(string Xml) {
-            PathologyReportType _thisObject = new PathologyReportType(true, false);
-			EmfXMLSerializer.FromLegacyXml(Xml, _thisObject);
-            return _thisObject;
+
+        [global::System.Xml.Serialization.XmlElementAttribute("CurrentOwner", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        public StructuredIdentType CurrentOwner
+        {
+            get
+            {
+                // A missing child is created on read only when DefaultCreate is on. Otherwise the
+                // getter can return null, and callers must check for it.
+                if (this._AltatecOpts.DefaultCreate)
+                {if (this.__CurrentOwner == null)
+                {
+                    this.__CurrentOwner = new StructuredIdentType(this);
+                }}
+                return this.__CurrentOwner;
+            }
+        set
+            {
+                // Assigning a child re-parents it to this report, so the child's parent chain
+                // follows the most recent owner.
+                this.__CurrentOwner = value;
+                if(this.__CurrentOwner != null)
+                this.__CurrentOwner._DeserializeFixParents(this);
+            }
         }
 
-        public override void InitAttrs() {
+
+        [global::System.Xml.Serialization.XmlElementAttribute("Identifiers", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        public PathologyReportTypeIdentifiers Identifiers
+        {
+            get
+            {
+                if (this._AltatecOpts.DefaultCreate)
+                {if (this.__Identifiers == null)
+                {
+                    this.__Identifiers = new PathologyReportTypeIdentifiers(this);
+                }}
+                return this.__Identifiers;
+            }
+        set
+            {
+                this.__Identifiers = value;
+                if(this.__Identifiers != null)
+                this.__Identifiers._DeserializeFixParents(this);
+            }
+        }
+
+
+        [global::System.Xml.Serialization.XmlElementAttribute("OriginalRequestor", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        public PathologyReportTypeOriginalRequestor OriginalRequestor
+        {
+            get
+            {
+                if (this._AltatecOpts.DefaultCreate)
+                {if (this.__OriginalRequestor == null)
+                {
+                    this.__OriginalRequestor = new PathologyReportTypeOriginalRequestor(this);
+                }}
+                return this.__OriginalRequestor;
+            }
+        set
+            {
+                this.__OriginalRequestor = value;
+                if(this.__OriginalRequestor != null)
+                this.__OriginalRequestor._DeserializeFixParents(this);
+            }
+        }
+
+
+        [global::System.Xml.Serialization.XmlElementAttribute("MessageRecepient", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        public StructuredIdentType MessageRecepient
+        {
+            get
+            {
+                if (this._AltatecOpts.DefaultCreate)
+                {if (this.__MessageRecepient == null)
+                {
+                    this.__MessageRecepient = new StructuredIdentType(this);
+                }}
+                return this.__MessageRecepient;
+            }
+        set
+            {
+                this.__MessageRecepient = value;
+                if(this.__MessageRecepient != null)
+                this.__MessageRecepient._DeserializeFixParents(this);
+            }
+        }
+
+
+        [global::System.Xml.Serialization.XmlElementAttribute("ServiceProvider", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        public PathologyReportTypeServiceProvider ServiceProvider
+        {
+            get
+            {
+                if (this._AltatecOpts.DefaultCreate)
+                {if (this.__ServiceProvider == null)
+                {
+                    this.__ServiceProvider = new PathologyReportTypeServiceProvider(this);
+                }}
+                return this.__ServiceProvider;
+            }
+        set
+            {
+                this.__ServiceProvider = value;
+                if(this.__ServiceProvider != null)
+                this.__ServiceProvider._DeserializeFixParents(this);
+            }
+        }
+
+
+        [global::System.Xml.Serialization.XmlElementAttribute("OriginalMessageDetails", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        public PathologyReportTypeOriginalMessageDetails OriginalMessageDetails
+        {
+            get
+            {
+                if (this._AltatecOpts.DefaultCreate)
+                {if (this.__OriginalMessageDetails == null)
+                {
+                    this.__OriginalMessageDetails = new PathologyReportTypeOriginalMessageDetails(this);
+                }}
+                return this.__OriginalMessageDetails;
+            }
+        set
+            {
+                this.__OriginalMessageDetails = value;
+                if(this.__OriginalMessageDetails != null)
+                this.__OriginalMessageDetails._DeserializeFixParents(this);
+            }
+        }
+
+
+        [global::System.Xml.Serialization.XmlArrayAttribute("ClinicalInformationList")]
+        [global::System.Xml.Serialization.XmlArrayItemAttribute(IsNullable = false)]
+        public EDIComment[] _ClinicalInformationList
+        {
+            get
+            {
+                return EDICommentCollection.ToArray(this.__ClinicalInformationList);
+            }
+        set
+            {
+                this.__ClinicalInformationList = EDICommentCollection.FromArray(value);
+                if(this.__ClinicalInformationList != null)
+                this.__ClinicalInformationList._DeserializeFixParents(this);
+            }
+        }
+
+
+        [global::System.Xml.Serialization.XmlIgnore()]
+        public EDICommentCollection ClinicalInformationList
+        {
+            get
+            {
+                if (this.__ClinicalInformationList != null)
+                {
+                    return this.__ClinicalInformationList;
+                }
+                this.__ClinicalInformationList = new EDICommentCollection(this);
+                return this.__ClinicalInformationList;
+            }
+            set
+            {
+                this.__ClinicalInformationList = value;
+                if (this.__ClinicalInformationList != null)
+                this.__ClinicalInformationList._DeserializeFixParents(this);
+            }
+        }
+
+
+        /// <summary>
+        /// ViewedBy and TrueReportID have no XML attribute and are typed as object. They pass
+        /// through the filters like the string fields, but their values are returned without a
+        /// cast.
+        /// </summary>
+        public object ViewedBy
+        {
+            get
+            {
+                if (_AltatecOpts.Filters.GetFilter == null)
+                {
+                    return this.__ViewedBy;
+                }
+                return this._AltatecOpts.Filters.GetFilter(this, "ViewedBy", this.__ViewedBy);
+            }
+        set
+            {
+                var filtVal = base.SetFilter(value, "ViewedBy");
+                if(filtVal != null) this.__ViewedBy = (object)filtVal;
+            }
+        }
+
+
+        public object TrueReportID
+        {
+            get
+            {
+                if (_AltatecOpts.Filters.GetFilter == null)
+                {
+                    return this.__TrueReportID;
+                }
+                return this._AltatecOpts.Filters.GetFilter(this, "TrueReportID", this.__TrueReportID);
+            }
+        set
+            {
+                var filtVal = base.SetFilter(value, "TrueReportID");
+                if(filtVal != null) this.__TrueReportID = (object)filtVal;
+            }
+        }
+
+
+        [global::System.Xml.Serialization.XmlArrayAttribute("SpecimenList")]
+        [global::System.Xml.Serialization.XmlArrayItemAttribute("Specimen", IsNullable = false)]
+        public PathologySpecimenType[] _SpecimenList
+        {
+            get
+            {
+                return PathologySpecimenTypeCollection.ToArray(this.__SpecimenList);
+            }
+        set
+            {
+                this.__SpecimenList = PathologySpecimenTypeCollection.FromArray(value);
+                if(this.__SpecimenList != null)
+                this.__SpecimenList._DeserializeFixParents(this);
+            }
+        }
+
+
+        [global::System.Xml.Serialization.XmlIgnore()]
+        public PathologySpecimenTypeCollection SpecimenList
+        {
+            get
+            {
+                if (this.__SpecimenList != null)
+                {
+                    return this.__SpecimenList;
+                }
+                this.__SpecimenList = new PathologySpecimenTypeCollection(this);
+                return this.__SpecimenList;
+            }
+            set
+            {
+                this.__SpecimenList = value;
+                if (this.__SpecimenList != null)
+                this.__SpecimenList._DeserializeFixParents(this);
+            }
+        }
+
+
+        /// <summary>
+        /// Serializes using the runtime type, so a subclass writes its own members rather than only
+        /// this class's members.
+        /// </summary>
+        public override string Xml
+        {
+            get
+            {
+                return Altatec.MessageFramework.Xml.EmfXMLSerializer.ToXml(this, this.GetType());
+            }
+        }
+
+
+        /// <summary>
+        /// This overload keeps whatever options the serializer's construction left on the object.
+        /// Only parent links are repaired.
+        /// </summary>
+        public static PathologyReportType FromXml(string Xml)
+        {
+            PathologyReportType o = (PathologyReportType)Altatec.MessageFramework.Xml.EmfXMLSerializer.FromXml(Xml, typeof(PathologyReportType));
+            o._DeserializeFixParents(null);
+            return o;
+        }
+
+
+        public static PathologyReportType FromXml(string Xml, Altatec.MessageFramework.Xml.EmfXmlOptions xmlOptions)
+        {
+            PathologyReportType o = (PathologyReportType)Altatec.MessageFramework.Xml.EmfXMLSerializer.FromXml(Xml, typeof(PathologyReportType));
+            // The options must be assigned before _DeserializeFixParents runs. That method checks
+            // Filters.SetFilter, so assigning them later would mean the set filter never sees the
+            // values that were read.
+            o._AltatecOpts = xmlOptions;
+            o._DeserializeFixParents(null);
+            return o;
+        }
+
+
+        /// <summary>
+        /// The legacy path fills an instance that already exists, so the options apply from the
+        /// start and no separate parent fix-up is called here.
+        /// </summary>
+        public static PathologyReportType FromLegacyXml(string Xml, Altatec.MessageFramework.Xml.EmfXmlOptions xmlOptions)
+        {
+            PathologyReportType o = new PathologyReportType(xmlOptions);
+            Altatec.MessageFramework.Xml.EmfXMLSerializer.FromLegacyXml(Xml, o);
+            return o;
+        }
+
+
+        public static PathologyReportType FromLegacyXml(string Xml)
+        {
+            // The legacy read without options turns on DefaultCreate and turns off
+            // DefaultAttributes.
+            PathologyReportType o = new PathologyReportType(true, false);
+            Altatec.MessageFramework.Xml.EmfXMLSerializer.FromLegacyXml(Xml, o);
+            return o;
+        }
+
+
+        public override void InitAttrs()
+        {
             base.InitAttrs();
         }
-        
-        public override void ClearAttributes() {
+
+
+        public override void ClearAttributes()
+        {
             base.ClearAttributes();
         }
 
-        public PathologyReportType(IEmfXML parentObj) : 
-                base(parentObj) {
-            ClearAttributes();
-            InitAttrs();
+
+        public PathologyReportType(Altatec.MessageFramework.Xml.IEmfXML parentObj) : base(parentObj)
+        {
+            this.ClearAttributes();
+            this.InitAttrs();
         }
 
-        public PathologyReportType(EmfXmlOptions opts) : 
-                base(opts) {
-            ClearAttributes();
-            InitAttrs();
+
+        public PathologyReportType(Altatec.MessageFramework.Xml.EmfXmlOptions opts) : base(opts)
+        {
+            this.ClearAttributes();
+            this.InitAttrs();
         }
 
-        public PathologyReportType() : 
-                base(null) {
-            ClearAttributes();
-            InitAttrs();
+
+        public PathologyReportType() : base((Altatec.MessageFramework.Xml.IEmfXML)null)
+        {
+            this.ClearAttributes();
+            this.InitAttrs();
         }
 
-        public PathologyReportType(bool DefaultCreate, bool DefaultAttributes) : 
-                base(null) {
-			_AltatecOpts.DefaultCreate = DefaultCreate;
-			_AltatecOpts.DefaultAttributes = DefaultAttributes;
-            ClearAttributes();
-            InitAttrs();
+
+        /// <summary>
+        /// The two flags are set before ClearAttributes and InitAttrs, so both of those calls run
+        /// with the chosen options already in place.
+        /// </summary>
+        public PathologyReportType(bool DefaultCreate, bool DefaultAttributes) : base((Altatec.MessageFramework.Xml.IEmfXML)null)
+        {
+            this._AltatecOpts.DefaultCreate = DefaultCreate;
+            this._AltatecOpts.DefaultAttributes = DefaultAttributes;
+            this.ClearAttributes();
+            this.InitAttrs();
         }
-        
-        public override void _DeserializeFixParents(IEmfXML parentObj) {
+
+        /// <summary>
+        /// Called with null for the root object after reading XML. It walks every child and
+        /// collection so that each one points back to its parent.
+        /// </summary>
+        public override void _DeserializeFixParents(Altatec.MessageFramework.Xml.IEmfXML parentObj)
+        {
             base._DeserializeFixParents(parentObj);
-            if ((__CurrentOwner != null)) {
-                __CurrentOwner._DeserializeFixParents(this);
-            }
-            if ((__ClinicalInformationList != null)) {
-                __ClinicalInformationList._DeserializeFixParents(this);
-            }
-            if ((__OriginalMessageDetails != null)) {
-                __OriginalMessageDetails._DeserializeFixParents(this);
-            }
-            if ((__ServiceProvider != null)) {
-                __ServiceProvider._DeserializeFixParents(this);
-            }
-            if ((__SpecimenList != null)) {
-                __SpecimenList._DeserializeFixParents(this);
-            }
-            if ((__OriginalRequestor != null)) {
-                __OriginalRequestor._DeserializeFixParents(this);
-            }
-            if ((__Identifiers != null)) {
-                __Identifiers._DeserializeFixParents(this);
-            }
-            if ((__ReportTextList != null)) {
-                __ReportTextList._DeserializeFixParents(this);
-            }
-            if ((__MessageRecepient != null)) {
-                __MessageRecepient._DeserializeFixParents(this);
-            }
-            if ((_AltatecOpts.Filters.SetFilter != null)) {
-				Abnormal = __Abnormal;
-				ConsultationRef = __ConsultationRef;
-				ViewedBy = __ViewedBy;
-				TrueReportID = __TrueReportID;
-				ReportID = __ReportID;
-				RequestDateTime = __RequestDateTime;
-				ReportDataType = __ReportDataType;
-				RequestID = __RequestID;
-				Box = __Box;
-				RecordFileStatus = __RecordFileStatus;
-				ReportReceivedDateTime = __ReportReceivedDateTime;
-				ReportIssueDateTime = __ReportIssueDateTime;
+            if(this.__CurrentOwner != null)
+            this.__CurrentOwner._DeserializeFixParents(this);
+            if(this.__ClinicalInformationList != null)
+            this.__ClinicalInformationList._DeserializeFixParents(this);
+            if(this.__OriginalMessageDetails != null)
+            this.__OriginalMessageDetails._DeserializeFixParents(this);
+            if(this.__ServiceProvider != null)
+            this.__ServiceProvider._DeserializeFixParents(this);
+            if(this.__SpecimenList != null)
+            this.__SpecimenList._DeserializeFixParents(this);
+            if(this.__OriginalRequestor != null)
+            this.__OriginalRequestor._DeserializeFixParents(this);
+            if(this.__Identifiers != null)
+            this.__Identifiers._DeserializeFixParents(this);
+            if(this.__ReportTextList != null)
+            this.__ReportTextList._DeserializeFixParents(this);
+            if(this.__MessageRecepient != null)
+            this.__MessageRecepient._DeserializeFixParents(this);
+            
+            // After reading, each scalar field is assigned back through its own property, so the
+            // set filter sees every value that came from the XML. If the filter returns null for a
+            // value, the value that was read is kept.
+            if(this._AltatecOpts.Filters.SetFilter != null)
+            {
+                Abnormal = __Abnormal;
+                ConsultationRef = __ConsultationRef;
+                ViewedBy = __ViewedBy;
+                TrueReportID = __TrueReportID;
+                ReportID = __ReportID;
+                RequestDateTime = __RequestDateTime;
+                ReportDataType = __ReportDataType;
+                RequestID = __RequestID;
+                Box = __Box;
+                RecordFileStatus = __RecordFileStatus;
+                ReportReceivedDateTime = __ReportReceivedDateTime;
+                ReportIssueDateTime = __ReportIssueDateTime;
             }
         }
-		
-		public bool ReportID_IsDefined { 
-			get {
-				return !(__ReportID == null);
-			}
-		}
-		
-		public bool ServiceProvider_IsDefined { 
-			get {
-				if ((__ServiceProvider == null)) {
-				    return false;
-				}
-				if ((__ServiceProvider != null)) {
-				    return ((IEmfXML)(__ServiceProvider))._IsDefined();
-				}
-				return true;
-			}
-		}
-		
-		public bool CurrentOwner_IsDefined { 
-			get {
-				if ((__CurrentOwner == null)) {
-				    return false;
-				}
-				if ((__CurrentOwner != null)) {
-				    return ((IEmfXML)(__CurrentOwner))._IsDefined();
-				}
-				return true;
-			}
-		}
-		
-		public bool ReportIssueDateTime_IsDefined { 
-			get {
-				return !(__ReportIssueDateTime == null);
-			}
-		}
-		
-		public bool OriginalRequestor_IsDefined { 
-			get {
-				if ((__OriginalRequestor == null)) {
-				    return false;
-				}
-				if ((__OriginalRequestor != null)) {
-				    return ((IEmfXML)(__OriginalRequestor))._IsDefined();
-				}
-				return true;
-			}
-		}
-		
-		public bool Abnormal_IsDefined { 
-			get {
-				return !(__Abnormal == null);
-			}
-		}
-		
-		public bool ClinicalInformationList_IsDefined { 
-			get {
-				if ((__ClinicalInformationList == null)) {
-				    return false;
-				}
-				if ((__ClinicalInformationList != null)) {
-				    return ((IEmfXML)(__ClinicalInformationList))._IsDefined();
-				}
-				return true;
-			}
-		}
-		
-		public bool RecordFileStatus_IsDefined { 
-			get {
-				return !(__RecordFileStatus == null);
-			}
-		}
-		
-		public bool ViewedBy_IsDefined { 
-			get {
-				return !(__ViewedBy == null);
-			}
-		}
-		
-		public bool TrueReportID_IsDefined { 
-			get {
-				return !(__TrueReportID == null);
-			}
-		}
-		
-		public bool ReportReceivedDateTime_IsDefined { 
-			get {
-				return !(__ReportReceivedDateTime == null);
-			}
-		}
-		
-		public bool RequestDateTime_IsDefined { 
-			get {
-				return !(__RequestDateTime == null);
-			}
-		}
-		
-		public bool Identifiers_IsDefined { 
-			get {
-				if ((__Identifiers == null)) {
-				    return false;
-				}
-				if ((__Identifiers != null)) {
-				    return ((IEmfXML)(__Identifiers))._IsDefined();
-				}
-				return true;
-			}
-		}
-		
-		public bool MessageRecepient_IsDefined { 
-			get {
-				if ((__MessageRecepient == null)) {
-				    return false;
-				}
-				if ((__MessageRecepient != null)) {
-				    return ((IEmfXML)(__MessageRecepient))._IsDefined();
-				}
-				return true;
-			}
-		}
-		
-		public bool ReportDataType_IsDefined { 
-			get {
-				return !(__ReportDataType == null);
-			}
-		}
-		
-		public bool SpecimenList_IsDefined { 
-			get {
-				if ((__SpecimenList == null)) {
-				    return false;
-				}
-				if ((__SpecimenList != null)) {
-				    return ((IEmfXML)(__SpecimenList))._IsDefined();
-				}
-				return true;
-			}
-		}
-		
-		public bool ReportTextList_IsDefined { 
-			get {
-				if ((__ReportTextList == null)) {
-				    return false;
-				}
-				if ((__ReportTextList != null)) {
-				    return ((IEmfXML)(__ReportTextList))._IsDefined();
-				}
-				return true;
-			}
-		}
-		
-		public bool OriginalMessageDetails_IsDefined { 
-			get {
-				if ((__OriginalMessageDetails == null)) {
-				    return false;
-				}
-				if ((__OriginalMessageDetails != null)) {
-				    return ((IEmfXML)(__OriginalMessageDetails))._IsDefined();
-				}
-				return true;
-			}
-		}
-		
-		public bool ConsultationRef_IsDefined { 
-			get {
-				return !(__ConsultationRef == null);
-			}
-		}
-		
-		public bool RequestID_IsDefined { 
-			get {
-				return !(__RequestID == null);
-			}
-		}
-		
-		public bool Box_IsDefined { 
-			get {
-				return !(__Box == null);
-			}
-		}
 
-		public string _NameMangled(string elementName) {
-			if ((elementName == "Specimen")) {
-				return "SpecimenList";
-			}
-			return null;
-		}
-    }
-    
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.medrecord-vendor.example/emisopen/MedicalRecord")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc", "0.57.0.0")]
-	[System.Serializable()]
-    public class PathologyReportTypeIdentifiers : Altatec.MessageFramework.Xml.EmfXmlBaseType {
-        
-        private PathologyReportTypeIdentifiersOriginalDetails __OriginalDetails;
-        
-        private PathologyReportTypeIdentifiersMatchedDetails __MatchedDetails;
-
-        [System.Xml.Serialization.XmlElementAttribute("OriginalDetails", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public PathologyReportTypeIdentifiersOriginalDetails OriginalDetails {
+        public bool ReportID_IsDefined
+        {
             get {
-                if ((_AltatecOpts.DefaultCreate && (__OriginalDetails == null))) {
-                    __OriginalDetails = new PathologyReportTypeIdentifiersOriginalDetails(this);
-                }
-                return __OriginalDetails;
-            }
-            set {
-                __OriginalDetails = value;
-				if (__OriginalDetails != null) {
-					__OriginalDetails._DeserializeFixParents(this);
-				}
+                return this.__ReportID != null;
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute("MatchedDetails", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public PathologyReportTypeIdentifiersMatchedDetails MatchedDetails {
+
+        public bool ServiceProvider_IsDefined
+        {
             get {
-                if ((_AltatecOpts.DefaultCreate && (__MatchedDetails == null))) {
-                    __MatchedDetails = new PathologyReportTypeIdentifiersMatchedDetails(this);
-                }
-                return __MatchedDetails;
-            }
-            set {
-                __MatchedDetails = value;
-				if (__MatchedDetails != null) {
-					__MatchedDetails._DeserializeFixParents(this);
-				}
+                // A child that exists but is empty counts as not defined. This is why a child
+                // auto-created by DefaultCreate does not show up as set.
+                if (this.__ServiceProvider == null) return false;
+                if (this.__ServiceProvider != null) return this.__ServiceProvider._IsDefined();
+                return true;
             }
         }
 
-        public virtual string Xml {
+
+        public bool CurrentOwner_IsDefined
+        {
             get {
-                return (string)(EmfXMLSerializer.ToXml(((IEmfXML)(this)), this.GetType()));
+                if (this.__CurrentOwner == null) return false;
+                if (this.__CurrentOwner != null) return this.__CurrentOwner._IsDefined();
+                return true;
             }
         }
 
-        public static PathologyReportTypeIdentifiers FromXml(string Xml) {
-            PathologyReportTypeIdentifiers _thisObject = ((PathologyReportTypeIdentifiers)(EmfXMLSerializer.FromXml(Xml, typeof(PathologyReportTypeIdentifiers))));
-            _thisObject._DeserializeFixParents(null);
-            return _thisObject;
-        }
 
-        public static PathologyReportTypeIdentifiers FromXml(string Xml, Altatec.MessageFramework.Xml.EmfXmlOptions xmlOptions) {
-            PathologyReportTypeIdentifiers _thisObject = ((PathologyReportTypeIdentifiers)(EmfXMLSerializer.FromXml(Xml, typeof(PathologyReportTypeIdentifiers))));
-            _thisObject._AltatecOpts = xmlOptions;
-            _thisObject._DeserializeFixParents(null);
-            return _thisObject;
-        }
-
-        public static PathologyReportTypeIdentifiers FromLegacyXml(string Xml, Altatec.MessageFramework.Xml.EmfXmlOptions xmlOptions) {
-            PathologyReportTypeIdentifiers _thisObject = new PathologyReportTypeIdentifiers(xmlOptions);
-            EmfXMLSerializer.FromLegacyXml(Xml, _thisObject);
-            return _thisObject;
-        }
-
-        public static PathologyReportTypeIdentifiers FromLegacyXml(string Xml) {
-            PathologyReportTypeIdentifiers _thisObject = new PathologyReportTypeIdentifiers(true, false);
-			EmfXMLSerializer.FromLegacyXml(Xml, _thisObject);
-            return _thisObject;
-        }
-
-        public override void InitAttrs() {
-            base.InitAttrs();
-        }
-        
-        public override void ClearAttributes() {
-            base.ClearAttributes();
-        }
-
-        public PathologyReportTypeIdentifiers(IEmfXML parentObj) : 
-                base(parentObj) {
-            ClearAttributes();
-            InitAttrs();
-        }
-
-        public PathologyReportTypeIdentifiers(EmfXmlOptions opts) : 
-                base(opts) {
-            ClearAttributes();
-            InitAttrs();
-        }
-
-        public PathologyReportTypeIdentifiers() : 
-                base(null) {
-            ClearAttributes();
-            InitAttrs();
-        }
-
-        public PathologyReportTypeIdentifiers(bool DefaultCreate, bool DefaultAttributes) : 
-                base(null) {
-			_AltatecOpts.DefaultCreate = DefaultCreate;
-			_AltatecOpts.DefaultAttributes = DefaultAttributes;
-            ClearAttributes();
-            InitAttrs();
-        }
-        
-        public override void _DeserializeFixParents(IEmfXML parentObj) {
-            base._DeserializeFixParents(parentObj);
-            if ((__OriginalDetails != null)) {
-                __OriginalDetails._DeserializeFixParents(this);
-            }
-            if ((__MatchedDetails != null)) {
-                __MatchedDetails._DeserializeFixParents(this);
+        public bool ReportIssueDateTime_IsDefined
+        {
+            get {
+                return this.__ReportIssueDateTime != null;
             }
         }
-		
-		public bool OriginalDetails_IsDefined { 
-			get {
-				if ((__OriginalDetails == null)) {
-				    return false;
-				}
-				if ((__OriginalDetails != null)) {
-				    return ((IEmfXML)(__OriginalDetails))._IsDefined();
-				}
-				return true;
-			}
-		}
-		
-		public bool MatchedDetails_IsDefined { 
-			get {
-				if ((__MatchedDetails == null)) {
-				    return false;
-				}
-				if ((__MatchedDetails != null)) {
-				    return ((IEmfXML)(__MatchedDetails))._IsDefined();
-				}
-				return true;
-			}
-		}
+
+
+        public bool OriginalRequestor_IsDefined
+        {
+            get {
+                if (this.__OriginalRequestor == null) return false;
+                if (this.__OriginalRequestor != null) return this.__OriginalRequestor._IsDefined();
+                return true;
+            }
+        }
+
+
+        public bool Abnormal_IsDefined
+        {
+            get {
+                return this.__Abnormal != null;
+            }
+        }
+
+
+        public bool ClinicalInformationList_IsDefined
+        {
+            get {
+                if (this.__ClinicalInformationList == null) return false;
+                if (this.__ClinicalInformationList != null) return this.__ClinicalInformationList._IsDefined();
+                return true;
+            }
+        }
+
+
+        public bool RecordFileStatus_IsDefined
+        {
+            get {
+                return this.__RecordFileStatus != null;
+            }
+        }
+
+
+        public bool ViewedBy_IsDefined
+        {
+            get {
+                return this.__ViewedBy != null;
+            }
+        }
+
+
+        public bool TrueReportID_IsDefined
+        {
+            get {
+                return this.__TrueReportID != null;
+            }
+        }
+
+
+        public bool ReportReceivedDateTime_IsDefined
+        {
+            get {
+                return this.__ReportReceivedDateTime != null;
+            }
+        }
+
+
+        public bool RequestDateTime_IsDefined
+        {
+            get {
+                return this.__RequestDateTime != null;
+            }
+        }
+
+
+        public bool Identifiers_IsDefined
+        {
+            get {
+                if (this.__Identifiers == null) return false;
+                if (this.__Identifiers != null) return this.__Identifiers._IsDefined();
+                return true;
+            }
+        }
+
+
+        public bool MessageRecepient_IsDefined
+        {
+            get {
+                if (this.__MessageRecepient == null) return false;
+                if (this.__MessageRecepient != null) return this.__MessageRecepient._IsDefined();
+                return true;
+            }
+        }
+
+
+        public bool ReportDataType_IsDefined
+        {
+            get {
+                return this.__ReportDataType != null;
+            }
+        }
+
+
+        public bool SpecimenList_IsDefined
+        {
+            get {
+                if (this.__SpecimenList == null) return false;
+                if (this.__SpecimenList != null) return this.__SpecimenList._IsDefined();
+                return true;
+            }
+        }
+
+
+        public bool ReportTextList_IsDefined
+        {
+            get {
+                if (this.__ReportTextList == null) return false;
+                if (this.__ReportTextList != null) return this.__ReportTextList._IsDefined();
+                return true;
+            }
+        }
+
+
+        public bool OriginalMessageDetails_IsDefined
+        {
+            get {
+                if (this.__OriginalMessageDetails == null) return false;
+                if (this.__OriginalMessageDetails != null) return this.__OriginalMessageDetails._IsDefined();
+                return true;
+            }
+        }
+
+
+        public bool ConsultationRef_IsDefined
+        {
+            get {
+                return this.__ConsultationRef != null;
+            }
+        }
+
+
+        public bool RequestID_IsDefined
+        {
+            get {
+                return this.__RequestID != null;
+            }
+        }
+
+
+        public bool Box_IsDefined
+        {
+            get {
+                return this.__Box != null;
+            }
+        }
+
+        /// <summary>
+        /// Maps the XML item name "Specimen" to the SpecimenList member. Any other element name
+        /// returns null, which means no mapping.
+        /// </summary>
+        public string _NameMangled(string elementName)
+        {
+            if (elementName == "Specimen") return "SpecimenList";
+            return null;
+        }
     }
 }
-#pragma warning restore 1591

@@ -1,185 +1,194 @@
-#pragma warning disable 1591
-
-namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
-    using System.Xml.Serialization;
-    
-    
-    [System.Serializable]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
+using System;
+using System.Xml.Serialization;
+using System.Xml.Schema;
+using System.Diagnostics;
+using Altatec.MessageFramework.Xml;
+namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37
+{
     [System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc", "0.57.0.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class PathologyReportTypeServiceProvider : Altatec.MessageFramework.Xml.EmfXmlBaseType {
-        
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.altatec.com/emisopen/MedicalRecord")]
+    public class PathologyReportTypeServiceProvider : EmfXmlBaseType
+    {
         private StructuredIdentType __Department;
-        
         private StructuredIdentType __Organisation;
-        
         private StructuredIdentType __Person;
-        
-        [System.Xml.Serialization.XmlElementAttribute("Department", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public StructuredIdentType Department {
-            get {
-                if ((this._AltatecOpts.DefaultCreate && (this.__Department == null))) {
-                    this.__Department = new StructuredIdentType(this);
+        [XmlElement("Department", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        public StructuredIdentType Department
+        {
+            get
+            {
+                if (base._AltatecOpts.DefaultCreate)
+                {
+                    if (this.__Department == null)
+                    {
+                        this.__Department = new StructuredIdentType(this);
+                    }
                 }
                 return this.__Department;
             }
-            set {
+            set
+            {
                 this.__Department = value;
-                if ((this.__Department != null)) {
+                if (this.__Department != null)
+                {
                     this.__Department._DeserializeFixParents(this);
                 }
             }
         }
-        
-        [System.Xml.Serialization.XmlElementAttribute("Organisation", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public StructuredIdentType Organisation {
-            get {
-                if ((this._AltatecOpts.DefaultCreate && (this.__Organisation == null))) {
-                    this.__Organisation = new StructuredIdentType(this);
+        [XmlElement("Organisation", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        public StructuredIdentType Organisation
+        {
+            get
+            {
+                if (base._AltatecOpts.DefaultCreate)
+                {
+                    if (this.__Organisation == null)
+                    {
+                        this.__Organisation = new StructuredIdentType(this);
+                    }
                 }
                 return this.__Organisation;
             }
-            set {
+            set
+            {
                 this.__Organisation = value;
-                if ((this.__Organisation != null)) {
+                if (this.__Organisation != null)
+                {
                     this.__Organisation._DeserializeFixParents(this);
                 }
             }
         }
-        
-        [System.Xml.Serialization.XmlElementAttribute("Person", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public StructuredIdentType Person {
-            get {
-                if ((this._AltatecOpts.DefaultCreate && (this.__Person == null))) {
-                    this.__Person = new StructuredIdentType(this);
+        [XmlElement("Person", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        public StructuredIdentType Person
+        {
+            get
+            {
+                if (base._AltatecOpts.DefaultCreate)
+                {
+                    if (this.__Person == null)
+                    {
+                        this.__Person = new StructuredIdentType(this);
+                    }
                 }
                 return this.__Person;
             }
-            set {
+            set
+            {
                 this.__Person = value;
-                if ((this.__Person != null)) {
+                if (this.__Person != null)
+                {
                     this.__Person._DeserializeFixParents(this);
                 }
             }
         }
-        
-        public virtual string Xml {
-            get {
+        public virtual string Xml
+        {
+            get
+            {
                 return Altatec.MessageFramework.Xml.EmfXMLSerializer.ToXml(this, this.GetType());
             }
         }
-        
-        public static PathologyReportTypeServiceProvider FromXml(string Xml) {
-            PathologyReportTypeServiceProvider obj = ((PathologyReportTypeServiceProvider)(Altatec.MessageFramework.Xml.EmfXMLSerializer.FromXml(Xml, typeof(PathologyReportTypeServiceProvider))));
-            obj._DeserializeFixParents(null);
-            return obj;
+        public static PathologyReportTypeServiceProvider FromXml(string Xml)
+        {
+            PathologyReportTypeServiceProvider tmpOb1 = (PathologyReportTypeServiceProvider)Altatec.MessageFramework.Xml.EmfXMLSerializer.FromXml(Xml, typeof(PathologyReportTypeServiceProvider));
+            tmpOb1._DeserializeFixParents(null);
+            return tmpOb1;
         }
-        
-        public static PathologyReportTypeServiceProvider FromXml(string Xml, Altatec.MessageFramework.Xml.EmfXmlOptions xmlOptions) {
-            PathologyReportTypeServiceProvider obj = ((PathologyReportTypeServiceProvider)(Altatec.MessageFramework.Xml.EmfXMLSerializer.FromXml(Xml, typeof(PathologyReportTypeServiceProvider))));
-            obj._AltatecOpts = xmlOptions;
-            obj._DeserializeFixParents(null);
-            return obj;
+        public static PathologyReportTypeServiceProvider FromXml(string Xml, EmfXmlOptions xmlOptions)
+        {
+            PathologyReportTypeServiceProvider tmpOb1 = (PathologyReportTypeServiceProvider)Altatec.MessageFramework.Xml.EmfXMLSerializer.FromXml(Xml, typeof(PathologyReportTypeServiceProvider));
+            tmpOb1._AltatecOpts = xmlOptions;
+            tmpOb1._DeserializeFixParents(null);
+            return tmpOb1;
         }
-        
-        public static PathologyReportTypeServiceProvider FromLegacyXml(string Xml, Altatec.MessageFramework.Xml.EmfXmlOptions xmlOptions) {
+        public static PathologyReportTypeServiceProvider FromLegacyXml(string Xml, EmfXmlOptions xmlOptions)
+        {
             PathologyReportTypeServiceProvider obj = new PathologyReportTypeServiceProvider(xmlOptions);
             Altatec.MessageFramework.Xml.EmfXMLSerializer.FromLegacyXml(Xml, obj);
             return obj;
         }
-        
-        public static PathologyReportTypeServiceProvider FromLegacyXml(string Xml) {
+        public static PathologyReportTypeServiceProvider FromLegacyXml(string Xml)
+        {
             PathologyReportTypeServiceProvider obj = new PathologyReportTypeServiceProvider(true, false);
             Altatec.MessageFramework.Xml.EmfXMLSerializer.FromLegacyXml(Xml, obj);
             return obj;
         }
-        
-        public override void InitAttrs() {
+        public override void InitAttrs()
+        {
             base.InitAttrs();
         }
-        
-        public override void ClearAttributes() {
+        public override void ClearAttributes()
+        {
             base.ClearAttributes();
         }
-        
-        public PathologyReportTypeServiceProvider(Altatec.MessageFramework.Xml.IEmfXML parentObj) : 
-                base(parentObj) {
+        public PathologyReportTypeServiceProvider(IEmfXML parentObj): base(parentObj)
+        {
             this.ClearAttributes();
             this.InitAttrs();
         }
-        
-        public PathologyReportTypeServiceProvider(Altatec.MessageFramework.Xml.EmfXmlOptions opts) : 
-                base(opts) {
+        public PathologyReportTypeServiceProvider(EmfXmlOptions opts): base(opts)
+        {
             this.ClearAttributes();
             this.InitAttrs();
         }
-        
-        public PathologyReportTypeServiceProvider() : 
-                base(null) {
+        public PathologyReportTypeServiceProvider(): base(null)
+        {
             this.ClearAttributes();
             this.InitAttrs();
         }
-        
-        public PathologyReportTypeServiceProvider(bool DefaultCreate, bool DefaultAttributes) : 
-                base(null) {
+        public PathologyReportTypeServiceProvider(bool DefaultCreate, bool DefaultAttributes): base(null)
+        {
             this._AltatecOpts.DefaultCreate = DefaultCreate;
             this._AltatecOpts.DefaultAttributes = DefaultAttributes;
             this.ClearAttributes();
             this.InitAttrs();
         }
-        
-        public override void _DeserializeFixParents(Altatec.MessageFramework.Xml.IEmfXML parentObj) {
+        public override void _DeserializeFixParents(IEmfXML parentObj)
+        {
             base._DeserializeFixParents(parentObj);
-            // Recurse downwards into child and attribute objects
-            if ((this.__Department != null)) {
+            //Elements
+            if (this.__Department != null)
+            {
                 this.__Department._DeserializeFixParents(this);
             }
-            if ((this.__Person != null)) {
+            if (this.__Person != null)
+            {
                 this.__Person._DeserializeFixParents(this);
             }
-            if ((this.__Organisation != null)) {
+            if (this.__Organisation != null)
+            {
                 this.__Organisation._DeserializeFixParents(this);
             }
         }
-        
-        public bool Department_IsDefined {
-            get {
-                if ((this.__Department == null)) {
-                    return false;
-                }
-                if ((this.__Department != null)) {
-                    return this.__Department._IsDefined();
-                }
-                return true;
+        public bool Department_IsDefined
+        {
+            get
+            {
+                if (this.__Department == null) return false;
+                else if (this.__Department != null) return ((IEmfXML)this.__Department)._IsDefined();
+                else return true;
             }
         }
-        
-        public bool Person_IsDefined {
-            get {
-                if ((this.__Person == null)) {
-                    return false;
-                }
-                if ((this.__Person != null)) {
-                    return this.__Person._IsDefined();
-                }
-                return true;
+        public bool Person_IsDefined
+        {
+            get
+            {
+                if (this.__Person == null) return false;
+                else if (this.__Person != null) return ((IEmfXML)this.__Person)._IsDefined();
+                else return true;
             }
         }
-        
-        public bool Organisation_IsDefined {
-            get {
-                if ((this.__Organisation == null)) {
-                    return false;
-                }
-                if ((this.__Organisation != null)) {
-                    return this.__Organisation._IsDefined();
-                }
-                return true;
+        public bool Organisation_IsDefined
+        {
+            get
+            {
+                if (this.__Organisation == null) return false;
+                else if (this.__Organisation != null) return ((IEmfXML)this.__Organisation)._IsDefined();
+                else return true;
             }
         }
     }
 }
-
-#pragma warning restore 1591

@@ -1,359 +1,298 @@
-/*
- * Wraps EmfXmlBaseCollection as an ordered, typed list of PolicyListTypePolicyType items. Every
- * read casts the untyped List entry back to that type. Writes take two routes: Add(item) and
- * FromArray pass each item through AddToListAndApplyFilters, while Add(), AddRange, Insert and the
- * indexer store straight into List. Static ToArray and FromArray move items to and from typed
- * arrays. Xml and FromXml round-trip the list as XML through EmfXMLSerializer, and FromXml then
- * runs _DeserializeFixParents before returning. AddToComplexList exposes creation of a blank item
- * to code that sees only IEmfComplexList.
- */
 namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37
 {
-	using System;
-	using System.Collections;
-	using Altatec.MessageFramework.Xml;
+    using System;
+    using Altatec.MessageFramework.Xml;
+    using System.Xml.Serialization;
+    using System.Collections;
+    using System.Collections.Generic;
+    
+    
+    /// <summary>
+    /// Defines a PolicyListType of type collection, with the base items being of type PolicyType.
+    /// </summary>
+    [System.Serializable()]
+    public class PolicyListTypePolicyTypeCollection : EmfXmlBaseCollection, IEnumerable<PolicyListTypePolicyType>, IEmfComplexList
+    {
+        /// <summary>
+        /// a collection container of type PolicyListTypePolicyType
+        /// </summary>
+        /// <param name="index">index value</param>
+        /// <returns>a value of type PolicyListTypePolicyType</returns>
+        public virtual PolicyListTypePolicyType this[int index]
+        {
+            get
+            {
+                // An element that is not a PolicyListTypePolicyType makes this cast throw, and an
+                // index outside 0 to Count-1 is passed on to List unchecked.
+                return ((PolicyListTypePolicyType)(this.List[index]));
+            }
+            set
+            {
+                 // Assigning through List skips AddToListAndApplyFilters, so a replaced element
+                 // does not get the filters that Add applies.
+                 this.List[index] =  value;
+            }
+        }
+        
+        /// <summary>
+        /// convert an instance of PolicyListTypePolicyTypeCollection to an array of PolicyListTypePolicyTypes
+        /// </summary>
+        /// <param name="PolicyListTypePolicyTypeCollection">collection to convert</param>
+        /// <returns>array of PolicyListTypePolicyType</returns>
+        public static Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37.PolicyListTypePolicyType[] ToArray(PolicyListTypePolicyTypeCollection PolicyListTypePolicyTypeCollection)
+        {
+            // A null collection gives null, not an empty array, while FromArray turns null into an
+            // empty collection, so a null does not survive a round trip.
+            if (PolicyListTypePolicyTypeCollection == null)
+                return null;
+            // The element type named here must match _GetArrayType; an element of any other type
+            // makes this conversion throw.
+            return ((Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37.PolicyListTypePolicyType[])(PolicyListTypePolicyTypeCollection.InnerList.ToArray(typeof(Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37.PolicyListTypePolicyType))));
+        }
+        
+        /// <summary>
+        /// convert an array of PolicyListTypePolicyTypes to an instance of PolicyListTypePolicyTypeCollection
+        /// </summary>
+        /// <param name="Array">array of PolicyListTypePolicyTypes</param>
+        /// <returns>an instance of PolicyListTypePolicyTypeCollection</returns>
+        public static PolicyListTypePolicyTypeCollection FromArray(Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37.PolicyListTypePolicyType[] Array)
+        {
+            // The result is created with no parent object.
+            PolicyListTypePolicyTypeCollection rt = new PolicyListTypePolicyTypeCollection();
+            // A null array is not an error and yields an empty collection.
+            if (Array == null)
+                return rt;
+            // Each element goes through Add, so AddToListAndApplyFilters runs for every item here,
+            // unlike AddRange. GetLength(0) is the length of this one-dimensional array.
+            for (int i = 0; i < Array.GetLength(0); i++)
+            {
+                rt.Add(((Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37.PolicyListTypePolicyType)(Array[i])));
+            }
+            return rt;
+        }
+        
+        /// <summary>
+        /// Add method for the collection
+        /// </summary>
+        /// <param name="PolicyListTypePolicyType">element of type PolicyListTypePolicyType for the collection</param>
+        public virtual int Add(Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37.PolicyListTypePolicyType PolicyListTypePolicyType)
+        {
+            // This is the only add path that runs AddToListAndApplyFilters; Add(), AddRange and
+            // Insert go through List directly.
+            return (AddToListAndApplyFilters(PolicyListTypePolicyType));
+        }
+        
+        /// <summary>
+        /// Add a new empty PolicyListTypePolicyType object to the collection.
+        /// </summary>
+        /// <returns>A reference to the new object.</returns>
+        public virtual PolicyListTypePolicyType Add()
+        {
+            // The new element gets this collection as its parent before it is appended, so it
+            // starts empty but already linked.
+            PolicyListTypePolicyType newPolicyListTypePolicyType = new PolicyListTypePolicyType(this);
+            this.List.Add(newPolicyListTypePolicyType);
+            return newPolicyListTypePolicyType;
+        }
+        
+        /// <summary>
+        /// add a range of elements of type PolicyListTypePolicyType to the collection
+        /// </summary>
+        /// <param name="PolicyListTypePolicyTypeCollection"> collection of elements of type PolicyListTypePolicyTypeCollection for the collection</param>
+        public virtual void AddRange(PolicyListTypePolicyTypeCollection PolicyListTypePolicyTypeCollection)
+        {
+            // A null argument throws here. This calls the generic enumerator declared in this
+            // class, which walks the source's InnerList, so passing this collection to itself adds
+            // to the list being walked.
+            System.Collections.IEnumerator myEnumerator = PolicyListTypePolicyTypeCollection.GetEnumerator();
+            while (myEnumerator.MoveNext())
+            {
+                PolicyListTypePolicyType item = ((PolicyListTypePolicyType)(myEnumerator.Current));
+                // Items are appended in source order without the filters that
+                // Add(PolicyListTypePolicyType) applies.
+                this.List.Add(item);
+            }
+        }
+        
+        /// <summary>
+        /// checks if item exists in collection
+        /// </summary>
+        /// <param name="PolicyListTypePolicyType">a PolicyListTypePolicyType</param>
+        /// <returns>a boolean true/false value</returns>
+        public virtual bool Contains(PolicyListTypePolicyType PolicyListTypePolicyType)
+        {
+            return (this.List.Contains(PolicyListTypePolicyType));
+        }
+        
+        /// <summary>
+        /// removes item from collection
+        /// </summary>
+        /// <param name="PolicyListTypePolicyType">a PolicyListTypePolicyType</param>
+        public virtual void Remove(PolicyListTypePolicyType PolicyListTypePolicyType)
+        {
+            // Only the first matching element is removed.
+            this.List.Remove(PolicyListTypePolicyType);
+        }
+        
+        /// <summary>
+        /// Inserts a new element of type PolicyListTypePolicyType to the specified position
+        /// </summary>
+        /// <param name="index">specified position</param>
+        /// <param name="PolicyListTypePolicyType">element of type PolicyListTypePolicyType to be inserted</param>
+        public virtual void Insert(int index, PolicyListTypePolicyType PolicyListTypePolicyType)
+        {
+            // Index may equal Count to append at the end. The filters that Add applies are
+            // skipped.
+            this.List.Insert(index, PolicyListTypePolicyType);
+        }
+        
+        /// <summary>
+        /// returns the index value of the PolicyListTypePolicyType in collection
+        /// </summary>
+        /// <param name="PolicyListTypePolicyType">a PolicyListTypePolicyType to find index value for</param>
+        /// <returns>index value of the PolicyListTypePolicyType</returns>
+        public virtual int IndexOf(PolicyListTypePolicyType PolicyListTypePolicyType)
+        {
+            // Returns -1 when the item is not in the collection.
+            return this.List.IndexOf(PolicyListTypePolicyType);
+        }
+        
+        /// <summary>
+        /// gets the generic collection enumerator
+        /// </summary>
+        /// <returns>The generic enumerator for this collection.</returns>
+        public new virtual System.Collections.Generic.IEnumerator<PolicyListTypePolicyType> GetEnumerator()
+        {
+            // Nothing runs until the first MoveNext. A null element is yielded as null; an element
+            // of another type makes the loop cast throw.
+            foreach (PolicyListTypePolicyType data in this.InnerList)
+            {
+                yield return data;
+            }
+        }
+        #region Constructors
+        /// <summary>
+        /// Associate this collection with a parent object.
+        /// </summary>
+        /// <param name="parentObj">The object this collection is a member of.</param>
+        public PolicyListTypePolicyTypeCollection(IEmfXML parentObj)
+            : base(parentObj)
+        {
+        }
 
+        /// <summary>
+        /// create a new collection with no parent object
+        /// </summary>
+        public PolicyListTypePolicyTypeCollection()
+            : base(null)
+        {
+        }
+        #endregion
 
-	#region PolicyListTypePolicyTypeCollection Class
+        #region IEmfComplexList Members
 
-	/// <summary>
-	/// <para>
-	/// A collection of elements of type PolicyListTypePolicyType
-	/// </para>
-	/// </summary>
-	[Serializable]
-	public class PolicyListTypePolicyTypeCollection : EmfXmlBaseCollection,
-		System.Collections.Generic.IEnumerable<global::Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37.PolicyListTypePolicyType>,
-		IEmfComplexList
-	{
+        /// <summary>
+        /// Add a new element of the list's type to the list
+        /// </summary>
+        /// <returns>the new element</returns>
+        public IEmfXML AddToComplexList()
+        {
+            // Code that only knows IEmfComplexList appends through this. It takes the same path as
+            // Add(), so no filters run.
+            return Add();
+        }
 
-		/// <summary>
-		/// <para>
-		/// Gets / sets the element at the specified index of type PolicyListTypePolicyType
-		/// </para>
-		/// </summary>
-		public virtual PolicyListTypePolicyType this[int index]
-		{
-			get
-			{
-				// The cast runs on every access, so a stored object that is not a
-				// PolicyListTypePolicyType throws InvalidCastException here.
-				return ( (PolicyListTypePolicyType)List[index] );
-			}
-			set
-			{
-				// The assignment replaces the element at index without passing through
-				// AddToListAndApplyFilters.
-				List[index] = value;
-			}
-		}
-
-		/// <summary>
-		/// <para>
-		/// Copies the collection to an array
-		/// </para>
-		/// </summary>
-		/// <param name="PolicyListTypePolicyTypeCollection">The PolicyListTypePolicyTypeCollection to copy</param>
-		/// <returns>An array of PolicyListTypePolicyTypeCollection objects.</returns>
-		public static PolicyListTypePolicyType[] ToArray(PolicyListTypePolicyTypeCollection PolicyListTypePolicyTypeCollection)
-		{
-			// Comparing as object keeps any overloaded == out of the null test. A null collection
-			// yields null, not a zero-length array.
-			if ( (object)PolicyListTypePolicyTypeCollection == null ) return null;
-			// The element type handed to InnerList.ToArray is what makes the cast to
-			// PolicyListTypePolicyType[] valid. Order follows the list, so items [p, q] give an
-			// array with p at 0 and q at 1.
-			return (PolicyListTypePolicyType[]) PolicyListTypePolicyTypeCollection.InnerList.ToArray(typeof(PolicyListTypePolicyType));
-		}
-		
-		/// <summary>
-		/// <para>
-		/// Creates a collection from an array
-		/// </para>
-		/// </summary>
-		/// <param name="Array">The array of PolicyListTypePolicyTypes</param>
-		/// <returns>A PolicyListTypePolicyTypeCollection object containing the objects from the array.</returns>
-		public static PolicyListTypePolicyTypeCollection FromArray(PolicyListTypePolicyType[] Array)
-		{
-			PolicyListTypePolicyTypeCollection collection = new PolicyListTypePolicyTypeCollection();
-
-			// A null array returns the empty, parentless collection just created, rather than
-			// null.
-			if ( Array == null ) return collection;
-			// Items are added one by one through Add in index order, so each goes through
-			// AddToListAndApplyFilters. GetLength(0) equals the length of this one-dimensional
-			// array.
-			for ( int index = 0; index < Array.GetLength(0); index++) collection.Add(Array[index]);
-			return collection;
-		}
-
-		/// <summary>
-		/// <para>
-		/// Adds an item of type PolicyListTypePolicyType to the collection.
-		/// </para>
-		/// </summary>
-		/// <param name="PolicyListTypePolicyType">The PolicyListTypePolicyType to add</param>
-		public virtual int Add(PolicyListTypePolicyType PolicyListTypePolicyType)
-		{
-			// The returned int comes unchanged from AddToListAndApplyFilters.
-			return AddToListAndApplyFilters(PolicyListTypePolicyType);
-		}
-		
-		/// <summary>
-		/// <para>
-		/// Adds an new item of type PolicyListTypePolicyType to the collection.
-		/// </para>
-		/// </summary>
-		/// <returns>PolicyListTypePolicyType</returns>
-		public virtual PolicyListTypePolicyType Add()
-		{
-			// The new item is constructed with this collection as its argument and returned after
-			// appending, so the caller can set its fields afterwards.
-			PolicyListTypePolicyType PolicyListTypePolicyType = new PolicyListTypePolicyType(this);
-
-			// Appended directly to List, so AddToListAndApplyFilters does not see this item.
-			List.Add(PolicyListTypePolicyType);
-			return PolicyListTypePolicyType;
-		}
-
-		/// <summary>
-		/// <para>
-		/// Adds the elements of a PolicyListTypePolicyTypeCollection to the current instance of the PolicyListTypePolicyTypeCollection
-		/// </para>
-		/// </summary>
-		/// <param name="PolicyListTypePolicyTypeCollection">The PolicyListTypePolicyTypeCollection to add</param>
-		public virtual void AddRange(PolicyListTypePolicyTypeCollection PolicyListTypePolicyTypeCollection)
-		{
-			// The typed GetEnumerator of the argument is used, so a null argument throws at once.
-			// Each item is cast and added straight to List in order.
-			System.Collections.IEnumerator enumerator = PolicyListTypePolicyTypeCollection.GetEnumerator();
-			while (enumerator.MoveNext())
-			{
-				PolicyListTypePolicyType arrayItem = (PolicyListTypePolicyType) enumerator.Current;
-
-				List.Add(arrayItem);
-			}
-		}
-
-		/// <summary>
-		/// <para>
-		/// Gets a value indicating if the collection contains the specified instance of PolicyListTypePolicyType
-		/// </para>
-		/// </summary>
-		/// <param name="PolicyListTypePolicyType">The PolicyListTypePolicyType to find</param>
-		public virtual bool Contains(PolicyListTypePolicyType PolicyListTypePolicyType)
-		{
-			// Contains, Remove and IndexOf all match items by whatever equality List applies to
-			// the element.
-			return List.Contains(PolicyListTypePolicyType);
-		}
-
-		/// <summary>
-		/// <para>
-		/// Removes a PolicyListTypePolicyType from the collection.
-		/// </para>
-		/// </summary>
-		public virtual void Remove(PolicyListTypePolicyType PolicyListTypePolicyType)
-		{
-			List.Remove(PolicyListTypePolicyType);
-		}
-
-		/// <summary>
-		/// <para>
-		/// Inserts an PolicyListTypePolicyType to the collection.
-		/// <param name="index">The zero based index location to insert the item</param>
-		/// <param name="PolicyListTypePolicyType">The PolicyListTypePolicyType to insert.</param>
-		/// </para>
-		/// </summary>
-		public virtual void Insert(int index, PolicyListTypePolicyType PolicyListTypePolicyType)
-		{
-			// The zero-based index shifts later items up by one, so inserting x at 0 into [a, b]
-			// gives [x, a, b]. The item goes directly into List.
-			List.Insert(index, PolicyListTypePolicyType);
-		}
-
-		/// <summary>
-		/// <para>
-		/// Returns the index of an instance of PolicyListTypePolicyType in the collection.
-		/// </para>
-		/// </summary>
-		public virtual int IndexOf(PolicyListTypePolicyType PolicyListTypePolicyType)
-		{
-			return List.IndexOf(PolicyListTypePolicyType);
-		}
-
-
-		#region Constructors
-
-		/// <summary>
-		/// <para>
-		/// Initializes a new instance of AltatecPolicyListTypePolicyTypeCollection.
-		/// </para>
-		/// </summary>
-		public PolicyListTypePolicyTypeCollection(IEmfXML parentObj) : base(parentObj)
-		{
-		}
-		
-		/// <summary>
-		/// <para>
-		/// Initializes a new instance of AltatecPolicyListTypePolicyTypeCollection.
-		/// </para>
-		/// </summary>
-		public PolicyListTypePolicyTypeCollection() : base()
-		{
-		}
-
-		#endregion
-
-
-		#region IEmfComplexList
-		public IEmfXML AddToComplexList()
-		{
-			// Creates and appends a blank item through Add() and returns it as IEmfXML, so callers
-			// that know only IEmfComplexList can populate it.
-			return Add();
-		}
-		#endregion
-
-		#region Methods
-
-		/// <summary>
-		/// <para>
-		/// Returns the type of the elements of the collection.
-		/// </para>
-		/// </summary>
-		public override System.Type _GetArrayType()
-		{
-			// Supplies the concrete element type through the overridden base member.
-			return typeof(PolicyListTypePolicyType);
-		}
-
-		/// <summary>
-		/// <para>
-		/// Gets the last element in the collection.
-		/// </para>
-		/// </summary>
-		[System.Xml.Serialization.XmlIgnore()]
-		public PolicyListTypePolicyType LastInList
-		{
-			get
-			{
-				// For 5 items this reads index 4. An empty list requests index -1, and the indexer
-				// throws. XmlIgnore keeps this derived property out of attribute-driven XML
-				// output.
-				return this[base.Count - 1];
-			}
-		}
-		#endregion
-
-		#region Serialization Methods
-
-		/// <summary>
-		/// <para>
-		/// Serializes current EmfPolicyListTypePolicyTypeCollection object into an XML encoded string.
-		/// </para>
-		/// </summary>
-		/// <returns>string</returns>
-		public virtual string Xml
-		{
-           
-			get
-			{
-				#pragma warning disable 0612, 0618
-				return EmfXMLSerializer.ToXml(this, this.GetType());
-				#pragma warning restore 0612, 0618
-			}
-		}
-
-		/// <summary>
-		/// <para>
-		/// Deserializes the XML string into an EmfPolicyListTypePolicyTypeCollection object.
-		/// </para>
-		/// </summary>
-		/// <param name="Xml">string</param>
-		public static new PolicyListTypePolicyTypeCollection FromXml(string Xml)
-		{
-			#pragma warning disable 0612, 0618
-			// The result of EmfXMLSerializer.FromXml is cast to this type, so XML that yields a
-			// different type throws InvalidCastException here.
-			PolicyListTypePolicyTypeCollection result = (PolicyListTypePolicyTypeCollection)EmfXMLSerializer.FromXml(Xml, typeof(PolicyListTypePolicyTypeCollection));
-			#pragma warning restore 0612, 0618
-
-			// _DeserializeFixParents is called with null on every deserialized result before it is
-			// returned, so callers always get it after that step.
-			result._DeserializeFixParents(null);
-
-			return result;
-		}
-
-		/// <summary>
-		/// <para>
-		/// Deserializes the XML string into an EmfPolicyListTypePolicyTypeCollection object.
-		/// </para>
-		/// </summary>
-		/// <param name="Xml">string</param>
-		public static new  PolicyListTypePolicyTypeCollection FromXml(string Xml, EmfXmlOptions xmlOptions)
-		{
-			#pragma warning disable 0612, 0618
-			// Parsing ignores xmlOptions and works exactly like the one-argument overload.
-			PolicyListTypePolicyTypeCollection result = (PolicyListTypePolicyTypeCollection)EmfXMLSerializer.FromXml(Xml, typeof(PolicyListTypePolicyTypeCollection));
-			#pragma warning restore 0612, 0618
-
-			// The options are attached before _DeserializeFixParents runs, so they are already on
-			// the collection during that call.
-			result._AltatecOpts = xmlOptions;
-			result._DeserializeFixParents(null);
-
-			return result;
-		}
-
-		/// <summary>
-		/// <para>
-		/// Deserializes the legacy XML string into an EmfPolicyListTypePolicyTypeCollection object.
-		/// </para>
-		/// </summary>
-		/// <param name="Xml">string</param>
-		public static new PolicyListTypePolicyTypeCollection FromLegacyXml(string Xml, EmfXmlOptions xmlOptions)
-		{
-			#pragma warning disable 0612, 0618
-			return default(PolicyListTypePolicyTypeCollection);
-			#pragma warning restore 0612, 0618
-		}
-
-		/// <summary>
-		/// <para>
-		/// Deserializes the legacy XML string into an EmfPolicyListTypePolicyTypeCollection object.
-		/// </para>
-		/// </summary>
-		/// <param name="Xml">string</param>
-		public static new PolicyListTypePolicyTypeCollection FromLegacyXml(string Xml)
-		{
-			#pragma warning disable 0612, 0618
-			return default(PolicyListTypePolicyTypeCollection);
-			#pragma warning restore 0612, 0618
-		}
-		#endregion
-		
-		#region IEnumerable<T>
-
-		/// <summary>
-		/// <para>
-		/// Enumerates this collection.
-		/// </para>
-		/// </summary>
-		public virtual System.Collections.Generic.IEnumerator<global::Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37.PolicyListTypePolicyType> GetEnumerator()
-		{
-			// Enumeration is deferred: each element is cast only as MoveNext reaches it, so a
-			// wrong-typed entry throws partway through iteration.
-			foreach (object item in InnerList)
-			{
-				yield return (PolicyListTypePolicyType)item;
-			}
-		}		
-		#endregion
-	}
-
-
-
-	#endregion
+        /// <summary>
+        /// this method returns the type of the generic object
+        /// </summary>
+        /// <returns>a type which is the generic type</returns>
+        public override Type _GetArrayType()
+        {
+            // Must name the same element type that the indexer and ToArray use.
+            return typeof(PolicyListTypePolicyType);
+        }
+        #endregion
+        
+        /// <summary>
+        /// Last item in the list. This is a shortcut for list[list.count-1]
+        /// </summary>
+        [XmlIgnore]
+        public PolicyListTypePolicyType LastInList
+        {
+            get
+            {
+                // On an empty collection this asks for index -1, so callers must check Count
+                // first.
+                return this[this.Count - 1];
+            }
+        }
+        
+        /// <summary>
+        /// gets the Xml string of the collection
+        /// </summary>
+        public virtual string Xml
+        {
+            get
+            {
+                // The runtime type is used so a derived collection is written as itself.
+                return EmfXMLSerializer.ToXml((IEmfXML)this, this.GetType());;
+            }
+        }
+        
+        /// <summary>
+        /// load an instance of PolicyListTypePolicyTypeCollection from the supplied string
+        /// </summary>
+        /// <param name="Xml">Xml string representation</param>
+        /// <returns>an instance of PolicyListTypePolicyTypeCollection</returns>
+        public static Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37.PolicyListTypePolicyTypeCollection FromXml(string Xml)
+        {
+            // The cast fails if the serializer returns another type, and a null result makes the
+            // next line throw.
+            PolicyListTypePolicyTypeCollection eXmlObj = ((Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37.PolicyListTypePolicyTypeCollection)(EmfXMLSerializer.FromXml(Xml, typeof(Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37.PolicyListTypePolicyTypeCollection))));
+            // Null is passed because the loaded collection is not a member of any parent object.
+            eXmlObj._DeserializeFixParents(null);
+            return eXmlObj;
+        }
+        
+        /// <summary>
+        /// load an instance of PolicyListTypePolicyTypeCollection from the supplied string
+        /// </summary>
+        /// <param name="Xml">Xml string representation</param>
+        /// <param name="xmlOptions">xml option settings</param>
+        /// <returns>an instance of PolicyListTypePolicyTypeCollection</returns>
+        public static Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37.PolicyListTypePolicyTypeCollection FromXml(string Xml, Altatec.MessageFramework.Xml.EmfXmlOptions xmlOptions)
+        {
+            // The options are not given to the serializer, so parsing is the same as in
+            // FromXml(string).
+            PolicyListTypePolicyTypeCollection eXmlObj = ((Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37.PolicyListTypePolicyTypeCollection)(EmfXMLSerializer.FromXml(Xml, typeof(Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37.PolicyListTypePolicyTypeCollection))));
+            // Set before _DeserializeFixParents so the options are already on the collection when
+            // it runs.
+            eXmlObj._AltatecOpts = xmlOptions;
+            eXmlObj._DeserializeFixParents(null);
+            return eXmlObj;
+        }
+        
+        /// <summary>
+        /// legacy Xml is not supported for PolicyListTypePolicyTypeCollection
+        /// </summary>
+        /// <param name="Xml">Xml string representation</param>
+        /// <param name="xmlOptions">xml option settings</param>
+        /// <returns>always null</returns>
+        public static PolicyListTypePolicyTypeCollection FromLegacyXml(string Xml, Altatec.MessageFramework.Xml.EmfXmlOptions xmlOptions)
+        {
+            // Both arguments are ignored; callers must handle the null result.
+            return null;
+        }
+        
+        /// <summary>
+        /// legacy Xml is not supported for PolicyListTypePolicyTypeCollection
+        /// </summary>
+        /// <param name="Xml">Xml string representation</param>
+        /// <returns>always null</returns>
+        public static PolicyListTypePolicyTypeCollection FromLegacyXml(string Xml)
+        {
+            // The argument is ignored and the result is always null, so callers need a null check.
+            return null;
+        }
+    }
 }

@@ -1,975 +1,1207 @@
-namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37
-{
-    using System.Xml.Serialization;
-    using System;
-    using Altatec.MessageFramework.Xml;
-    
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc", "0.57.0.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
-    public class ReferralType : CodedItemBaseType {
-        
-        private IdentType __Consultant;
-        
-        private IdentType __Provider;
-        
-        private StringCodeType __Speciality;
-        
-        private ReferralTypeRequestType __RequestType;
-        
-        private bool __RequestTypeSpecified;
-        
-        private IdentType __Team;
-        
-        private string __ReferralReason;
-        
-        private ReferralTypeCommunity __Community;
-        
-        private bool __CommunitySpecified;
-        
-        private ReferralTypeUrgency __Urgency;
-        
-        private bool __UrgencySpecified;
-        
-        private ReferralTypeNHS __NHS;
-        
-        private bool __NHSSpecified;
-        
-        private ReferralTypeTransport __Transport;
-        
-        private bool __TransportSpecified;
-        
-        private string __ReferralRef;
-        
-        private IdentType __SourceType;
-        
-        private string __Direction;
-        
-        private IdentType __SourceLocation;
-        
-        private DateTime __DatedReferral;
-        
-        private bool __DatedReferralSpecified;
-        
-        private sbyte __Rejected;
-        
-        private bool __RejectedSpecified;
-        
-        private string __RejectionReason;
-        
-        private sbyte __Accepted;
-        
-        private bool __AcceptedSpecified;
-        
-        private sbyte __Assessed;
-        
-        private bool __AssessedSpecified;
-        
-        private StringCodeType __ReasonTerm;
-        
-        private string __SourceDescription;
-        
-        private IdentType __SourceSpeciality;
-        
-        private string __ReferralMode;
+using System;
+using System.ComponentModel;
+using System.Xml.Serialization;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Xml.Schema;
+using Altatec.MessageFramework.Xml;
+namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord37 {
+ /// <summary>
+ /// <p>The base type for referrals.</p>
+ ///
+ /// </summary>
+ [GeneratedCode("cxsc","0.57.0.0"), DesignerCategory("code"),
+ DebuggerStepThrough,
+ System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord"),
+ Serializable]
+ public class ReferralType : CodedItemBaseType {
+  ///<summary>
+  /// <p>The consultant the patient is referred to. Used for direct referrals (if the receiving system doesn\'t internally support the notion of consultant then this should be recorded on reception into the system, and displayed as free text thereafter).</p>
+  ///
+  ///</summary>
 
-        /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("Consultant", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public IdentType Consultant {
-            get {
-                if ((this._AltatecOpts.DefaultCreate == true)) {
-                    if ((this.__Consultant == null)) {
-                        this.__Consultant = new IdentType(this);
-                    }
-                }
-                return this.__Consultant;
-            }
-            set {
-                this.__Consultant = value;
-                if ((this.__Consultant != null)) {
-                    this.__Consultant._DeserializeFixParents(this);
-                }
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("Provider", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public IdentType Provider {
-            get {
-                if ((this._AltatecOpts.DefaultCreate == true)) {
-                    if ((this.__Provider == null)) {
-                        this.__Provider = new IdentType(this);
-                    }
-                }
-                return this.__Provider;
-            }
-            set {
-                this.__Provider = value;
-                if ((this.__Provider != null)) {
-                    this.__Provider._DeserializeFixParents(this);
-                }
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("Speciality", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public StringCodeType Speciality {
-            get {
-                if ((this._AltatecOpts.DefaultCreate == true)) {
-                    if ((this.__Speciality == null)) {
-                        this.__Speciality = new StringCodeType(this);
-                    }
-                }
-                return this.__Speciality;
-            }
-            set {
-                this.__Speciality = value;
-                if ((this.__Speciality != null)) {
-                    this.__Speciality._DeserializeFixParents(this);
-                }
-            }
-        }
+  private IdentType __Consultant;
 
-        /// <remarks/>
-        public ReferralTypeRequestType RequestType {
-            get {
-                if ((this._AltatecOpts.Filters.GetFilter == null)) {
-                    return this.__RequestType;
-                }
-                else
-                {
-                    return ((ReferralTypeRequestType)(this._AltatecOpts.Filters.GetFilter(this, "RequestType", this.__RequestType)));
-                }
-            }
-            set {
-                object filteredValue = this.SetFilter(value, "RequestType");
-                if ((filteredValue != null)) {
-                    this.__RequestType = ((ReferralTypeRequestType)(filteredValue));
-                }
-                this.RequestTypeSpecified = (filteredValue != null);
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool RequestTypeSpecified {
-            get {
-                return this.__RequestTypeSpecified;
-            }
-            set {
-                this.__RequestTypeSpecified = value;
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("Team", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public IdentType Team {
-            get {
-                if ((this._AltatecOpts.DefaultCreate == true)) {
-                    if ((this.__Team == null)) {
-                        this.__Team = new IdentType(this);
-                    }
-                }
-                return this.__Team;
-            }
-            set {
-                this.__Team = value;
-                if ((this.__Team != null)) {
-                    this.__Team._DeserializeFixParents(this);
-                }
-            }
-        }
-        
-        /// <remarks/>
-        public string ReferralReason {
-            get {
-                if ((this._AltatecOpts.Filters.GetFilter == null)) {
-                    return this.__ReferralReason;
-                }
-                else
-                {
-                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "ReferralReason", this.__ReferralReason)));
-                }
-            }
-            set {
-                object filteredValue = this.SetFilter(value, "ReferralReason");
-                if ((filteredValue != null)) {
-                    this.__ReferralReason = ((string)(filteredValue));
-                }
-            }
-        }
-        
-        /// <remarks/>
-        public ReferralTypeCommunity Community {
-            get {
-                if ((this._AltatecOpts.Filters.GetFilter == null)) {
-                    return this.__Community;
-                }
-                else
-                {
-                    return ((ReferralTypeCommunity)(this._AltatecOpts.Filters.GetFilter(this, "Community", this.__Community)));
-                }
-            }
-            set {
-                object filteredValue = this.SetFilter(value, "Community");
-                if ((filteredValue != null)) {
-                    this.__Community = ((ReferralTypeCommunity)(filteredValue));
-                }
-                this.CommunitySpecified = (filteredValue != null);
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool CommunitySpecified {
-            get {
-                return this.__CommunitySpecified;
-            }
-            set {
-                this.__CommunitySpecified = value;
-            }
-        }
-        
-        /// <remarks/>
-        public ReferralTypeUrgency Urgency {
-            get {
-                if ((this._AltatecOpts.Filters.GetFilter == null)) {
-                    return this.__Urgency;
-                }
-                else
-                {
-                    return ((ReferralTypeUrgency)(this._AltatecOpts.Filters.GetFilter(this, "Urgency", this.__Urgency)));
-                }
-            }
-            set {
-                object filteredValue = this.SetFilter(value, "Urgency");
-                if ((filteredValue != null)) {
-                    this.__Urgency = ((ReferralTypeUrgency)(filteredValue));
-                }
-                this.UrgencySpecified = (filteredValue != null);
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool UrgencySpecified {
-            get {
-                return this.__UrgencySpecified;
-            }
-            set {
-                this.__UrgencySpecified = value;
-            }
-        }
-        
-        /// <remarks/>
-        public ReferralTypeNHS NHS {
-            get {
-                if ((this._AltatecOpts.Filters.GetFilter == null)) {
-                    return this.__NHS;
-                }
-                else
-                {
-                    return ((ReferralTypeNHS)(this._AltatecOpts.Filters.GetFilter(this, "NHS", this.__NHS)));
-                }
-            }
-            set {
-                object filteredValue = this.SetFilter(value, "NHS");
-                if ((filteredValue != null)) {
-                    this.__NHS = ((ReferralTypeNHS)(filteredValue));
-                }
-                this.NHSSpecified = (filteredValue != null);
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool NHSSpecified {
-            get {
-                return this.__NHSSpecified;
-            }
-            set {
-                this.__NHSSpecified = value;
-            }
-        }
-        
-        /// <remarks/>
-        public ReferralTypeTransport Transport {
-            get {
-                if ((this._AltatecOpts.Filters.GetFilter == null)) {
-                    return this.__Transport;
-                }
-                else
-                {
-                    return ((ReferralTypeTransport)(this._AltatecOpts.Filters.GetFilter(this, "Transport", this.__Transport)));
-                }
-            }
-            set {
-                object filteredValue = this.SetFilter(value, "Transport");
-                if ((filteredValue != null)) {
-                    this.__Transport = ((ReferralTypeTransport)(filteredValue));
-                }
-                this.TransportSpecified = (filteredValue != null);
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool TransportSpecified {
-            get {
-                return this.__TransportSpecified;
-            }
-            set {
-                this.__TransportSpecified = value;
-            }
-        }
-        
-        /// <remarks/>
-        public string ReferralRef {
-            get {
-                if ((this._AltatecOpts.Filters.GetFilter == null)) {
-                    return this.__ReferralRef;
-                }
-                else
-                {
-                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "ReferralRef", this.__ReferralRef)));
-                }
-            }
-            set {
-                object filteredValue = this.SetFilter(value, "ReferralRef");
-                if ((filteredValue != null)) {
-                    this.__ReferralRef = ((string)(filteredValue));
-                }
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("SourceType", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public IdentType SourceType {
-            get {
-                if ((this._AltatecOpts.DefaultCreate == true)) {
-                    if ((this.__SourceType == null)) {
-                        this.__SourceType = new IdentType(this);
-                    }
-                }
-                return this.__SourceType;
-            }
-            set {
-                this.__SourceType = value;
-                if ((this.__SourceType != null)) {
-                    this.__SourceType._DeserializeFixParents(this);
-                }
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(DataType="integer", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public string Direction {
-            get {
-                if ((this._AltatecOpts.Filters.GetFilter == null)) {
-                    return this.__Direction;
-                }
-                else
-                {
-                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "Direction", this.__Direction)));
-                }
-            }
-            set {
-                object filteredValue = this.SetFilter(value, "Direction");
-                if ((filteredValue != null)) {
-                    this.__Direction = ((string)(filteredValue));
-                }
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("SourceLocation", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public IdentType SourceLocation {
-            get {
-                if ((this._AltatecOpts.DefaultCreate == true)) {
-                    if ((this.__SourceLocation == null)) {
-                        this.__SourceLocation = new IdentType(this);
-                    }
-                }
-                return this.__SourceLocation;
-            }
-            set {
-                this.__SourceLocation = value;
-                if ((this.__SourceLocation != null)) {
-                    this.__SourceLocation._DeserializeFixParents(this);
-                }
-            }
-        }
-        
-        /// <remarks/>
-        public DateTime DatedReferral {
-            get {
-                if ((this._AltatecOpts.Filters.GetFilter == null)) {
-                    return this.__DatedReferral;
-                }
-                else
-                {
-                    return ((DateTime)(this._AltatecOpts.Filters.GetFilter(this, "DatedReferral", this.__DatedReferral)));
-                }
-            }
-            set {
-                object filteredValue = this.SetFilter(value, "DatedReferral");
-                if ((filteredValue != null)) {
-                    this.__DatedReferral = ((DateTime)(filteredValue));
-                }
-                this.DatedReferralSpecified = (filteredValue != null);
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool DatedReferralSpecified {
-            get {
-                return this.__DatedReferralSpecified;
-            }
-            set {
-                this.__DatedReferralSpecified = value;
-            }
-        }
-        
-        /// <remarks/>
-        public sbyte Rejected {
-            get {
-                if ((this._AltatecOpts.Filters.GetFilter == null)) {
-                    return this.__Rejected;
-                }
-                else
-                {
-                    return ((sbyte)(this._AltatecOpts.Filters.GetFilter(this, "Rejected", this.__Rejected)));
-                }
-            }
-            set {
-                object filteredValue = this.SetFilter(value, "Rejected");
-                if ((filteredValue != null)) {
-                    this.__Rejected = ((sbyte)(filteredValue));
-                }
-                this.RejectedSpecified = (filteredValue != null);
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool RejectedSpecified {
-            get {
-                return this.__RejectedSpecified;
-            }
-            set {
-                this.__RejectedSpecified = value;
-            }
-        }
-        
-        /// <remarks/>
-        public string RejectionReason {
-            get {
-                if ((this._AltatecOpts.Filters.GetFilter == null)) {
-                    return this.__RejectionReason;
-                }
-                else
-                {
-                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "RejectionReason", this.__RejectionReason)));
-                }
-            }
-            set {
-                object filteredValue = this.SetFilter(value, "RejectionReason");
-                if ((filteredValue != null)) {
-                    this.__RejectionReason = ((string)(filteredValue));
-                }
-            }
-        }
-        
-        /// <remarks/>
-        public sbyte Accepted {
-            get {
-                if ((this._AltatecOpts.Filters.GetFilter == null)) {
-                    return this.__Accepted;
-                }
-                else
-                {
-                    return ((sbyte)(this._AltatecOpts.Filters.GetFilter(this, "Accepted", this.__Accepted)));
-                }
-            }
-            set {
-                object filteredValue = this.SetFilter(value, "Accepted");
-                if ((filteredValue != null)) {
-                    this.__Accepted = ((sbyte)(filteredValue));
-                }
-                this.AcceptedSpecified = (filteredValue != null);
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool AcceptedSpecified {
-            get {
-                return this.__AcceptedSpecified;
-            }
-            set {
-                this.__AcceptedSpecified = value;
-            }
-        }
-        
-        /// <remarks/>
-        public sbyte Assessed {
-            get {
-                if ((this._AltatecOpts.Filters.GetFilter == null)) {
-                    return this.__Assessed;
-                }
-                else
-                {
-                    return ((sbyte)(this._AltatecOpts.Filters.GetFilter(this, "Assessed", this.__Assessed)));
-                }
-            }
-            set {
-                object filteredValue = this.SetFilter(value, "Assessed");
-                if ((filteredValue != null)) {
-                    this.__Assessed = ((sbyte)(filteredValue));
-                }
-                this.AssessedSpecified = (filteredValue != null);
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool AssessedSpecified {
-            get {
-                return this.__AssessedSpecified;
-            }
-            set {
-                this.__AssessedSpecified = value;
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("ReasonTerm", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public StringCodeType ReasonTerm {
-            get {
-                if ((this._AltatecOpts.DefaultCreate == true)) {
-                    if ((this.__ReasonTerm == null)) {
-                        this.__ReasonTerm = new StringCodeType(this);
-                    }
-                }
-                return this.__ReasonTerm;
-            }
-            set {
-                this.__ReasonTerm = value;
-                if ((this.__ReasonTerm != null)) {
-                    this.__ReasonTerm._DeserializeFixParents(this);
-                }
-            }
-        }
-        
-        /// <remarks/>
-        public string SourceDescription {
-            get {
-                if ((this._AltatecOpts.Filters.GetFilter == null)) {
-                    return this.__SourceDescription;
-                }
-                else
-                {
-                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "SourceDescription", this.__SourceDescription)));
-                }
-            }
-            set {
-                object filteredValue = this.SetFilter(value, "SourceDescription");
-                if ((filteredValue != null)) {
-                    this.__SourceDescription = ((string)(filteredValue));
-                }
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("SourceSpeciality", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public IdentType SourceSpeciality {
-            get {
-                if ((this._AltatecOpts.DefaultCreate == true)) {
-                    if ((this.__SourceSpeciality == null)) {
-                        this.__SourceSpeciality = new IdentType(this);
-                    }
-                }
-                return this.__SourceSpeciality;
-            }
-            set {
-                this.__SourceSpeciality = value;
-                if ((this.__SourceSpeciality != null)) {
-                    this.__SourceSpeciality._DeserializeFixParents(this);
-                }
-            }
-        }
-        
-        /// <remarks/>
-        public string ReferralMode {
-            get {
-                if ((this._AltatecOpts.Filters.GetFilter == null)) {
-                    return this.__ReferralMode;
-                }
-                else
-                {
-                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "ReferralMode", this.__ReferralMode)));
-                }
-            }
-            set {
-                object filteredValue = this.SetFilter(value, "ReferralMode");
-                if ((filteredValue != null)) {
-                    this.__ReferralMode = ((string)(filteredValue));
-                }
-            }
-        }
-
-        /// <summary>Returns an XML string containing this object</summary>
-        public override string Xml {
-            get {
-                return EmfXMLSerializer.ToXml(this, this.GetType());
-            }
-        }
-        
-        /// <summary>Returns an ReferralType object from an xml string</summary>
-        public static ReferralType FromXml(string Xml) {
-            ReferralType Msg = ((ReferralType)(EmfXMLSerializer.FromXml(Xml, typeof(ReferralType))));
-            Msg._DeserializeFixParents(null);
-            return Msg;
-        }
-        
-        /// <summary>Returns an ReferralType object from an xml string and emfXmlOptions object</summary>
-        public static ReferralType FromXml(string Xml, EmfXmlOptions xmlOptions) {
-            ReferralType Msg = ((ReferralType)(EmfXMLSerializer.FromXml(Xml, typeof(ReferralType))));
-            Msg._AltatecOpts = xmlOptions;
-            Msg._DeserializeFixParents(null);
-            return Msg;
-        }
-        
-        /// <summary>Returns an ReferralType object from an xml map string and emfXmlOptions object</summary>
-        public static ReferralType FromLegacyXml(string Xml, EmfXmlOptions xmlOptions) {
-            ReferralType Msg = new ReferralType(xmlOptions);
-            EmfXMLSerializer.FromLegacyXml(Xml, Msg);
-            return Msg;
-        }
-        
-        /// <summary>Returns an ReferralType object from an xml map string</summary>
-        public static ReferralType FromLegacyXml(string Xml) {
-            ReferralType Msg = new ReferralType(true, false);
-            EmfXMLSerializer.FromLegacyXml(Xml, Msg);
-            return Msg;
-        }
-        
-        /// <summary>
-        /// Method called when creating a new instance of this class
-        /// </summary>
-        /// <remarks>
-        /// Can be used to set default attribute content.
-        /// </remarks>
-        public override void InitAttrs() {
-            base.InitAttrs();
-        }
-
-        /// <summary>
-        /// RequestType value as a string XSD representation 
-        /// </summary>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public string RequestTypeStringRep {
-            get {
-                return EmfEnum.XMLString(this.RequestType);
-            }
-            set {
-                this.RequestType = ((ReferralTypeRequestType)(EmfEnum.Parse(typeof(ReferralTypeRequestType), value)));
-            }
-        }
-
-        /// <summary>
-        /// Community value as a string XSD representation 
-        /// </summary>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public string CommunityStringRep {
-            get {
-                return EmfEnum.XMLString(this.Community);
-            }
-            set {
-                this.Community = ((ReferralTypeCommunity)(EmfEnum.Parse(typeof(ReferralTypeCommunity), value)));
-            }
-        }
-
-        /// <summary>
-        /// Urgency value as a string XSD representation 
-        /// </summary>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public string UrgencyStringRep {
-            get {
-                return EmfEnum.XMLString(this.Urgency);
-            }
-            set {
-                this.Urgency = ((ReferralTypeUrgency)(EmfEnum.Parse(typeof(ReferralTypeUrgency), value)));
-            }
-        }
-
-        /// <summary>
-        /// NHS value as a string XSD representation 
-        /// </summary>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public string NHSStringRep {
-            get {
-                return EmfEnum.XMLString(this.NHS);
-            }
-            set {
-                this.NHS = ((ReferralTypeNHS)(EmfEnum.Parse(typeof(ReferralTypeNHS), value)));
-            }
-        }
-
-        /// <summary>
-        /// Transport value as a string XSD representation 
-        /// </summary>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public string TransportStringRep {
-            get {
-                return EmfEnum.XMLString(this.Transport);
-            }
-            set {
-                this.Transport = ((ReferralTypeTransport)(EmfEnum.Parse(typeof(ReferralTypeTransport), value)));
-            }
-        }
-
-        /// <summary>
-        /// Set optional elements/attributes to unspecfied
-        /// </summary>
-        public override void ClearAttributes() {
-            base.ClearAttributes();
-            this.RequestTypeSpecified = false;
-            this.CommunitySpecified = false;
-            this.UrgencySpecified = false;
-            this.NHSSpecified = false;
-            this.TransportSpecified = false;
-            this.DatedReferralSpecified = false;
-            this.RejectedSpecified = false;
-            this.AcceptedSpecified = false;
-            this.AssessedSpecified = false;
-        }
-        
-        /// <remarks/>
-        public ReferralType(IEmfXML parentObj) : 
-                base(parentObj) {
-            this.ClearAttributes();
-            this.InitAttrs();
-        }
-        
-        /// <remarks/>
-        public ReferralType(EmfXmlOptions opts) : 
-                base(opts) {
-            this.ClearAttributes();
-            this.InitAttrs();
-        }
-        
-        /// <remarks/>
-        public ReferralType() : 
-                base(null) {
-            this.ClearAttributes();
-            this.InitAttrs();
-        }
-        
-        /// <remarks/>
-        public ReferralType(bool DefaultCreate, bool DefaultAttributes) : 
-                base(null) {
-            this._AltatecOpts.DefaultCreate = DefaultCreate;
-            this._AltatecOpts.DefaultAttributes = DefaultAttributes;
-            this.ClearAttributes();
-            this.InitAttrs();
-        }
-
-        /// <remarks/>
-        public override void _DeserializeFixParents(IEmfXML parentObj) {
-            base._DeserializeFixParents(parentObj);
-            if ((this.__SourceType != null)) {
-                this.__SourceType._DeserializeFixParents(this);
-            }
-            if ((this.__Speciality != null)) {
-                this.__Speciality._DeserializeFixParents(this);
-            }
-            if ((this.__Provider != null)) {
-                this.__Provider._DeserializeFixParents(this);
-            }
-            if ((this.__SourceLocation != null)) {
-                this.__SourceLocation._DeserializeFixParents(this);
-            }
-            if ((this.__Consultant != null)) {
-                this.__Consultant._DeserializeFixParents(this);
-            }
-            if ((this.__ReasonTerm != null)) {
-                this.__ReasonTerm._DeserializeFixParents(this);
-            }
-            if ((this.__SourceSpeciality != null)) {
-                this.__SourceSpeciality._DeserializeFixParents(this);
-            }
-            if ((this.__Team != null)) {
-                this.__Team._DeserializeFixParents(this);
-            }
-            if ((this._AltatecOpts.Filters.SetFilter != null)) {
-                if (this.CommunitySpecified) { this.Community = this.__Community; }
-                if (this.AcceptedSpecified) { this.Accepted = this.__Accepted; }
-                if (this.NHSSpecified) { this.NHS = this.__NHS; }
-                if (this.TransportSpecified) { this.Transport = this.__Transport; }
-                if (this.DatedReferralSpecified) { this.DatedReferral = this.__DatedReferral; }
-                if (this.RejectedSpecified) { this.Rejected = this.__Rejected; }
-                if (this.AssessedSpecified) { this.Assessed = this.__Assessed; }
-                if (this.UrgencySpecified) { this.Urgency = this.__Urgency; }
-                if (this.RequestTypeSpecified) { this.RequestType = this.__RequestType; }
-                this.Direction = this.__Direction;
-                this.ReferralMode = this.__ReferralMode;
-                this.ReferralReason = this.__ReferralReason;
-                this.RejectionReason = this.__RejectionReason;
-                this.SourceDescription = this.__SourceDescription;
-                this.ReferralRef = this.__ReferralRef;
-            }
-        }
-
-        /// <remarks/>
-        public bool Direction_IsDefined {
-            get {
-                return (!(this.__Direction == null));
-            }
-        }
-        
-        /// <remarks/>
-        public bool Team_IsDefined {
-            get {
-                if ((this.__Team == null)) {
-                    return false;
-                }
-                if ((this.__Team == null)) {
-                    return true;
-                }
-                return ((IEmfXML)(this.__Team))._IsDefined();
-            }
-        }
-        
-        /// <remarks/>
-        public bool ReferralMode_IsDefined {
-            get {
-                return (!(this.__ReferralMode == null));
-            }
-        }
-        
-        /// <remarks/>
-        public bool SourceSpeciality_IsDefined {
-            get {
-                if ((this.__SourceSpeciality == null)) {
-                    return false;
-                }
-                if ((this.__SourceSpeciality == null)) {
-                    return true;
-                }
-                return ((IEmfXML)(this.__SourceSpeciality))._IsDefined();
-            }
-        }
-        
-        /// <remarks/>
-        public bool ReasonTerm_IsDefined {
-            get {
-                if ((this.__ReasonTerm == null)) {
-                    return false;
-                }
-                if ((this.__ReasonTerm == null)) {
-                    return true;
-                }
-                return ((IEmfXML)(this.__ReasonTerm))._IsDefined();
-            }
-        }
-        
-        /// <remarks/>
-        public bool SourceDescription_IsDefined {
-            get {
-                return (!(this.__SourceDescription == null));
-            }
-        }
-        
-        /// <remarks/>
-        public bool SourceLocation_IsDefined {
-            get {
-                if ((this.__SourceLocation == null)) {
-                    return false;
-                }
-                if ((this.__SourceLocation == null)) {
-                    return true;
-                }
-                return ((IEmfXML)(this.__SourceLocation))._IsDefined();
-            }
-        }
-        
-        /// <remarks/>
-        public bool Provider_IsDefined {
-            get {
-                if ((this.__Provider == null)) {
-                    return false;
-                }
-                if ((this.__Provider == null)) {
-                    return true;
-                }
-                return ((IEmfXML)(this.__Provider))._IsDefined();
-            }
-        }
-        
-        /// <remarks/>
-        public bool Speciality_IsDefined {
-            get {
-                if ((this.__Speciality == null)) {
-                    return false;
-                }
-                if ((this.__Speciality == null)) {
-                    return true;
-                }
-                return ((IEmfXML)(this.__Speciality))._IsDefined();
-            }
-        }
-        
-        /// <remarks/>
-        public bool ReferralReason_IsDefined {
-            get {
-                return (!(this.__ReferralReason == null));
-            }
-        }
-        
-        /// <remarks/>
-        public bool ReferralRef_IsDefined {
-            get {
-                return (!(this.__ReferralRef == null));
-            }
-        }
-        
-        /// <remarks/>
-        public bool SourceType_IsDefined {
-            get {
-                if ((this.__SourceType == null)) {
-                    return false;
-                }
-                if ((this.__SourceType == null)) {
-                    return true;
-                }
-                return ((IEmfXML)(this.__SourceType))._IsDefined();
-            }
-        }
-        
-        /// <remarks/>
-        public bool Consultant_IsDefined {
-            get {
-                if ((this.__Consultant == null)) {
-                    return false;
-                }
-                if ((this.__Consultant == null)) {
-                    return true;
-                }
-                return ((IEmfXML)(this.__Consultant))._IsDefined();
-            }
-        }
-        
-        /// <remarks/>
-        public bool RejectionReason_IsDefined {
-            get {
-                return (!(this.__RejectionReason == null));
-            }
-        }
+  /// <summary>
+  /// <p>The consultant the patient is referred to. Used for direct referrals (if the receiving system doesn\'t internally support the notion of consultant then this should be recorded on reception into the system, and displayed as free text thereafter).</p>
+  ///
+  /// </summary>
+  [XmlElement("Consultant", Form=XmlSchemaForm.Qualified)]
+  public IdentType Consultant {
+   get {
+    if (_AltatecOpts.DefaultCreate) {
+     if (__Consultant == null) {
+      __Consultant = new IdentType(this);
+     }
     }
+    return __Consultant;
+   }
+   set {
+    __Consultant = value;
+    if (__Consultant != null) {
+     __Consultant._DeserializeFixParents(this);
+    }
+   }
+  }
+
+  ///<summary>
+  /// <p>The provider the patient is referred to. Note that for certain referrals the provider (e.g. HAT) decides the patient-consultant-type, and as such this data won\'t be present. (if the receiving system doesn\'t internally support the notion of provider then this should be recorded on reception into the system, and displayed as free text thereafter).</p>
+  ///
+  ///</summary>
+
+  private IdentType __Provider;
+
+  /// <summary>
+  /// <p>The provider the patient is referred to. Note that for certain referrals the provider (e.g. HAT) decides the patient-consultant-type, and as such this data won\'t be present. (if the receiving system doesn\'t internally support the notion of provider then this should be recorded on reception into the system, and displayed as free text thereafter).</p>
+  ///
+  /// </summary>
+  [XmlElement("Provider", Form=XmlSchemaForm.Qualified)]
+  public IdentType Provider {
+   get {
+    if (_AltatecOpts.DefaultCreate) {
+     if (__Provider == null) {
+      __Provider = new IdentType(this);
+     }
+    }
+    return __Provider;
+   }
+   set {
+    __Provider = value;
+    if (__Provider != null) {
+     __Provider._DeserializeFixParents(this);
+    }
+   }
+  }
+
+  ///<summary>
+  /// <p>The speciality the patient is referred to. Used for direct referrals (if the receiving system doesn\'t internally support the notion of speciality then this should be recorded on reception into the system, and displayed as free text thereafter).</p>
+  ///
+  ///</summary>
+
+  private StringCodeType __Speciality;
+
+  /// <summary>
+  /// <p>The speciality the patient is referred to. Used for direct referrals (if the receiving system doesn\'t internally support the notion of speciality then this should be recorded on reception into the system, and displayed as free text thereafter).</p>
+  ///
+  /// </summary>
+  [XmlElement("Speciality", Form=XmlSchemaForm.Qualified)]
+  public StringCodeType Speciality {
+   get {
+    if (_AltatecOpts.DefaultCreate) {
+     if (__Speciality == null) {
+      __Speciality = new StringCodeType(this);
+     }
+    }
+    return __Speciality;
+   }
+   set {
+    __Speciality = value;
+    if (__Speciality != null) {
+     __Speciality._DeserializeFixParents(this);
+    }
+   }
+  }
+
+  ///<summary>
+  /// <p>The mode of the referral</p>
+  ///
+  ///</summary>
+
+  private ReferralTypeRequestType __RequestType;
+
+  /// <summary>
+  /// <p>The mode of the referral</p>
+  ///
+  /// </summary>
+  public ReferralTypeRequestType RequestType {
+   get {
+    if (_AltatecOpts.Filters.GetFilter == null) {
+     return __RequestType;
+    } else {
+     return (ReferralTypeRequestType)_AltatecOpts.Filters.GetFilter(this, "RequestType", __RequestType);
+    }
+   }
+   set {
+    object typedValue;
+    typedValue = SetFilter(value, "RequestType");
+    if (typedValue != null) {
+     __RequestType = (ReferralTypeRequestType)typedValue;
+    }
+    RequestTypeSpecified = (typedValue != null);
+   }
+  }
+
+  private bool __RequestTypeSpecified;
+
+  /// <summary>
+  /// <p>The mode of the referral</p>
+  ///
+  /// </summary>
+  [XmlIgnore]
+  public bool RequestTypeSpecified {
+   get {
+    return __RequestTypeSpecified;
+   }
+   set {
+    __RequestTypeSpecified = value;
+   }
+  }
+
+  ///<summary>
+  /// <p>The team the patient is referred to. Used for direct referrals (if the receiving system doesn\'t internally support the notion of team then this should be recorded on reception into the system, and displayed as free text thereafter).</p>
+  ///
+  ///</summary>
+
+  private IdentType __Team;
+
+  /// <summary>
+  /// <p>The team the patient is referred to. Used for direct referrals (if the receiving system doesn\'t internally support the notion of team then this should be recorded on reception into the system, and displayed as free text thereafter).</p>
+  ///
+  /// </summary>
+  [XmlElement("Team", Form=XmlSchemaForm.Qualified)]
+  public IdentType Team {
+   get {
+    if (_AltatecOpts.DefaultCreate) {
+     if (__Team == null) {
+      __Team = new IdentType(this);
+     }
+    }
+    return __Team;
+   }
+   set {
+    __Team = value;
+    if (__Team != null) {
+     __Team._DeserializeFixParents(this);
+    }
+   }
+  }
+
+  ///<summary>
+  /// <p>The reason for the referral. Either free-text or a coded term (by use of the appropriate codeSystem)</p>
+  ///
+  ///</summary>
+
+  private string __ReferralReason;
+
+  /// <summary>
+  /// <p>The reason for the referral. Either free-text or a coded term (by use of the appropriate codeSystem)</p>
+  ///
+  /// </summary>
+  public string ReferralReason {
+   get {
+    if (_AltatecOpts.Filters.GetFilter == null) {
+     return __ReferralReason;
+    } else {
+     return (string)_AltatecOpts.Filters.GetFilter(this, "ReferralReason", __ReferralReason);
+    }
+   }
+   set {
+    object typedValue;
+    typedValue = SetFilter(value, "ReferralReason");
+    if (typedValue != null) {
+     __ReferralReason = (string)typedValue;
+    }
+   }
+  }
+
+  ///<summary>
+  /// <p>The community the patient is being referred to. This is a uniquid of the team (e.g. the source ID). Used for all KO community based referrals (if the receiving system doesn\'t internally support the notion of a community (e.g. teams, sources) then this should be recorded on reception into the system, and displayed as free text thereafter).</p>
+  ///
+  ///</summary>
+
+  private ReferralTypeCommunity __Community;
+
+  /// <summary>
+  /// <p>The community the patient is being referred to. This is a uniquid of the team (e.g. the source ID). Used for all KO community based referrals (if the receiving system doesn\'t internally support the notion of a community (e.g. teams, sources) then this should be recorded on reception into the system, and displayed as free text thereafter).</p>
+  ///
+  /// </summary>
+  public ReferralTypeCommunity Community {
+   get {
+    if (_AltatecOpts.Filters.GetFilter == null) {
+     return __Community;
+    } else {
+     return (ReferralTypeCommunity)_AltatecOpts.Filters.GetFilter(this, "Community", __Community);
+    }
+   }
+   set {
+    object typedValue;
+    typedValue = SetFilter(value, "Community");
+    if (typedValue != null) {
+     __Community = (ReferralTypeCommunity)typedValue;
+    }
+    CommunitySpecified = (typedValue != null);
+   }
+  }
+
+  private bool __CommunitySpecified;
+
+  /// <summary>
+  /// <p>The community the patient is being referred to. This is a uniquid of the team (e.g. the source ID). Used for all KO community based referrals (if the receiving system doesn\'t internally support the notion of a community (e.g. teams, sources) then this should be recorded on reception into the system, and displayed as free text thereafter).</p>
+  ///
+  /// </summary>
+  [XmlIgnore]
+  public bool CommunitySpecified {
+   get {
+    return __CommunitySpecified;
+   }
+   set {
+    __CommunitySpecified = value;
+   }
+  }
+
+  ///<summary>
+  /// <p>The urgency of the referral</p>
+  ///
+  ///</summary>
+
+  private ReferralTypeUrgency __Urgency;
+
+  /// <summary>
+  /// <p>The urgency of the referral</p>
+  ///
+  /// </summary>
+  public ReferralTypeUrgency Urgency {
+   get {
+    if (_AltatecOpts.Filters.GetFilter == null) {
+     return __Urgency;
+    } else {
+     return (ReferralTypeUrgency)_AltatecOpts.Filters.GetFilter(this, "Urgency", __Urgency);
+    }
+   }
+   set {
+    object typedValue;
+    typedValue = SetFilter(value, "Urgency");
+    if (typedValue != null) {
+     __Urgency = (ReferralTypeUrgency)typedValue;
+    }
+    UrgencySpecified = (typedValue != null);
+   }
+  }
+
+  private bool __UrgencySpecified;
+
+  /// <summary>
+  /// <p>The urgency of the referral</p>
+  ///
+  /// </summary>
+  [XmlIgnore]
+  public bool UrgencySpecified {
+   get {
+    return __UrgencySpecified;
+   }
+   set {
+    __UrgencySpecified = value;
+   }
+  }
+
+  ///<summary>
+  /// <p>If an NHS referral the pathway type for contractual tariffs</p>
+  ///
+  ///</summary>
+
+  private ReferralTypeNHS __NHS;
+
+  /// <summary>
+  /// <p>If an NHS referral the pathway type for contractual tariffs</p>
+  ///
+  /// </summary>
+  public ReferralTypeNHS NHS {
+   get {
+    if (_AltatecOpts.Filters.GetFilter == null) {
+     return __NHS;
+    } else {
+     return (ReferralTypeNHS)_AltatecOpts.Filters.GetFilter(this, "NHS", __NHS);
+    }
+   }
+   set {
+    object typedValue;
+    typedValue = SetFilter(value, "NHS");
+    if (typedValue != null) {
+     __NHS = (ReferralTypeNHS)typedValue;
+    }
+    NHSSpecified = (typedValue != null);
+   }
+  }
+
+  private bool __NHSSpecified;
+
+  /// <summary>
+  /// <p>If an NHS referral the pathway type for contractual tariffs</p>
+  ///
+  /// </summary>
+  [XmlIgnore]
+  public bool NHSSpecified {
+   get {
+    return __NHSSpecified;
+   }
+   set {
+    __NHSSpecified = value;
+   }
+  }
+
+  ///<summary>
+  /// <p>The transport required to get the patient to the referred location</p>
+  ///
+  ///</summary>
+
+  private ReferralTypeTransport __Transport;
+
+  /// <summary>
+  /// <p>The transport required to get the patient to the referred location</p>
+  ///
+  /// </summary>
+  public ReferralTypeTransport Transport {
+   get {
+    if (_AltatecOpts.Filters.GetFilter == null) {
+     return __Transport;
+    } else {
+     return (ReferralTypeTransport)_AltatecOpts.Filters.GetFilter(this, "Transport", __Transport);
+    }
+   }
+   set {
+    object typedValue;
+    typedValue = SetFilter(value, "Transport");
+    if (typedValue != null) {
+     __Transport = (ReferralTypeTransport)typedValue;
+    }
+    TransportSpecified = (typedValue != null);
+   }
+  }
+
+  private bool __TransportSpecified;
+
+  /// <summary>
+  /// <p>The transport required to get the patient to the referred location</p>
+  ///
+  /// </summary>
+  [XmlIgnore]
+  public bool TransportSpecified {
+   get {
+    return __TransportSpecified;
+   }
+   set {
+    __TransportSpecified = value;
+   }
+  }
+
+  ///<summary>
+  /// <p>The reference number for the referral</p>
+  ///
+  ///</summary>
+
+  private string __ReferralRef;
+
+  /// <summary>
+  /// <p>The reference number for the referral</p>
+  ///
+  /// </summary>
+  public string ReferralRef {
+   get {
+    if (_AltatecOpts.Filters.GetFilter == null) {
+     return __ReferralRef;
+    } else {
+     return (string)_AltatecOpts.Filters.GetFilter(this, "ReferralRef", __ReferralRef);
+    }
+   }
+   set {
+    object typedValue;
+    typedValue = SetFilter(value, "ReferralRef");
+    if (typedValue != null) {
+     __ReferralRef = (string)typedValue;
+    }
+   }
+  }
+
+  ///<summary>
+  /// <p>The source of the referral</p>
+  ///
+  ///</summary>
+
+  private IdentType __SourceType;
+
+  /// <summary>
+  /// <p>The source of the referral</p>
+  ///
+  /// </summary>
+  [XmlElement("SourceType", Form=XmlSchemaForm.Qualified)]
+  public IdentType SourceType {
+   get {
+    if (_AltatecOpts.DefaultCreate) {
+     if (__SourceType == null) {
+      __SourceType = new IdentType(this);
+     }
+    }
+    return __SourceType;
+   }
+   set {
+    __SourceType = value;
+    if (__SourceType != null) {
+     __SourceType._DeserializeFixParents(this);
+    }
+   }
+  }
+
+  ///<summary>
+  /// <p>The referral direction</p>
+  ///
+  ///</summary>
+
+  private string __Direction;
+
+  /// <summary>
+  /// <p>The referral direction</p>
+  ///
+  /// </summary>
+  [XmlElement(DataType="integer", Form=XmlSchemaForm.Qualified)]
+  public string Direction {
+   get {
+    if (_AltatecOpts.Filters.GetFilter == null) {
+     return __Direction;
+    } else {
+     return (string)_AltatecOpts.Filters.GetFilter(this, "Direction", __Direction);
+    }
+   }
+   set {
+    object typedValue;
+    typedValue = SetFilter(value, "Direction");
+    if (typedValue != null) {
+     __Direction = (string)typedValue;
+    }
+   }
+  }
+
+  ///<summary>
+  /// <p>The source location of the referral</p>
+  ///
+  ///</summary>
+
+  private IdentType __SourceLocation;
+
+  /// <summary>
+  /// <p>The source location of the referral</p>
+  ///
+  /// </summary>
+  [XmlElement("SourceLocation", Form=XmlSchemaForm.Qualified)]
+  public IdentType SourceLocation {
+   get {
+    if (_AltatecOpts.DefaultCreate) {
+     if (__SourceLocation == null) {
+      __SourceLocation = new IdentType(this);
+     }
+    }
+    return __SourceLocation;
+   }
+   set {
+    __SourceLocation = value;
+    if (__SourceLocation != null) {
+     __SourceLocation._DeserializeFixParents(this);
+    }
+   }
+  }
+
+  ///<summary>
+  /// <p>The date of creation of the referral</p>
+  ///
+  ///</summary>
+
+  private DateTime __DatedReferral;
+
+  /// <summary>
+  /// <p>The date of creation of the referral</p>
+  ///
+  /// </summary>
+  public DateTime DatedReferral {
+   get {
+    if (_AltatecOpts.Filters.GetFilter == null) {
+     return __DatedReferral;
+    } else {
+     return (DateTime)_AltatecOpts.Filters.GetFilter(this, "DatedReferral", __DatedReferral);
+    }
+   }
+   set {
+    object typedValue;
+    typedValue = SetFilter(value, "DatedReferral");
+    if (typedValue != null) {
+     __DatedReferral = (DateTime)typedValue;
+    }
+    DatedReferralSpecified = (typedValue != null);
+   }
+  }
+
+  private bool __DatedReferralSpecified;
+
+  /// <summary>
+  /// <p>The date of creation of the referral</p>
+  ///
+  /// </summary>
+  [XmlIgnore]
+  public bool DatedReferralSpecified {
+   get {
+    return __DatedReferralSpecified;
+   }
+   set {
+    __DatedReferralSpecified = value;
+   }
+  }
+
+  ///<summary>
+  /// <p>Whether or not the referral has been rejected</p>
+  ///
+  ///</summary>
+
+  private sbyte __Rejected;
+
+  /// <summary>
+  /// <p>Whether or not the referral has been rejected</p>
+  ///
+  /// </summary>
+  public sbyte Rejected {
+   get {
+    if (_AltatecOpts.Filters.GetFilter == null) {
+     return __Rejected;
+    } else {
+     return (sbyte)_AltatecOpts.Filters.GetFilter(this, "Rejected", __Rejected);
+    }
+   }
+   set {
+    object typedValue;
+    typedValue = SetFilter(value, "Rejected");
+    if (typedValue != null) {
+     __Rejected = (sbyte)typedValue;
+    }
+    RejectedSpecified = (typedValue != null);
+   }
+  }
+
+  private bool __RejectedSpecified;
+
+  /// <summary>
+  /// <p>Whether or not the referral has been rejected</p>
+  ///
+  /// </summary>
+  [XmlIgnore]
+  public bool RejectedSpecified {
+   get {
+    return __RejectedSpecified;
+   }
+   set {
+    __RejectedSpecified = value;
+   }
+  }
+
+  ///<summary>
+  /// <p>The reason for the rejection of the referral</p>
+  ///
+  ///</summary>
+
+  private string __RejectionReason;
+
+  /// <summary>
+  /// <p>The reason for the rejection of the referral</p>
+  ///
+  /// </summary>
+  public string RejectionReason {
+   get {
+    if (_AltatecOpts.Filters.GetFilter == null) {
+     return __RejectionReason;
+    } else {
+     return (string)_AltatecOpts.Filters.GetFilter(this, "RejectionReason", __RejectionReason);
+    }
+   }
+   set {
+    object typedValue;
+    typedValue = SetFilter(value, "RejectionReason");
+    if (typedValue != null) {
+     __RejectionReason = (string)typedValue;
+    }
+   }
+  }
+
+  ///<summary>
+  /// <p>Whether or not the referral has been accepted</p>
+  ///
+  ///</summary>
+
+  private sbyte __Accepted;
+
+  /// <summary>
+  /// <p>Whether or not the referral has been accepted</p>
+  ///
+  /// </summary>
+  public sbyte Accepted {
+   get {
+    if (_AltatecOpts.Filters.GetFilter == null) {
+     return __Accepted;
+    } else {
+     return (sbyte)_AltatecOpts.Filters.GetFilter(this, "Accepted", __Accepted);
+    }
+   }
+   set {
+    object typedValue;
+    typedValue = SetFilter(value, "Accepted");
+    if (typedValue != null) {
+     __Accepted = (sbyte)typedValue;
+    }
+    AcceptedSpecified = (typedValue != null);
+   }
+  }
+
+  private bool __AcceptedSpecified;
+
+  /// <summary>
+  /// <p>Whether or not the referral has been accepted</p>
+  ///
+  /// </summary>
+  [XmlIgnore]
+  public bool AcceptedSpecified {
+   get {
+    return __AcceptedSpecified;
+   }
+   set {
+    __AcceptedSpecified = value;
+   }
+  }
+
+  ///<summary>
+  /// <p>Whether or not the patient has been assessed (brief or otherwise)</p>
+  ///
+  ///</summary>
+
+  private sbyte __Assessed;
+
+  /// <summary>
+  /// <p>Whether or not the patient has been assessed (brief or otherwise)</p>
+  ///
+  /// </summary>
+  public sbyte Assessed {
+   get {
+    if (_AltatecOpts.Filters.GetFilter == null) {
+     return __Assessed;
+    } else {
+     return (sbyte)_AltatecOpts.Filters.GetFilter(this, "Assessed", __Assessed);
+    }
+   }
+   set {
+    object typedValue;
+    typedValue = SetFilter(value, "Assessed");
+    if (typedValue != null) {
+     __Assessed = (sbyte)typedValue;
+    }
+    AssessedSpecified = (typedValue != null);
+   }
+  }
+
+  private bool __AssessedSpecified;
+
+  /// <summary>
+  /// <p>Whether or not the patient has been assessed (brief or otherwise)</p>
+  ///
+  /// </summary>
+  [XmlIgnore]
+  public bool AssessedSpecified {
+   get {
+    return __AssessedSpecified;
+   }
+   set {
+    __AssessedSpecified = value;
+   }
+  }
+
+  ///<summary>
+  /// <p>The reason for referral (or it\'s scope, condition etc). Used instead of Reason if a coded term is preffered to free text. Can be recorded by use of the codeSystem (as per the CodedItem format).</p>
+  ///
+  ///</summary>
+
+  private StringCodeType __ReasonTerm;
+
+  /// <summary>
+  /// <p>The reason for referral (or it\'s scope, condition etc). Used instead of Reason if a coded term is preffered to free text. Can be recorded by use of the codeSystem (as per the CodedItem format).</p>
+  ///
+  /// </summary>
+  [XmlElement("ReasonTerm", Form=XmlSchemaForm.Qualified)]
+  public StringCodeType ReasonTerm {
+   get {
+    if (_AltatecOpts.DefaultCreate) {
+     if (__ReasonTerm == null) {
+      __ReasonTerm = new StringCodeType(this);
+     }
+    }
+    return __ReasonTerm;
+   }
+   set {
+    __ReasonTerm = value;
+    if (__ReasonTerm != null) {
+     __ReasonTerm._DeserializeFixParents(this);
+    }
+   }
+  }
+
+  ///<summary>
+  /// <p>The description of where the referral came from</p>
+  ///
+  ///</summary>
+
+  private string __SourceDescription;
+
+  /// <summary>
+  /// <p>The description of where the referral came from</p>
+  ///
+  /// </summary>
+  public string SourceDescription {
+   get {
+    if (_AltatecOpts.Filters.GetFilter == null) {
+     return __SourceDescription;
+    } else {
+     return (string)_AltatecOpts.Filters.GetFilter(this, "SourceDescription", __SourceDescription);
+    }
+   }
+   set {
+    object typedValue;
+    typedValue = SetFilter(value, "SourceDescription");
+    if (typedValue != null) {
+     __SourceDescription = (string)typedValue;
+    }
+   }
+  }
+
+  ///<summary>
+  /// <p>The source referring speciality for the referral</p>
+  ///
+  ///</summary>
+
+  private IdentType __SourceSpeciality;
+
+  /// <summary>
+  /// <p>The source referring speciality for the referral</p>
+  ///
+  /// </summary>
+  [XmlElement("SourceSpeciality", Form=XmlSchemaForm.Qualified)]
+  public IdentType SourceSpeciality {
+   get {
+    if (_AltatecOpts.DefaultCreate) {
+     if (__SourceSpeciality == null) {
+      __SourceSpeciality = new IdentType(this);
+     }
+    }
+    return __SourceSpeciality;
+   }
+   set {
+    __SourceSpeciality = value;
+    if (__SourceSpeciality != null) {
+     __SourceSpeciality._DeserializeFixParents(this);
+    }
+   }
+  }
+
+  ///<summary>
+  /// <p>The mode of the referral. This is used to identify additional information which can be provided with the referral such as HSMR.</p>
+  ///
+  ///</summary>
+
+  private string __ReferralMode;
+
+  /// <summary>
+  /// <p>The mode of the referral. This is used to identify additional information which can be provided with the referral such as HSMR.</p>
+  ///
+  /// </summary>
+  public string ReferralMode {
+   get {
+    if (_AltatecOpts.Filters.GetFilter == null) {
+     return __ReferralMode;
+    } else {
+     return (string)_AltatecOpts.Filters.GetFilter(this, "ReferralMode", __ReferralMode);
+    }
+   }
+   set {
+    object typedValue;
+    typedValue = SetFilter(value, "ReferralMode");
+    if (typedValue != null) {
+     __ReferralMode = (string)typedValue;
+    }
+   }
+  }
+
+  /// <summary>
+  /// Serialises the current type and object contents to its xml document equivalent
+  /// </summary>
+  public override string Xml {
+   get {
+    return EmfXMLSerializer.ToXml(this, this.GetType());
+   }
+  }
+
+  /// <summary>
+  /// Deserializes the supplied xml document to the current type
+  /// </summary>
+  /// <param name="Xml">The xml to deserialize</param>
+  /// <returns>The deserialized type</returns>
+
+  public static ReferralType FromXml(string Xml) {
+   ReferralType retObj;
+   retObj = (ReferralType)EmfXMLSerializer.FromXml(Xml, typeof (ReferralType));
+   retObj._DeserializeFixParents(null);
+   return retObj;
+  }
+
+  public static ReferralType FromXml(string Xml, EmfXmlOptions xmlOptions) {
+   ReferralType retObj;
+   retObj = (ReferralType)EmfXMLSerializer.FromXml(Xml, typeof (ReferralType));
+   retObj._AltatecOpts = xmlOptions;
+   retObj._DeserializeFixParents(null);
+   return retObj;
+  }
+
+  /// <summary>
+  /// Converts an emf xml document to the corresponding xdd xml document
+  /// </summary>
+  /// <param name="Xml">The emf xml document to be converted</param>
+  /// <param name="xmlOptions">The xml options to use in the deserialization</param>
+  /// <returns>The emf object representation of the xml</returns>
+
+  public static ReferralType FromLegacyXml(string Xml, EmfXmlOptions xmlOptions) {
+   ReferralType retObj = new ReferralType(xmlOptions);
+   EmfXMLSerializer.FromLegacyXml(Xml, retObj);
+   return retObj;
+  }
+
+  /// <summary>
+  /// Converts an emf xml document to the corresponding xdd xml document
+  /// </summary>
+  /// <param name="Xml">The emf xml document to be converted</param>
+  /// <returns>The emf object representation of the xml</returns>
+
+  public static ReferralType FromLegacyXml(string Xml) {
+   ReferralType retObj = new ReferralType(true, false);
+   EmfXMLSerializer.FromLegacyXml(Xml, retObj);
+   return retObj;
+  }
+
+  /// <summary>
+  /// Called immediately after construction to initialise any default attributes.
+  /// </summary>
+  public override void InitAttrs() {
+   base.InitAttrs();
+  }
+
+  /// <summary>
+  /// Allows the RequestType establised with set/get methods to be get/set by string
+  /// representation. The XMLString/FromXMLString methods in an enumeration class 
+  /// generated by xsd2db are used to perform the conversion.</summary>
+  ///
+  /// <returns>The string representation of the current value</returns>
+  [XmlIgnore]
+  public string RequestTypeStringRep {
+   get {
+    return EmfEnum.XMLString(RequestType);
+   }
+   set {
+    RequestType = (ReferralTypeRequestType)EmfEnum.Parse(typeof(ReferralTypeRequestType), value); 
+   }
+  }
+  /// <summary>
+  /// Allows the Community establised with set/get methods to be get/set by string
+  /// representation. The XMLString/FromXMLString methods in an enumeration class 
+  /// generated by xsd2db are used to perform the conversion.</summary>
+  ///
+  /// <returns>The string representation of the current value</returns>
+  [XmlIgnore]
+  public string CommunityStringRep {
+   get {
+    return EmfEnum.XMLString(Community);
+   }
+   set {
+    Community = (ReferralTypeCommunity)EmfEnum.Parse(typeof(ReferralTypeCommunity), value); 
+   }
+  }
+  /// <summary>
+  /// Allows the Urgency establised with set/get methods to be get/set by string
+  /// representation. The XMLString/FromXMLString methods in an enumeration class 
+  /// generated by xsd2db are used to perform the conversion.</summary>
+  ///
+  /// <returns>The string representation of the current value</returns>
+  [XmlIgnore]
+  public string UrgencyStringRep {
+   get {
+    return EmfEnum.XMLString(Urgency);
+   }
+   set {
+    Urgency = (ReferralTypeUrgency)EmfEnum.Parse(typeof(ReferralTypeUrgency), value); 
+   }
+  }
+  /// <summary>
+  /// Allows the NHS establised with set/get methods to be get/set by string
+  /// representation. The XMLString/FromXMLString methods in an enumeration class 
+  /// generated by xsd2db are used to perform the conversion.</summary>
+  ///
+  /// <returns>The string representation of the current value</returns>
+  [XmlIgnore]
+  public string NHSStringRep {
+   get {
+    return EmfEnum.XMLString(NHS);
+   }
+   set {
+    NHS = (ReferralTypeNHS)EmfEnum.Parse(typeof(ReferralTypeNHS), value); 
+   }
+  }
+  /// <summary>
+  /// Allows the Transport establised with set/get methods to be get/set by string
+  /// representation. The XMLString/FromXMLString methods in an enumeration class 
+  /// generated by xsd2db are used to perform the conversion.</summary>
+  ///
+  /// <returns>The string representation of the current value</returns>
+  [XmlIgnore]
+  public string TransportStringRep {
+   get {
+    return EmfEnum.XMLString(Transport);
+   }
+   set {
+    Transport = (ReferralTypeTransport)EmfEnum.Parse(typeof(ReferralTypeTransport), value); 
+   }
+  }
+
+  public override void ClearAttributes() {
+   base.ClearAttributes();
+   RequestTypeSpecified = false;
+   CommunitySpecified = false;
+   UrgencySpecified = false;
+   NHSSpecified = false;
+   TransportSpecified = false;
+   DatedReferralSpecified = false;
+   RejectedSpecified = false;
+   AcceptedSpecified = false;
+   AssessedSpecified = false;
+  }
+
+  public ReferralType(IEmfXML parentObj) : base(parentObj) {
+   ClearAttributes();
+   InitAttrs();
+  }
+
+  public ReferralType(EmfXmlOptions opts) : base(opts) {
+   ClearAttributes();
+   InitAttrs();
+  }
+
+  public ReferralType() : base((IEmfXML)null) {
+   ClearAttributes();
+   InitAttrs();
+  }
+
+  public ReferralType(bool DefaultCreate, bool DefaultAttributes) : base((IEmfXML)null) {
+   _AltatecOpts.DefaultCreate = DefaultCreate;
+   _AltatecOpts.DefaultAttributes = DefaultAttributes;
+   ClearAttributes();
+   InitAttrs();
+  }
+
+  /// <summary>
+  /// This procedure deserializes the supplied parent object, and then fixes the parent
+  /// pointers withing each member of the type.
+  /// </summary>
+  public override void _DeserializeFixParents(IEmfXML parentObj) {
+   base._DeserializeFixParents(parentObj);
+   if (__SourceType != null) {
+    __SourceType._DeserializeFixParents(this);
+   }
+   if (__Speciality != null) {
+    __Speciality._DeserializeFixParents(this);
+   }
+   if (__Provider != null) {
+    __Provider._DeserializeFixParents(this);
+   }
+   if (__SourceLocation != null) {
+    __SourceLocation._DeserializeFixParents(this);
+   }
+   if (__Consultant != null) {
+    __Consultant._DeserializeFixParents(this);
+   }
+   if (__ReasonTerm != null) {
+    __ReasonTerm._DeserializeFixParents(this);
+   }
+   if (__SourceSpeciality != null) {
+    __SourceSpeciality._DeserializeFixParents(this);
+   }
+   if (__Team != null) {
+    __Team._DeserializeFixParents(this);
+   }
+   if (this._AltatecOpts.Filters.SetFilter != null) {
+    if (CommunitySpecified) {
+     Community = __Community;
+    }
+    if (AcceptedSpecified) {
+     Accepted = __Accepted;
+    }
+    if (NHSSpecified) {
+     NHS = __NHS;
+    }
+    if (TransportSpecified) {
+     Transport = __Transport;
+    }
+    if (DatedReferralSpecified) {
+     DatedReferral = __DatedReferral;
+    }
+    if (RejectedSpecified) {
+     Rejected = __Rejected;
+    }
+    if (AssessedSpecified) {
+     Assessed = __Assessed;
+    }
+    if (UrgencySpecified) {
+     Urgency = __Urgency;
+    }
+    if (RequestTypeSpecified) {
+     RequestType = __RequestType;
+    }
+    Direction = __Direction;
+    ReferralMode = __ReferralMode;
+    ReferralReason = __ReferralReason;
+    RejectionReason = __RejectionReason;
+    SourceDescription = __SourceDescription;
+    ReferralRef = __ReferralRef;
+   }
+  }
+
+  /// <summary>
+  /// Indicates if any of the members of the type have been initialised. 
+  /// 
+  /// </summary>
+  /// <returns>False if all members of the 
+  /// type are null, true otherwise</returns>
+  public bool Direction_IsDefined {
+   get {return __Direction != null;} 
+  }
+  /// <summary>
+  /// Indicates if any of the members of the type have been initialised. 
+  /// 
+  /// </summary>
+  /// <returns>False if all members of the 
+  /// type are null, true otherwise</returns>
+  public bool Team_IsDefined {
+   get {         if (__Team == null) return false;
+	    else if ((object)__Team != null) return ((IEmfXML)__Team)._IsDefined();
+         else return true;} 
+  }
+  /// <summary>
+  /// Indicates if any of the members of the type have been initialised. 
+  /// 
+  /// </summary>
+  /// <returns>False if all members of the 
+  /// type are null, true otherwise</returns>
+  public bool ReferralMode_IsDefined {
+   get {return __ReferralMode != null;} 
+  }
+  /// <summary>
+  /// Indicates if any of the members of the type have been initialised. 
+  /// 
+  /// </summary>
+  /// <returns>False if all members of the 
+  /// type are null, true otherwise</returns>
+  public bool SourceSpeciality_IsDefined {
+   get {         if (__SourceSpeciality == null) return false;
+	    else if ((object)__SourceSpeciality != null) return ((IEmfXML)__SourceSpeciality)._IsDefined();
+         else return true;} 
+  }
+  /// <summary>
+  /// Indicates if any of the members of the type have been initialised. 
+  /// 
+  /// </summary>
+  /// <returns>False if all members of the 
+  /// type are null, true otherwise</returns>
+  public bool ReasonTerm_IsDefined {
+   get {         if (__ReasonTerm == null) return false;
+	    else if ((object)__ReasonTerm != null) return ((IEmfXML)__ReasonTerm)._IsDefined();
+         else return true;} 
+  }
+  /// <summary>
+  /// Indicates if any of the members of the type have been initialised. 
+  /// 
+  /// </summary>
+  /// <returns>False if all members of the 
+  /// type are null, true otherwise</returns>
+  public bool SourceDescription_IsDefined {
+   get {return __SourceDescription != null;} 
+  }
+  /// <summary>
+  /// Indicates if any of the members of the type have been initialised. 
+  /// 
+  /// </summary>
+  /// <returns>False if all members of the 
+  /// type are null, true otherwise</returns>
+  public bool SourceLocation_IsDefined {
+   get {         if (__SourceLocation == null) return false;
+	    else if ((object)__SourceLocation != null) return ((IEmfXML)__SourceLocation)._IsDefined();
+         else return true;} 
+  }
+  /// <summary>
+  /// Indicates if any of the members of the type have been initialised. 
+  /// 
+  /// </summary>
+  /// <returns>False if all members of the 
+  /// type are null, true otherwise</returns>
+  public bool Provider_IsDefined {
+   get {         if (__Provider == null) return false;
+	    else if ((object)__Provider != null) return ((IEmfXML)__Provider)._IsDefined();
+         else return true;} 
+  }
+  /// <summary>
+  /// Indicates if any of the members of the type have been initialised. 
+  /// 
+  /// </summary>
+  /// <returns>False if all members of the 
+  /// type are null, true otherwise</returns>
+  public bool Speciality_IsDefined {
+   get {         if (__Speciality == null) return false;
+	    else if ((object)__Speciality != null) return ((IEmfXML)__Speciality)._IsDefined();
+         else return true;} 
+  }
+  /// <summary>
+  /// Indicates if any of the members of the type have been initialised. 
+  /// 
+  /// </summary>
+  /// <returns>False if all members of the 
+  /// type are null, true otherwise</returns>
+  public bool ReferralReason_IsDefined {
+   get {return __ReferralReason != null;} 
+  }
+  /// <summary>
+  /// Indicates if any of the members of the type have been initialised. 
+  /// 
+  /// </summary>
+  /// <returns>False if all members of the 
+  /// type are null, true otherwise</returns>
+  public bool ReferralRef_IsDefined {
+   get {return __ReferralRef != null;} 
+  }
+  /// <summary>
+  /// Indicates if any of the members of the type have been initialised. 
+  /// 
+  /// </summary>
+  /// <returns>False if all members of the 
+  /// type are null, true otherwise</returns>
+  public bool SourceType_IsDefined {
+   get {         if (__SourceType == null) return false;
+	    else if ((object)__SourceType != null) return ((IEmfXML)__SourceType)._IsDefined();
+         else return true;} 
+  }
+  /// <summary>
+  /// Indicates if any of the members of the type have been initialised. 
+  /// 
+  /// </summary>
+  /// <returns>False if all members of the 
+  /// type are null, true otherwise</returns>
+  public bool Consultant_IsDefined {
+   get {         if (__Consultant == null) return false;
+	    else if ((object)__Consultant != null) return ((IEmfXML)__Consultant)._IsDefined();
+         else return true;} 
+  }
+  /// <summary>
+  /// Indicates if any of the members of the type have been initialised. 
+  /// 
+  /// </summary>
+  /// <returns>False if all members of the 
+  /// type are null, true otherwise</returns>
+  public bool RejectionReason_IsDefined {
+   get {return __RejectionReason != null;} 
+  }
+ }
 }

@@ -1,17 +1,11 @@
-namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
-{
-    using System.Diagnostics;
+namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38 {
     using System.Xml.Serialization;
-    using System;
-    using System.Xml.Schema;
-    using Altatec.MessageFramework.Xml;
-    
-    
+
     [System.CodeDom.Compiler.GeneratedCodeAttribute("cxsc", "0.57.0.0")]
     [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.altatec.com/emisopen/MedicalRecord")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.records.example/open/MedicalRecord")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public class RegistrationType : IdentType {
         
         private string __DateOfBirth;
@@ -122,418 +116,443 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
         
         private string __SCN;
         
+
         public string DateOfBirth {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __DateOfBirth;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__DateOfBirth;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "DateOfBirth", __DateOfBirth)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "DateOfBirth", this.__DateOfBirth)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "DateOfBirth");
-                if ((temp != null)) {
-                    __DateOfBirth = ((string)(temp));
+                object _a4i_tmp_assign;
+                _a4i_tmp_assign = this.SetFilter(value, "DateOfBirth");
+                if ((_a4i_tmp_assign != null)) {
+                    this.__DateOfBirth = ((string)(_a4i_tmp_assign));
                 }
             }
         }
-        
+
         public string Sex {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __Sex;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__Sex;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "Sex", __Sex)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "Sex", this.__Sex)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "Sex");
-                if ((temp != null)) {
-                    __Sex = ((string)(temp));
+                object _a6e_tmp_assign;
+                _a6e_tmp_assign = this.SetFilter(value, "Sex");
+                if ((_a6e_tmp_assign != null)) {
+                    this.__Sex = ((string)(_a6e_tmp_assign));
                 }
             }
         }
-        
+
         public string PreviousNames {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __PreviousNames;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__PreviousNames;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "PreviousNames", __PreviousNames)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "PreviousNames", this.__PreviousNames)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "PreviousNames");
-                if ((temp != null)) {
-                    __PreviousNames = ((string)(temp));
+                object _aa5_tmp_assign;
+                _aa5_tmp_assign = this.SetFilter(value, "PreviousNames");
+                if ((_aa5_tmp_assign != null)) {
+                    this.__PreviousNames = ((string)(_aa5_tmp_assign));
                 }
             }
         }
-        
+
         public string FamilyName {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __FamilyName;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__FamilyName;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "FamilyName", __FamilyName)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "FamilyName", this.__FamilyName)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "FamilyName");
-                if ((temp != null)) {
-                    __FamilyName = ((string)(temp));
+                object _ad5_tmp_assign;
+                _ad5_tmp_assign = this.SetFilter(value, "FamilyName");
+                if ((_ad5_tmp_assign != null)) {
+                    this.__FamilyName = ((string)(_ad5_tmp_assign));
                 }
             }
         }
-        
+
         public string CallingName {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __CallingName;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__CallingName;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "CallingName", __CallingName)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "CallingName", this.__CallingName)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "CallingName");
-                if ((temp != null)) {
-                    __CallingName = ((string)(temp));
+                object _b05_tmp_assign;
+                _b05_tmp_assign = this.SetFilter(value, "CallingName");
+                if ((_b05_tmp_assign != null)) {
+                    this.__CallingName = ((string)(_b05_tmp_assign));
                 }
             }
         }
-        
+
         public string FirstNames {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __FirstNames;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__FirstNames;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "FirstNames", __FirstNames)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "FirstNames", this.__FirstNames)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "FirstNames");
-                if ((temp != null)) {
-                    __FirstNames = ((string)(temp));
+                object _b35_tmp_assign;
+                _b35_tmp_assign = this.SetFilter(value, "FirstNames");
+                if ((_b35_tmp_assign != null)) {
+                    this.__FirstNames = ((string)(_b35_tmp_assign));
                 }
             }
         }
-        
+
         public string Title {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __Title;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__Title;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "Title", __Title)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "Title", this.__Title)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "Title");
-                if ((temp != null)) {
-                    __Title = ((string)(temp));
+                object _b65_tmp_assign;
+                _b65_tmp_assign = this.SetFilter(value, "Title");
+                if ((_b65_tmp_assign != null)) {
+                    this.__Title = ((string)(_b65_tmp_assign));
                 }
             }
         }
-        
+
         public string NhsNumber {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __NhsNumber;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__NhsNumber;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "NhsNumber", __NhsNumber)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "NhsNumber", this.__NhsNumber)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "NhsNumber");
-                if ((temp != null)) {
-                    __NhsNumber = ((string)(temp));
+                object _b95_tmp_assign;
+                _b95_tmp_assign = this.SetFilter(value, "NhsNumber");
+                if ((_b95_tmp_assign != null)) {
+                    this.__NhsNumber = ((string)(_b95_tmp_assign));
                 }
             }
         }
-        
+
         [System.Xml.Serialization.XmlElementAttribute("Address", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
         public AddressType Address {
             get {
-                if (((_AltatecOpts.DefaultCreate)
-                            && (__Address == null))) {
-                    __Address = new AddressType(this);
-                }
-                return __Address;
+                if (this._AltatecOpts.DefaultCreate) {
+                    if ((this.__Address == null)) {
+                        this.__Address = new AddressType(this);
+                    }
+                }			
+                return this.__Address;
             }
             set {
-                __Address = value;
-                if ((__Address != null)) {
-                    __Address._DeserializeFixParents(this);
+                this.__Address = value;
+                if ((this.__Address != null)) {
+                    this.__Address._DeserializeFixParents(this);
                 }
             }
         }
-        
+
         public string HomeTelephone {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __HomeTelephone;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__HomeTelephone;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "HomeTelephone", __HomeTelephone)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "HomeTelephone", this.__HomeTelephone)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "HomeTelephone");
-                if ((temp != null)) {
-                    __HomeTelephone = ((string)(temp));
+                object _ba2_tmp_assign;
+                _ba2_tmp_assign = this.SetFilter(value, "HomeTelephone");
+                if ((_ba2_tmp_assign != null)) {
+                    this.__HomeTelephone = ((string)(_ba2_tmp_assign));
                 }
             }
         }
-        
+
         [System.Xml.Serialization.XmlElementAttribute("RegisteredGpID", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
         public IdentType RegisteredGpID {
             get {
-                if (((_AltatecOpts.DefaultCreate)
-                            && (__RegisteredGpID == null))) {
-                    __RegisteredGpID = new IdentType(this);
-                }
-                return __RegisteredGpID;
+                if (this._AltatecOpts.DefaultCreate) {
+                    if ((this.__RegisteredGpID == null)) {
+                        this.__RegisteredGpID = new IdentType(this);
+                    }
+                }			
+                return this.__RegisteredGpID;
             }
             set {
-                __RegisteredGpID = value;
-                if ((__RegisteredGpID != null)) {
-                    __RegisteredGpID._DeserializeFixParents(this);
+                this.__RegisteredGpID = value;
+                if ((this.__RegisteredGpID != null)) {
+                    this.__RegisteredGpID._DeserializeFixParents(this);
                 }
             }
         }
-        
+
         [System.Xml.Serialization.XmlElementAttribute("UsualGpID", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
         public IdentType UsualGpID {
             get {
-                if (((_AltatecOpts.DefaultCreate)
-                            && (__UsualGpID == null))) {
-                    __UsualGpID = new IdentType(this);
-                }
-                return __UsualGpID;
+                if (this._AltatecOpts.DefaultCreate) {
+                    if ((this.__UsualGpID == null)) {
+                        this.__UsualGpID = new IdentType(this);
+                    }
+                }			
+                return this.__UsualGpID;
             }
             set {
-                __UsualGpID = value;
-                if ((__UsualGpID != null)) {
-                    __UsualGpID._DeserializeFixParents(this);
+                this.__UsualGpID = value;
+                if ((this.__UsualGpID != null)) {
+                    this.__UsualGpID._DeserializeFixParents(this);
                 }
             }
         }
-        
+
         [System.Xml.Serialization.XmlElementAttribute("TradingHaID", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
         public IdentType TradingHaID {
             get {
-                if (((_AltatecOpts.DefaultCreate)
-                            && (__TradingHaID == null))) {
-                    __TradingHaID = new IdentType(this);
-                }
-                return __TradingHaID;
+                if (this._AltatecOpts.DefaultCreate) {
+                    if ((this.__TradingHaID == null)) {
+                        this.__TradingHaID = new IdentType(this);
+                    }
+                }			
+                return this.__TradingHaID;
             }
             set {
-                __TradingHaID = value;
-                if ((__TradingHaID != null)) {
-                    __TradingHaID._DeserializeFixParents(this);
+                this.__TradingHaID = value;
+                if ((this.__TradingHaID != null)) {
+                    this.__TradingHaID._DeserializeFixParents(this);
                 }
             }
         }
-        
+
         [System.Xml.Serialization.XmlElementAttribute(DataType="integer", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
         public string WalkingQuarters {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __WalkingQuarters;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__WalkingQuarters;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "WalkingQuarters", __WalkingQuarters)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "WalkingQuarters", this.__WalkingQuarters)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "WalkingQuarters");
-                if ((temp != null)) {
-                    __WalkingQuarters = ((string)(temp));
+                object _bd2_tmp_assign;
+                _bd2_tmp_assign = this.SetFilter(value, "WalkingQuarters");
+                if ((_bd2_tmp_assign != null)) {
+                    this.__WalkingQuarters = ((string)(_bd2_tmp_assign));
                 }
             }
         }
-        
+
         public string Dispensing {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __Dispensing;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__Dispensing;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "Dispensing", __Dispensing)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "Dispensing", this.__Dispensing)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "Dispensing");
-                if ((temp != null)) {
-                    __Dispensing = ((string)(temp));
+                object _c02_tmp_assign;
+                _c02_tmp_assign = this.SetFilter(value, "Dispensing");
+                if ((_c02_tmp_assign != null)) {
+                    this.__Dispensing = ((string)(_c02_tmp_assign));
                 }
             }
         }
-        
+
         [System.Xml.Serialization.XmlElementAttribute(DataType="integer", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
         public string RuralMileage {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __RuralMileage;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__RuralMileage;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "RuralMileage", __RuralMileage)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "RuralMileage", this.__RuralMileage)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "RuralMileage");
-                if ((temp != null)) {
-                    __RuralMileage = ((string)(temp));
+                object _c32_tmp_assign;
+                _c32_tmp_assign = this.SetFilter(value, "RuralMileage");
+                if ((_c32_tmp_assign != null)) {
+                    this.__RuralMileage = ((string)(_c32_tmp_assign));
                 }
             }
         }
-        
+
         [System.Xml.Serialization.XmlElementAttribute(DataType="integer", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
         public string DifficultQuarters {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __DifficultQuarters;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__DifficultQuarters;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "DifficultQuarters", __DifficultQuarters)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "DifficultQuarters", this.__DifficultQuarters)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "DifficultQuarters");
-                if ((temp != null)) {
-                    __DifficultQuarters = ((string)(temp));
+                object _c62_tmp_assign;
+                _c62_tmp_assign = this.SetFilter(value, "DifficultQuarters");
+                if ((_c62_tmp_assign != null)) {
+                    this.__DifficultQuarters = ((string)(_c62_tmp_assign));
                 }
             }
         }
-        
+
         public string ResidentialInstitute {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __ResidentialInstitute;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__ResidentialInstitute;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "ResidentialInstitute", __ResidentialInstitute)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "ResidentialInstitute", this.__ResidentialInstitute)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "ResidentialInstitute");
-                if ((temp != null)) {
-                    __ResidentialInstitute = ((string)(temp));
+                object _c92_tmp_assign;
+                _c92_tmp_assign = this.SetFilter(value, "ResidentialInstitute");
+                if ((_c92_tmp_assign != null)) {
+                    this.__ResidentialInstitute = ((string)(_c92_tmp_assign));
                 }
             }
         }
-        
+
         public string BlockedSpecial {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __BlockedSpecial;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__BlockedSpecial;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "BlockedSpecial", __BlockedSpecial)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "BlockedSpecial", this.__BlockedSpecial)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "BlockedSpecial");
-                if ((temp != null)) {
-                    __BlockedSpecial = ((string)(temp));
+                object _cb2_tmp_assign;
+                _cb2_tmp_assign = this.SetFilter(value, "BlockedSpecial");
+                if ((_cb2_tmp_assign != null)) {
+                    this.__BlockedSpecial = ((string)(_cb2_tmp_assign));
                 }
             }
         }
-        
+
         public string RecordsAt {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __RecordsAt;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__RecordsAt;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "RecordsAt", __RecordsAt)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "RecordsAt", this.__RecordsAt)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "RecordsAt");
-                if ((temp != null)) {
-                    __RecordsAt = ((string)(temp));
+                object _ccb_tmp_assign;
+                _ccb_tmp_assign = this.SetFilter(value, "RecordsAt");
+                if ((_ccb_tmp_assign != null)) {
+                    this.__RecordsAt = ((string)(_ccb_tmp_assign));
                 }
             }
         }
-        
+
         public string HospitalNumbers {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __HospitalNumbers;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__HospitalNumbers;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "HospitalNumbers", __HospitalNumbers)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "HospitalNumbers", this.__HospitalNumbers)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "HospitalNumbers");
-                if ((temp != null)) {
-                    __HospitalNumbers = ((string)(temp));
+                object _cf3_tmp_assign;
+                _cf3_tmp_assign = this.SetFilter(value, "HospitalNumbers");
+                if ((_cf3_tmp_assign != null)) {
+                    this.__HospitalNumbers = ((string)(_cf3_tmp_assign));
                 }
             }
         }
-        
+
         public string DeductedDate {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __DeductedDate;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__DeductedDate;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "DeductedDate", __DeductedDate)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "DeductedDate", this.__DeductedDate)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "DeductedDate");
-                if ((temp != null)) {
-                    __DeductedDate = ((string)(temp));
+                object _d02_tmp_assign;
+                _d02_tmp_assign = this.SetFilter(value, "DeductedDate");
+                if ((_d02_tmp_assign != null)) {
+                    this.__DeductedDate = ((string)(_d02_tmp_assign));
                 }
             }
         }
-        
+
         public string DateOfDeath {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __DateOfDeath;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__DateOfDeath;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "DateOfDeath", __DateOfDeath)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "DateOfDeath", this.__DateOfDeath)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "DateOfDeath");
-                if ((temp != null)) {
-                    __DateOfDeath = ((string)(temp));
+                object _d32_tmp_assign;
+                _d32_tmp_assign = this.SetFilter(value, "DateOfDeath");
+                if ((_d32_tmp_assign != null)) {
+                    this.__DateOfDeath = ((string)(_d32_tmp_assign));
                 }
             }
         }
-        
+
         public RegistrationTypeDead Dead {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __Dead;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__Dead;
                 }
                 else {
-                    return ((RegistrationTypeDead)(_AltatecOpts.Filters.GetFilter(this, "Dead", __Dead)));
+                    return ((RegistrationTypeDead)(this._AltatecOpts.Filters.GetFilter(this, "Dead", this.__Dead)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "Dead");
-                if ((temp != null)) {
-                    __Dead = ((RegistrationTypeDead)(temp));
+                object _d65_tmp_assign;
+                _d65_tmp_assign = this.SetFilter(value, "Dead");
+                if ((_d65_tmp_assign != null)) {
+                    this.__Dead = ((RegistrationTypeDead)(_d65_tmp_assign));
                 }
-                this.DeadSpecified = ((temp != null));
+                this.DeadSpecified = (_d65_tmp_assign != null);
             }
         }
-        
+
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool DeadSpecified {
             get {
@@ -543,547 +562,575 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
                 this.__DeadSpecified = value;
             }
         }
-        
+
         public string DateAdded {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __DateAdded;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__DateAdded;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "DateAdded", __DateAdded)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "DateAdded", this.__DateAdded)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "DateAdded");
-                if ((temp != null)) {
-                    __DateAdded = ((string)(temp));
+                object _d98_tmp_assign;
+                _d98_tmp_assign = this.SetFilter(value, "DateAdded");
+                if ((_d98_tmp_assign != null)) {
+                    this.__DateAdded = ((string)(_d98_tmp_assign));
                 }
             }
         }
-        
+
         public string OldNhsNumber {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __OldNhsNumber;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__OldNhsNumber;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "OldNhsNumber", __OldNhsNumber)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "OldNhsNumber", this.__OldNhsNumber)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "OldNhsNumber");
-                if ((temp != null)) {
-                    __OldNhsNumber = ((string)(temp));
+                object _dcb_tmp_assign;
+                _dcb_tmp_assign = this.SetFilter(value, "OldNhsNumber");
+                if ((_dcb_tmp_assign != null)) {
+                    this.__OldNhsNumber = ((string)(_dcb_tmp_assign));
                 }
             }
         }
-        
+
         public string WorkTelephone {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __WorkTelephone;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__WorkTelephone;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "WorkTelephone", __WorkTelephone)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "WorkTelephone", this.__WorkTelephone)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "WorkTelephone");
-                if ((temp != null)) {
-                    __WorkTelephone = ((string)(temp));
+                object _e08_tmp_assign;
+                _e08_tmp_assign = this.SetFilter(value, "WorkTelephone");
+                if ((_e08_tmp_assign != null)) {
+                    this.__WorkTelephone = ((string)(_e08_tmp_assign));
                 }
             }
         }
-        
+
         public string Mobile {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __Mobile;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__Mobile;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "Mobile", __Mobile)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "Mobile", this.__Mobile)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "Mobile");
-                if ((temp != null)) {
-                    __Mobile = ((string)(temp));
+                object _e38_tmp_assign;
+                _e38_tmp_assign = this.SetFilter(value, "Mobile");
+                if ((_e38_tmp_assign != null)) {
+                    this.__Mobile = ((string)(_e38_tmp_assign));
                 }
             }
         }
-        
+
         public string Email {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __Email;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__Email;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "Email", __Email)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "Email", this.__Email)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "Email");
-                if ((temp != null)) {
-                    __Email = ((string)(temp));
+                object _e68_tmp_assign;
+                _e68_tmp_assign = this.SetFilter(value, "Email");
+                if ((_e68_tmp_assign != null)) {
+                    this.__Email = ((string)(_e68_tmp_assign));
                 }
             }
         }
-        
+
         [System.Xml.Serialization.XmlElementAttribute("HomeAddress", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
         public AddressType HomeAddress {
             get {
-                if (((_AltatecOpts.DefaultCreate)
-                            && (__HomeAddress == null))) {
-                    __HomeAddress = new AddressType(this);
-                }
-                return __HomeAddress;
+                if (this._AltatecOpts.DefaultCreate) {
+                    if ((this.__HomeAddress == null)) {
+                        this.__HomeAddress = new AddressType(this);
+                    }
+                }			
+                return this.__HomeAddress;
             }
             set {
-                __HomeAddress = value;
-                if ((__HomeAddress != null)) {
-                    __HomeAddress._DeserializeFixParents(this);
+                this.__HomeAddress = value;
+                if ((this.__HomeAddress != null)) {
+                    this.__HomeAddress._DeserializeFixParents(this);
                 }
             }
         }
-        
+
         public string HomeGP {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __HomeGP;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__HomeGP;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "HomeGP", __HomeGP)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "HomeGP", this.__HomeGP)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "HomeGP");
-                if ((temp != null)) {
-                    __HomeGP = ((string)(temp));
+                object _e9a_tmp_assign;
+                _e9a_tmp_assign = this.SetFilter(value, "HomeGP");
+                if ((_e9a_tmp_assign != null)) {
+                    this.__HomeGP = ((string)(_e9a_tmp_assign));
                 }
             }
         }
-        
+
         public string HomeGPCode {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __HomeGPCode;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__HomeGPCode;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "HomeGPCode", __HomeGPCode)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "HomeGPCode", this.__HomeGPCode)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "HomeGPCode");
-                if ((temp != null)) {
-                    __HomeGPCode = ((string)(temp));
+                object _ecb_tmp_assign;
+                _ecb_tmp_assign = this.SetFilter(value, "HomeGPCode");
+                if ((_ecb_tmp_assign != null)) {
+                    this.__HomeGPCode = ((string)(_ecb_tmp_assign));
                 }
             }
         }
-        
+
         public string CHINumber {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __CHINumber;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__CHINumber;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "CHINumber", __CHINumber)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "CHINumber", this.__CHINumber)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "CHINumber");
-                if ((temp != null)) {
-                    __CHINumber = ((string)(temp));
+                object _eff_tmp_assign;
+                _eff_tmp_assign = this.SetFilter(value, "CHINumber");
+                if ((_eff_tmp_assign != null)) {
+                    this.__CHINumber = ((string)(_eff_tmp_assign));
                 }
             }
         }
-        
+
         public string FootpathMiles {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __FootpathMiles;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__FootpathMiles;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "FootpathMiles", __FootpathMiles)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "FootpathMiles", this.__FootpathMiles)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "FootpathMiles");
-                if ((temp != null)) {
-                    __FootpathMiles = ((string)(temp));
+                object _f2f_tmp_assign;
+                _f2f_tmp_assign = this.SetFilter(value, "FootpathMiles");
+                if ((_f2f_tmp_assign != null)) {
+                    this.__FootpathMiles = ((string)(_f2f_tmp_assign));
                 }
             }
         }
-        
+
         public string WaterMiles {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __WaterMiles;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__WaterMiles;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "WaterMiles", __WaterMiles)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "WaterMiles", this.__WaterMiles)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "WaterMiles");
-                if ((temp != null)) {
-                    __WaterMiles = ((string)(temp));
+                object _f5f_tmp_assign;
+                _f5f_tmp_assign = this.SetFilter(value, "WaterMiles");
+                if ((_f5f_tmp_assign != null)) {
+                    this.__WaterMiles = ((string)(_f5f_tmp_assign));
                 }
             }
         }
-        
+
         public string ServiceType {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __ServiceType;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__ServiceType;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "ServiceType", __ServiceType)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "ServiceType", this.__ServiceType)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "ServiceType");
-                if ((temp != null)) {
-                    __ServiceType = ((string)(temp));
+                object _f8f_tmp_assign;
+                _f8f_tmp_assign = this.SetFilter(value, "ServiceType");
+                if ((_f8f_tmp_assign != null)) {
+                    this.__ServiceType = ((string)(_f8f_tmp_assign));
                 }
             }
         }
-        
+
         public string ServiceNumber {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __ServiceNumber;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__ServiceNumber;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "ServiceNumber", __ServiceNumber)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "ServiceNumber", this.__ServiceNumber)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "ServiceNumber");
-                if ((temp != null)) {
-                    __ServiceNumber = ((string)(temp));
+                object _fbf_tmp_assign;
+                _fbf_tmp_assign = this.SetFilter(value, "ServiceNumber");
+                if ((_fbf_tmp_assign != null)) {
+                    this.__ServiceNumber = ((string)(_fbf_tmp_assign));
                 }
             }
         }
-        
-        [System.Xml.Serialization.XmlArrayItemAttribute("CustomRegistrationEntry", IsNullable=false)]
+
         [System.Xml.Serialization.XmlArrayAttribute("CustomRegistrationFields")]
+        [System.Xml.Serialization.XmlArrayItemAttribute("CustomRegistrationEntry", IsNullable=false)]
         public RegistrationTypeCustomRegistrationEntry[] _CustomRegistrationFields {
             get {
-                return RegistrationTypeCustomRegistrationEntryCollection.ToArray(__CustomRegistrationFields);
+                return RegistrationTypeCustomRegistrationEntryCollection.ToArray(this.__CustomRegistrationFields);
             }
             set {
-                __CustomRegistrationFields = RegistrationTypeCustomRegistrationEntryCollection.FromArray(value);
-                if ((__CustomRegistrationFields != null)) {
-                    __CustomRegistrationFields._DeserializeFixParents(this);
+                this.__CustomRegistrationFields = RegistrationTypeCustomRegistrationEntryCollection.FromArray(value);
+                if ((this.__CustomRegistrationFields != null)) {
+                    this.__CustomRegistrationFields._DeserializeFixParents(this);
                 }
             }
         }
-        
+
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public RegistrationTypeCustomRegistrationEntryCollection CustomRegistrationFields {
             get {
-                if ((__CustomRegistrationFields == null)) {
-                    __CustomRegistrationFields = new RegistrationTypeCustomRegistrationEntryCollection(this);
+                if ((this.__CustomRegistrationFields == null)) {
+                    this.__CustomRegistrationFields = new RegistrationTypeCustomRegistrationEntryCollection(this);
                 }
-                return __CustomRegistrationFields;
+                return this.__CustomRegistrationFields;
             }
             set {
-                __CustomRegistrationFields = value;
-                if ((__CustomRegistrationFields != null)) {
-                    __CustomRegistrationFields._DeserializeFixParents(this);
+                this.__CustomRegistrationFields = value;
+                if ((this.__CustomRegistrationFields != null)) {
+                    this.__CustomRegistrationFields._DeserializeFixParents(this);
                 }
             }
         }
-        
+
         public string GRONumber {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __GRONumber;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__GRONumber;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "GRONumber", __GRONumber)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "GRONumber", this.__GRONumber)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "GRONumber");
-                if ((temp != null)) {
-                    __GRONumber = ((string)(temp));
+                object _10b_tmp_assign;
+                _10b_tmp_assign = this.SetFilter(value, "GRONumber");
+                if ((_10b_tmp_assign != null)) {
+                    this.__GRONumber = ((string)(_10b_tmp_assign));
                 }
             }
         }
-        
+
         public string UPCINumber {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __UPCINumber;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__UPCINumber;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "UPCINumber", __UPCINumber)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "UPCINumber", this.__UPCINumber)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "UPCINumber");
-                if ((temp != null)) {
-                    __UPCINumber = ((string)(temp));
+                object _10f_tmp_assign;
+                _10f_tmp_assign = this.SetFilter(value, "UPCINumber");
+                if ((_10f_tmp_assign != null)) {
+                    this.__UPCINumber = ((string)(_10f_tmp_assign));
                 }
             }
         }
-        
+
         public string MaritalStatus {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __MaritalStatus;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__MaritalStatus;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "MaritalStatus", __MaritalStatus)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "MaritalStatus", this.__MaritalStatus)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "MaritalStatus");
-                if ((temp != null)) {
-                    __MaritalStatus = ((string)(temp));
+                object _113_tmp_assign;
+                _113_tmp_assign = this.SetFilter(value, "MaritalStatus");
+                if ((_113_tmp_assign != null)) {
+                    this.__MaritalStatus = ((string)(_113_tmp_assign));
                 }
             }
         }
-        
+
         public string MedicationReviewDate {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __MedicationReviewDate;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__MedicationReviewDate;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "MedicationReviewDate", __MedicationReviewDate)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "MedicationReviewDate", this.__MedicationReviewDate)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "MedicationReviewDate");
-                if ((temp != null)) {
-                    __MedicationReviewDate = ((string)(temp));
+                object _117_tmp_assign;
+                _117_tmp_assign = this.SetFilter(value, "MedicationReviewDate");
+                if ((_117_tmp_assign != null)) {
+                    this.__MedicationReviewDate = ((string)(_117_tmp_assign));
                 }
             }
         }
-        
+
         public string ExemptionExpiry {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __ExemptionExpiry;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__ExemptionExpiry;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "ExemptionExpiry", __ExemptionExpiry)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "ExemptionExpiry", this.__ExemptionExpiry)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "ExemptionExpiry");
-                if ((temp != null)) {
-                    __ExemptionExpiry = ((string)(temp));
+                object _11b_tmp_assign;
+                _11b_tmp_assign = this.SetFilter(value, "ExemptionExpiry");
+                if ((_11b_tmp_assign != null)) {
+                    this.__ExemptionExpiry = ((string)(_11b_tmp_assign));
                 }
             }
         }
-        
+
         public string ScreenMessage {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __ScreenMessage;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__ScreenMessage;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "ScreenMessage", __ScreenMessage)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "ScreenMessage", this.__ScreenMessage)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "ScreenMessage");
-                if ((temp != null)) {
-                    __ScreenMessage = ((string)(temp));
+                object _11f_tmp_assign;
+                _11f_tmp_assign = this.SetFilter(value, "ScreenMessage");
+                if ((_11f_tmp_assign != null)) {
+                    this.__ScreenMessage = ((string)(_11f_tmp_assign));
                 }
             }
         }
-        
+
         public string ReminderSent {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __ReminderSent;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__ReminderSent;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "ReminderSent", __ReminderSent)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "ReminderSent", this.__ReminderSent)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "ReminderSent");
-                if ((temp != null)) {
-                    __ReminderSent = ((string)(temp));
+                object _125_tmp_assign;
+                _125_tmp_assign = this.SetFilter(value, "ReminderSent");
+                if ((_125_tmp_assign != null)) {
+                    this.__ReminderSent = ((string)(_125_tmp_assign));
                 }
             }
         }
-        
+
         public string EthnicCode {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __EthnicCode;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__EthnicCode;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "EthnicCode", __EthnicCode)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "EthnicCode", this.__EthnicCode)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "EthnicCode");
-                if ((temp != null)) {
-                    __EthnicCode = ((string)(temp));
+                object _129_tmp_assign;
+                _129_tmp_assign = this.SetFilter(value, "EthnicCode");
+                if ((_129_tmp_assign != null)) {
+                    this.__EthnicCode = ((string)(_129_tmp_assign));
                 }
             }
         }
-        
+
         public string PrisonNumber {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __PrisonNumber;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__PrisonNumber;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "PrisonNumber", __PrisonNumber)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "PrisonNumber", this.__PrisonNumber)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "PrisonNumber");
-                if ((temp != null)) {
-                    __PrisonNumber = ((string)(temp));
+                object _12d_tmp_assign;
+                _12d_tmp_assign = this.SetFilter(value, "PrisonNumber");
+                if ((_12d_tmp_assign != null)) {
+                    this.__PrisonNumber = ((string)(_12d_tmp_assign));
                 }
             }
         }
-        
+
         public string PreviousPrisonNumbers {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __PreviousPrisonNumbers;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__PreviousPrisonNumbers;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "PreviousPrisonNumbers", __PreviousPrisonNumbers)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "PreviousPrisonNumbers", this.__PreviousPrisonNumbers)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "PreviousPrisonNumbers");
-                if ((temp != null)) {
-                    __PreviousPrisonNumbers = ((string)(temp));
+                object _131_tmp_assign;
+                _131_tmp_assign = this.SetFilter(value, "PreviousPrisonNumbers");
+                if ((_131_tmp_assign != null)) {
+                    this.__PreviousPrisonNumbers = ((string)(_131_tmp_assign));
                 }
             }
         }
-        
+
         [System.Xml.Serialization.XmlElementAttribute("PrisonDoctorGP", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
         public IdentType PrisonDoctorGP {
             get {
-                if (((_AltatecOpts.DefaultCreate)
-                            && (__PrisonDoctorGP == null))) {
-                    __PrisonDoctorGP = new IdentType(this);
-                }
-                return __PrisonDoctorGP;
+                if (this._AltatecOpts.DefaultCreate) {
+                    if ((this.__PrisonDoctorGP == null)) {
+                        this.__PrisonDoctorGP = new IdentType(this);
+                    }
+                }			
+                return this.__PrisonDoctorGP;
             }
             set {
-                __PrisonDoctorGP = value;
-                if ((__PrisonDoctorGP != null)) {
-                    __PrisonDoctorGP._DeserializeFixParents(this);
+                this.__PrisonDoctorGP = value;
+                if ((this.__PrisonDoctorGP != null)) {
+                    this.__PrisonDoctorGP._DeserializeFixParents(this);
                 }
             }
         }
-        
+
         public string SocialSecurityNumber {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __SocialSecurityNumber;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__SocialSecurityNumber;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "SocialSecurityNumber", __SocialSecurityNumber)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "SocialSecurityNumber", this.__SocialSecurityNumber)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "SocialSecurityNumber");
-                if ((temp != null)) {
-                    __SocialSecurityNumber = ((string)(temp));
+                object _135_tmp_assign;
+                _135_tmp_assign = this.SetFilter(value, "SocialSecurityNumber");
+                if ((_135_tmp_assign != null)) {
+                    this.__SocialSecurityNumber = ((string)(_135_tmp_assign));
                 }
             }
         }
-        
+
         [System.Xml.Serialization.XmlElementAttribute(DataType="integer", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
         public string PolicyId {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __PolicyId;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__PolicyId;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "PolicyId", __PolicyId)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "PolicyId", this.__PolicyId)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "PolicyId");
-                if ((temp != null)) {
-                    __PolicyId = ((string)(temp));
+                object _139_tmp_assign;
+                _139_tmp_assign = this.SetFilter(value, "PolicyId");
+                if ((_139_tmp_assign != null)) {
+                    this.__PolicyId = ((string)(_139_tmp_assign));
                 }
             }
         }
-        
+
         [System.Xml.Serialization.XmlElementAttribute(DataType="integer", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
         public string Archived {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __Archived;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__Archived;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "Archived", __Archived)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "Archived", this.__Archived)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "Archived");
-                if ((temp != null)) {
-                    __Archived = ((string)(temp));
+                object _149_tmp_assign;
+                _149_tmp_assign = this.SetFilter(value, "Archived");
+                if ((_149_tmp_assign != null)) {
+                    this.__Archived = ((string)(_149_tmp_assign));
                 }
             }
         }
-        
+
         [System.Xml.Serialization.XmlElementAttribute(DataType="integer", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
         public string SCN {
             get {
-                if ((_AltatecOpts.Filters.GetFilter == null)) {
-                    return __SCN;
+                if ((this._AltatecOpts.Filters.GetFilter == null)) {
+                    return this.__SCN;
                 }
                 else {
-                    return ((string)(_AltatecOpts.Filters.GetFilter(this, "SCN", __SCN)));
+                    return ((string)(this._AltatecOpts.Filters.GetFilter(this, "SCN", this.__SCN)));
                 }
             }
             set {
-                object temp = this.SetFilter(value, "SCN");
-                if ((temp != null)) {
-                    __SCN = ((string)(temp));
+                object _14f_tmp_assign;
+                _14f_tmp_assign = this.SetFilter(value, "SCN");
+                if ((_14f_tmp_assign != null)) {
+                    this.__SCN = ((string)(_14f_tmp_assign));
                 }
             }
         }
 
         public override string Xml {
             get {
-                return EmfXMLSerializer.ToXml(this, this.GetType());
+                return Altatec.MessageFramework.Xml.EmfXMLSerializer.ToXml(this, this.GetType());
             }
         }
-        
-        new public static RegistrationType FromXml(String Xml) {
-            RegistrationType TempObj = ((RegistrationType)(EmfXMLSerializer.FromXml(Xml, typeof(RegistrationType))));
-            TempObj._DeserializeFixParents(null);
-            return TempObj;
+
+        public static RegistrationType FromXml(string Xml) {
+            RegistrationType _14b_foo = ((RegistrationType)(Altatec.MessageFramework.Xml.EmfXMLSerializer.FromXml(Xml, typeof(RegistrationType))));
+            _14b_foo._DeserializeFixParents(null);
+            return _14b_foo;
         }
 
-        new public static RegistrationType FromXml(String Xml, EmfXmlOptions xmlOptions) {
-            RegistrationType TempObj = ((RegistrationType)(EmfXMLSerializer.FromXml(Xml, typeof(RegistrationType))));
-            TempObj._AltatecOpts = xmlOptions;
-            TempObj._DeserializeFixParents(null);
-            return TempObj;
+        public static RegistrationType FromXml(string Xml, Altatec.MessageFramework.Xml.EmfXmlOptions xmlOptions) {
+            RegistrationType _14b_foo = ((RegistrationType)(Altatec.MessageFramework.Xml.EmfXMLSerializer.FromXml(Xml, typeof(RegistrationType))));
+            _14b_foo._AltatecOpts = xmlOptions;
+            _14b_foo._DeserializeFixParents(null);
+            return _14b_foo;
         }
 
-        new public static RegistrationType FromLegacyXml(String Xml, EmfXmlOptions xmlOptions) {
-            RegistrationType TempObj = new RegistrationType(xmlOptions);
-            EmfXMLSerializer.FromLegacyXml(Xml, TempObj);
-            return TempObj;
+        public static RegistrationType FromLegacyXml(string Xml, Altatec.MessageFramework.Xml.EmfXmlOptions xmlOptions) {
+            RegistrationType _150_foo = new RegistrationType(xmlOptions);
+            Altatec.MessageFramework.Xml.EmfXMLSerializer.FromLegacyXml(Xml, _150_foo);
+            return _150_foo;
         }
 
-        new public static RegistrationType FromLegacyXml(String Xml) {
-            RegistrationType TempObj = new RegistrationType(true, false);
-            EmfXMLSerializer.FromLegacyXml(Xml, TempObj);
-            return TempObj;
+        public static RegistrationType FromLegacyXml(string Xml) {
+            RegistrationType _151_foo = new RegistrationType(true, false);
+            Altatec.MessageFramework.Xml.EmfXMLSerializer.FromLegacyXml(Xml, _151_foo);
+            return _151_foo;
         }
-        
+
         public override void InitAttrs() {
             base.InitAttrs();
         }
@@ -1092,57 +1139,57 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
             base.ClearAttributes();
             this.DeadSpecified = false;
         }
-        
-        public RegistrationType(IEmfXML parentObj) : 
+
+        public RegistrationType(Altatec.MessageFramework.Xml.IEmfXML parentObj) : 
                 base(parentObj) {
             this.ClearAttributes();
             this.InitAttrs();
         }
 
-        public RegistrationType(EmfXmlOptions opts) : 
+        public RegistrationType(Altatec.MessageFramework.Xml.EmfXmlOptions opts) : 
                 base(opts) {
             this.ClearAttributes();
             this.InitAttrs();
         }
 
         public RegistrationType() : 
-                base((IEmfXML)null) {
+                base(((Altatec.MessageFramework.Xml.IEmfXML)(null))) {
             this.ClearAttributes();
             this.InitAttrs();
         }
 
         public RegistrationType(bool DefaultCreate, bool DefaultAttributes) : 
-                base((IEmfXML)null) {
-            _AltatecOpts.DefaultCreate = DefaultCreate;
-            _AltatecOpts.DefaultAttributes = DefaultAttributes;
+                base(((Altatec.MessageFramework.Xml.IEmfXML)(null))) {
+            this._AltatecOpts.DefaultCreate = DefaultCreate;
+            this._AltatecOpts.DefaultAttributes = DefaultAttributes;
             this.ClearAttributes();
             this.InitAttrs();
         }
-        
-        public override void _DeserializeFixParents(IEmfXML parentObj) {
+
+        public override void _DeserializeFixParents(Altatec.MessageFramework.Xml.IEmfXML parentObj) {
             base._DeserializeFixParents(parentObj);
-            if ((__PrisonDoctorGP != null)) {
-                __PrisonDoctorGP._DeserializeFixParents(this);
+            if ((this.__PrisonDoctorGP != null)) {
+                this.__PrisonDoctorGP._DeserializeFixParents(this);
             }
-            if ((__UsualGpID != null)) {
-                __UsualGpID._DeserializeFixParents(this);
+            if ((this.__UsualGpID != null)) {
+                this.__UsualGpID._DeserializeFixParents(this);
             }
-            if ((__RegisteredGpID != null)) {
-                __RegisteredGpID._DeserializeFixParents(this);
+            if ((this.__RegisteredGpID != null)) {
+                this.__RegisteredGpID._DeserializeFixParents(this);
             }
-            if ((__Address != null)) {
-                __Address._DeserializeFixParents(this);
+            if ((this.__Address != null)) {
+                this.__Address._DeserializeFixParents(this);
             }
-            if ((__CustomRegistrationFields != null)) {
-                __CustomRegistrationFields._DeserializeFixParents(this);
+            if ((this.__CustomRegistrationFields != null)) {
+                this.__CustomRegistrationFields._DeserializeFixParents(this);
             }
-            if ((__TradingHaID != null)) {
-                __TradingHaID._DeserializeFixParents(this);
+            if ((this.__TradingHaID != null)) {
+                this.__TradingHaID._DeserializeFixParents(this);
             }
-            if ((__HomeAddress != null)) {
-                __HomeAddress._DeserializeFixParents(this);
+            if ((this.__HomeAddress != null)) {
+                this.__HomeAddress._DeserializeFixParents(this);
             }
-            if ((_AltatecOpts.Filters.SetFilter != null)) {
+            if ((this._AltatecOpts.Filters.SetFilter != null)) {
                 if (this.DeadSpecified) {
                     this.Dead = this.__Dead;
                 }
@@ -1193,358 +1240,358 @@ namespace Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38
                 this.NhsNumber = this.__NhsNumber;
             }
         }
-        
+
         public bool UPCINumber_IsDefined {
             get {
-                return (__UPCINumber != null);
+                return (this.__UPCINumber != null);
             }
         }
-        
+
         public bool DateOfDeath_IsDefined {
             get {
-                return (__DateOfDeath != null);
+                return (this.__DateOfDeath != null);
             }
         }
-        
+
         public bool RecordsAt_IsDefined {
             get {
-                return (__RecordsAt != null);
+                return (this.__RecordsAt != null);
             }
         }
-        
+
         public bool DateAdded_IsDefined {
             get {
-                return (__DateAdded != null);
+                return (this.__DateAdded != null);
             }
         }
-        
+
         public bool PrisonDoctorGP_IsDefined {
             get {
-                if ((__PrisonDoctorGP == null)) {
+                if ((this.__PrisonDoctorGP == null)) {
                     return false;
                 }
-                if ((__PrisonDoctorGP != null)) {
-                    return __PrisonDoctorGP._IsDefined();
+                if ((this.__PrisonDoctorGP != null)) {
+                    return ((Altatec.MessageFramework.Xml.IEmfXML)(this.__PrisonDoctorGP))._IsDefined();
                 }
                 return true;
             }
         }
-        
+
         public bool NhsNumber_IsDefined {
             get {
-                return (__NhsNumber != null);
+                return (this.__NhsNumber != null);
             }
         }
-        
+
         public bool MedicationReviewDate_IsDefined {
             get {
-                return (__MedicationReviewDate != null);
+                return (this.__MedicationReviewDate != null);
             }
         }
-        
+
         public bool HomeAddress_IsDefined {
             get {
-                if ((__HomeAddress == null)) {
+                if ((this.__HomeAddress == null)) {
                     return false;
                 }
-                if ((__HomeAddress != null)) {
-                    return __HomeAddress._IsDefined();
+                if ((this.__HomeAddress != null)) {
+                    return ((Altatec.MessageFramework.Xml.IEmfXML)(this.__HomeAddress))._IsDefined();
                 }
                 return true;
             }
         }
-        
+
         public bool FamilyName_IsDefined {
             get {
-                return (__FamilyName != null);
+                return (this.__FamilyName != null);
             }
         }
-        
+
         public bool RegisteredGpID_IsDefined {
             get {
-                if ((__RegisteredGpID == null)) {
+                if ((this.__RegisteredGpID == null)) {
                     return false;
                 }
-                if ((__RegisteredGpID != null)) {
-                    return __RegisteredGpID._IsDefined();
+                if ((this.__RegisteredGpID != null)) {
+                    return ((Altatec.MessageFramework.Xml.IEmfXML)(this.__RegisteredGpID))._IsDefined();
                 }
                 return true;
             }
         }
-        
+
         public bool GRONumber_IsDefined {
             get {
-                return (__GRONumber != null);
+                return (this.__GRONumber != null);
             }
         }
-        
+
         public bool FootpathMiles_IsDefined {
             get {
-                return (__FootpathMiles != null);
+                return (this.__FootpathMiles != null);
             }
         }
-        
+
         public bool Sex_IsDefined {
             get {
-                return (__Sex != null);
+                return (this.__Sex != null);
             }
         }
-        
+
         public bool Archived_IsDefined {
             get {
-                return (__Archived != null);
+                return (this.__Archived != null);
             }
         }
-        
+
         public bool Address_IsDefined {
             get {
-                if ((__Address == null)) {
+                if ((this.__Address == null)) {
                     return false;
                 }
-                if ((__Address != null)) {
-                    return __Address._IsDefined();
+                if ((this.__Address != null)) {
+                    return ((Altatec.MessageFramework.Xml.IEmfXML)(this.__Address))._IsDefined();
                 }
                 return true;
             }
         }
-        
+
         public bool WalkingQuarters_IsDefined {
             get {
-                return (__WalkingQuarters != null);
+                return (this.__WalkingQuarters != null);
             }
         }
-        
+
         public bool CHINumber_IsDefined {
             get {
-                return (__CHINumber != null);
+                return (this.__CHINumber != null);
             }
         }
-        
+
         public bool MaritalStatus_IsDefined {
             get {
-                return (__MaritalStatus != null);
+                return (this.__MaritalStatus != null);
             }
         }
-        
+
         public bool DifficultQuarters_IsDefined {
             get {
-                return (__DifficultQuarters != null);
+                return (this.__DifficultQuarters != null);
             }
         }
-        
+
         public bool ResidentialInstitute_IsDefined {
             get {
-                return (__ResidentialInstitute != null);
+                return (this.__ResidentialInstitute != null);
             }
         }
-        
+
         public bool TradingHaID_IsDefined {
             get {
-                if ((__TradingHaID == null)) {
+                if ((this.__TradingHaID == null)) {
                     return false;
                 }
-                if ((__TradingHaID != null)) {
-                    return __TradingHaID._IsDefined();
+                if ((this.__TradingHaID != null)) {
+                    return ((Altatec.MessageFramework.Xml.IEmfXML)(this.__TradingHaID))._IsDefined();
                 }
                 return true;
             }
         }
-        
+
         public bool HospitalNumbers_IsDefined {
             get {
-                return (__HospitalNumbers != null);
+                return (this.__HospitalNumbers != null);
             }
         }
-        
+
         public bool PreviousNames_IsDefined {
             get {
-                return (__PreviousNames != null);
+                return (this.__PreviousNames != null);
             }
         }
-        
+
         public bool PolicyId_IsDefined {
             get {
-                return (__PolicyId != null);
+                return (this.__PolicyId != null);
             }
         }
-        
+
         public bool BlockedSpecial_IsDefined {
             get {
-                return (__BlockedSpecial != null);
+                return (this.__BlockedSpecial != null);
             }
         }
-        
+
         public bool PreviousPrisonNumbers_IsDefined {
             get {
-                return (__PreviousPrisonNumbers != null);
+                return (this.__PreviousPrisonNumbers != null);
             }
         }
-        
+
         public bool ReminderSent_IsDefined {
             get {
-                return (__ReminderSent != null);
+                return (this.__ReminderSent != null);
             }
         }
-        
+
         public bool FirstNames_IsDefined {
             get {
-                return (__FirstNames != null);
+                return (this.__FirstNames != null);
             }
         }
-        
+
         public bool ServiceType_IsDefined {
             get {
-                return (__ServiceType != null);
+                return (this.__ServiceType != null);
             }
         }
-        
+
         public bool ServiceNumber_IsDefined {
             get {
-                return (__ServiceNumber != null);
+                return (this.__ServiceNumber != null);
             }
         }
-        
+
         public bool SCN_IsDefined {
             get {
-                return (__SCN != null);
+                return (this.__SCN != null);
             }
         }
-        
+
         public bool RuralMileage_IsDefined {
             get {
-                return (__RuralMileage != null);
+                return (this.__RuralMileage != null);
             }
         }
-        
+
         public bool SocialSecurityNumber_IsDefined {
             get {
-                return (__SocialSecurityNumber != null);
+                return (this.__SocialSecurityNumber != null);
             }
         }
-        
+
         public bool ExemptionExpiry_IsDefined {
             get {
-                return (__ExemptionExpiry != null);
+                return (this.__ExemptionExpiry != null);
             }
         }
-        
+
         public bool Dispensing_IsDefined {
             get {
-                return (__Dispensing != null);
+                return (this.__Dispensing != null);
             }
         }
-        
+
         public bool Email_IsDefined {
             get {
-                return (__Email != null);
+                return (this.__Email != null);
             }
         }
-        
+
         public bool HomeGP_IsDefined {
             get {
-                return (__HomeGP != null);
+                return (this.__HomeGP != null);
             }
         }
-        
+
         public bool Mobile_IsDefined {
             get {
-                return (__Mobile != null);
+                return (this.__Mobile != null);
             }
         }
-        
+
         public bool Title_IsDefined {
             get {
-                return (__Title != null);
+                return (this.__Title != null);
             }
         }
-        
+
         public bool EthnicCode_IsDefined {
             get {
-                return (__EthnicCode != null);
+                return (this.__EthnicCode != null);
             }
         }
-        
+
         public bool DateOfBirth_IsDefined {
             get {
-                return (__DateOfBirth != null);
+                return (this.__DateOfBirth != null);
             }
         }
-        
+
         public bool WorkTelephone_IsDefined {
             get {
-                return (__WorkTelephone != null);
+                return (this.__WorkTelephone != null);
             }
         }
-        
+
         public bool PrisonNumber_IsDefined {
             get {
-                return (__PrisonNumber != null);
+                return (this.__PrisonNumber != null);
             }
         }
-        
+
         public bool UsualGpID_IsDefined {
             get {
-                if ((__UsualGpID == null)) {
+                if ((this.__UsualGpID == null)) {
                     return false;
                 }
-                if ((__UsualGpID != null)) {
-                    return __UsualGpID._IsDefined();
+                if ((this.__UsualGpID != null)) {
+                    return ((Altatec.MessageFramework.Xml.IEmfXML)(this.__UsualGpID))._IsDefined();
                 }
                 return true;
             }
         }
-        
+
         public bool HomeTelephone_IsDefined {
             get {
-                return (__HomeTelephone != null);
+                return (this.__HomeTelephone != null);
             }
         }
-        
+
         public bool DeductedDate_IsDefined {
             get {
-                return (__DeductedDate != null);
+                return (this.__DeductedDate != null);
             }
         }
-        
+
         public bool ScreenMessage_IsDefined {
             get {
-                return (__ScreenMessage != null);
+                return (this.__ScreenMessage != null);
             }
         }
-        
+
         public bool CustomRegistrationFields_IsDefined {
             get {
-                if ((__CustomRegistrationFields == null)) {
+                if ((this.__CustomRegistrationFields == null)) {
                     return false;
                 }
-                if ((__CustomRegistrationFields != null)) {
-                    return __CustomRegistrationFields._IsDefined();
+                if ((this.__CustomRegistrationFields != null)) {
+                    return ((Altatec.MessageFramework.Xml.IEmfXML)(this.__CustomRegistrationFields))._IsDefined();
                 }
                 return true;
             }
         }
-        
+
         public bool WaterMiles_IsDefined {
             get {
-                return (__WaterMiles != null);
+                return (this.__WaterMiles != null);
             }
         }
-        
+
         public bool HomeGPCode_IsDefined {
             get {
-                return (__HomeGPCode != null);
+                return (this.__HomeGPCode != null);
             }
         }
-        
+
         public bool OldNhsNumber_IsDefined {
             get {
-                return (__OldNhsNumber != null);
+                return (this.__OldNhsNumber != null);
             }
         }
-        
+
         public bool CallingName_IsDefined {
             get {
-                return (__CallingName != null);
+                return (this.__CallingName != null);
             }
         }
     }

@@ -90,7 +90,7 @@ public static class DatabaseMigrationService
                 // later-added tables (e.g. `pending_amplitude_events`) are
                 // missing, and no DB query will surface that error until an
                 // unrelated INSERT against a missing table later in
-                // the session. See JP-98.
+                // the session.
                 var pendingIncremental = (await context.Database.GetPendingMigrationsAsync()).ToList();
                 // An empty list means the history table matches every migration compiled into the
                 // assembly.
@@ -132,7 +132,7 @@ public static class DatabaseMigrationService
                 // using EntityConfigurations
                 await MigrationHelper.EnsureCriticalColumnsUsingEntityConfigurations(context, logger);
 
-                // JP-803: Normalise system_settings rows that carry the old
+                // Normalise system_settings rows that carry the old
                 // WidgetAppearance.PatientSelection value (1) into the current
                 // default (ClinicalSystemOpen = 0).
                 await NormaliseWidgetAppearanceLegacyPatientSelectionAsync(context, logger);
@@ -206,7 +206,7 @@ public static class DatabaseMigrationService
     /// Core tables that the InitialCreate migration must produce.
     /// Probed when <c>__EFMigrationsHistory</c> already contains an InitialCreate row; if any are
     /// missing, the schema is corrupt and we force a rebuild rather than silently running on a
-    /// broken DB (JP-94).
+    /// broken DB.
     /// </summary>
     private static readonly string[] CoreTables =
     {
@@ -343,7 +343,7 @@ public static class DatabaseMigrationService
 
             // Check if InitialCreate migration is recorded AND the tables it should have
             // created are present. A DB that ended up with "InitialCreate" claimed but the
-            // tables missing is corrupt (JP-94): EF's MigrateAsync sees the history row,
+            // tables missing is corrupt: EF's MigrateAsync sees the history row,
             // decides the DB is current, and every subsequent
             // `SELECT FROM system_settings` explodes with "no such table".
             await using var checkCommand = connection.CreateCommand();
@@ -402,7 +402,7 @@ public static class DatabaseMigrationService
         {
             // Backup critical data that users need to preserve across schema changes.
             // Each table is backed up independently — a single failure (e.g. missing table column
-            // from an older schema) must not abort the entire rebuild (JP-98).
+            // from an older schema) must not abort the entire rebuild.
             backup.OrganisationData = await TryBackupTableAsync(
                 () => joyContext.OrganisationData.ToListAsync(), "OrganisationData", logger);
             backup.AccessTokens = await TryBackupTableAsync(

@@ -122,7 +122,7 @@ public partial class VelraTixWebViewModel : IDisposable
         await RefreshPatientAsync(false);
     }
 
-    // ---- Patient Alert Record submission (v2 step 6) ----
+    // ---- Patient Alert Record submission ----
     //
     // Envelope body:
     //   {

@@ -4,6 +4,7 @@ using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using VelraTix.Core.Models;
 using VelraTix.Core.Enums;
+using VelraTix.Core.Constants;
 using VelraTix.AIService;
 using VelraTix.PlatformServices;
 using VelraTix.ConsultationManager;
@@ -379,7 +380,7 @@ namespace VelraTix
                     // A "jb-10001" body that parses as a workstation challenge is handled here and
                     // skipped below, so it is neither acknowledged nor shown; one that does not
                     // parse goes on to HandleBrokerEventAsync and logs a fault.
-                    if (message.EventType == "jb-10001"
+                    if (message.EventType == BrokerEventTypes.RetrieveLogs
                         && VelraTix.SharedPlatformLibrary.WorkstationIdentityChallengeRegistry
                             .TryReadBrokerPayload(message.Body, out var challenge))
                     {
@@ -425,7 +426,7 @@ namespace VelraTix
             // null, falls through to a visible dialog.
             switch (eventType)
             {
-                case "jb-10001":
+                case BrokerEventTypes.RetrieveLogs:
                 {
                     var mainWindow = MainWindow as MainWindow;
                     if (mainWindow != null)
@@ -435,15 +436,15 @@ namespace VelraTix
                     break;
                 }
 
-                case "jb-20002":
+                case BrokerEventTypes.RetrieveEhr:
                     await HandleRetrieveEhrAsync(body, batchId);
                     break;
 
-                case "jb-20003":
+                case BrokerEventTypes.RetrieveEhrRich:
                     await HandleRetrieveEhrRichAsync(body, batchId);
                     break;
 
-                case "jb-30003":
+                case BrokerEventTypes.RetrieveAppointmentSlots:
                 {
                     var appointmentSlotsRelayService = ServiceProvider?.GetService<AppointmentSlotsRelayService>();
                     if (appointmentSlotsRelayService == null)
@@ -457,7 +458,7 @@ namespace VelraTix
                     break;
                 }
 
-                case "jb-30004":
+                case BrokerEventTypes.RetrieveSystmOneDiary:
                 {
                     var diaryRelay = ServiceProvider?.GetService<VelraTix.PlatformServices.SystmOneDiaryRelayService>();
                     if (diaryRelay == null)
@@ -471,7 +472,7 @@ namespace VelraTix
                     break;
                 }
 
-                case "jb-40004":
+                case BrokerEventTypes.DeepLink:
                     HandleDeepLink(body);
                     break;
 

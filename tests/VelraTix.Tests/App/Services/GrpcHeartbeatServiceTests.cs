@@ -16,8 +16,8 @@ namespace VelraTix.Tests.App;
 public sealed class GrpcHeartbeatServiceTests
 {
     /// <summary>
-    /// The service hands its logger on to BrokerGrpcClient only when it is also an
-    /// ILogger&lt;BrokerGrpcClient&gt;; the client logs the acknowledgement.
+    /// The service hands its logger on to BrokerGrpcClient through a forwarding wrapper; the
+    /// client logs the acknowledgement.
     /// </summary>
     private sealed class CapturingLogger : ILogger<GrpcHeartbeatService>, ILogger<BrokerGrpcClient>
     {

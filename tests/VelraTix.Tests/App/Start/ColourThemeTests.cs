@@ -20,7 +20,7 @@ public sealed class ColourThemeTests
         using (var reader = new ResourceReader(typeof(AppServices).Assembly.GetManifestResourceStream("VelraTix.g.resources")!))
             Assert.Contains("resources/systemsettingscolour.baml", reader.Cast<DictionaryEntry>().Select(e => (string)e.Key));
 
-        var src = Path.Combine(SourceDir(), "..", "..", "..", "..", "017_VelraTix", "src");
+        var src = Path.Combine(SourceDir(), "..", "..", "..", "..", "VelraTix", "src");
         var mainWindow = File.ReadAllText(Path.Combine(src, "MainWindow.xaml"));
         string[] lookedUp = ["TriangleGridBrush", "OuterBorderBrush",
             .. Regex.Matches(mainWindow, @"DynamicResource (\w+)").Select(m => m.Groups[1].Value)];

@@ -32,27 +32,20 @@ public class WindowFactory(IServiceProvider serviceProvider) : IWindowFactory
             // the name is replaced, and the namespace stays the same.
             var viewModelTypeName = windowType.Name.Replace("Window", "ViewModel");
             var viewModelFullName = windowType.Namespace + "." + viewModelTypeName;
-            try
-            {
-                // Type.GetType without an assembly name searches only the calling and core
-                // assemblies, so the window's own assembly is tried next.
-                var viewModelType = Type.GetType(viewModelFullName) ??
-                    windowType.Assembly.GetType(viewModelFullName);
+            // Type.GetType without an assembly name searches only the calling and core
+            // assemblies, so the window's own assembly is tried next.
+            var viewModelType = Type.GetType(viewModelFullName) ??
+                windowType.Assembly.GetType(viewModelFullName);
 
-                if (viewModelType != null)
-                {
-                    var resolvedViewModel = _serviceProvider.GetService(viewModelType);
-                    // A view model type that is not registered leaves DataContext unchanged and
-                    // raises no error.
-                    if (resolvedViewModel != null)
-                    {
-                        window.DataContext = resolvedViewModel;
-                    }
-                }
-            }
-            catch (Exception )
+            if (viewModelType != null)
             {
-                throw;
+                var resolvedViewModel = _serviceProvider.GetService(viewModelType);
+                // A view model type that is not registered leaves DataContext unchanged and
+                // raises no error.
+                if (resolvedViewModel != null)
+                {
+                    window.DataContext = resolvedViewModel;
+                }
             }
 
             // Special handling for specific windows with known ViewModels

@@ -429,11 +429,9 @@ public partial class HealthCheckExaminationViewModel : HealthCheckBaseViewModel
 
         // The factor list is replaced on every calculation, so an empty list clears the factors
         // from an earlier calculation.
-        {
-            FoundFactors = result.FoundFactors;
-            OnPropertyChanged(nameof(HasFoundFactors));
-            OnPropertyChanged(nameof(FoundFactorsText));
-        }
+        FoundFactors = result.FoundFactors;
+        OnPropertyChanged(nameof(HasFoundFactors));
+        OnPropertyChanged(nameof(FoundFactorsText));
 
         QRisk2ErrorMessage = string.Empty;
         // Invariant culture keeps a decimal point whatever the machine's locale, for example

@@ -178,7 +178,7 @@ namespace VelraTix.PlatformServices
         private readonly VelraTix.SessionManager.Interface.ISessionManager _sessionManager;
 
         private Task _mainTask;
-        private System.Threading.CancellationTokenSource? _pollingCts;
+        private CancellationTokenSource? _pollingCts;
 
         // Runtime kill-switch for the ALTATEC fileback write path. Defaults to false (write enabled).
         private static bool _altatecFilebackKillSwitchEnabled = false;
@@ -189,7 +189,7 @@ namespace VelraTix.PlatformServices
             // clears the task so that a later Start creates a new one.
             if (_mainTask == null)
             {
-                _pollingCts = new System.Threading.CancellationTokenSource();
+                _pollingCts = new CancellationTokenSource();
                 _mainTask = Task.Run(() => StartAsync());
             }
 
@@ -248,7 +248,7 @@ namespace VelraTix.PlatformServices
         {
             // If the COM object cannot be created, polling never starts, and _mainTask stays set,
             // so a later Start will not retry until Stop has run.
-            var token = _pollingCts?.Token ?? System.Threading.CancellationToken.None;
+            var token = _pollingCts?.Token ?? CancellationToken.None;
             if (!InitializeComObjectAsync())
             {
                 return;

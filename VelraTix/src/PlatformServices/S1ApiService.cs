@@ -346,9 +346,9 @@ namespace VelraTix.PlatformServices
             _logger.LogInformation("Start polling for 'SystmOne.*:'");
             Stopwatch loginStopWatch = new Stopwatch();
             Stopwatch patientStopWatch = new Stopwatch();
-            var loopGeneration = System.Threading.Interlocked.Increment(ref _loopGeneration);
+            var loopGeneration = Interlocked.Increment(ref _loopGeneration);
             _isRunning = true;
-            while (_isRunning && loopGeneration == System.Threading.Volatile.Read(ref _loopGeneration))
+            while (_isRunning && loopGeneration == Volatile.Read(ref _loopGeneration))
             {
                 bool isSystmOneRunning;
                 

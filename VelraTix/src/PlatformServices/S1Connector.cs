@@ -159,10 +159,10 @@ namespace VelraTix.PlatformServices
                 if (_deviceId != null && _currentOrgName == OrganisationName) return _deviceId;
                 // This read clears the stored preference, so a device ID saved there is adopted at
                 // most once and then lives only in AuthorisedDevices and the database.
-                var _preferenceStoreDeviceId = string.IsNullOrEmpty(OrganisationName) ? string.Empty : GetDeviceIdFromPreferencesOnce();
-                if (!string.IsNullOrEmpty(_preferenceStoreDeviceId))
+                var preferenceStoreDeviceId = string.IsNullOrEmpty(OrganisationName) ? string.Empty : GetDeviceIdFromPreferencesOnce();
+                if (!string.IsNullOrEmpty(preferenceStoreDeviceId))
                 {
-                    SetDeviceId(_preferenceStoreDeviceId);
+                    SetDeviceId(preferenceStoreDeviceId);
                     StoreAuthorisedDevices();
                 }
 

@@ -42,7 +42,7 @@ namespace VelraTix.PlatformServices
                 return (result, altatecPatNo, msgDetail, msgAdditionalDetail);
             });
 
-            var timeoutTask = Task.Delay(GetCurrentComCallTimeoutMss);
+            var timeoutTask = Task.Delay(ComCallTimeoutMs);
             var completedTask = await Task.WhenAny(comTask, timeoutTask).ConfigureAwait(false);
 
             // On timeout the COM call keeps running in the background; its result is dropped and
@@ -51,7 +51,7 @@ namespace VelraTix.PlatformServices
             {
                 _logger.LogWarning(
                     "[AltatecApiService::GetCurrentPatientId] GetCurrentPatientID timed out after {TimeoutMs}ms",
-                    GetCurrentComCallTimeoutMss);
+                    ComCallTimeoutMs);
                 return -1;
             }
 
@@ -110,12 +110,12 @@ namespace VelraTix.PlatformServices
             });
 
             // Shares the current-patient timeout value.
-            var timeoutTask = Task.Delay(GetCurrentComCallTimeoutMss);
+            var timeoutTask = Task.Delay(ComCallTimeoutMs);
             var completedTask = await Task.WhenAny(comTask, timeoutTask).ConfigureAwait(false);
 
             if (completedTask == timeoutTask)
             {
-                _logger.LogWarning("[AltatecApiService::GetPatientDemographicsAsync] GetPatientDemographics timed out after {TimeoutMs}ms", GetCurrentComCallTimeoutMss);
+                _logger.LogWarning("[AltatecApiService::GetPatientDemographicsAsync] GetPatientDemographics timed out after {TimeoutMs}ms", ComCallTimeoutMs);
                 return null;
             }
 
@@ -159,7 +159,7 @@ namespace VelraTix.PlatformServices
             });
 
             // Shares the current-patient timeout value.
-            var timeoutTask = Task.Delay(GetCurrentComCallTimeoutMss);
+            var timeoutTask = Task.Delay(ComCallTimeoutMs);
             var completedTask = await Task.WhenAny(comTask, timeoutTask).ConfigureAwait(false);
 
             // Timeout, COM failure and no parsed id all return null, so callers cannot tell them

@@ -63,7 +63,7 @@ namespace VelraTix.PlatformServices
         /// <summary>
         /// Read once per process, so a changed setting only takes effect after a restart.
         /// </summary>
-        private static readonly int GetCurrentComCallTimeoutMss =
+        private static readonly int ComCallTimeoutMs =
             ConfigMgr.GetAppSettingInt("ALTATEC:ComCallTimeoutMs", DefaultComCallTimeoutMs);
 
         /// <summary>

@@ -49,8 +49,8 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
             var hasUser = sm.HasUser;
             var hasOrg = sm.HasOrganization;
             var hasSession = hasUser && hasOrg;
-            var cfpat = CurrentFramePatient();
-            var patient = cfpat.Patient;
+            var currentFramePatient = CurrentFramePatient();
+            var patient = currentFramePatient.Patient;
             // A patient only counts inside a full session, meaning both a user and an
             // organisation. A patient seen without a session goes to the cold path instead.
             var hasPatient = hasSession && patient != null;

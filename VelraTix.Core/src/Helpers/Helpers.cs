@@ -50,7 +50,7 @@ namespace VelraTix.Core.Helpers
                 return false;
             }
 
-            var deletediles = false;
+            var deletedFolder = false;
 
             foreach (string file in files)
             {
@@ -71,7 +71,7 @@ namespace VelraTix.Core.Helpers
                         // Recursive delete removes every sibling file in that folder; one failure
                         // is logged and the loop moves on.
                         Directory.Delete(directory, true);
-                        deletediles = true;
+                        deletedFolder = true;
                     }
                     catch (Exception ex)
                     {
@@ -81,7 +81,7 @@ namespace VelraTix.Core.Helpers
             }
 
             // True if at least one folder was deleted, even when others failed.
-            return deletediles;
+            return deletedFolder;
         }
 
         /// <summary>

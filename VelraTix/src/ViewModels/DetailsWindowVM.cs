@@ -1219,10 +1219,10 @@ public partial class DetailsWindowVM : ObservableObject, IDisposable
             return;
         }
         
-        var vm2 = _serviceProvider.GetRequiredService<ActivityDetailsVM>();
-        vm2.CurrentActivity = activity;
+        var activityDetailsVm = _serviceProvider.GetRequiredService<ActivityDetailsVM>();
+        activityDetailsVm.CurrentActivity = activity;
         _joy?.TrackEvent(new AmplitudeItem("jc_activity_details_opened", _apiService.ClinicalSystem.ToString(), ""));
-        PageViewModels.Push(vm2);
+        PageViewModels.Push(activityDetailsVm);
         CurrentPageViewModel = PageViewModels.Peek();
     }
 

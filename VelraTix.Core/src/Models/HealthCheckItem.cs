@@ -108,16 +108,16 @@ public class HealthCheckItem
 				new List<SnomedCode>()
 			}
 		};
-		Dictionary<ConsultationHeaders, List<SnomedCode>> source = Invites.ToAltatecCategories();
-		Dictionary<ConsultationHeaders, List<SnomedCode>> source2 = Information.ToAltatecCategories();
-		Dictionary<ConsultationHeaders, List<SnomedCode>> source3 = Examination.ToAltatecCategories();
-		Dictionary<ConsultationHeaders, List<SnomedCode>> source4 = Management.ToAltatecCategories();
+		Dictionary<ConsultationHeaders, List<SnomedCode>> inviteCategories = Invites.ToAltatecCategories();
+		Dictionary<ConsultationHeaders, List<SnomedCode>> informationCategories = Information.ToAltatecCategories();
+		Dictionary<ConsultationHeaders, List<SnomedCode>> examinationCategories = Examination.ToAltatecCategories();
+		Dictionary<ConsultationHeaders, List<SnomedCode>> managementCategories = Management.ToAltatecCategories();
 		// Merge order sets list order under a shared header: invites, then information,
 		// examination, management.
-		MergeDictionaries(dictionary, source);
-		MergeDictionaries(dictionary, source2);
-		MergeDictionaries(dictionary, source3);
-		MergeDictionaries(dictionary, source4);
+		MergeDictionaries(dictionary, inviteCategories);
+		MergeDictionaries(dictionary, informationCategories);
+		MergeDictionaries(dictionary, examinationCategories);
+		MergeDictionaries(dictionary, managementCategories);
 		return dictionary;
 	}
 

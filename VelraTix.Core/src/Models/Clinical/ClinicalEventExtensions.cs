@@ -54,8 +54,8 @@ public static class ClinicalEventExtensions
 
         // A NO anywhere in the window wins even when a YES is also present; no events at all gives
         // true.
-        var result2 = !hasNo && (hasYes || recent.Count == 0);
-        return Result<bool>.Ok(result2);
+        var consented = !hasNo && (hasYes || recent.Count == 0);
+        return Result<bool>.Ok(consented);
     }
 
     /// <summary>

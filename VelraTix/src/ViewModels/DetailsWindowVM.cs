@@ -1035,17 +1035,17 @@ public partial class DetailsWindowVM : ObservableObject, IDisposable
             _joy?.TrackEvent(new AmplitudeItem("jc_joychat_retry", _apiService.ClinicalSystem.ToString(), ""));
         }
         
-        var page2 = CurrentPageViewModel as ReferralsVM;
-        if (page2 != null)
+        var referralsPage = CurrentPageViewModel as ReferralsVM;
+        if (referralsPage != null)
         {
-            page2.ShowForm();
+            referralsPage.ShowForm();
             _joy?.TrackEvent(new AmplitudeItem("jc_referral_retry", _apiService.ClinicalSystem.ToString(), ""));
         }
         
-        var page3 = CurrentPageViewModel as SignpostingVM;
-        if (page3 != null)
+        var signpostingPage = CurrentPageViewModel as SignpostingVM;
+        if (signpostingPage != null)
         {
-            page3.ShowForm();
+            signpostingPage.ShowForm();
             _joy?.TrackEvent(new AmplitudeItem("jc_signpost_retry", _apiService.ClinicalSystem.ToString(), ""));
         }
     }

@@ -714,9 +714,9 @@ namespace VelraTix.ViewModels
 
             try
             {
-                var result2 = JsonConvert.DeserializeObject<List<AnswersField>>(scrapedJson);
+                var scrapedAnswers = JsonConvert.DeserializeObject<List<AnswersField>>(scrapedJson);
 
-                if (result2 == null)
+                if (scrapedAnswers == null)
                 {
                     _logger.LogError("[ExternalReferralVM:GetUsersAnswersFromWebView] => Failed to deserialize scraped answers - result was null");
                     return;
@@ -728,7 +728,7 @@ namespace VelraTix.ViewModels
                     // Matches by element id, then by question text, using Contains so a form
                     // question that includes the scraped text still matches. That lookup is needed
                     // to turn a dropdown value back into its display text.
-                    var field = result2.Where(x => x.id == question.TargetId).FirstOrDefault();
+                    var field = scrapedAnswers.Where(x => x.id == question.TargetId).FirstOrDefault();
 
                     if (field != null)
                     {

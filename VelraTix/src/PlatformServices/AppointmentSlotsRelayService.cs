@@ -170,7 +170,7 @@ namespace VelraTix.PlatformServices
         {
             // The broker's own acceptance result is only logged; a failed report is not retried
             // and nothing is thrown, so the caller cannot tell that the report was lost.
-            var success2 = await _brokerClient.ReportAppointmentSlotsAsync(
+            var reportAccepted = await _brokerClient.ReportAppointmentSlotsAsync(
                 new AppointmentSlotsResultReport
                 {
                     RequestId = requestId,
@@ -181,7 +181,7 @@ namespace VelraTix.PlatformServices
 
             // A true result means the broker accepted the report, whatever the outcome of the
             // request itself.
-            if (success2)
+            if (reportAccepted)
             {
                 _logger.LogInformation(
                     "[AppointmentSlotsRelayService] Reported result for request {RequestId}: {Message}",

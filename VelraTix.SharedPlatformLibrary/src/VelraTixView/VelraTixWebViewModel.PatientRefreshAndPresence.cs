@@ -464,8 +464,8 @@ namespace VelraTix.SharedPlatformLibrary.VelraTixView
          int? institutionId = system == ClinicalSystem.Altatec ? AltatecDbIdOnScreen() : null;
          (bool? present, PatientNames banner) = BannerReading(system.Value);
          string api = PatientEvidence.ApiClue(ActiveApiAnswer(), context, institutionId);
-         string banner2 = PatientEvidence.BannerClue(present, banner, context);
-         return new PatientEvidenceDto(api, banner2, PatientEvidence.Agreement(patient != null, api, banner2));
+         string bannerClue = PatientEvidence.BannerClue(present, banner, context);
+         return new PatientEvidenceDto(api, bannerClue, PatientEvidence.Agreement(patient != null, api, bannerClue));
       }
 
       /// <summary>What the INSTANCE WE MEAN says about the patient — a direct reading of what its world reports, present (with the patient's names) or absent.</summary>

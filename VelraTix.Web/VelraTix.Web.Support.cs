@@ -196,8 +196,8 @@ internal static class PathIdentity
 }
 
 /// <summary>
-/// Checks the Windows Authenticode signature, then that the signing certificate subject contains
-/// the vendor name, and optionally the product name in the version resource.
+/// Checks the Windows Authenticode signature, then that the signing certificate subject's
+/// organisation is the vendor name, and optionally the product name in the version resource.
 /// </summary>
 internal sealed class SupervisorAuthenticodeVerifier : IAuthenticodeVerifier
 {
@@ -225,8 +225,12 @@ internal sealed class SupervisorAuthenticodeVerifier : IAuthenticodeVerifier
             }
 
             using var certificate = new X509Certificate2(X509Certificate.CreateFromSignedFile(filePath));
-            // Subject is matched as a substring ignoring case, not as an exact distinguished name.
-            if (!certificate.Subject.Contains(ExpectedSubjectFragment, StringComparison.OrdinalIgnoreCase))
+            // The subject's organisation (O=) must equal the vendor name, ignoring case.
+            string? organisation = certificate.SubjectName.EnumerateRelativeDistinguishedNames()
+                .Where(rdn => !rdn.HasMultipleElements && rdn.GetSingleElementType().Value == "2.5.4.10")
+                .Select(rdn => rdn.GetSingleElementValue())
+                .SingleOrDefault();
+            if (!string.Equals(organisation, ExpectedSubjectFragment, StringComparison.OrdinalIgnoreCase))
             {
                 detail = "unexpected signer subject";
                 return false;

@@ -7,8 +7,8 @@ namespace VelraTix.Web.Supervisor;
 
 /// <summary>
 /// Trust requires three checks in order: WinVerifyTrust accepts the signature chain, the signer
-/// subject contains the expected fragment, and, when requested, the file's product name matches
-/// exactly. Any exception counts as untrusted.
+/// subject's organisation is the expected vendor name, and, when requested, the file's product name
+/// matches exactly. Any exception counts as untrusted.
 /// </summary>
 internal sealed class AuthenticodeVerifier : IAuthenticodeVerifier
 {
@@ -33,9 +33,12 @@ internal sealed class AuthenticodeVerifier : IAuthenticodeVerifier
             // Runs only after WinVerifyTrust succeeds, so the certificate read here is the one
             // whose signature was just validated.
             using var certificate = new X509Certificate2(X509Certificate.CreateFromSignedFile(filePath));
-            // Subject matching is a case-insensitive substring test, not an exact
-            // distinguished-name comparison.
-            if (!certificate.Subject.Contains(ExpectedSubjectFragment, StringComparison.OrdinalIgnoreCase))
+            // The subject's organisation (O=) must equal the vendor name, ignoring case.
+            var organisation = certificate.SubjectName.EnumerateRelativeDistinguishedNames()
+                .Where(rdn => !rdn.HasMultipleElements && rdn.GetSingleElementType().Value == "2.5.4.10")
+                .Select(rdn => rdn.GetSingleElementValue())
+                .SingleOrDefault();
+            if (!string.Equals(organisation, ExpectedSubjectFragment, StringComparison.OrdinalIgnoreCase))
             {
                 detail = "unexpected signer subject";
                 return false;

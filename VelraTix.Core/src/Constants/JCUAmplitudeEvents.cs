@@ -11,8 +11,8 @@ namespace VelraTix.Core.Constants
         public const string ServiceWindowOpened = "jcu_service_window_opened";
         public const string ServiceWindowClosed = "jcu_service_window_closed";
 
-        public const string ChatWindowOpened = "jcu_service_window_opened";
-        public const string ChatWindowClosed = "jcu_service_window_closed";
+        public const string ChatWindowOpened = "jcu_chat_window_opened";
+        public const string ChatWindowClosed = "jcu_chat_window_closed";
 
         public const string DetailsWindowLoaded = "jcu_details_window_loaded";
         public const string DetailsWindowOpened = "jcu_details_window_opened";

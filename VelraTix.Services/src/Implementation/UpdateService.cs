@@ -39,6 +39,8 @@ namespace VelraTix.Services.Implementation
 
         private readonly IRollbar _rollbar;
 
+        private VersionDoc _versionDoc;
+
         private const string LOGGER_HEADER = "[UpdateService]";
 
         #endregion
@@ -170,6 +172,7 @@ namespace VelraTix.Services.Implementation
                 }
                 versionDoc = JsonSerializer.Deserialize<VersionDoc>(json);
                 LatestApplicationVersion = versionDoc.ApplicationVersion;
+                _versionDoc = versionDoc;
             }
             catch (JsonException ex)
             {
@@ -196,7 +199,7 @@ namespace VelraTix.Services.Implementation
         /// <inheritdoc />
         public async Task RunUpdateAsync(CancellationToken cancellationToken)
         {
-            await RunUpdateAsync(null, cancellationToken);
+            await RunUpdateAsync(_versionDoc, cancellationToken);
         }
 
         /// <summary>

@@ -475,7 +475,7 @@ public partial class MainWindow : Window, IMainWindow
     private static string HashPatientId(string? nhsNumber) =>
         string.IsNullOrEmpty(nhsNumber)
             ? string.Empty
-            : Convert.ToHexString(System.Security.Cryptography.SHA256.HashData(Encoding.UTF8.GetBytes(nhsNumber))).ToLowerInvariant();
+            : PatientReference.Compute("nhs", PatientReference.Digits(nhsNumber)) ?? string.Empty;
 
     private static string DetectSourceSystem(IApiService? service) =>
         service?.ClinicalSystem switch

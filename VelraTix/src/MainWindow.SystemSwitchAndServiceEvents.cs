@@ -541,7 +541,7 @@ namespace VelraTix
 
 
         /// <summary>
-        /// Track and log the hiding of the widget window.
+        /// Hide the widget window, and track and log the hiding.
         /// </summary>
         private void HideMainWindow()
         {
@@ -552,6 +552,9 @@ namespace VelraTix
                 return;
             }
 
+            // The window service tracks this window, so ShowMainWindow's UnHideWindows shows it again.
+            this.WidgetVisible = false;
+            this.Hide();
             _joy.TrackEvent(new AmplitudeItem("jc_main_window_hidden", _apiService.ClinicalSystem.ToString(), "")).ConfigureAwait(false);
             _logger.LogInformation("[MainWindow:HideMainWindow] => ============= MainWindow hidden =============");
         }

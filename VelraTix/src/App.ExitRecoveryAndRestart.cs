@@ -637,7 +637,7 @@ public partial class App : Application
                 .Critical("[App::InitiateApplicationRestart] Restarting application: " + reason);
 
             // Save any critical application state first
-            _ = Task.Run(async () =>
+            var saveTask = Task.Run(async () =>
             {
                 try
                 {
@@ -663,8 +663,8 @@ public partial class App : Application
                 Process.Start("VelraTix.exe", string.Join(" ", currentArgs));
             }
 
-            // Wait a moment to ensure the new process starts
-            Task.Delay(1000).ContinueWith(_ =>
+            // Wait a moment to ensure the new process starts, and for the state save to finish
+            Task.WhenAll(saveTask, Task.Delay(1000)).ContinueWith(_ =>
             {
                 Dispatcher.BeginInvoke(() =>
                 {

@@ -554,11 +554,11 @@ namespace VelraTix.PlatformServices
             var planItem = consultation.ConsultationItems[ConsultationHeaders.Plan];
 
             // Handle message elements
-            AddMessageElement(consultationElements, ConsultationHeaders.Procedure, displayOrder, context,
+            AddMessageElement(consultationElements, ConsultationHeaders.Plan, displayOrder, context,
                 planItem.Message, (user, dateTime, message) => CreateBaseEventType(user, dateTime, message, null, null));
 
             // Handle code elements
-            AddCodeElements(consultationElements, ConsultationHeaders.Procedure, displayOrder, context,
+            AddCodeElements(consultationElements, ConsultationHeaders.Plan, displayOrder, context,
                 planItem.Codes, (user, dateTime, code) => CreateBaseEventType(user, dateTime, null, null, code));
 
             return (short)(displayOrder + 1);

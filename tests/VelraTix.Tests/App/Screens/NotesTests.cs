@@ -5,6 +5,7 @@ using VelraTix.ConsultationManager.Interface;
 using VelraTix.Core.Enums;
 using VelraTix.Core.Interfaces;
 using VelraTix.Core.Models;
+using VelraTix.Core.Models.EMISAPI;
 using VelraTix.PlatformServices;
 using VelraTix.SessionManager.Interface;
 using VelraTix.Tests.Services;
@@ -15,7 +16,8 @@ namespace VelraTix.Tests.App;
 /// SaveNotesViewModel's Save: it takes IWindowService and opens WPF windows, so it cannot be built
 /// off Windows; its job goes through what it calls. The reviewed summary held by the consultation
 /// manager is filed through IClinicalManager to the open patient's SystmOne record (S1ApiService,
-/// registered as App.ConfigureServices registers it, against the SystmOne stand-in).
+/// registered as App.ConfigureServices registers it, against the SystmOne stand-in); for Altatec, into
+/// the MR38 consultation elements AltatecApiService files through COM, which does not run here.
 /// </summary>
 [Collection("AppSettings")]
 public class NotesTests
@@ -62,5 +64,23 @@ public class NotesTests
         Assert.Contains("P: Low mood for two months", record);
         Assert.Contains("Review in two weeks", record);
         Assert.Contains("394924000", record);
+    }
+
+    [Fact]
+    public void An_Altatec_consultation_files_the_plan_under_the_Plan_header()
+    {
+        var consultation = new ConsultationObject
+        {
+            ConsultationItems =
+            {
+                [ConsultationHeaders.Plan] = new ConsultationItem { Message = "Review in two weeks" }
+            }
+        };
+
+        // As AltatecApiService builds the MR38 consultation it files through COM FileRecord.
+        var elements = AltatecApiService.CreateConsultationElements(new AltatecUser { RefId = "7" }, new DateTime(2026, 12, 18, 10, 15, 0), consultation);
+
+        var plan = Assert.Single(elements);
+        Assert.Equal(("Plan", "Review in two weeks"), (plan.Header.Term, plan.Item_GetAs_Event.DescriptiveText));
     }
 }

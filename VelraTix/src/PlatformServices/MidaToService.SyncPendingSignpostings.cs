@@ -62,6 +62,7 @@ namespace VelraTix.PlatformServices
                         // earlier cycle is never sent twice.
                         bool jaSuccess = pending.MidaToSynced; // Already synced
                         bool csSuccess = pending.ClinicalSystemSynced; // Already synced
+                        string clientRecordId = pending.ClientRecordId;
 
                         // ✅ STEP 1: Sync to MidaTo (if not already synced)
                         if (!pending.MidaToSynced && _connectivityService.IsMidaToAvailable)
@@ -90,6 +91,7 @@ namespace VelraTix.PlatformServices
                             if (clientRecord != null)
                             {
                                 jaSuccess = true;
+                                clientRecordId = clientRecord.Id.ToString();
                                 // Persist the MidaTo success at once so a later clinical-system
                                 // failure or crash does not cause a duplicate referral.
                                 await _pendingSignpostingService.UpdateSyncStatusAsync(
@@ -140,11 +142,11 @@ namespace VelraTix.PlatformServices
                         // ✅ STEP 3: Mark as complete and remove from pending if both succeed
                         if (jaSuccess && csSuccess)
                         {
-                            // Passes pending.ClientRecordId as loaded at the start of the cycle,
-                            // which does not yet reflect an ID stored in step 1 of this cycle.
+                            // The client record ID is the one step 1 got in this cycle, or the
+                            // one stored by an earlier cycle.
                             await _pendingSignpostingService.CompleteSignpostingAsync(
                                 pending.Id,
-                                pending.ClientRecordId,
+                                clientRecordId,
                                 jaSuccess,
                                 csSuccess);
                             

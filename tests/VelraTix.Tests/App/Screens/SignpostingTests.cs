@@ -1,8 +1,14 @@
 using Microsoft.AspNetCore.Builder;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.DependencyInjection.Extensions;
+using VelraTix.ConsultationManager;
 using VelraTix.Core.Enums;
+using VelraTix.Core.Interfaces;
 using VelraTix.PlatformServices;
 using VelraTix.Services.Interfaces;
+using VelraTix.SessionManager.Interface;
 using VelraTix.Stubs.Backend;
+using VelraTix.Tests.Services;
 
 namespace VelraTix.Tests.App;
 
@@ -10,7 +16,8 @@ namespace VelraTix.Tests.App;
 /// What SignpostingVM.SubmitSignposting does, through the services it calls (the view model takes
 /// IWindowService, and its phone / e-mail check shows its message through Application.Current, so
 /// neither loads off Windows): a WhatsApp signpost goes to MidaTo with the number; one MidaTo
-/// cannot take is queued on the device and the sync sends it later.
+/// cannot take is queued on the device and the sync sends it later; one the sync both sends and files
+/// into the SystmOne stand-in's record is completed with the client record MidaTo gave it.
 /// </summary>
 [Collection("AppSettings")]
 public class SignpostingTests
@@ -56,5 +63,39 @@ public class SignpostingTests
         var left = Assert.Single(await pending.GetPendingSignpostingsAsync());
         Assert.Equal((true, false, "partial"), (left.MidaToSynced, left.ClinicalSystemSynced, left.Status));
         Assert.Equal("Signposted to 1 service(s)", left.ClientRecordTitle);
+    }
+
+    [Fact]
+    public async Task A_queued_signpost_sent_and_filed_in_one_sync_is_completed_with_the_client_record_it_got()
+    {
+        using var systmOne = new SystmOneStandIn();
+        var s1ApiServiceType = typeof(MidaToService).Assembly.GetType("VelraTix.PlatformServices.S1ApiService", throwOnError: true);
+        await using var host = new ServicesHost(s => s
+            .RemoveAll<IApiService>()
+            .AddConsultationManager()
+            .AddSingleton<VelraTix.Core.Events.IEventService, VelraTix.SharedPlatformLibrary.MessageBroker>()
+            .AddSingleton<MidaToService>()
+            .AddSingleton<S1Connector>()
+            .AddSingleton(s1ApiServiceType)
+            .AddSingleton(sp => (IApiService)sp.GetRequiredService(s1ApiServiceType)));
+        SystmOneStandIn.SetAppSettings(("VelraTix.Url", host.BackendUrl));
+        var clinical = host.Get<IClinicalManager>();
+        Assert.True(await host.Get<S1Connector>().S1SocketAlive());
+        await clinical.CurrentService.LoadPatientDetails(forceLoad: true);
+        var nhs = host.Get<ISessionManager>().CurrentPatient.NHSNumber;
+        // As MainWindow gives it the clinical manager at start.
+        var midaTo = host.Get<MidaToService>();
+        midaTo.InitializeClinicalManager(clinical);
+        var pending = host.Get<IPendingSignpostingService>();
+        await pending.CacheSignpostingAsync("ada@example.org", "Ada", "Byron", nhs, "RV1 2AB", "Group walks on Tuesdays", new List<int> { 101 }, true,
+            new List<string> { "228524006" }, ClinicalSystem.SystmOne, userEmail: null, userIdentifier: "S1-USR-0001", organizationId: "ORG-1001");
+
+        Assert.Equal(1, await midaTo.SyncPendingSignpostingsToSystemsAsync());
+
+        var sent = host.Backend.Services.GetRequiredService<StubStore>().ClientRecords.Values
+            .Single(c => (string)c["type_of"] == "signpost" && (string)c["nhs_number"] == nhs);
+        Assert.Empty(await pending.GetPendingSignpostingsAsync());
+        await using var database = host.Database();
+        Assert.Equal(sent["id"]!.ToString(), Assert.Single(database.CompletedSignpostings).ClientRecordId);
     }
 }

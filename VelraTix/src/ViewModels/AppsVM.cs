@@ -151,8 +151,8 @@ namespace VelraTix.ViewModels
 
         /// <summary>
         /// The filter runs on a thread-pool task, so the Apps change notification is raised off the
-        /// UI thread. The search text is used as a regular expression, matched without regard to
-        /// case against the title, the organisation name and each category.
+        /// UI thread. The search text is matched as it stands (escaped, not as a pattern), without
+        /// regard to case, against the title, the organisation name and each category.
         /// </summary>
         private void RunSearch()
         {
@@ -174,9 +174,10 @@ namespace VelraTix.ViewModels
                 }
                 else
                 {
-                    filtered = apps?.FindAll(s => Regex.IsMatch(s.Title, searchText, RegexOptions.IgnoreCase) ||
-                    Regex.IsMatch(s.OrganizationName, searchText, RegexOptions.IgnoreCase) ||
-                    s.Categories.Exists(c => Regex.IsMatch(c, searchText, RegexOptions.IgnoreCase)));
+                    var pattern = Regex.Escape(searchText);
+                    filtered = apps?.FindAll(s => Regex.IsMatch(s.Title, pattern, RegexOptions.IgnoreCase) ||
+                    Regex.IsMatch(s.OrganizationName, pattern, RegexOptions.IgnoreCase) ||
+                    s.Categories.Exists(c => Regex.IsMatch(c, pattern, RegexOptions.IgnoreCase)));
                 }
                 lock (_searchLock)
                 {

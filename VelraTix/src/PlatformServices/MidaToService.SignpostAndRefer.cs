@@ -514,7 +514,9 @@ namespace VelraTix.PlatformServices
                 string jsonString = JsonConvert.SerializeObject(new
                 {
                     referred_by_user = referredByUser,
-                    patient = patientData
+                    patient = patientData,
+                    message = userMessage,
+                    category_id = CategoryID
                 });
 
                 using var jsonContent = new StringContent(jsonString, Encoding.UTF8, "application/json");

@@ -1,8 +1,10 @@
+using Microsoft.Extensions.DependencyInjection;
 using VelraTix.Core.Enums;
 using VelraTix.Core.Models;
 using VelraTix.Extensions;
 using VelraTix.Models.MidaTo;
 using VelraTix.PlatformServices;
+using VelraTix.Stubs.Backend;
 using VelraTix.ViewModels;
 using VelraTix.ViewModels.Inputs;
 using Shared = VelraTix.SharedLibrary.MidaTo.Models;
@@ -13,7 +15,8 @@ namespace VelraTix.Tests.App;
 /// The referral screen's job under ReferralsVM (which needs WPF's DispatcherTimer and windows):
 /// the listing's form from MidaTo becomes input view models in a FormSectionVM, a section with a
 /// required answer missing is refused, and the answers go to MidaTo with the ticked SNOMED codes
-/// of SnomedCodeSelectorVM, as SubmitReferral sends them.
+/// of SnomedCodeSelectorVM, as SubmitReferral sends them. A JoyChat referral (JoyChatVM.Refer) goes
+/// to MidaTo's /pebble/referrals with the clinician's message and category.
 /// </summary>
 [Collection("AppSettings")]
 public class ReferralTests
@@ -122,5 +125,21 @@ public class ReferralTests
         var question = Assert.Single(form.StandardReferralQuestions);
         Assert.Equal((0, string.Empty, 0), (question.Id, question.Question.Label, question.Options.Length));
         Assert.Equal("referral[first_name]", back.StandardReferralQuestions[0].Question.FormField);
+    }
+
+    [Fact]
+    public async Task A_JoyChat_referral_goes_with_the_clinicians_message_and_category()
+    {
+        await using var host = Screens.Start();
+        var clinician = new User { Identifier = "S1-USR-0001", Email = "amira.khan@riverside.example", FirstName = "Amira", LastName = "Khan" };
+        var patient = new Patient { NHSNumber = "9990001234", FirstName = "Margaret", LastName = "Ellison" };
+
+        // As JoyChatVM.Refer sends it.
+        var response = await host.Get<MidaToService>().ReferJoyChat(clinician, patient, "Riverside Medical Practice", "+447700900123", "",
+            "Low mood since the winter", "6");
+
+        Assert.False(string.IsNullOrEmpty(response.SessionID));
+        var sent = Assert.Single(host.Backend.Services.GetRequiredService<StubStore>().JoyChatReferrals)["referral"]!;
+        Assert.Equal(("Low mood since the winter", "6"), ((string)sent["message"], (string)sent["category_id"]));
     }
 }

@@ -700,12 +700,11 @@ namespace Altatec.MessageFramework.Xml {
                     if (retVal != null && retVal.IsList()) {
                         EmfXmlBaseCollection col = (EmfXmlBaseCollection)retVal.EmfXmlBaseTypeObject();
                         // If the list is shorter than the wanted count it is padded through
-                        // IEmfComplexList. The loop runs ele - Count + 1 times, so for Count 1 and
-                        // ele 3 it adds three items, one more than needed. Lists without
-                        // IEmfComplexList are not padded at all, and the later index lookup can
-                        // then throw.
+                        // IEmfComplexList up to exactly ele items, so for Count 1 and ele 3 it adds
+                        // two. Lists without IEmfComplexList are not padded at all, and the later
+                        // index lookup can then throw.
                         if (col.Count < ele) {
-                            for (int loop = 0; loop <= (ele-col.Count); loop++) {
+                            for (int loop = col.Count; loop < ele; loop++) {
                                 // Check the interface as one may not be implemented on this type
                                 if (col is IEmfComplexList) {
                                     ((IEmfComplexList)col).AddToComplexList();

@@ -423,7 +423,7 @@ namespace Altatec.MessageFramework.Xml
                             // build a path as well as read one. A list that is not an
                             // IEmfComplexList is left as it is, and if it is too short the indexed
                             // read throws ArgumentOutOfRangeException.
-                            for (int r = 0; r <= index - listchild.Count; r++)
+                            for (int r = listchild.Count; r < index; r++)
                             {
                                 if (listchild is IEmfComplexList)
                                 {

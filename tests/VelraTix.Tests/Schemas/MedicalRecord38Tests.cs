@@ -69,4 +69,15 @@ public class MedicalRecord38Tests
         Assert.Equal("6f1c0b1e-0000-4000-8000-0000000000aa", ev.ProblemLinkList[0].Target.GUID);
         Assert.Equal(xml, back.Xml);
     }
+
+    [Fact]
+    public void GetXPath_on_an_empty_list_creates_the_items_up_to_the_position_asked_for()
+    {
+        var record = new MedicalRecordType();
+
+        var third = record.GetXPath("ConsultationList[2]");
+
+        Assert.Equal(3, record.ConsultationList.Count);
+        Assert.Same(record.ConsultationList[2], third);
+    }
 }

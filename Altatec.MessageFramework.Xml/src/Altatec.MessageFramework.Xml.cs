@@ -928,7 +928,7 @@ namespace Altatec.MessageFramework.Xml {
 
 			// Double
 			if (type.Equals(typeof(Double))) {
-				return Double.Parse(value);
+				return Double.Parse(value, System.Globalization.CultureInfo.InvariantCulture);
 			}
 
 			// Byte
@@ -953,7 +953,7 @@ namespace Altatec.MessageFramework.Xml {
 
 			// Decimal
 			if (type.Equals(typeof(Decimal))) {
-				return Decimal.Parse(value);
+				return Decimal.Parse(value, System.Globalization.CultureInfo.InvariantCulture);
 			}
 
 			// Guid
@@ -982,7 +982,7 @@ namespace Altatec.MessageFramework.Xml {
 
 			// Single
 			if (type.Equals(typeof(Single))) {
-				return Single.Parse(value);
+				return Single.Parse(value, System.Globalization.CultureInfo.InvariantCulture);
 			}
 
 			// Types not listed here, including nullable wrappers, give null.

@@ -588,7 +588,8 @@ namespace Altatec.MessageFramework.Xml
 
         /// <summary>
         /// Maps the target type to the matching static Parse, which uses the current culture for
-        /// numbers and dates. Enums go to EmfEnum.Parse and strings pass through unchanged. An
+        /// whole numbers and dates; fractional numbers are read in XML's invariant form. Enums go
+        /// to EmfEnum.Parse and strings pass through unchanged. An
         /// unparsable Guid gives null, as does any type not listed here, such as a nullable type or
         /// a class. Other parse failures throw, and a null value makes the parsers throw
         /// ArgumentNullException.
@@ -625,7 +626,7 @@ namespace Altatec.MessageFramework.Xml
             }
             else if (type.Equals(typeof(System.Double)))
             {
-                return System.Double.Parse(value);
+                return System.Double.Parse(value, System.Globalization.CultureInfo.InvariantCulture);
             }
             else if (type.Equals(typeof(System.Byte)))
             {
@@ -645,7 +646,7 @@ namespace Altatec.MessageFramework.Xml
             }
             else if (type.Equals(typeof(System.Decimal)))
             {
-                return System.Decimal.Parse(value);
+                return System.Decimal.Parse(value, System.Globalization.CultureInfo.InvariantCulture);
             }
             else if (type.Equals(typeof(System.Guid)))
             {
@@ -676,7 +677,7 @@ namespace Altatec.MessageFramework.Xml
             }
             else if (type.Equals(typeof(System.Single)))
             {
-                return System.Single.Parse(value);
+                return System.Single.Parse(value, System.Globalization.CultureInfo.InvariantCulture);
             }
             else return null;
         }

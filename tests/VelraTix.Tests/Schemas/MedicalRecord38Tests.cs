@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Xml.Linq;
 using Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38;
 
@@ -79,5 +80,27 @@ public class MedicalRecord38Tests
 
         Assert.Equal(3, record.ConsultationList.Count);
         Assert.Same(record.ConsultationList[2], third);
+    }
+
+    [Fact]
+    public void A_fractional_value_set_by_name_keeps_its_value_on_a_comma_decimal_machine()
+    {
+        var machine = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            var numeric = new NumericValueType();
+            var medication = new MedicationType();
+
+            Assert.True(numeric.SetChildValue("Value", "5.4"));
+            Assert.True(medication.SetChildValue("Quantity", "2.5"));
+
+            Assert.Equal(5.4, numeric.Value);
+            Assert.Equal(2.5f, medication.Quantity);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = machine;
+        }
     }
 }

@@ -368,9 +368,6 @@ public partial class HealthCheckInformationViewModel : HealthCheckBaseViewModel
         _occupationService = occupationService;
         _messageBroker = messageBroker;
         _windowService = windowService;
-        // The subscription runs for the life of the broker. Every selection message reaches this
-        // instance, including ones raised by other users of the search window.
-        _messageBroker.Subscribe<SnomedSelectionMessage>(HandleSnomedSelectionChange);
 
         // Set up automatic revalidation
         RevalidateWhenModelChanges(
@@ -905,6 +902,10 @@ public partial class HealthCheckInformationViewModel : HealthCheckBaseViewModel
 
         // Show the SearchSnomedWindow
         _windowService.ShowWindowInside<HealthCheckWindow, SearchSnomedWindow>();
+        // Selections set the occupation only while this search window is open; closing it ends
+        // the subscription, so other uses of the window and later view models are not affected.
+        _messageBroker.Subscribe<SnomedSelectionMessage>(HandleSnomedSelectionChange);
+        _windowService.AddClosingEvent<SearchSnomedWindow>((_, _) => _messageBroker.Unsubscribe<SnomedSelectionMessage>(HandleSnomedSelectionChange));
         // MaxCodeCount 1 limits the search window to one occupation. DontLoadDefaultList makes it
         // use the DefaultItems built here.
         _messageBroker.Publish(new SnomedListMessage

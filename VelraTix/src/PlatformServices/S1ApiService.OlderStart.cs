@@ -92,7 +92,7 @@ namespace VelraTix.PlatformServices
                         AutoSwitchRequested?.Invoke(this, new ClinicalSystemAutoSwitchRequestedEventArgs
                         {
                             FromSystem = ClinicalSystem.SystmOne,
-                            ToSystem = ClinicalSystem.Altatec,
+                            ToSystem = ClinicalSystem.ALTATEC,
                             ConsecutiveStartupFailures = _startupProcessMissingCount,
                             Reason = "SystmOne process/socket not running during startup polling"
                         });

@@ -700,12 +700,11 @@ namespace Altatec.MessageFramework.Xml {
                     if (retVal != null && retVal.IsList()) {
                         EmfXmlBaseCollection col = (EmfXmlBaseCollection)retVal.EmfXmlBaseTypeObject();
                         // If the list is shorter than the wanted count it is padded through
-                        // IEmfComplexList. The loop runs ele - Count + 1 times, so for Count 1 and
-                        // ele 3 it adds three items, one more than needed. Lists without
-                        // IEmfComplexList are not padded at all, and the later index lookup can
-                        // then throw.
+                        // IEmfComplexList up to exactly ele items, so for Count 1 and ele 3 it adds
+                        // two. Lists without IEmfComplexList are not padded at all, and the later
+                        // index lookup can then throw.
                         if (col.Count < ele) {
-                            for (int loop = 0; loop <= (ele-col.Count); loop++) {
+                            for (int loop = col.Count; loop < ele; loop++) {
                                 // Check the interface as one may not be implemented on this type
                                 if (col is IEmfComplexList) {
                                     ((IEmfComplexList)col).AddToComplexList();
@@ -929,7 +928,7 @@ namespace Altatec.MessageFramework.Xml {
 
 			// Double
 			if (type.Equals(typeof(Double))) {
-				return Double.Parse(value);
+				return Double.Parse(value, System.Globalization.CultureInfo.InvariantCulture);
 			}
 
 			// Byte
@@ -954,7 +953,7 @@ namespace Altatec.MessageFramework.Xml {
 
 			// Decimal
 			if (type.Equals(typeof(Decimal))) {
-				return Decimal.Parse(value);
+				return Decimal.Parse(value, System.Globalization.CultureInfo.InvariantCulture);
 			}
 
 			// Guid
@@ -983,7 +982,7 @@ namespace Altatec.MessageFramework.Xml {
 
 			// Single
 			if (type.Equals(typeof(Single))) {
-				return Single.Parse(value);
+				return Single.Parse(value, System.Globalization.CultureInfo.InvariantCulture);
 			}
 
 			// Types not listed here, including nullable wrappers, give null.

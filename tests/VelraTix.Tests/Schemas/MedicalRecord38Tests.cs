@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Xml.Linq;
 using Altatec.PatientAPI.Common.XMLVallarelMedicalRecord38;
 
@@ -68,5 +69,38 @@ public class MedicalRecord38Tests
         Assert.Equal(LinkTypeLinkType.Problem, ev.ProblemLinkList[0].LinkType1);
         Assert.Equal("6f1c0b1e-0000-4000-8000-0000000000aa", ev.ProblemLinkList[0].Target.GUID);
         Assert.Equal(xml, back.Xml);
+    }
+
+    [Fact]
+    public void GetXPath_on_an_empty_list_creates_the_items_up_to_the_position_asked_for()
+    {
+        var record = new MedicalRecordType();
+
+        var third = record.GetXPath("ConsultationList[2]");
+
+        Assert.Equal(3, record.ConsultationList.Count);
+        Assert.Same(record.ConsultationList[2], third);
+    }
+
+    [Fact]
+    public void A_fractional_value_set_by_name_keeps_its_value_on_a_comma_decimal_machine()
+    {
+        var machine = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            var numeric = new NumericValueType();
+            var medication = new MedicationType();
+
+            Assert.True(numeric.SetChildValue("Value", "5.4"));
+            Assert.True(medication.SetChildValue("Quantity", "2.5"));
+
+            Assert.Equal(5.4, numeric.Value);
+            Assert.Equal(2.5f, medication.Quantity);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = machine;
+        }
     }
 }

@@ -10,9 +10,8 @@ namespace VelraTix.Data.Configurations;
 public class SecureConfigurationConfiguration : IEntityTypeConfiguration<SecureConfiguration>
 {
     /// <summary>
-    /// Key is already unique on its own, so the composite Key plus Environment index can never
-    /// reject a row the single-column index would accept, and one key cannot hold different values
-    /// per environment.
+    /// Only the composite Key plus Environment index is unique, so one key can hold a value per
+    /// environment as well as a shared row whose Environment is null.
     /// </summary>
     public void Configure(EntityTypeBuilder<SecureConfiguration> builder)
     {
@@ -40,9 +39,8 @@ public class SecureConfigurationConfiguration : IEntityTypeConfiguration<SecureC
         builder.Property(x => x.Environment)
             .HasMaxLength(50);
 
-        // Unique constraint on Key
-        builder.HasIndex(x => x.Key)
-            .IsUnique();
+        // Index on Key
+        builder.HasIndex(x => x.Key);
 
         // Composite unique constraint on Key + Environment
         builder.HasIndex(x => new { x.Key, x.Environment })

@@ -1911,14 +1911,10 @@ namespace VelraTix.Data.Migrations
 
                     b.HasKey("Id");
 
-                    // Key is unique on its own, so there can be only one row per key across all
-                    // environments. The composite index below can never admit a second environment
-                    // for the same key while this index exists.
-                    b.HasIndex("Key")
-                        .IsUnique();
+                    // Key alone is not unique, so one key can have a row per environment.
+                    b.HasIndex("Key");
 
-                    // Because of the Key-only unique index above, this composite unique index
-                    // never rejects a row that the first index would allow.
+                    // One row per key and environment.
                     b.HasIndex("Key", "Environment")
                         .IsUnique();
 

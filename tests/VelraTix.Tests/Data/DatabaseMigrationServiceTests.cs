@@ -4,6 +4,7 @@ using Microsoft.EntityFrameworkCore.Metadata;
 using Microsoft.EntityFrameworkCore.Migrations;
 using VelraTix.Core.Enums;
 using VelraTix.Core.Models;
+using VelraTix.Core.Models.Settings;
 
 namespace VelraTix.Tests.Data;
 
@@ -122,5 +123,46 @@ public sealed class DatabaseMigrationServiceTests : IDisposable
         await _store.EnsureAsync();
 
         Assert.Single(_store.Query("SELECT MigrationId FROM __EFMigrationsHistory WHERE MigrationId LIKE '%AddCore20Plus5EnableProactiveCareAlert'"));
+    }
+
+    [Fact]
+    public async Task OneConfigurationKeyIsStoredForAnEnvironmentAndAsTheSharedRow()
+    {
+        await _store.EnsureAsync();
+        using (var context = _store.Factory.CreateDbContext())
+        {
+            context.SecureConfigurations.Add(new SecureConfiguration { Key = "Api:Key", EncryptedValue = "shared", IsEncrypted = false });
+            context.SecureConfigurations.Add(new SecureConfiguration { Key = "Api:Key", EncryptedValue = "production", IsEncrypted = false, Environment = "Production" });
+            await context.SaveChangesAsync();
+        }
+
+        Assert.Equal(new[] { "production", "shared" },
+            _store.Query("SELECT encrypted_value FROM secure_configuration WHERE key = $k", ("$k", "Api:Key")).Order());
+    }
+
+    [Fact]
+    public async Task ADatabaseWithTheKeyOnlyIndexUpgradesKeepingItsConfiguration()
+    {
+        await _store.EnsureAsync();
+        using (var context = _store.Factory.CreateDbContext())
+        {
+            context.SecureConfigurations.Add(new SecureConfiguration { Key = "Api:Key", EncryptedValue = "production", IsEncrypted = false, Environment = "Production" });
+            await context.SaveChangesAsync();
+        }
+        using (var connection = _store.Open())
+        using (var command = connection.CreateCommand())
+        {
+            command.CommandText = "DROP INDEX IX_secure_configuration_key; CREATE UNIQUE INDEX IX_secure_configuration_key ON secure_configuration (key); " +
+                "DELETE FROM __EFMigrationsHistory WHERE MigrationId LIKE '%NonUniqueKeyIndexOnSecureConfiguration'";
+            command.ExecuteNonQuery();
+        }
+
+        await _store.EnsureAsync();
+
+        using var reopened = _store.Factory.CreateDbContext();
+        Assert.Equal("production", (await reopened.SecureConfigurations.SingleAsync()).EncryptedValue);
+        reopened.SecureConfigurations.Add(new SecureConfiguration { Key = "Api:Key", EncryptedValue = "shared", IsEncrypted = false });
+        await reopened.SaveChangesAsync();
+        Assert.Equal(2, await reopened.SecureConfigurations.CountAsync(c => c.Key == "Api:Key"));
     }
 }
